@@ -1,0 +1,118 @@
+using System.Runtime.InteropServices;
+
+using Uno.Extensions.Navigation;
+using Uno.Toolkit.UI;
+
+namespace JalneTec.RalriTia.Views;
+
+public sealed partial class MenuPage : PageBase, IFocusableItemsProvider, ICanSetFocus, IForceBindingsUpdate
+{
+	private readonly ILogger log;
+	private readonly IMenuFocusManager menuFocusManager;
+
+	static public ViewModels.MenuViewModel? InitialViewModel;
+
+	public ViewModels.MenuViewModel? ViewModel
+	{
+		get
+		{
+			// Assumes InitializeComponent has run and Content is a UIElement; before that, or with
+			// other content, this throws rather than returning null.
+			return (Content as UIElement)!.DataContext as ViewModels.MenuViewModel;
+		}
+	}
+
+#pragma warning disable IDE0052 // Remover membros particulares não lidos
+	private readonly Stopwatch renderDuration = new();
+#pragma warning restore IDE0052 // Remover membros particulares não lidos
+	public MenuPage() {
+		log = App.Host.Services.GetRequiredService<ILoggerFactory>().CreateLogger<MenuPage>();
+		InitializeComponent();
+		menuFocusManager = App.Host.Services.GetRequiredService<IMenuFocusManager>();
+
+		(Content as UIElement)!.DataContext = InitialViewModel;
+		log.LogDebug("MenuPage instance created");
+
+		DataContextChanged += (s,e) => {
+
+			log.LogTrace("Data context assigned = {DC}, with id {InvocationId}", (Content as UIElement)!.DataContext?.GetType().Name,(((Content as UIElement)!.DataContext as BaseViewModel)?.InvokationId));
+			if (ViewModel?.IsRootMenu == true)
+			{
+				// Only a root menu is kept as the static initial view model, so a page created
+				// later starts on the root menu, not the last submenu shown.
+				InitialViewModel = ViewModel;
+			}
+
+			renderDuration.Restart();
+		};
+
+		UnoHost.Extensions.ScrollbarTweak.Tweak(this, RepeaterScrollViewer);
+	}
+
+	protected override Size ArrangeOverride(Size finalSize)
+	{
+		// Runs on every arrange pass and is not awaited, so the back button gets keyboard focus
+		// again after each layout, whatever held focus before.
+		_ = FocusManager.TryFocusAsync(Footer.BackButton, FocusState.Keyboard);
+
+		return base.ArrangeOverride(finalSize);
+	}
+
+	public IEnumerable<DependencyObject> FocusableItems => new List<DependencyObject>
+	{
+		Footer.BackButton,
+		ListContainer
+	};
+
+	public void SetFocus(DependencyObject item)
+	{
+		if (item is not UIElement el)
+		{
+			return;
+		}
+
+		// Animation is off so the item is in view at once, before any later focus step measures
+		// its position.
+		el.StartBringIntoView(new BringIntoViewOptions() { AnimationDesired = false });
+	}
+
+	private void Card_Tapped(object sender, RoutedEventArgs e)
+	{
+		if (sender is Card c)
+		{
+			log.LogTrace("Tap on card {CardHeader}",c.HeaderContent);
+		}
+		if (sender is DependencyObject el)
+		{
+			menuFocusManager.FocusItemTapped(el);
+		}
+	}
+
+	private void Card_RightTapped(object sender, Microsoft.UI.Xaml.Input.RightTappedRoutedEventArgs e)
+	{
+		if (sender is DependencyObject el)
+		{
+			menuFocusManager.FocusItemHeld(el);
+		}
+	}
+
+	private void Card_Holding(object sender, Microsoft.UI.Xaml.Input.HoldingRoutedEventArgs e)
+	{
+		// Holding fires for Started, Completed and Canceled; acting only on Started reports one
+		// hold per press.
+		if (e.HoldingState == Microsoft.UI.Input.HoldingState.Started)
+		{
+			if (sender is DependencyObject el)
+			{
+				menuFocusManager.FocusItemHeld(el);
+			}
+		}
+	}
+
+	ValueTask IForceBindingsUpdate.ForceBindingsUpdateAsync()
+	{
+		Bindings?.Update();
+
+		return ValueTask.CompletedTask;
+	}
+}

@@ -1,0 +1,11 @@
+namespace JalneTec.WelvaLio.Contract
+{
+    /// <summary>
+    /// SustainLoops keeps looping content running while paused.
+    /// </summary>
+    public enum PauseModes
+    {
+        Normal,
+        SustainLoops
+    }
+}

@@ -1,0 +1,17 @@
+using System.Drawing;
+
+namespace Uno.UI.HotDesign;
+
+/// <summary>
+/// As a record, two settings with equal values compare equal; nullable fields can be absent.
+/// </summary>
+internal sealed record HotDesignSettings(
+	bool ShowToolingInApp,
+	VisualMode VisualMode,
+	VisiblePanel VisiblePanels,
+	bool? HotDesignActive,
+	bool FirstLaunchPromptDismissed,
+	Size? WindowSizeBeforeHotDesign,
+	bool? WindowWasMaximizedBeforeHotDesign,
+	Size? HotDesignWindowSize,
+	bool? HotDesignWindowWasMaximized) : IHotDesignSettings;

@@ -1,0 +1,6 @@
+namespace Uno.UI.HotDesign;
+
+internal interface ITemplateUpdater
+{
+	void NavigateToEditorsIndex(int startIndexToRemove);
+}

@@ -1,0 +1,28 @@
+using System.Collections.Generic;
+using System.Diagnostics.CodeAnalysis;
+using Uno.UI.HotDesign.Models;
+
+namespace Uno.UI.HotDesign.Messages;
+
+internal sealed record AddElementMessage(
+	ElementIdentifier? ParentElementIdentifier,
+	PropertyName Property,
+	string XamlToAdd,
+	IReadOnlyDictionary<string, string> Namespaces,
+	int InsertIndex = -1)
+	: BaseRevertibleMessage
+{
+	/// <summary>
+	/// A missing parent, or a parent without a file name, yields an empty list.
+	/// </summary>
+	public override IReadOnlyCollection<string> GetFileNames()
+		=> ParentElementIdentifier?.FileName is {} fileName
+			? [fileName]
+			: [];
+
+	/// <summary>
+	/// Requires ParentElementIdentifier to be set; with a null parent this throws.
+	/// </summary>
+	public override string GetHistoryDescription()
+		=> $"Adding new element to {this.ParentElementIdentifier!.ElementTypeName}";
+}

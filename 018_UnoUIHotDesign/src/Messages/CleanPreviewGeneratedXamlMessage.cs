@@ -1,0 +1,6 @@
+using Uno.UI.HotDesign.CodeGen;
+
+namespace Uno.UI.HotDesign.Messages;
+
+[GenerateSerializableContextualMessageDto]
+sealed partial record CleanPreviewGeneratedXamlMessage : HotDesignMessage;

@@ -1,0 +1,10 @@
+using System.Text.Json.Serialization;
+using Uno.UI.HotDesign.Models;
+using Uno.UI.RemoteControl.Messaging.HotReload;
+
+namespace Uno.UI.HotDesign.Messages;
+
+[JsonSerializable(typeof(ClientStateResponseMessage))]
+internal sealed partial class ClientStateResponseMessageContext : JsonSerializerContext
+{
+}

@@ -1,0 +1,5 @@
+using System.Text.Json.Serialization;
+
+namespace Uno.UI.HotDesign.Messages;
+
+internal sealed partial class HierarchyResponseMessageContext : JsonSerializerContext;

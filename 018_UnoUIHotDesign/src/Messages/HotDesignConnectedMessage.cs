@@ -1,0 +1,14 @@
+using System.Reflection;
+using System.Text.Json;
+using Uno.UI.RemoteControl.Messaging;
+using Uno.UI.RemoteControl.Messaging.IdeChannel;
+
+namespace Uno.UI.HotDesign.Messages;
+
+internal sealed record HotDesignConnectedMessage(bool Connected, string ProcessorName) : HotDesignMessage
+{
+	/// <summary>
+	/// Read when the record is created; "App" when there is no entry assembly.
+	/// </summary>
+	public string AppName { get; } = Assembly.GetEntryAssembly()?.GetName().Name ?? "App";
+}

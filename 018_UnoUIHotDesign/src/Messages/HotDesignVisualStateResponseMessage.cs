@@ -1,0 +1,10 @@
+using System.Text.Json.Serialization;
+using Uno.UI.HotDesign;
+using Uno.UI.RemoteControl.Messaging;
+
+namespace Uno.UI.HotDesign.Messages;
+
+/// <summary>
+/// Reply to the request message, carrying the designer's visual state back to the sender.
+/// </summary>
+internal sealed record HotDesignVisualStateResponseMessage(HotDesignVisualState State) : HotDesignMessage;

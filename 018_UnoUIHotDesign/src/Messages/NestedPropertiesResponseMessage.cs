@@ -1,0 +1,13 @@
+using System.Collections.Generic;
+using Uno.UI.RemoteControl;
+using Uno.UI.RemoteControl.Messaging.IdeChannel;
+
+namespace Uno.UI.HotDesign.Messages;
+
+#if !NETFRAMEWORK
+
+internal sealed record NestedPropertiesResponseMessage(
+	IReadOnlyList<Uno.UI.HotDesign.Models.PropertyDataHierarchy> PropertyDataHierarchy,
+	bool MissingDatatype) : HotDesignMessage;
+
+#endif

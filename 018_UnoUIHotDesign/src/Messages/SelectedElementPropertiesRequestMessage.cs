@@ -1,0 +1,12 @@
+using System.Text.Json.Serialization;
+using Uno.UI.HotDesign.Helpers;
+using Uno.UI.HotDesign.Models;
+using Uno.UI.RemoteControl.Messaging.Commands;
+
+namespace Uno.UI.HotDesign.Messages
+{
+	/// <summary>
+	/// Requests the properties of the currently selected element
+	/// </summary>
+	internal record SelectedElementPropertiesRequestMessage() : ITextOnlyCommand;
+}

@@ -1,0 +1,12 @@
+namespace Uno.UI.HotDesign;
+
+internal enum ScopeType
+{
+	/// <summary>
+	/// None is zero, so an unset ScopeType defaults to None.
+	/// </summary>
+	None,
+	Application,
+	UserControl,
+	DataTemplate,
+}

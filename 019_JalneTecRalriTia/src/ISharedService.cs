@@ -1,0 +1,6 @@
+namespace JalneTec.RalriTia;
+
+public interface ISharedService
+{
+    string GetMessage();
+}

@@ -1,0 +1,32 @@
+using System;
+using Uno.Extensions.Logging;
+using Microsoft.Extensions.Logging;
+
+namespace Uno.UI.HotDesign.Client;
+
+internal class AppUpdaterException : Exception
+{
+    public AppUpdaterException()
+    {
+    }
+
+    /// <summary>
+    /// Constructing the exception with a message logs it as a warning right away, whether or not it
+    /// is ever thrown.
+    /// </summary>
+    public AppUpdaterException(string message) : base(message)
+    {
+        if (this.Log().IsEnabled(LogLevel.Warning))
+        {
+            this.Log().LogWarning(message);
+        }
+    }
+
+    public AppUpdaterException(string message, Exception innerException) : base(message, innerException)
+    {
+        if (this.Log().IsEnabled(LogLevel.Warning))
+        {
+            this.Log().LogWarning(message);
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace JalneTec.RalriTia.BusinessObject;
+
+public struct Consts
+{
+    /// <summary>
+    /// Prefix marking a disabled item.
+    /// </summary>
+    public const string DisabledPrefix = "҂";
+}

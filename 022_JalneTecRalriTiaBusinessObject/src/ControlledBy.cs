@@ -1,0 +1,12 @@
+namespace JalneTec.RalriTia.BusinessObject;
+
+/// <summary>
+/// What currently controls the output.
+/// </summary>
+public enum ControlledBy
+{
+    None = 0,
+    TempPreset = 1,
+    Direct = 2,
+    Ambient = 3
+}

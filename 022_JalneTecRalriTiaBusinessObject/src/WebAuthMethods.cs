@@ -1,0 +1,7 @@
+namespace JalneTec.RalriTia.BusinessObject;
+
+public enum WebAuthMethods
+{
+    Pin = 0,
+    Password = 1
+}

@@ -1,0 +1,15 @@
+using System.Collections.Generic;
+using Microsoft.UI.Xaml;
+
+namespace Uno.UI.HotDesign.Logic.Abstractions;
+
+internal interface INamedElementsProvider
+{
+	IReadOnlyList<(string name, FrameworkElement element)> GetNamedElements();
+
+	/// <summary>
+	/// Named elements are kept per root, so this removes the current root.
+	/// </summary>
+	void PopRootElement();
+	FrameworkElement? GetElementByName(string elementName);
+}
