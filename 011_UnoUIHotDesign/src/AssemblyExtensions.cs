@@ -7,7 +7,7 @@ using Uno.Extensions;
 
 namespace Uno.UI.HotDesign;
 
-internal static class AssemblyExtensions
+internal static partial class AssemblyExtensions
 {
 	/// <summary>
 	/// Never throws and never returns null. It returns whatever types could be loaded.

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace Uno.UI.HotDesign;
 
-internal static class ListExtensions
+internal static partial class ListExtensions
 {
 	/// <summary>
 	/// Slices an array using the Range syntax, e.g.: `myArray.Slice(0..2)`

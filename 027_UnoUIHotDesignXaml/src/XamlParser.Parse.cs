@@ -223,15 +223,15 @@ internal static partial class XamlParser
 
 			// The strict XAML tree where the structure of the tree matches the structure of the XAML with namespaces from the element
 			var strictXamlTree = new XamlTree(
-				OriginalXamlElement: filteredNamespacesOuter,
-				ChildElements: childElements,
-				OriginalXamlWithoutDesignTimeElements: filteredNamespacesOriginal,
-				NamedElements: namedElements,
+				ElementXaml: filteredNamespacesOuter,
+				Children: childElements,
+				ElementXamlWithoutTemplates: filteredNamespacesOriginal,
+				Templates: namedElements,
 				PropertyElements: propertyElements,
 				DesignTimeProperties: designTimeProperties is { Count: > 0 }
 					? designTimeProperties
 					: ReadOnlyDictionary<XamlPropertyName, XamlValue>.Empty,
-				NamespaceMapping: currentComponentMap);
+				Namespaces: currentComponentMap);
 
 			return strictXamlTree;
 		}

@@ -27,7 +27,7 @@ internal readonly record struct XamlPath : IEquatable<XamlPath>
 	/// <summary>
 	/// Gets whether this path is empty (has no segments).
 	/// </summary>
-	public bool IsEmpty => Segments.Count == 0;
+	public bool IsEmpty => Segments is null || Segments.Count == 0;
 
 	/// <summary>
 	/// Gets the first segment in the path (root), or null if empty.
