@@ -2,7 +2,7 @@ using System;
 using System.IO;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
-using Uno.UI.Toolkit;
+using Uno.Storage;
 using Windows.Storage;
 
 namespace Uno.AI.XamlGeneration.Contracts;
