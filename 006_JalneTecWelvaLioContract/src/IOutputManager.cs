@@ -57,7 +57,7 @@ namespace JalneTec.WelvaLio.Contract
         bool? SupportsUniverseId(StreamPortTypes outputType);
         IList<IDmxCommunication> GetOutputs(StreamPortTypes outputType);
         IList<StreamPortInfo> ListOutputs();
-        (int? outputInstanceId, IDmxCommunication output) FindOutputMatch(StreamPortTypes outputType, string portId, string deviceId);
+        (int? outputInstanceId, IDmxCommunication Output) FindOutputMatch(StreamPortTypes outputType, string portId, string deviceId);
         IDmxCommunication GetOutput(int outputInstanceId);
         void SetupVirtualOutputs();
         void SetRecordInputType(StreamPortTypes inputType);
@@ -69,7 +69,7 @@ namespace JalneTec.WelvaLio.Contract
         /// </summary>
         void AddTrigger(StreamPortTypes portType, ITriggerInstance instance, int universeId, int channel, byte threshold, DmxTriggerModes mode);
         void AddTriggerDigitalInput(ITriggerInstance instance, int subPort, byte threshold);
-        IDictionary<StreamPortTypes, (bool hasOutput, int outputCount)> ListPortTypes(); //UI
+        IDictionary<StreamPortTypes, (bool SupportUniverseId, int MaxUniverseId)> ListPortTypes(); //UI
 
 
         // For discovery / tools dialog

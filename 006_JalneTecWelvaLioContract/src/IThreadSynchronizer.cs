@@ -11,7 +11,7 @@ namespace JalneTec.WelvaLio.Contract
         /// <summary>
         /// Returns false when the timeout runs out before the handle is signalled.
         /// </summary>
-        bool WaitOne(WaitHandle waitHandle, int timeoutMS);
+        bool WaitOne(WaitHandle waitHandle, int timeoutMS = Timeout.Infinite);
 
         void WaitUntilAnyEvent(params WaitHandle[] waitHandles);
     }

@@ -7,6 +7,7 @@ namespace JalneTec.WelvaLio.Contract
     {
         Blend = 0,
         [System.ComponentModel.Description("HTP")]
-        Htp = 1
+        Htp = 1,
+        HtpMerge = Htp,
     }
 }

@@ -11,6 +11,16 @@ namespace JalneTec.WelvaLio.Contract
         Playing,      // Playing back
         Previewing,   // previewing a recording
         Recording,    // recording a recording
-        RecorderActive  // in UI this means Recorder Button is pushed in
+        RecorderActive, // in UI this means Recorder Button is pushed in
+        PlayingCue = 7,
+        Preview = Previewing,
+        PlayingWithRecorder = RecorderActive,
+        NoSignal = Stopped,
+        Armed = RecorderActive,
+        PLAYINGBACK = PlayingCue,
+        RECORDING = Recording,
+        RECORDERACTIVE = RecorderActive,
+        PREVIEWING = Previewing,
+        STOPPED = Stopped,
     }
 }

@@ -15,5 +15,11 @@ namespace JalneTec.WelvaLio.Contract
         Terminate,
         TypeMask  = 0x3FFFFFFF,
         Important = 0x40000000,
+        Regular = Normal,
+        Termination = Terminate,
+        OptimizeSkipping = 0x10000000,
+        Preview = 0x20000000,
+        RDM = 6,
+        FrameTypeMask = TypeMask,
     }
 }

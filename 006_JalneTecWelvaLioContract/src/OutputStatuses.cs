@@ -9,6 +9,11 @@ namespace JalneTec.WelvaLio.Contract
         Operational = 1,
         Conflict,       // port is in use
         Unavailable,    // requested output is not available
-        NotOperational, // output not supporting when master output is operational
+        NotOperational, // output not supporting when master output is operational,
+        Ok = Operational,
+        NotActive = 5,
+        Invalid = 6,
+        NotReady = 7,
+        CofigurationConflict = Conflict,
     }
 }

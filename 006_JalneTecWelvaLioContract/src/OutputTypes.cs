@@ -9,6 +9,7 @@ namespace JalneTec.WelvaLio.Contract
         Light = 1,      // UI only
         Sound = 2,      // UI only
         [System.ComponentModel.Description("Light and Sound")]
-        LightSound = 3, // UI only
+        LightSound = 3, // UI only,
+        IDLE = None,
     }
 }

@@ -6,6 +6,9 @@ namespace JalneTec.WelvaLio.Contract
     public enum PauseModes
     {
         Normal,
-        SustainLoops
+        SustainLoops,
+        Default = Normal,
+        Hold = SustainLoops,
+        Pause = 2,
     }
 }

@@ -12,6 +12,13 @@ namespace JalneTec.WelvaLio.Contract
         PreviewWithData,    // same as previewing but already have recorded data
         Recording,          // in record mode
         Saving,             // saving recorded sample to disk
-        TriggerFinished,    // trigger ended recording or playback
+        TriggerFinished,    // trigger ended recording or playback,
+        Ready = Idle,
+        ENABLED = Idle,
+        Waiting = Preview,
+        Playing = PreviewWithData,
+        Active = Recording,
+        Finished = TriggerFinished,
+        Stopped = Inactive,
     }
 }

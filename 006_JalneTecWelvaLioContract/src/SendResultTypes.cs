@@ -9,6 +9,10 @@ namespace JalneTec.WelvaLio.Contract
         Unknown,
         Sent,
         NotMapped,
-        NotSentOptimized
+        NotSentOptimized,
+        OK = Sent,
+        DataSent = 4,
+        Skipped = NotSentOptimized,
+        NoneSent = 5,
     }
 }

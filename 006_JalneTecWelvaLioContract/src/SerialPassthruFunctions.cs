@@ -9,6 +9,10 @@ namespace JalneTec.WelvaLio.Contract
     {
         None,
         FromAToB,
-        FromBToA
+        FromBToA,
+        OutputA = FromAToB,
+        OutputB = FromBToA,
+        Bidirectional = 3,
+        InputOnly = 4,
     }
 }

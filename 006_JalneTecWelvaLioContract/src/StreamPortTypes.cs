@@ -18,6 +18,27 @@ namespace JalneTec.WelvaLio.Contract
         [System.ComponentModel.Description("TPM2.net")]
         TPM2net = 6,
         [System.ComponentModel.Description("Virtual")]
-        Virtual = 7
+        Virtual = 7,
+        PluginPort = 8,
+        PLUGINPORT = PluginPort,
+        SACN = sACN,
+        E131 = sACN,
+        Acn = sACN,
+        Streaming_ACN = sACN,
+        ARTNET = ArtNet,
+        Artnet = ArtNet,
+        ArtNetDirect = ArtNet,
+        DMX512 = DmxSerial,
+        DMX = DmxSerial,
+        DMXSerial = DmxSerial,
+        Serial = DmxSerial,
+        DmxCommunication = DmxSerial,
+        DMXOPT = DmxSerial,
+        DMXUsbPro = DmxSerial,
+        KiNET = KiNet,
+        KINET = KiNet,
+        Tpm2Net = TPM2net,
+        VIRTUAL = Virtual,
+        CircularBufferVirtual = Virtual,
     }
 }

@@ -8,5 +8,9 @@ namespace JalneTec.WelvaLio.Contract
         Manual = 0,
         RepeatUniverseId = 1,
         Timestamp = 2,
+        SyncToTime = Timestamp,
+        ReplacePrevious = 3,
+        Player = 4,
+        Artnet = 5,
     }
 }

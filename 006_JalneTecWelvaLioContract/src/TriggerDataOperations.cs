@@ -17,6 +17,16 @@ namespace JalneTec.WelvaLio.Contract
         #endregion
         // used by sound player
         FadeStart = 6,
-        FadeEnd = 7
+        FadeEnd = 7,
+        Play = 8,
+        Fade = 9,
+        UpdateTransform = 10,
+        UpdateContent = 11,
+        FadeFinished = FadeEnd,
+        FirstDataBuffered = 12,
+        FirstDataBufferedAfterSeek = 13,
+        LoopToFirstDataBuffered = 14,
+        MarkPosition = Mark,
+        Rewind = 15,
     }
 }

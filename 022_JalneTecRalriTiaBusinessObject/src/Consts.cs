@@ -1,6 +1,6 @@
 namespace JalneTec.RalriTia.BusinessObject;
 
-public struct Consts
+public partial struct Consts
 {
     /// <summary>
     /// Prefix marking a disabled item.

@@ -36,5 +36,9 @@ public enum FixtureFunctions
     RampDownStrobe = 28,
     LightningStrobe = 29,
     ColorWheel = 30,
-    Speed = 31
+    Speed = 31,
+    Gobo = 32,
+    Prism = 33,
+    Iris = 34,
+    Macro = 35
 }

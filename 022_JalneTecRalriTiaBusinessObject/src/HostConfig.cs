@@ -8,7 +8,6 @@ using System.ComponentModel;
 using System.Security.Cryptography;
 using TimeZoneConverter;
 
-using UsefulDotNet;
 
 using Newtonsoft.Json;
 

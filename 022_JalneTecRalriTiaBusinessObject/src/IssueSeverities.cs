@@ -10,5 +10,12 @@ public enum IssueSeverities
     OK = 1,
     Info = 2,
     Warning = 3,
-    Critical = 4
+    Critical = 4,
+    Error = 5,
+    Notice = 6,
+    Advisory = 7,
+    Max = 8,
+    CheckFailed = 9,
+    PermissionError = 10,
+    Resolved = 11
 }

@@ -18,6 +18,7 @@ namespace JalneTec.RalriTia.BusinessObject
         /// Set only by the constructors, always in the form "Type:identifier".
         /// </summary>
         public string Key { get; private init; }
+        public string Code => Key;
 
         public string SerialNumber { get; set; }
 

@@ -170,25 +170,25 @@ namespace JalneTec.RalriTia.BusinessLogic
                             {
                                 // Dimmer/Intensity
                                 case 7:
-                                    rootFixtureFunction = FixtureFunctions.RootMasterDimmer;
+                                    rootFixtureFunction = FixtureFunctions.Intensity;
                                     break;
 
                                 // Color temperature
                                 case 23:
-                                    rootFixtureFunction = FixtureFunctions.RootMasterColorTemperature;
+                                    rootFixtureFunction = FixtureFunctions.ColorTemperature;
                                     break;
 
                                 // Red/Green/Blue/Lime
-                                case 25: rootFixtureFunction = FixtureFunctions.RootMasterRed; break;
-                                case 26: rootFixtureFunction = FixtureFunctions.RootMasterGreen; break;
-                                case 27: rootFixtureFunction = FixtureFunctions.RootMasterBlue; break;
-                                case 48: rootFixtureFunction = FixtureFunctions.RootMasterLime; break;
+                                case 25: rootFixtureFunction = FixtureFunctions.Red; break;
+                                case 26: rootFixtureFunction = FixtureFunctions.Green; break;
+                                case 27: rootFixtureFunction = FixtureFunctions.Blue; break;
+                                case 48: rootFixtureFunction = FixtureFunctions.Lime; break;
 
                                 // White
-                                case 31: rootFixtureFunction = FixtureFunctions.RootMasterWhite; break;
+                                case 31: rootFixtureFunction = FixtureFunctions.White; break;
 
                                 // Zoom
-                                case 14: rootFixtureFunction = FixtureFunctions.RootMasterZoom; break;
+                                case 14: rootFixtureFunction = FixtureFunctions.Zoom; break;
                                 case 15:
                                     if (daslightChannel.SSLPRESETS != null && daslightChannel.SSLPRESETS.SSLPRESET != null)
                                         foreach (var preset in daslightChannel.SSLPRESETS.SSLPRESET)
@@ -206,42 +206,42 @@ namespace JalneTec.RalriTia.BusinessLogic
                                             switch (preset.SSLPRESETTYPE)
                                             {
                                                 // GOBO
-                                                case 6: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.RootMasterGobo, range)); break;
+                                                case 6: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.Gobo, range)); break;
 
                                                 // Shutter open
-                                                case 19: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.RootMasterShutterOpen, range)); break;
+                                                case 19: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.ShutterOpen, range)); break;
 
                                                 // Shutter closed
-                                                case 20: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.RootMasterBlackout, range)); break;
+                                                case 20: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.ShutterClosed, range)); break;
 
                                                 // StrobePreset
                                                 case 21:
                                                     // A strobe preset marked random maps to the random
                                                     // strobe function, otherwise to the plain strobe.
                                                     if (preset.SSLPRESETRANDOM == 1)
-                                                        fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.RootMasterStrobeRandom, range));
+                                                        fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.RandomStrobe, range));
                                                     else
-                                                        fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.RootMasterStrobe, range));
+                                                        fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.Strobe, range));
                                                     break;
 
                                                 // WhiteStrobeFixed
-                                                case 42: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.RootMasterStrobe, range)); break;
+                                                case 42: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.Strobe, range)); break;
 
                                                 // PrismPreset
-                                                case 22: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.RootMasterPrism, range)); break;
+                                                case 22: fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(FixtureFunctions.Prism, range)); break;
 
                                                 default: log.LogWarning("Unknown preset type {SSLPRESETTYPE}", preset.SSLPRESETTYPE); break;
                                             }
                                         }
                                     break;
-                                case 18: AddRange(fixtureChannel, daslightChannel.SSLPRESETS, FixtureFunctions.RootMasterColorMixingRamp); break;
+                                case 18: AddRange(fixtureChannel, daslightChannel.SSLPRESETS, FixtureFunctions.Custom); break;
 
-                                case 0: AddRange(fixtureChannel, daslightChannel.SSLPRESETS, FixtureFunctions.RootMasterColorWheel); break;
+                                case 0: AddRange(fixtureChannel, daslightChannel.SSLPRESETS, FixtureFunctions.ColorWheel); break;
 
-                                case 37: AddRange(fixtureChannel, daslightChannel.SSLPRESETS, FixtureFunctions.RootMasterSpeedGeneric); break;
+                                case 37: AddRange(fixtureChannel, daslightChannel.SSLPRESETS, FixtureFunctions.Speed); break;
 
                                 // Iris
-                                case 5: AddRange(fixtureChannel, daslightChannel.SSLPRESETS, FixtureFunctions.RootMasterIris); break;
+                                case 5: AddRange(fixtureChannel, daslightChannel.SSLPRESETS, FixtureFunctions.Iris); break;
 
                                 default:
                                     log.LogWarning("Unknown/unsupported SSLCHANNELTYPE {SSLCHANNELTYPE}", daslightChannel.SSLCHANNELTYPE);

@@ -260,41 +260,41 @@ namespace JalneTec.RalriTia.BusinessLogic
         {
             switch (attribute)
             {
-                case "Dimmer": return FixtureFunctions.RootMasterDimmer;
+                case "Dimmer": return FixtureFunctions.Intensity;
 
                 // RGB(W) mixing channels are master channels
                 case "ColorAdd_R":
-                case "ColorRGB_R": return FixtureFunctions.RootMasterRed;
+                case "ColorRGB_R": return FixtureFunctions.Red;
                 case "ColorAdd_G":
-                case "ColorRGB_G": return FixtureFunctions.RootMasterGreen;
+                case "ColorRGB_G": return FixtureFunctions.Green;
                 case "ColorAdd_B":
-                case "ColorRGB_B": return FixtureFunctions.RootMasterBlue;
-                case "ColorAdd_W": return FixtureFunctions.RootMasterWhite;
-                case "ColorAdd_WW": return FixtureFunctions.RootMasterWarmWhite;
-                case "ColorAdd_CW": return FixtureFunctions.RootMasterCoolWhite;
-                case "ColorAdd_A": return FixtureFunctions.RootMasterAmber;
-                case "ColorAdd_UV": return FixtureFunctions.RootMasterUv;
+                case "ColorRGB_B": return FixtureFunctions.Blue;
+                case "ColorAdd_W": return FixtureFunctions.White;
+                case "ColorAdd_WW": return FixtureFunctions.WarmWhite;
+                case "ColorAdd_CW": return FixtureFunctions.CoolWhite;
+                case "ColorAdd_A": return FixtureFunctions.Amber;
+                case "ColorAdd_UV": return FixtureFunctions.UltraViolet;
                 case "ColorAdd_L":
-                case "ColorAdd_Li": return FixtureFunctions.RootMasterLime;
+                case "ColorAdd_Li": return FixtureFunctions.Lime;
 
-                case "Pan": return FixtureFunctions.RootMasterPan;
-                case "Tilt": return FixtureFunctions.RootMasterTilt;
-                case "Zoom": return FixtureFunctions.RootMasterZoom;
+                case "Pan": return FixtureFunctions.Pan;
+                case "Tilt": return FixtureFunctions.Tilt;
+                case "Zoom": return FixtureFunctions.Zoom;
                 case "Focus1":
                 case "Focus2":
-                case "Focus": return FixtureFunctions.RootMasterFocus;
+                case "Focus": return FixtureFunctions.Focus;
                 case "CTO":
                 case "CTC":
                 case "CTB":
-                case "ColorTemperature": return FixtureFunctions.RootMasterColorTemperature;
+                case "ColorTemperature": return FixtureFunctions.ColorTemperature;
 
-                case "Shutter1": return FixtureFunctions.RootMasterShutterOpen;
+                case "Shutter1": return FixtureFunctions.ShutterOpen;
                 case "Shutter1Strobe":
-                case "Shutter1StrobePulse": return FixtureFunctions.RootMasterStrobe;
-                case "Shutter1StrobeRandom": return FixtureFunctions.RootMasterStrobeRandom;
+                case "Shutter1StrobePulse": return FixtureFunctions.Strobe;
+                case "Shutter1StrobeRandom": return FixtureFunctions.RandomStrobe;
             }
             log.LogWarning("Unknown/unsupported GDTF attribute: {Attribute}", attribute);
-            return FixtureFunctions.RootMasterSpeedGeneric;
+            return FixtureFunctions.Speed;
         }
 
         private static bool IsPlainShutter(string attribute)
@@ -315,11 +315,11 @@ namespace JalneTec.RalriTia.BusinessLogic
             // "Closed" is tested first, so a name containing both words maps to blackout.
             if (name.Contains("Closed", StringComparison.OrdinalIgnoreCase))
             {
-                return FixtureFunctions.RootMasterBlackout;
+                return FixtureFunctions.ShutterClosed;
             }
             if (name.Contains("Open", StringComparison.OrdinalIgnoreCase))
             {
-                return FixtureFunctions.RootMasterShutterOpen;
+                return FixtureFunctions.ShutterOpen;
             }
             return null;
         }

@@ -152,7 +152,7 @@ namespace JalneTec.RalriTia.BusinessLogic
                     foreach (JsonProfileRange range in channel.Ranges!.OrderBy(x => x.From))
                     {
                         // an omitted function is imported as a generic range
-                        FixtureFunctions function = range.Function == null ? FixtureFunctions.Generic : ParseFunction(range.Function)!.Value;
+                        FixtureFunctions function = range.Function == null ? FixtureFunctions.Custom : ParseFunction(range.Function)!.Value;
                         // The byte casts cannot truncate, because ValidateChannel rejects any
                         // from/to outside 0-255 before mapping runs.
                         fixtureChannel.Ranges.Add(new FixtureChannelRangeInt(function, new FixtureRange

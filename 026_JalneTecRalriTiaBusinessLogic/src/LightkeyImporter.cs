@@ -352,22 +352,22 @@ public static class LightkeyImporter
                 bool fine = false;
                 FixtureFunctions? color = name switch
                 {
-                    "Red" => FixtureFunctions.RGB_Red,
-                    "Green" => FixtureFunctions.RGB_Green,
-                    "Blue" => FixtureFunctions.RGB_Blue,
-                    "CoolWhite" => FixtureFunctions.RGB_CoolWhite,
-                    "WarmWhite" => FixtureFunctions.RGB_WarmWhite,
-                    "Amber" => FixtureFunctions.RGB_Amber,
+                    "Red" => FixtureFunctions.Red,
+                    "Green" => FixtureFunctions.Green,
+                    "Blue" => FixtureFunctions.Blue,
+                    "CoolWhite" => FixtureFunctions.CoolWhite,
+                    "WarmWhite" => FixtureFunctions.WarmWhite,
+                    "Amber" => FixtureFunctions.Amber,
 
-                    "RedFine" => (fine = true) ? FixtureFunctions.RGB_Red : FixtureFunctions.RGB_Red,
-                    "GreenFine" => (fine = true) ? FixtureFunctions.RGB_Green : FixtureFunctions.RGB_Green,
-                    "BlueFine" => (fine = true) ? FixtureFunctions.RGB_Blue : FixtureFunctions.RGB_Blue,
-                    "CoolWhiteFine" => (fine = true) ? FixtureFunctions.RGB_CoolWhite : FixtureFunctions.RGB_CoolWhite,
-                    "WarmWhiteFine" => (fine = true) ? FixtureFunctions.RGB_WarmWhite : FixtureFunctions.RGB_WarmWhite,
-                    "AmberFine" => (fine = true) ? FixtureFunctions.RGB_Amber : FixtureFunctions.RGB_Amber,
+                    "RedFine" => (fine = true) ? FixtureFunctions.Red : FixtureFunctions.Red,
+                    "GreenFine" => (fine = true) ? FixtureFunctions.Green : FixtureFunctions.Green,
+                    "BlueFine" => (fine = true) ? FixtureFunctions.Blue : FixtureFunctions.Blue,
+                    "CoolWhiteFine" => (fine = true) ? FixtureFunctions.CoolWhite : FixtureFunctions.CoolWhite,
+                    "WarmWhiteFine" => (fine = true) ? FixtureFunctions.WarmWhite : FixtureFunctions.WarmWhite,
+                    "AmberFine" => (fine = true) ? FixtureFunctions.Amber : FixtureFunctions.Amber,
 
-                    "Lime" => FixtureFunctions.RGB_Lime,
-                    "LimeFine" => (fine = true) ? FixtureFunctions.RGB_Lime : FixtureFunctions.RGB_Lime,
+                    "Lime" => FixtureFunctions.Lime,
+                    "LimeFine" => (fine = true) ? FixtureFunctions.Lime : FixtureFunctions.Lime,
 
                     _ => null
                 };
@@ -392,18 +392,18 @@ public static class LightkeyImporter
                 // warning below and give no range.
                 switch (mode)
                 {
-                    case 0: return (new FixtureRange(), FixtureFunctions.ShutterStrobe_StrobeSoundActive, false);
-                    case 1: return (new FixtureRange(), FixtureFunctions.ShutterStrobe_StrobeSoundInactive, false);
-                    case 2: return (new FixtureRange(), FixtureFunctions.ShutterStrobe_StrobeSlowToFast, false);
-                    case 3: return (new FixtureRange(), FixtureFunctions.ShutterStrobe_StrobeFastToSlow, false);
-                    case 4: return (new FixtureRange(), FixtureFunctions.ShutterStrobe_StrobeRandomSlowToFast, false);
-                    case 5: return (new FixtureRange(), FixtureFunctions.ShutterStrobe_StrobeRandomFastToSlow, false);
+                    case 0: return (new FixtureRange(), FixtureFunctions.Strobe, false);
+                    case 1: return (new FixtureRange(), FixtureFunctions.Strobe, false);
+                    case 2: return (new FixtureRange(), FixtureFunctions.RampUpStrobe, false);
+                    case 3: return (new FixtureRange(), FixtureFunctions.RampDownStrobe, false);
+                    case 4: return (new FixtureRange(), FixtureFunctions.RandomStrobe, false);
+                    case 5: return (new FixtureRange(), FixtureFunctions.RandomStrobe, false);
                     case 6:
                     case 7:
                     case 8:
                     case 9: break;
-                    case 10: return (new FixtureRange(), FixtureFunctions.ShutterStrobe_SinglePulse, false);
-                    case 20: return (new FixtureRange(), FixtureFunctions.ShutterStrobe_RandomMix, false);
+                    case 10: return (new FixtureRange(), FixtureFunctions.PulseStrobe, false);
+                    case 20: return (new FixtureRange(), FixtureFunctions.RandomStrobe, false);
                 }
                 log.LogWarning("Unknown strobe mode: {StrobeMode}", mode);
                 break;
@@ -417,22 +417,22 @@ public static class LightkeyImporter
                         Default = defaultValue,
                         Continuous = continuous
                     };
-                    return (fixtureRange, FixtureFunctions.MacroCustom, false);
+                    return (fixtureRange, FixtureFunctions.Macro, false);
                 }
             case "LXTiltCapability":
-                return (new FixtureRange(), FixtureFunctions.PTZ_Tilt, false);
+                return (new FixtureRange(), FixtureFunctions.Tilt, false);
             case "LXTiltFineCapability":
-                return (new FixtureRange(), FixtureFunctions.PTZ_Tilt, true);
+                return (new FixtureRange(), FixtureFunctions.Tilt, true);
             case "LXIntensityFineCapability":
-                return (new FixtureRange(), FixtureFunctions.Shutter_Intensity, true);
+                return (new FixtureRange(), FixtureFunctions.Intensity, true);
             case "LXPanCapability":
-                return (new FixtureRange(), FixtureFunctions.PTZ_Pan, false);
+                return (new FixtureRange(), FixtureFunctions.Pan, false);
             case "LXPanFineCapability":
-                return (new FixtureRange(), FixtureFunctions.PTZ_Pan, true);
+                return (new FixtureRange(), FixtureFunctions.Pan, true);
             case "LXFocusCapability":
-                return (new FixtureRange(), FixtureFunctions.SingleParameter_Focus, false);
+                return (new FixtureRange(), FixtureFunctions.Focus, false);
             case "LXIntensityCapability":
-                return (new FixtureRange(), FixtureFunctions.Shutter_Intensity, false);
+                return (new FixtureRange(), FixtureFunctions.Intensity, false);
             case "LXCommandCapability":
                 fixtureRange = new FixtureRange()
                 {
@@ -449,11 +449,11 @@ public static class LightkeyImporter
                         Direction = direction,
                         Continuous = mode2 == 1
                     };
-                    return (fixtureRange, FixtureFunctions.Color_Wheel, false);
+                    return (fixtureRange, FixtureFunctions.ColorWheel, false);
                 }
             case "LXFogCapability":
                 {
-                    return (new FixtureRange(), FixtureFunctions.Fog_Fog, false);
+                    return (new FixtureRange(), FixtureFunctions.Fog, false);
                 }
             case "LXOnOffCapability":
                 bool? b = GetBool(parameters, "on");
@@ -467,20 +467,20 @@ public static class LightkeyImporter
                         SwitchOn = b
                     };
 
-                    return (fixtureRange, FixtureFunctions.LightEffect_LightEffects, false);
+                    return (fixtureRange, FixtureFunctions.Custom, false);
                 }
                 break;
             case "LXZoomCapability":
-                return (new FixtureRange(), FixtureFunctions.Zoom_Zoom, false);
+                return (new FixtureRange(), FixtureFunctions.Zoom, false);
             case "LXLampCapability":
                 // A missing "on" value is treated as off, so such a range maps to Lamp_LampOff.
                 if (GetBool(parameters, "on") == true)
                 {
-                    return (new FixtureRange(), FixtureFunctions.Lamp_LampOn, false);
+                    return (new FixtureRange(), FixtureFunctions.LampOn, false);
                 }
                 else
                 {
-                    return (new FixtureRange(), FixtureFunctions.Lamp_LampOff, false);
+                    return (new FixtureRange(), FixtureFunctions.LampOff, false);
                 }
             // These known classes give no range but, unlike the default case, log no warning.
             case "LXPrismRotationCapability": break;
