@@ -11,7 +11,7 @@ internal interface IHotDesignMessageHandler
 
 	Task ProcessMessage(IHotDesignMessage message);
 
-	bool IsActive { get; }
+	bool IsActive => true;
 
 	/// <summary>
 	/// A default interface method. A handler "H" with messages "A" and "B" gives "H (A, B)".

@@ -6,5 +6,9 @@ namespace Uno.UI.HotDesign;
 public enum PreviewsTab
 {
 	Controls,
-	App
+	App,
+	Styling,
+	Preview_Controls,
+	AppPreviews = App,
+	ControlPreviews = Controls
 }

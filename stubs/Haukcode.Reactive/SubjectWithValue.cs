@@ -15,8 +15,19 @@ namespace Haukcode.Reactive.Linq
     {
         public static IObservableWithValue<T> AsObservableWithValue<T>(this ISubjectWithValue<T> subject) => new ObservableWithValue<T>(subject);
 
+        /// <summary>Publishes the current value again, when the observable is backed by a subject.</summary>
+        public static void OnNextCurrent<T>(this IObservableWithValue<T> observable)
+        {
+            if (observable is ISubjectWithValue<T> subject)
+                subject.OnNextCurrent();
+            else if (observable is ObservableWithValue<T> wrapper)
+                wrapper.Source.OnNextCurrent();
+        }
+
         private sealed class ObservableWithValue<T>(ISubjectWithValue<T> source) : IObservableWithValue<T>
         {
+            public ISubjectWithValue<T> Source => source;
+
             public T Value => source.Value;
 
             public IDisposable Subscribe(IObserver<T> observer) => source.Subscribe(observer);

@@ -1,8 +1,5 @@
 using Microsoft.Extensions.Logging;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.RemoteControl.Messaging.HotReload;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
-using Uno.UI.RemoteControl.Messaging;
 using Uno.UI.RemoteControl;
 using Uno.UI.HotDesign;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Uno.UI.HotDesign.CodeGen;
 using Uno.UI.HotDesign.Models;
 
 namespace Uno.UI.HotDesign.Messages;

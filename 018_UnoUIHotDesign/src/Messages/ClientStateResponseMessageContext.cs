@@ -1,6 +1,5 @@
 using System.Text.Json.Serialization;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.RemoteControl.Messaging.HotReload;
 
 namespace Uno.UI.HotDesign.Messages;
 

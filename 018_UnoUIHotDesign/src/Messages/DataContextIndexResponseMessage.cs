@@ -1,6 +1,4 @@
 using Uno.UI.HotDesign.Models;
-using Uno.UI.RemoteControl.Messaging;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 
 namespace Uno.UI.HotDesign.Messages;
 

@@ -1,4 +1,3 @@
-using Uno.UI.RemoteControl.Messaging.HotDesign;
 
 namespace Uno.UI.HotDesign.Messages;
 

@@ -1,9 +1,6 @@
 using System;
 using System.Linq;
 using System.Text.Json.Serialization;
-using Uno.UI.HotDesign.Abstractions;
-using Uno.UI.RemoteControl.Messaging;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 
 namespace Uno.UI.HotDesign.Messages;
 

@@ -1,5 +1,4 @@
 using Uno.UI.HotDesign.Models;
-using Uno.UI.RemoteControl.Messaging;
 
 namespace Uno.UI.HotDesign.Messages;
 

@@ -2,7 +2,6 @@ using System.Text.Json;
 using System.Text.Json.Serialization;
 using System.Diagnostics.CodeAnalysis;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.RemoteControl.Messaging;
 
 namespace Uno.UI.HotDesign.Messages;
 

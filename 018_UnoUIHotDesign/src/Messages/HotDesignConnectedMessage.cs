@@ -1,7 +1,5 @@
 using System.Reflection;
 using System.Text.Json;
-using Uno.UI.RemoteControl.Messaging;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 
 namespace Uno.UI.HotDesign.Messages;
 

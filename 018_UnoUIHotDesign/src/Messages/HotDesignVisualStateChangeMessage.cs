@@ -1,10 +1,5 @@
-using Uno.UI.HotDesign.AccessibilityAudit;
-using Uno.UI.HotDesign.Materials;
-using Uno.UI.RemoteControl.Messaging;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 using System.Collections.Immutable;
 using Microsoft.Extensions.Logging;
-using Uno.UI.HotDesign.Messaging.Utilities;
 
 namespace Uno.UI.HotDesign.Messages;
 

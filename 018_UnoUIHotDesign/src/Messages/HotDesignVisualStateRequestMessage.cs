@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using Uno.UI.RemoteControl.Messaging;
 
 namespace Uno.UI.HotDesign.Messages;
 

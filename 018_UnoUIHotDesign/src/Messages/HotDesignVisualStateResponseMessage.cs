@@ -1,6 +1,5 @@
 using System.Text.Json.Serialization;
 using Uno.UI.HotDesign;
-using Uno.UI.RemoteControl.Messaging;
 
 namespace Uno.UI.HotDesign.Messages;
 

@@ -1,5 +1,4 @@
 using System.Text.Json.Serialization;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 
 namespace Uno.UI.HotDesign.Messages;
 

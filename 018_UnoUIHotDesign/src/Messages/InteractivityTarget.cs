@@ -16,5 +16,12 @@ internal enum InteractivityTarget
 	/// <summary>
 	/// All must include every target bit; update it when adding one.
 	/// </summary>
-	All = Toolbox | Elements | Properties | TopToolbar | Canvas | Chat | Previews
+	All = Toolbox | Elements | Properties | TopToolbar | Canvas | Chat | Previews,
+	CanvasApp = Canvas,
+	Inspector = 1 << 7,
+	ApplicationTree = 1 << 8,
+	ApplicationResources = 1 << 9,
+	ApplicationStates = 1 << 10,
+	ApplicationProperties = 1 << 11,
+	Documents = 1 << 12
 }

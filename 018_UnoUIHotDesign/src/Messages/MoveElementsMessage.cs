@@ -4,9 +4,6 @@ using System.Linq;
 using System.Text.Encodings.Web;
 using System.Text.Json;
 using System.Text.Json.Serialization;
-using Uno.UI.HotDesign.Tracing;
-using Uno.UI.RemoteControl.Messaging;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 
 namespace Uno.UI.HotDesign.Messages
 {

@@ -1,7 +1,5 @@
 using System.Text.Json.Serialization;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.Serialization;
-using Uno.UI.RemoteControl.Messaging;
 
 namespace Uno.UI.HotDesign.Messages;
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Uno.UI.RemoteControl;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 
 namespace Uno.UI.HotDesign.Messages;
 

@@ -56,6 +56,7 @@ internal enum PredefinedMessages
 	/// Success messages follow; UpdatingPropertySuccess just above belongs with them.
 	/// </summary>
 	CopiedToClipboard,
+	CopyExceptionToClipboard,
 	AddElementSuccess,
 	AddPropertyElementSuccess,
 	DeleteElementSuccess,

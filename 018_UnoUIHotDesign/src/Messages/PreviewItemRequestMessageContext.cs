@@ -4,8 +4,6 @@ using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Text.Json.Serialization;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.RemoteControl.Messaging;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 using Uno.UI.HotDesign;
 
 namespace Uno.UI.HotDesign.Messages;

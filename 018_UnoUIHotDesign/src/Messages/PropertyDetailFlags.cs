@@ -25,6 +25,11 @@ namespace Uno.UI.HotDesign.Messages
 		IsBindable = 1 << 9,
 		IsSubHeader = 1 << 10, // subheader in the property panel, not exposed by metadata
 		IsAttachedProperty = 1 << 11,
-		IsDesignTimeValue = 1 << 12
+		IsDesignTimeValue = 1 << 12,
+		IsStringContent = 1 << 13,
+		IsLocalValueSet = 1 << 14,
+		ReadOnly = IsReadOnly,
+		DependencyProperty = IsDependencyProperty,
+		DesignTimeValue = IsDesignTimeValue
 	}
 }

@@ -36,6 +36,16 @@ internal record PropertyDetails(PropertyName Name,
 	[property: JsonIgnore(Condition = JsonIgnoreCondition.WhenWritingDefault)] DisplayPriority Priority = DisplayPriority.Unset)
 {
 	private const string TemplatesHeaderName = "Templates";
+	private static long _lastInstanceId;
+
+	/// <summary>Settable, so a header row takes the category of the group it heads.</summary>
+	public string Category { get; set; } = Category;
+
+	/// <summary>Distinguishes otherwise equal rows (e.g. two headers of the same name).</summary>
+	[JsonIgnore]
+	public long InstanceId { get; init; }
+
+	public PropertyDetails WithUniqueInstanceId() => this with { InstanceId = System.Threading.Interlocked.Increment(ref _lastInstanceId) };
 
 	[JsonIgnore]
 	public bool IsReadOnly => Flags.HasFlag(PropertyDetailFlags.IsReadOnly);

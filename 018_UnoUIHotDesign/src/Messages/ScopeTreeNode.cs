@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Text.Json.Serialization;
-using Uno.UI.HotDesign.IDE.Helpers;
 
 namespace Uno.UI.HotDesign.Messages;
 

@@ -1,7 +1,5 @@
 using System.Text.Json.Serialization;
-using Uno.UI.HotDesign.Helpers;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.RemoteControl.Messaging.Commands;
 
 namespace Uno.UI.HotDesign.Messages
 {

@@ -1,7 +1,5 @@
 using System.Text.Json;
-using Uno.UI.RemoteControl.Messaging;
 using Uno.Extensions;
-using Uno.Logging;
 using System.Text.Json.Serialization;
 using System.Text.Json.Serialization.Metadata;
 

@@ -15,5 +15,15 @@ internal enum Tools
 	Chat,
 	Previews,
 	TopBar,
-	External
+	External,
+	Hierarchy,
+	PropertyGrid,
+	Inspector,
+	LiveTree,
+	Resources,
+	States,
+	Documents,
+	LivePreview,
+	ToolWindow,
+	TopToolbar
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 
 namespace Uno.UI.HotDesign.Messages;
 /// <summary>
@@ -37,6 +36,7 @@ internal sealed record UserInformationMessage(
 		{ PredefinedMessages.ReturnParentTemplateSuccess, ("Returned from Template Editor", MessageInformationLevel.Information) },
 		{ PredefinedMessages.UpdatingPropertySuccess, ("Property '{0}' successfully updated for element '{1}'", MessageInformationLevel.Information) },
 		{ PredefinedMessages.CopiedToClipboard, ("Copied to clipboard", MessageInformationLevel.Prompt) },
+		{ PredefinedMessages.CopyExceptionToClipboard, ("Exception copied to clipboard", MessageInformationLevel.Information) },
 
 		// Warning Messages
 		{ PredefinedMessages.AddElementFailed, ("Failed to add element to the app. Error: {0}", MessageInformationLevel.Warning) },

@@ -10,6 +10,16 @@ namespace Uno.UI.HotDesign.Models
 		DataContextTypeOnly,
 		PriorGeneration,
 		CurrentView,
-		ImageAttachment
+		ImageAttachment,
+		Add,
+		Attachment,
+		Element,
+		Image,
+		Selection,
+		TypeOnly,
+		View,
+		ViewModelFall,
+		ViewModelJson,
+		XAMLFromGeneration
 	}
 }

@@ -7,5 +7,7 @@ namespace Uno.UI.HotDesign.Models
 		/// </summary>
 		Carousel,
 		CompactGrid,
+		Flat,
+		Grid
 	}
 }

@@ -39,5 +39,13 @@ public enum ChatMessageType
 	/// <summary>
 	/// This is used when XAML is parsed from a response and displayed rather than reverted to a system message.
 	/// </summary>
-	XamlPreview
+	XamlPreview,
+	AIGeneratedXamlCreation,
+	AIGeneratedXamlPreview,
+	Ai,
+	AssistantQuestion,
+	Completed,
+	Information,
+	Processing,
+	Text
 }

@@ -41,6 +41,10 @@ namespace Uno.UI.HotDesign.Models
 		/// <summary>
 		/// Unused properties are sorted to the bottom, if ShowUnusedProperties is set in the HotDesignConfiguration.xml settings.
 		/// </summary>
-		Unused = 1 << 5
+		Unused = 1 << 5,
+		None = Unset,
+		Low = 1 << 6,
+		Advanced = 1 << 7,
+		Rare = 1 << 8
 	}
 }

@@ -8,5 +8,10 @@ internal enum DropTargetType
 	None,
 	Single,
 	Multiple,
-	Parent
+	Parent,
+	Collection = Multiple,
+	CollectionProperty = Multiple,
+	EndOfChildren = Multiple,
+	ContentTarget = Single,
+	CollectionOrCount = Parent
 }

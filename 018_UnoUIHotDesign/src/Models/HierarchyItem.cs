@@ -1,7 +1,6 @@
 using System.Diagnostics;
 using System.Text.Json.Serialization;
 using Uno.UI.RemoteControl;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 using Uno.UI.HotDesign.Messages;
 
 namespace Uno.UI.HotDesign.Models;

@@ -7,6 +7,10 @@ namespace Uno.UI.HotDesign.Models
 		/// </summary>
 		Element,
 		Property,
-		TemplateRoot
+		TemplateRoot,
+		ProjectableElement = Element,
+		ProjectableProperty = Property,
+		XamlElement = Element,
+		Template = TemplateRoot
 	}
 }

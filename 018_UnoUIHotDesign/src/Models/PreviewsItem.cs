@@ -22,7 +22,8 @@ internal record PreviewsItem(
 	string? CustomTypeName = null,
 	bool IsReadOnlyPreview = true,
 	bool IsToolBoxItem = false,
-	bool IsExplicitPreview = false)
+	bool IsExplicitPreview = false,
+	bool IsReadOnlyStyle = false)
 {
 	/// <summary>
 	/// Replaces the record's generated equality, which would compare Namespaces by reference; every
@@ -50,6 +51,7 @@ internal record PreviewsItem(
 			&& IsReadOnlyPreview == other.IsReadOnlyPreview
 			&& IsToolBoxItem == other.IsToolBoxItem
 			&& IsExplicitPreview == other.IsExplicitPreview
+			&& IsReadOnlyStyle == other.IsReadOnlyStyle
 			&& NamespacesEqual(Namespaces, other.Namespaces);
 	}
 
@@ -75,6 +77,7 @@ internal record PreviewsItem(
 		hashCode.Add(IsReadOnlyPreview);
 		hashCode.Add(IsToolBoxItem);
 		hashCode.Add(IsExplicitPreview);
+		hashCode.Add(IsReadOnlyStyle);
 
 		if (Namespaces is not null)
 		{

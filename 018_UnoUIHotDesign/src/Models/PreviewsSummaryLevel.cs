@@ -5,10 +5,16 @@ namespace Uno.UI.HotDesign.Models;
 /// </summary>
 internal enum PreviewsSummaryLevel
 {
+	None,
 	Summary,
 	Category,
 	Type,
-	Style
+	Style,
+	Tab,
+	TypeWithStyles,
+	DrilldownFamily,
+	DrilldownIndividual,
+	SingleStyleAllPreviews
 }
 
 internal static class PreviewsSummaryLevelExtensions
@@ -28,7 +34,7 @@ internal static class PreviewsSummaryLevelExtensions
 	/// <summary>
 	/// Zero or one child uses the compact grid; two or more switch to the carousel.
 	/// </summary>
-	internal static CategorySummaryLayout GetLayoutForChildCount(int childCount)
+	internal static CategorySummaryLayout GetLayoutForChildCount(this int childCount)
 		=> childCount <= 1
 			? CategorySummaryLayout.CompactGrid
 			: CategorySummaryLayout.Carousel;

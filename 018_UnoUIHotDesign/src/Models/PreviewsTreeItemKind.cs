@@ -8,6 +8,7 @@ namespace Uno.UI.HotDesign.Models
 		Category,
 		Type,
 		Style,
-		Item
+		Item,
+		Preview
 	}
 }

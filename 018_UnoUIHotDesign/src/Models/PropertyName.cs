@@ -104,7 +104,7 @@ namespace Uno.UI.HotDesign.Models
 		/// <summary>
 		/// Runs the constructor checks, so an empty name or one with ':' throws.
 		/// </summary>
-		public static explicit operator PropertyName(string name) => new(name);
+		public static implicit operator PropertyName(string name) => new(name);
 
 		public override string ToString()
 			=> (XamlName ?? Name) is var simpleXamlName && XamlNamespace is not null && XamlPrefix is not null

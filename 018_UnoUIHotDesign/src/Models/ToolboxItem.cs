@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text.Json.Serialization;
 using System.Text.RegularExpressions;
 using Uno.UI.HotDesign.Messages;
-using Uno.UI.RemoteControl.Messaging.Messages;
 
 namespace Uno.UI.HotDesign.Models;
 

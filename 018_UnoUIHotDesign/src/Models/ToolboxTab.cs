@@ -6,5 +6,7 @@ internal enum ToolboxTab
 	/// Controls is zero, so an unset tab defaults to Controls.
 	/// </summary>
 	Controls,
-	Templates
+	Templates,
+	Styling,
+	Design
 }

@@ -19,11 +19,13 @@ internal sealed partial class MessageBroker
 		public string[] SupportedMessageNames => Array.Empty<string>();
 
 		public Task ProcessMessage(IHotDesignMessage message) => Task.CompletedTask;
+
+		public string HotDesignHandlerName { get; init; } = "";
 	}
 
 	private sealed partial class ToolingOptionTracker : IHotDesignMessageHandler
 	{
-		public string[] SupportedMessageNames { get; } = [HotDesignToolingResponseMessage.Name];
+		public string[] SupportedMessageNames { get; } = [nameof(HotDesignToolingResponseMessage)];
 
 		public Task ProcessMessage(IHotDesignMessage message)
 		{
@@ -48,7 +50,7 @@ internal sealed partial class MessageBroker
 			_client = client;
 		}
 
-		public string[] SupportedMessageNames { get; } = [SerializedMessage.Name];
+		public string[] SupportedMessageNames { get; } = [nameof(SerializedMessage)];
 
 		public async Task ProcessMessage(IHotDesignMessage message)
 		{

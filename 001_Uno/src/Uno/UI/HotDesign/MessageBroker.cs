@@ -362,7 +362,7 @@ internal sealed partial class MessageBroker
 				// Otherwise, the message is only processed in-app and not sent over the wire
 				bool shouldSendToServer =
 					AlwaysSendToServer ||
-					_currentToolingOption == ToolingOption.DevServer ||
+					_currentToolingOption == ToolingOption.External ||
 					hotDesignMsg.RequiresServerProcessing;
 
 				if (shouldSendToServer)

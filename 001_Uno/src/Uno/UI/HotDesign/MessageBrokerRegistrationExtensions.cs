@@ -34,7 +34,7 @@ internal static class MessageBrokerRegistrationExtensions
 		}
 		// Info and above are always sent; lower levels only when debug logging is enabled,
 		// otherwise the message is dropped but still reported as sent.
-		if (m.Level >= UserMessageLevel.Info || broker.Log().IsEnabled(LogLevel.Debug))
+		if (m.Level >= MessageInformationLevel.Information || broker.Log().IsEnabled(LogLevel.Debug))
 		{
 			return broker.SendMessage(m);
 		}

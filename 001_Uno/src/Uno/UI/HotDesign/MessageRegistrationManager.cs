@@ -21,7 +21,7 @@ internal sealed class MessageRegistrationManager : IHotDesignMessageHandler
 
 	public string HotDesignHandlerName => nameof(MessageRegistrationManager);
 
-	public string[] SupportedMessageNames { get; } = [AppUnloadedMessage.Name];
+	public string[] SupportedMessageNames { get; } = [nameof(AppUnloadedMessage)];
 
 	/// <summary>
 	/// Not locked; expected to be set once before any unload message arrives.
