@@ -1,4 +1,3 @@
-using Common;
 using JalneTec.RalriTia.Services;
 using JalneTec.RalriTia.ViewModels;
 using Microsoft.Extensions.DependencyInjection;

@@ -1,0 +1,55 @@
+// The program's Uno application: builds the host (App.Host), shows the Shell and starts the host.
+using Microsoft.Extensions.Hosting;
+
+namespace JalneTec.RalriTia;
+
+public partial class App : Application
+{
+    public static IHost Host { get; private set; } = null!;
+
+    public static Window? MainWindow { get; private set; }
+
+    /// <summary>The Shell's frame, where the pages are shown.</summary>
+    public static Frame? ShellFrame { get; private set; }
+
+    public App()
+    {
+        InitializeComponent();
+    }
+
+    protected override async void OnLaunched(LaunchActivatedEventArgs args)
+    {
+        // 019 joins here: await Startup.Start() (release data, enrichers) before the host is built.
+        Host = HostSetup.CreateHostBuilder(Program.Args).Build();
+        var lifetime = Host.Services.GetRequiredService<IHostApplicationLifetime>();
+        var dispatcher = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();
+        lifetime.ApplicationStopped.Register(() => dispatcher.TryEnqueue(() => { MainWindow?.Close(); Exit(); }));
+
+        var shell = new Views.Shell();
+        ShellFrame = (Frame)shell.ContentControl.Content;
+        ShellFrame.Navigated += OnNavigated;
+        // 019 joins here: the Shell's view model (ShellViewModel) becomes shell.DataContext; its WhenStarted ends the splash.
+        MainWindow = new Window { Title = "RalriTia", Content = shell };
+        MainWindow.Closed += (_, _) => lifetime.StopApplication();
+        MainWindow.Activate();
+
+        // Runs until SIGTERM, Ctrl+C or the window closing stops the host; the app then exits.
+        try
+        {
+            await Host.RunAsync();
+        }
+        catch (Exception e)
+        {
+            Serilog.Log.Fatal(e, "The host stopped on an error");
+            Exit();
+        }
+    }
+
+    /// <summary>The page shown takes the knob input; a page shown again refreshes its bindings.</summary>
+    static async void OnNavigated(object sender, NavigationEventArgs e)
+    {
+        Host.Services.GetRequiredService<Services.IMenuFocusManager>().SetCurrentPage(e.Content);
+        if (e.Content is FrameworkElement { DataContext: Services.INotifyOfNavigatingTo notify }) notify.NavigatingTo(false);
+        if (e.NavigationMode == NavigationMode.Back && e.Content is Services.IForceBindingsUpdate update) await update.ForceBindingsUpdateAsync();
+    }
+}

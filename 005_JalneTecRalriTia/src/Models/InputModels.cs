@@ -1,0 +1,66 @@
+// Data handed to the input dialogs and the busy screen.
+using System.Reactive.Subjects;
+
+namespace JalneTec.RalriTia.Models;
+
+/// <summary>One choice of the choice dialog: a value and its text, with an optional symbol.</summary>
+public class InputOption(object? value, string text, Symbol? symbol = null)
+{
+    public object? Value { get; } = value;
+    public string Text { get; } = text;
+    public Symbol Symbol { get; } = symbol ?? Symbol.Accept;
+    public Visibility SymbolVisibility => symbol == null ? Visibility.Collapsed : Visibility.Visible;
+
+    public override string ToString() => Text;
+}
+
+public class InputChoiceModel
+{
+    public string Title { get; set; } = "";
+    public string SubTitle { get; set; } = "";
+    public IList<InputOption> Options { get; set; } = [];
+    public object? DefaultOption { get; set; }
+}
+
+/// <summary>Title and running status of a long task shown on the busy screen.</summary>
+public class BusyModel(string title)
+{
+    public string Title { get; } = title;
+    public BehaviorSubject<string> Status { get; } = new("");
+}
+
+/// <summary>A whole number to enter between MinValue and MaxValue; RealtimeUpdateAction sees each change.</summary>
+public class InputIntegerModel
+{
+    public string Title { get; set; } = "";
+    public string SubTitle { get; set; } = "";
+    public int? InitialValue { get; set; }
+    public int MinValue { get; set; }
+    public int MaxValue { get; set; } = 100;
+    public int StepSize { get; set; } = 1;
+    public string Units { get; set; } = "";
+    public object? CustomContent { get; set; }
+    public Action<int?>? RealtimeUpdateAction { get; set; }
+}
+
+/// <summary>A decimal number to enter between MinValue and MaxValue, shown with DecimalPlaces.</summary>
+public class InputDecimalModel
+{
+    public string Title { get; set; } = "";
+    public string SubTitle { get; set; } = "";
+    public double? InitialValue { get; set; }
+    public double MinValue { get; set; }
+    public double MaxValue { get; set; } = 100;
+    public double StepSize { get; set; } = 1;
+    public int DecimalPlaces { get; set; }
+    public string Units { get; set; } = "";
+    public object? CustomContent { get; set; }
+    public Action<double?>? RealtimeUpdateAction { get; set; }
+}
+
+/// <summary>A 4-digit PIN prompt; CorrectPins are the PINs it accepts.</summary>
+public class InputPinModel
+{
+    public string Title { get; set; } = "";
+    public IList<string> CorrectPins { get; set; } = [];
+}
