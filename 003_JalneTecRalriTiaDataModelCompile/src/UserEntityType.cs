@@ -55,7 +55,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Plain int with sentinel 0, so a user left at the default is stored as 0 minutes.
             // What 0 means at log-off time is decided by the code that reads it.
             var AutoLogOffMinutes = runtimeEntityType.AddProperty(
@@ -74,7 +74,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Non-nullable; the sentinel is DateTimeOffset's default, so a Created never set by
             // the caller is saved as year 1 with zero offset rather than rejected.
             var Created = runtimeEntityType.AddProperty(
@@ -93,7 +93,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Nullable int with no foreign key declared on it, so the database does not check that
             // it names an existing user.
             var CreatedUserId = runtimeEntityType.AddProperty(
@@ -111,7 +111,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Null when the value has never been set. Kept apart from LastModified, so it can
             // change on its own.
             var CredentialsChanged = runtimeEntityType.AddProperty(
@@ -129,7 +129,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Nullable timestamp. The row is not removed when this is set, so every query that
             // should hide such users has to filter on it itself.
             var Deleted = runtimeEntityType.AddProperty(
@@ -147,7 +147,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Sentinel false: a new user is saved with whatever the property holds, so callers
             // must set it to true explicitly for an enabled account.
             var Enabled = runtimeEntityType.AddProperty(
@@ -166,7 +166,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Nullable; null when the value has never been set. Nothing here updates it
             // automatically on save.
             var LastModified = runtimeEntityType.AddProperty(
@@ -184,7 +184,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Stored as free text with no length limit or allowed set at this layer; null is
             // accepted.
             var Level = runtimeEntityType.AddProperty(
@@ -202,7 +202,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Required: saving a user whose Name is null fails. No unique index is declared, so
             // duplicate names are not rejected by the database.
             var Name = runtimeEntityType.AddProperty(
@@ -220,7 +220,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Nullable, so an account may exist with no stored hash. The format of the hash is up
             // to the code that writes it.
             var PasswordHash = runtimeEntityType.AddProperty(
@@ -238,7 +238,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Required string, unlike PasswordHash. An empty string still passes the not-null
             // rule, and no uniqueness is enforced.
             var Pin = runtimeEntityType.AddProperty(
@@ -256,7 +256,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Optional link to Role; null means no role. It becomes the foreign key in
             // CreateForeignKey1 and is indexed below.
             var RoleId = runtimeEntityType.AddProperty(
@@ -274,7 +274,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Plain ordering value; no uniqueness, so equal values leave the relative order of
             // those users undefined.
             var SortOrder = runtimeEntityType.AddProperty(
@@ -293,7 +293,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
             // Stored as free text with no length limit or allowed set at this layer; null is
             // accepted.
             var WebAuthMethod = runtimeEntityType.AddProperty(
@@ -311,7 +311,7 @@ namespace JalneTec.RalriTia.DataModel.CompiledModels
                 keyValueComparer: null,
                 jsonValueReaderWriter: null,
                 typeMapping: null,
-                providerClrType: null);
+                providerPropertyType: null);
 
             // Single-column key on UserId; the same property object must be passed, not a new
             // lookup.

@@ -234,10 +234,10 @@ public partial class DataManager : IDataManager
                 {
                     Name = "Operator",
                     Permissions = new HashSet<UserPermissions> {
-                        UserPermissions.Users, UserPermissions.Zones, UserPermissions.Groups, UserPermissions.InputTriggers,
-                        UserPermissions.OutputEvents, UserPermissions.Presets, UserPermissions.DataTransfer,
-                        UserPermissions.Schedules, UserPermissions.Backup, UserPermissions.Output,
-                        UserPermissions.Cues, UserPermissions.Sounds, UserPermissions.Timelines
+                        UserPermissions.UserManagement, UserPermissions.EditZones, UserPermissions.EditFixtures, UserPermissions.EditInputTrigger,
+                        UserPermissions.EditOutputEvent, UserPermissions.EditPreset, UserPermissions.FileExplorer,
+                        UserPermissions.EditSchedule, UserPermissions.CreateLocalBackup, UserPermissions.EditOutput,
+                        UserPermissions.EditCue, UserPermissions.EditSound, UserPermissions.EditTimeline
                     }
                 };
                 await SaveRole(newRole);
@@ -246,8 +246,8 @@ public partial class DataManager : IDataManager
                 {
                     Name = "Standard",
                     Permissions = new HashSet<UserPermissions> {
-                        UserPermissions.Users, UserPermissions.Zones, UserPermissions.Groups, UserPermissions.InputTriggers,
-                        UserPermissions.OutputEvents
+                        UserPermissions.UserManagement, UserPermissions.EditZones, UserPermissions.EditFixtures, UserPermissions.EditInputTrigger,
+                        UserPermissions.EditOutputEvent
                     }
                 };
                 await SaveRole(newRole);
@@ -278,15 +278,15 @@ public partial class DataManager : IDataManager
                             {
                                 case UserLevels.Standard:
                                     newRole.Permissions = new HashSet<UserPermissions> {
-                                        UserPermissions.Users, UserPermissions.Zones, UserPermissions.Groups, UserPermissions.InputTriggers, UserPermissions.OutputEvents
+                                        UserPermissions.UserManagement, UserPermissions.EditZones, UserPermissions.EditFixtures, UserPermissions.EditInputTrigger, UserPermissions.EditOutputEvent
                                     };
                                     break;
                                 case UserLevels.Operator:
                                     newRole.Permissions = new HashSet<UserPermissions> {
-                                        UserPermissions.Users, UserPermissions.Zones, UserPermissions.Groups, UserPermissions.InputTriggers,
-                                        UserPermissions.OutputEvents, UserPermissions.Presets, UserPermissions.DataTransfer,
-                                        UserPermissions.Schedules, UserPermissions.Backup, UserPermissions.Output,
-                                        UserPermissions.Cues, UserPermissions.Sounds, UserPermissions.Timelines
+                                        UserPermissions.UserManagement, UserPermissions.EditZones, UserPermissions.EditFixtures, UserPermissions.EditInputTrigger,
+                                        UserPermissions.EditOutputEvent, UserPermissions.EditPreset, UserPermissions.FileExplorer,
+                                        UserPermissions.EditSchedule, UserPermissions.CreateLocalBackup, UserPermissions.EditOutput,
+                                        UserPermissions.EditCue, UserPermissions.EditSound, UserPermissions.EditTimeline
                                     };
                                     break;
                             }
@@ -319,7 +319,7 @@ public partial class DataManager : IDataManager
                 {
                     // Reset pin to default if no users are admin-level and don't have s valid pin.
                     var user = users.First(x => x.RoleId == adminRole.RoleId);
-                    await SystemSetNewPin(user.UserId, "1111", AuditSources.HostCommandLine);
+                    await SystemSetNewPin(user.UserId, "1111", AuditSources.System);
                 }
             }
             else

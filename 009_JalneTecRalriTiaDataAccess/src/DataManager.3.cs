@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.DataModel;
 using JalneTec.WelvaLio.Contract;
-using JalneTec.UsefulDotNet;
 using System;
 using System.Linq;
 using System.Threading.Tasks;
@@ -263,7 +262,8 @@ namespace JalneTec.RalriTia.DataAccess
 
                 var appearance = new DataModel.ButtonAppearance
                 {
-                    Icon = bottomLabel,
+                    Icon = icon,
+                    Label = bottomLabel,
                     FontSize = fontSize,
                     BackgroundColorOn = backColorOn,
                     BackgroundColorOff = backColorOff,

@@ -40,7 +40,7 @@ namespace JalneTec.RalriTia.DataAccess
     {
       // Controller-sourced audit info is shared across all flows and serves only as a fallback
       // when the current flow set none.
-      if (source == AuditSources.Controller)
+      if (source == AuditSources.Local)
       {
         localAuditInfo.UserId = userId;
         localAuditInfo.ClientIP = clientIP;
@@ -231,9 +231,9 @@ namespace JalneTec.RalriTia.DataAccess
           using MainDbContext db = GetDbContext(false);
           await db.Database.OpenConnectionAsync();
           DatabaseMigrator migrator = new DatabaseMigrator(loggerFactory, db);
-          // Only a result of Migrated counts as success; any other result or an exception leads to
+          // Only a result of Migrated or Success counts as success; any other result or an exception leads to
           // the rollback below.
-          restored = await migrator.MigrateAsync(hostConfig, false) == MigrationResults.Migrated;
+          restored = await migrator.MigrateAsync(hostConfig, false) is MigrationResults.Migrated or MigrationResults.Success;
         }
         catch (Exception migrateEx)
         {

@@ -1,0 +1,11 @@
+// Outcome of DatabaseMigrator.MigrateAsync.
+namespace JalneTec.RalriTia.DataAccess;
+
+public enum MigrationResults
+{
+    Success,
+    Recreated,
+    KeptOldSchema,
+    Failed,
+    Migrated
+}
