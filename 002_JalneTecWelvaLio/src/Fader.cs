@@ -19,6 +19,11 @@ namespace JalneTec.WelvaLio
             this.startMS = startMS;
         }
 
+        public Fader(string fadeKey, Milliseconds duration, Milliseconds? startMS, Action<double> action, double startValue, double endValue, Action preAction, Action postAction) :
+            this(fadeKey, duration, startMS, [new FaderData(startValue, endValue, action)], preAction, postAction)
+        {
+        }
+
         public (double, bool) GetPosition(Milliseconds timestampMS, bool isLastFrame)
         {
             // Without an explicit start, the fade starts at the first timestamp it is given.

@@ -70,7 +70,7 @@ namespace JalneTec.WelvaLio
 
          stager.DataOperator.Subscribe(dataOp =>
          {
-            syncItemHelper.TriggerSyncItem(log, this.SyncItem, dataOp.time, dataOp.operation);
+            syncItemHelper.TriggerSyncItem(log, this.SyncItem, dataOp.position, dataOp.operation);
          });
          // Every status other than Playing is forwarded to the sync item. Playing is reported
          // through the stager's data operations instead.
@@ -656,7 +656,7 @@ namespace JalneTec.WelvaLio
       /// Each result owns a rented buffer, and the caller must dispose it. Universes that have no
       /// mask are returned with a null mask.
       /// </summary>
-      public IDictionary<int, (IMemoryOwner<byte>, bool[] fadeMask)> ApplyDimmer(IDictionary<int, ReadOnlyMemory<byte>> playerData)
+      public IDictionary<int, (IMemoryOwner<byte> Data, bool[] FadeMasking)> ApplyDimmer(IDictionary<int, ReadOnlyMemory<byte>> playerData)
       {
          var result = new Dictionary<int, (IMemoryOwner<byte>, bool[])>();
          foreach (var universe in playerData)

@@ -14,4 +14,9 @@ public class LinkedFader : BaseFader, ILinkedFader
     {
     }
 
+    public LinkedFader(string fadeKey, Action<double> action, double startValue, double endValue, Action preAction, Action postAction)
+        : this(fadeKey, [new FaderData(startValue, endValue, action)], preAction, postAction)
+    {
+    }
+
 }

@@ -6,7 +6,6 @@ using System.Reactive.Subjects;
 using System.Runtime.InteropServices;
 using Haukcode.Reactive.Linq;
 using Haukcode.Reactive.Subjects;
-using HighResolutionTimer;
 using Microsoft.Extensions.Logging;
 using JalneTec.WelvaLio.Contract;
 using JalneTec.WelvaLio.Process;
@@ -105,7 +104,7 @@ public partial class PortOperationManager : IDisposable
         });
 
         timelinePlayer = new TimelinePlayer(loggerFactory, masterTimerSchedule, fixturePlayer, masterClock);
-        timelinePlayer.PlaybackActive.Subscribe(v => PlaybackActiveUpdated(v.timelineInstanceId, v.internalId, v.newStatus));
+        timelinePlayer.PlaybackActive.Subscribe(v => PlaybackActiveUpdated(v.InstanceId, v.TimelineId, v.Status));
 
         UpdateCurrentOperationStatus();
     }
@@ -1375,7 +1374,7 @@ public partial class PortOperationManager : IDisposable
 
     public bool IsTimelineHolding(int internalId)
     {
-        return timelinePlayer.GetPositionMSFromInternalId(internalId).playbackStatus == PlayerStatuses.Hold;
+        return timelinePlayer.GetPositionMSFromInternalId(internalId).Status == PlayerStatuses.Hold;
     }
 
     public IObservable<(int timelineInstanceId, int? internalId, PlayerStatuses newStatus)> TimelinePlaybackActive

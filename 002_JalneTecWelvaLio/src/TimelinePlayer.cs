@@ -7,9 +7,6 @@ using System.Threading.Channels;
 using JalneTec.WelvaLio.Contract;
 using Haukcode.Reactive.Subjects;
 using Microsoft.Extensions.Logging;
-using UsefulDotNet.Extensions.System;
-using Haukcode.UsefulDotNet.Extensions.System;
-using Haukcode.UsefulDotNet.Extensions.System.Collections.Concurrent;
 
 namespace JalneTec.WelvaLio;
 

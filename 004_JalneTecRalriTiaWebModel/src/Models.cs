@@ -69,7 +69,7 @@ public class ConnectHelperModel
     public string Name { get; set; }
     public string Address { get; set; }
     public int Port { get; set; }
-    public int Version { get; set; }
+    public string? Version { get; set; }
     public bool AuthRequired { get; set; }
 }
 
@@ -154,11 +154,11 @@ public class ControlSurfaceModel : DataEntityModel
     public int CreatedUserId { get; set; }
     public List<ControlSurfaceSection> Sections { get; set; }
     public List<ControlSurfaceAssignment> Assignments { get; set; }
-    public bool RtpMidiSessionConnected { get; set; }
+    public bool? RtpMidiSessionConnected { get; set; }
     public string? RtpMidiRemoteName { get; set; }
     public bool TransportConnected { get; set; }
     public string? TransportRemoteName { get; set; }
-    public bool NetworkMidi2SessionConnected { get; set; }
+    public bool? NetworkMidi2SessionConnected { get; set; }
     public string? NetworkMidi2RemoteName { get; set; }
     public List<StreamDeckDeviceModel>? AvailableStreamDeckDevices { get; set; }
     public List<ContinuousAssignmentSnapshotModel>? ContinuousSnapshots { get; set; }
@@ -208,7 +208,7 @@ public class ControlValueModel : DataEntityModel
 public class CreateApiRequest
 {
     public string Name { get; set; }
-    public object RemoteControl { get; set; }
+    public bool RemoteControl { get; set; }
 }
 
 public class CreateApiResponse
@@ -226,23 +226,23 @@ public class CreateOutputFromDeviceModel
     public string OutputProtocol { get; set; }
     public int UniverseCount { get; set; }
     public string Name { get; set; }
-    public object Destination { get; set; }
+    public string? Destination { get; set; }
     public string DestinationAddress { get; set; }
-    public int StartUniverseId { get; set; }
-    public int StartCosmosId { get; set; }
-    public object SendSync { get; set; }
+    public ushort StartUniverseId { get; set; }
+    public int? StartCosmosId { get; set; }
+    public bool SendSync { get; set; }
 }
 
 public class CreateOutputFromDeviceResponse
 {
     public int OutputId { get; set; }
     public bool DuplicateDetected { get; set; }
-    public int ExistingOutputId { get; set; }
+    public int? ExistingOutputId { get; set; }
 }
 
 public class CreatePresetRequest
 {
-    public object Fixtures { get; set; }
+    public List<FixtureControlRequest> Fixtures { get; set; }
 }
 
 public class CreatePresetResponse
@@ -300,16 +300,16 @@ public class CueModel : DataEntityModel
 
 public class CustomMenuEditWebModel
 {
-    public object ItemsJson { get; set; }
+    public string? ItemsJson { get; set; }
     public string Code { get; set; }
     public string Name { get; set; }
     public string SubTitle { get; set; }
     public string Type { get; set; }
     public string DestinationCode { get; set; }
     public string Icon { get; set; }
-    public object Logo { get; set; }
+    public string? Logo { get; set; }
     public int LogoHeight { get; set; }
-    public object Background { get; set; }
+    public string? Background { get; set; }
     public bool Enabled { get; set; }
     public bool OnlyAdmin { get; set; }
     public bool AvailableToGuests { get; set; }
@@ -465,7 +465,7 @@ public class FixtureInstanceModel : DataEntityModel
     public string Name { get; set; }
     public string Code { get; set; }
     public bool Enabled { get; set; }
-    public int FixtureProfileId { get; set; }
+    public int? FixtureProfileId { get; set; }
     public string? PluginProfileCode { get; set; }
     public string? Personality { get; set; }
     public int StartChannel { get; set; }
@@ -481,7 +481,7 @@ public class FixtureInstanceModel : DataEntityModel
 
 public class FixtureIntensityTrimsRequest
 {
-    public object Trims { get; set; }
+    public List<double> Trims { get; set; }
 }
 
 public class FixtureProfileModel
@@ -508,7 +508,7 @@ public class FixtureProfileModel
 public class GetCustomMenuStatusRequest
 {
     public int MenuId { get; set; }
-    public string ItemPath { get; set; }
+    public int[] ItemPath { get; set; }
 }
 
 public class GetRecordConfigResponse
@@ -517,7 +517,7 @@ public class GetRecordConfigResponse
     public object InputTriggers { get; set; }
     public string PortType { get; set; }
     public string PortTypeText { get; set; }
-    public int InputTriggerId { get; set; }
+    public int? InputTriggerId { get; set; }
     public string TriggerText { get; set; }
 }
 
@@ -525,7 +525,7 @@ public class GetRecorderStatusResponse
 {
     public bool IsActive { get; set; }
     public bool IsPlayerBusy { get; set; }
-    public int MonitorUniverseId { get; set; }
+    public int? MonitorUniverseId { get; set; }
 }
 
 public class GetWebStatusModel
@@ -571,7 +571,7 @@ public class InternetPassthroughActivateModel
 {
     public string Address { get; set; }
     public int Port { get; set; }
-    public object Login { get; set; }
+    public string? Login { get; set; }
     public string Password { get; set; }
 }
 
@@ -618,9 +618,9 @@ public class LoginResponse
 {
     public string Token { get; set; }
     public object User { get; set; }
-    public object TokenExpires { get; set; }
-    public object TokenExpiresSec { get; set; }
-    public string Permissions { get; set; }
+    public DateTimeOffset TokenExpires { get; set; }
+    public int TokenExpiresSec { get; set; }
+    public List<string> Permissions { get; set; }
     public int AutoLogOffMinutes { get; set; }
     public string AuthMethod { get; set; }
 }
@@ -634,10 +634,10 @@ public class MainInfoModel
 {
     public string MachineName { get; set; }
     public bool HasLighting { get; set; }
-    public object HideFixtureFeature { get; set; }
-    public object HideRemoteControlFeature { get; set; }
-    public object EnableMultiZonePlayback { get; set; }
-    public object InternetPassthroughEnabled { get; set; }
+    public bool HideFixtureFeature { get; set; }
+    public bool HideRemoteControlFeature { get; set; }
+    public bool EnableMultiZonePlayback { get; set; }
+    public bool InternetPassthroughEnabled { get; set; }
     public string? ShowName { get; set; }
     public object Theme { get; set; }
     public string ProductName { get; set; }
@@ -662,7 +662,7 @@ public class ManualMonitorModel
     public string Host { get; set; }
     public string Name { get; set; }
     public string DeviceType { get; set; }
-    public double CheckIntervalSeconds { get; set; }
+    public int? CheckIntervalSeconds { get; set; }
 }
 
 public class MidiLearnModel
@@ -675,20 +675,20 @@ public class MidiLearnModel
 
 public class MidiPortModel
 {
-    public int Id { get; set; }
+    public string Id { get; set; }
     public string Name { get; set; }
-    public string Manufacturer { get; set; }
-    public int Version { get; set; }
-    public int BoundControlSurfaceId { get; set; }
-    public string BoundControlSurfaceName { get; set; }
+    public string? Manufacturer { get; set; }
+    public string? Version { get; set; }
+    public int? BoundControlSurfaceId { get; set; }
+    public string? BoundControlSurfaceName { get; set; }
 }
 
 public class MonitoredAttributeModel
 {
     public string Kind { get; set; }
-    public object Selector { get; set; }
-    public double MinValue { get; set; }
-    public double MaxValue { get; set; }
+    public string? Selector { get; set; }
+    public double? MinValue { get; set; }
+    public double? MaxValue { get; set; }
 }
 
 public class MonitoredDeviceModel
@@ -699,26 +699,26 @@ public class MonitoredDeviceModel
 
 public class NetworkAdapterIpConfigModel
 {
-    public int AdapterId { get; set; }
+    public string AdapterId { get; set; }
     public bool UseDhcp { get; set; }
     public string Address { get; set; }
-    public object NetmaskLength { get; set; }
-    public object Gateway { get; set; }
+    public int NetmaskLength { get; set; }
+    public string? Gateway { get; set; }
 }
 
 public class NetworkAdapterModel
 {
-    public int Id { get; set; }
+    public string Id { get; set; }
     public string Label { get; set; }
     public string InterfaceName { get; set; }
-    public object Driver { get; set; }
+    public string? Driver { get; set; }
     public string Kind { get; set; }
     public bool IsUsb { get; set; }
     public bool Connected { get; set; }
     public bool UseDHCP { get; set; }
     public string Address { get; set; }
-    public object NetmaskLength { get; set; }
-    public object Gateway { get; set; }
+    public int NetmaskLength { get; set; }
+    public string? Gateway { get; set; }
     public string ActiveSsid { get; set; }
     public object Strength { get; set; }
 }
@@ -771,7 +771,6 @@ public class OutputEventModel : DataEntityModel
 
 public class OutputModel
 {
-    public object Output { get; set; }
     public int OutputId { get; set; }
     public string Name { get; set; }
     public string Code { get; set; }
@@ -858,9 +857,9 @@ public class PinResetChallengeResponse
     public bool Available { get; set; }
     public string Serial { get; set; }
     public string MachineName { get; set; }
-    public object BalenaUuid { get; set; }
+    public string? BalenaUuid { get; set; }
     public string PortalUrl { get; set; }
-    public object Challenge { get; set; }
+    public string? Challenge { get; set; }
 }
 
 public class PinResetCompleteRequest
@@ -877,14 +876,14 @@ public class PluginActionProviderModel
 
 public class PluginActionTargetModel
 {
-    public int Id { get; set; }
+    public string Id { get; set; }
     public string Label { get; set; }
     public string Group { get; set; }
 }
 
 public class PluginAutoUpdateModel
 {
-    public object AutoUpdate { get; set; }
+    public bool? AutoUpdate { get; set; }
     public bool IncludePrerelease { get; set; }
     public string? Policy { get; set; }
     public List<string>? Feeds { get; set; }
@@ -921,10 +920,10 @@ public class PluginCatalogPackageModel
     public string FeedUrl { get; set; }
     public string? LatestVersion { get; set; }
     public string? LatestCompatibleVersion { get; set; }
-    public object IncompatibleReason { get; set; }
+    public string? IncompatibleReason { get; set; }
     public string InstalledCode { get; set; }
-    public int InstalledVersion { get; set; }
-    public object UpdateAvailable { get; set; }
+    public string? InstalledVersion { get; set; }
+    public bool UpdateAvailable { get; set; }
     public List<PluginCatalogVersionModel> Versions { get; set; }
 }
 
@@ -933,8 +932,8 @@ public class PluginCatalogVersionModel
     public string Version { get; set; }
     public string? SdkRange { get; set; }
     public DateTimeOffset? Published { get; set; }
-    public object Compatible { get; set; }
-    public object Prerelease { get; set; }
+    public bool Compatible { get; set; }
+    public bool Prerelease { get; set; }
 }
 
 public class PluginInstallRequestModel
@@ -950,8 +949,8 @@ public class PluginMappingModel
     public string Protocol { get; set; }
     public int CosmosId { get; set; }
     public int StartChannel { get; set; }
-    public int FixtureProfileId { get; set; }
-    public object Personality { get; set; }
+    public int? FixtureProfileId { get; set; }
+    public string? Personality { get; set; }
 }
 
 public class PluginModel
@@ -966,23 +965,23 @@ public class PluginModel
     public string PackageHash { get; set; }
     public List<PluginSettingDescriptorModel> Settings { get; set; }
     public List<PluginTriggerDescriptorModel> Triggers { get; set; }
-    public object BuiltIn { get; set; }
-    public bool Connected { get; set; }
-    public object ConnectionDetail { get; set; }
+    public bool BuiltIn { get; set; }
+    public bool? Connected { get; set; }
+    public string? ConnectionDetail { get; set; }
     public string? PackageId { get; set; }
     public string Source { get; set; }
     public string? AvailableVersion { get; set; }
-    public bool AutoUpdate { get; set; }
+    public bool? AutoUpdate { get; set; }
     public Dictionary<string, string> SettingsValues { get; set; }
     public string? InstalledVersion { get; set; }
 }
 
 public class PluginRegistrySettingsModel
 {
-    public object Feeds { get; set; }
+    public List<string>? Feeds { get; set; }
     public string DefaultFeed { get; set; }
-    public object UpdatePolicy { get; set; }
-    public object IncludePrerelease { get; set; }
+    public string? UpdatePolicy { get; set; }
+    public bool IncludePrerelease { get; set; }
 }
 
 public class PluginSettingDescriptorModel
@@ -1019,7 +1018,7 @@ public class PresetDefaultsModel
 public class PresetEntryModel
 {
     public string ScopeType { get; set; }
-    public object Modifiers { get; set; }
+    public List<FixtureModifierModel>? Modifiers { get; set; }
     public string? EffectCode { get; set; }
     public string? ScopeCode { get; set; }
     public LightIntensityModifier? IntensityModifier { get; set; }
@@ -1044,16 +1043,16 @@ public class PresetModel : DataEntityModel
 
 public class PresetPreviewRequest
 {
-    public object Entries { get; set; }
-    public object Modifiers { get; set; }
+    public List<PresetEntryModel>? Entries { get; set; }
+    public Dictionary<string, List<FixtureModifierModel>>? Modifiers { get; set; }
     public string Type { get; set; }
     public string EffectCode { get; set; }
-    public double EffectDimmer { get; set; }
+    public double? EffectDimmer { get; set; }
 }
 
 public class RdmIdentifyModel
 {
-    public object Uid { get; set; }
+    public string Uid { get; set; }
     public int Universe { get; set; }
     public bool On { get; set; }
 }
@@ -1159,7 +1158,6 @@ public class SoundModel : DataEntityModel
 {
     public string? DurationText { get; set; }
     public List<SoundLink> Usage { get; set; }
-    public object Sound { get; set; }
     public int SoundId { get; set; }
     public string Code { get; set; }
     public string Name { get; set; }
@@ -1182,25 +1180,25 @@ public class SoundModel : DataEntityModel
 public class StatusModel
 {
     public string HostName { get; set; }
-    public int AppVersion { get; set; }
-    public object DeviceNickname { get; set; }
+    public string AppVersion { get; set; }
+    public string? DeviceNickname { get; set; }
     public double? CpuTemperatureC { get; set; }
     public double? BoardTemperatureC { get; set; }
     public double SysCpuUsage { get; set; }
     public double AppCpuUsage { get; set; }
-    public object AudioAvailable { get; set; }
+    public bool AudioAvailable { get; set; }
     public int SysMemoryTotalMB { get; set; }
     public int SysMemoryUsageMB { get; set; }
     public int AppMemoryUsageMB { get; set; }
     public int StorageTotalMB { get; set; }
     public int StorageUsageMB { get; set; }
-    public int NetworkSpeedMbit { get; set; }
+    public int? NetworkSpeedMbit { get; set; }
     public string PlayerCode { get; set; }
     public string PlayerName { get; set; }
-    public object AppUpTimeH { get; set; }
-    public object SysUpTimeH { get; set; }
+    public double AppUpTimeH { get; set; }
+    public double SysUpTimeH { get; set; }
     public string? ShowName { get; set; }
-    public object Recorder { get; set; }
+    public string Recorder { get; set; }
     public double? PlayerDurationS { get; set; }
     public double? PlayerPositionS { get; set; }
     public List<ScheduleStatusModel> Schedules { get; set; }
@@ -1210,7 +1208,7 @@ public class StreamDeckDeviceModel
 {
     public string SerialNumber { get; set; }
     public string ModelName { get; set; }
-    public object InUse { get; set; }
+    public bool InUse { get; set; }
     public string? FirmwareVersion { get; set; }
 }
 
@@ -1219,20 +1217,20 @@ public class StreamDeckNetworkDockModel
     public string Name { get; set; }
     public string Address { get; set; }
     public int Port { get; set; }
-    public int SerialNumber { get; set; }
+    public string? SerialNumber { get; set; }
     public string MacAddress { get; set; }
-    public int FirmwareVersion { get; set; }
-    public object HardwareRevision { get; set; }
+    public string? FirmwareVersion { get; set; }
+    public string? HardwareRevision { get; set; }
     public string DeviceType { get; set; }
 }
 
 public class SunTimesModel
 {
     public bool Configured { get; set; }
-    public object Sunrise { get; set; }
-    public object Sunset { get; set; }
-    public object SunriseTomorrow { get; set; }
-    public object SunsetTomorrow { get; set; }
+    public string? Sunrise { get; set; }
+    public string? Sunset { get; set; }
+    public string? SunriseTomorrow { get; set; }
+    public string? SunsetTomorrow { get; set; }
 }
 
 public class WifiConnectModel
@@ -1240,7 +1238,7 @@ public class WifiConnectModel
     public string Ssid { get; set; }
     public string Password { get; set; }
     public bool Hidden { get; set; }
-    public int AdapterId { get; set; }
+    public string AdapterId { get; set; }
 }
 
 public class WifiForgetModel
@@ -1349,19 +1347,22 @@ public class CreateDemoDataModel
 /// <summary>The DMX slots a fixture instance occupies: one per copy, from its first slot on.</summary>
 public class FixtureFootprintModel
 {
-    public record Slot(int CopyIndex, int CosmosId, int StartChannel, bool Enabled);
+    public record Slot(int CopyIndex, int CosmosId, int StartChannel, bool Enabled, int MaxChannels = 0)
+    {
+        public int EndChannel => StartChannel + Math.Max(MaxChannels, 1) - 1;
+    }
 
     public List<Slot> Slots { get; set; } = new();
     public List<string> Issues { get; set; } = new();
     public bool HasIssues => Issues.Count > 0;
 
-    public static FixtureFootprintModel Parse(FixtureInstance fixture)
+    public static FixtureFootprintModel Parse(FixtureInstance fixture, int channelsPerFixture = 0)
     {
         var model = new FixtureFootprintModel();
         var copies = fixture.Copies > 0 ? fixture.Copies : 1;
         if (fixture.StartChannel < 1 || fixture.StartChannel > 512) model.Issues.Add($"Start channel {fixture.StartChannel} is outside 1-512");
         for (int i = 0; i < copies; i++)
-            model.Slots.Add(new Slot(i, fixture.CosmosId + i, fixture.StartChannel, fixture.GetCopyTrim(i) > 0));
+            model.Slots.Add(new Slot(i, fixture.CosmosId + i, fixture.StartChannel, fixture.GetCopyTrim(i) > 0, channelsPerFixture));
         if (model.Slots.All(s => !s.Enabled)) model.Issues.Add("Every copy is trimmed to zero");
         return model;
     }

@@ -86,9 +86,15 @@ public class DataEntityModel
     public string? CreatedLastModifiedText { get; set; }
 }
 
+/// <summary>Whether the output is running (not idle).</summary>
+public class OutputStatus
+{
+    public bool Active { get; set; }
+}
+
 /// <summary>An issued JWT and when it expires.</summary>
 public class TokenData
 {
     public string Token { get; set; }
-    public DateTimeOffset? TokenExpires { get; set; }
+    public DateTimeOffset TokenExpires { get; set; }
 }

@@ -40,6 +40,8 @@ public class SettingModel
     public int? MaxLength { get; set; }
     public List<InputOptionModel<object?>>? Options { get; set; }
     public string? HelpTip { get; set; }
+    public string? HelpUrl { get; set; }
+    public string? HelpUrlLinkText { get; set; }
     public bool AllowDisabled { get; set; }
 
     [JsonIgnore, System.Text.Json.Serialization.JsonIgnore]
@@ -50,12 +52,12 @@ public class SettingModel
 
     public static SettingModel Create<TModel, TValue>(string label, TModel model, Expression<Func<TModel, TValue>> selector,
         double? minValue = null, double? maxValue = null, int? minLength = null, int? maxLength = null,
-        IEnumerable<InputOptionModel<TValue>>? options = null, string? helpTip = null, Action? onModelSet = null, bool allowDisabled = false)
-        => Create(null, label, model, selector, minValue, maxValue, minLength, maxLength, options, helpTip, onModelSet, allowDisabled);
+        IEnumerable<InputOptionModel<TValue>>? options = null, string? helpTip = null, Action? onModelSet = null, bool allowDisabled = false, string? helpUrl = null, string? helpUrlLinkText = null)
+        => Create(null, label, model, selector, minValue, maxValue, minLength, maxLength, options, helpTip, onModelSet, allowDisabled, helpUrl, helpUrlLinkText);
 
     public static SettingModel Create<TModel, TValue>(string? id, string label, TModel model, Expression<Func<TModel, TValue>> selector,
         double? minValue = null, double? maxValue = null, int? minLength = null, int? maxLength = null,
-        IEnumerable<InputOptionModel<TValue>>? options = null, string? helpTip = null, Action? onModelSet = null, bool allowDisabled = false)
+        IEnumerable<InputOptionModel<TValue>>? options = null, string? helpTip = null, Action? onModelSet = null, bool allowDisabled = false, string? helpUrl = null, string? helpUrlLinkText = null)
     {
         var property = (selector.Body as MemberExpression)?.Member as PropertyInfo
             ?? throw new ArgumentException("The selector must name a property", nameof(selector));
@@ -70,6 +72,8 @@ public class SettingModel
             MinLength = minLength,
             MaxLength = maxLength,
             HelpTip = helpTip,
+            HelpUrl = helpUrl,
+            HelpUrlLinkText = helpUrlLinkText,
             AllowDisabled = allowDisabled,
             Value = Display(getter(model)),
             Options = options?.Select(o => new InputOptionModel<object?>(Display(o.Value), o.Label)).ToList()

@@ -43,6 +43,8 @@ public static class Transform
         }
         if (underlying.IsEnum && vt.IsEnum) { result = Enum.ToObject(underlying, Convert.ToInt64(value)); return true; }
         if (IsNumeric(underlying) && IsNumeric(vt)) { result = Convert.ChangeType(value, underlying, CultureInfo.InvariantCulture); return true; }
+        if (value is Milliseconds ms && IsNumeric(underlying)) { result = Convert.ChangeType(ms.Value, underlying, CultureInfo.InvariantCulture); return true; }
+        if (underlying == typeof(Milliseconds) && IsNumeric(vt)) { result = new Milliseconds(Convert.ToDouble(value, CultureInfo.InvariantCulture)); return true; }
         if (value is IEnumerable items && value is not string && targetType.IsGenericType)
         {
             var elementType = targetType.GetGenericArguments()[0];
@@ -206,6 +208,8 @@ public static class Transform
     }
     public static OscClientModel OscClientToWeb(OscClient client) => Copy(client, new OscClientModel());
     public static OutputModel OutputToWeb(this Output output) => Copy(output, new OutputModel());
+    public static OutputModel? ToWeb(this Output? output) => output == null ? null : OutputToWeb(output);
+    public static SearchOutputModel ToSearchWeb(this Output output) => SearchOutputToWeb(output, null);
     public static SearchOutputModel SearchOutputToWeb(this Output output, object? status)
     {
         var model = Copy(output, new SearchOutputModel());
@@ -326,6 +330,8 @@ public static class Transform
     }
 
     public static Zone Zone(ZoneModel model, Zone? target) => Copy(model, target ?? new Zone());
+    public static Output Output(this OutputModel model, Output target) => Copy(model, target);
+    public static Sound Sound(this SoundModel model, Sound target) => Copy(model, target);
 
     #endregion
 }

@@ -124,7 +124,12 @@ namespace JalneTec.WelvaLio.Contract
             UniverseId = info.UniverseId;
             Data = info.Data;
             TimestampMS = info.TimestampMS;
+            SourceName = info.SourceName;
+            SourceIP = info.SourceIP;
         }
+
+        public string SourceName { get; set; }
+        public IPAddress SourceIP { get; set; }
 
         public int UniverseId { get; set; }
         public byte[] Data { get; set; }

@@ -94,6 +94,8 @@ namespace JalneTec.WelvaLio.Contract
     {
         public class UniverseInfo
         {
+            public string SourceName { get; set; }
+            public System.Net.IPAddress SourceIP { get; set; }
             public int UniverseId { get; set; }
             public byte[] Data { get; set; }
             public Milliseconds TimestampMS { get; set; }

@@ -19,6 +19,7 @@ namespace JalneTec.WelvaLio.Contract
         public Milliseconds Floor() => new(Math.Floor(InternalValue));
         public Milliseconds Abs() => new(Math.Abs(InternalValue));
         public TimeSpan ToTimeSpan() => TimeSpan.FromMilliseconds(InternalValue);
+        public TimeSpan TimeSpan => TimeSpan.FromMilliseconds(InternalValue);
         public static Milliseconds Max(Milliseconds a, Milliseconds b) => a > b ? a : b;
         public static Milliseconds Min(Milliseconds a, Milliseconds b) => a < b ? a : b;
 

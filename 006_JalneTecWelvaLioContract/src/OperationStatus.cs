@@ -51,6 +51,24 @@ namespace JalneTec.WelvaLio.Contract
 
         public bool IsPlaying(PlayingDataTypes type, string code) { lock (lockObject) return Playing.Values.Any(x => x.Type == type && x.Code == code); }
 
+        public PlayingData GetLastPlayingData(PlayingDataTypes type)
+        {
+            lock (lockObject)
+                return playOrder.LastOrDefault(x => x.Type == type);
+        }
+
+        /// <summary>A preset counts as active while its code is among the temporary preset codes.</summary>
+        public bool IsPresetActive(string code) => code != null && ActiveTempPresetCodes.Contains(code);
+
+        public bool IsAmbientPresetActive(string code) => code != null && ActiveAmbientPresetCodes.Contains(code);
+
+        /// <summary>Null when no schedule has the code; otherwise whether it is not disabled.</summary>
+        public bool? IsScheduleEnabled(string code)
+        {
+            lock (lockObject)
+                return Schedules.Values.FirstOrDefault(x => x.Code == code) is ScheduleData s ? s.State != ScheduleStates.Disabled : null;
+        }
+
         public PlayingData GetLastNonFixturePlayingData()
         {
             lock (lockObject)

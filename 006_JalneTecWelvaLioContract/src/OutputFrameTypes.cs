@@ -17,8 +17,8 @@ namespace JalneTec.WelvaLio.Contract
         Important = 0x40000000,
         Regular = Normal,
         Termination = Terminate,
-        OptimizeSkipping = 0x10000000,
-        Preview = 0x20000000,
+        OptimizeSkipping = Important,
+        Preview = unchecked((int)0x80000000),
         RDM = 6,
         FrameTypeMask = TypeMask,
     }

@@ -4,6 +4,18 @@ namespace JalneTec.WelvaLio.Contract.Rdm
     public readonly record struct RdmUid(ushort ManufacturerId, uint DeviceId)
     {
         public override string ToString() => $"{ManufacturerId:X4}:{DeviceId:X8}";
+
+        /// <summary>Parses "MMMM:DDDDDDDD" (hex), or the same 12 hex digits without the colon.</summary>
+        public static bool TryParse(string s, out RdmUid uid)
+        {
+            uid = default;
+            var text = s?.Trim().Replace(":", string.Empty);
+            if (text is not { Length: 12 } || !ushort.TryParse(text[..4], System.Globalization.NumberStyles.HexNumber, null, out var manufacturer)
+                || !uint.TryParse(text[4..], System.Globalization.NumberStyles.HexNumber, null, out var device) || (s.Contains(':') && s.Trim().IndexOf(':') != 4))
+                return false;
+            uid = new RdmUid(manufacturer, device);
+            return true;
+        }
     }
 
     public class RdmDeviceInfo

@@ -16,7 +16,6 @@ using Uno.Extensions;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
 using Uno.UI.RemoteControl;
-using Uno.UI.RemoteControl.Messaging.IdeChannel;
 using Windows.ApplicationModel.DataTransfer;
 using Windows.Foundation;
 using Windows.Storage;
@@ -383,7 +382,7 @@ internal sealed partial class ChatViewModel : BaseToolWindowViewModel
 	{
 		// Only the instance whose hosting mode matches the request answers it: an external window
 		// answers Daemon, an in-process one answers InProcess.
-		var toolingOption = IsExternalWindow ? ToolingOption.Daemon : ToolingOption.InProcess;
+		var toolingOption = IsExternalWindow ? ToolingOption.External : ToolingOption.InApp;
 		if (hdtrm.Option == toolingOption)
 		{
 			BrokerRegistration?.SendMessage(new ChatMessagesRequestMessage());

@@ -7,7 +7,7 @@ namespace Uno.UI.HotDesign.Hierarchy;
 [Microsoft.UI.Xaml.Data.Bindable]
 internal sealed class ElementNodeViewModel : PropertyNodeViewModel
 {
-	public ElementNodeViewModel(HierarchyViewModel hierarchy, HierarchyItem hierarchyItem, NodeViewModel parent) : base(hierarchy, hierarchyItem, parent, isEmpty: true)
+	public ElementNodeViewModel(HierarchyViewModel hierarchy, HierarchyItem hierarchyItem, NodeViewModel parent) : base(hierarchy, hierarchyItem, parent, isExpanded: true)
 	{
 	}
 

@@ -112,7 +112,7 @@ internal sealed class HierarchyView : BaseToolWindowControl
 	{
 		base.OnApplyTemplate();
 
-		if (this.TryFindResource("PART_SharedContextMenuFlyout") is ElementsMenuFlyout flyout)
+		if (this.SearchTreeForResource("PART_SharedContextMenuFlyout") is ElementsMenuFlyout flyout)
 		{
 			_elementsMenuFlyout = flyout;
 		}
@@ -139,7 +139,7 @@ internal sealed class HierarchyView : BaseToolWindowControl
 				var isItemAlreadySelected = node.IsSelected;
 				// Ctrl-click toggles the node and keeps the rest of the selection; a plain click
 				// selects only this node.
-				ViewModel.SetItemsSelection(isAdditionToSelection ? !isItemAlreadySelected : true, clearPrevious: !isAdditionToSelection, node);
+				ViewModel.SetItemsSelection(isAdditionToSelection ? !isItemAlreadySelected : true, replaceExisting: !isAdditionToSelection, node);
 			}
 			else
 			{

@@ -26,7 +26,6 @@ using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
 using Uno.UI.HotDesign.MessageRouting;
-using Uno.UI.HotDesign.UI.Abstractions;
 using Uno.UI.RemoteControl;
 
 namespace Uno.UI.HotDesign.Hierarchy;
@@ -320,9 +319,9 @@ internal sealed partial class HierarchyViewModel : BaseToolWindowViewModel
 											node.ElementIdentifierWithPath,
 											node.Parent?.ElementIdentifier,
 											canDelete: node.CanDelete && node.ElementIdentifierWithPath?.Id?.IsEditable is true,
-											supportsInsert: node.ElementIdentifierWithPath?.Id?.IsEditable is true,
-											hasEditableParent: (node.Parent?.ElementIdentifier?.IsEditable == true),
-											isUserControl: node.IsUserControl,
+											canAddParent: node.ElementIdentifierWithPath?.Id?.IsEditable is true,
+											canDisplayParent: (node.Parent?.ElementIdentifier?.IsEditable == true),
+											canEditableUserControl: node.IsUserControl,
 											templates: templates,
 											null,
 											false))
@@ -457,7 +456,7 @@ internal sealed partial class HierarchyViewModel : BaseToolWindowViewModel
 	/// </summary>
 	public void Refresh() => BrokerRegistration.SendMessage(new HierarchyRequestMessage(true, false));
 
-	public void SetItemsSelection(bool isSelected, bool replaceExisting, IReadOnlyList<NodeViewModel> items)
+	public void SetItemsSelection(bool isSelected, bool replaceExisting, params IReadOnlyList<NodeViewModel> items)
 	{
 		// If the selection is considered 'new', send the full selection, otherwise add or remove the items
 		if (isSelected)
@@ -565,7 +564,7 @@ internal sealed partial class HierarchyViewModel : BaseToolWindowViewModel
 			}
 		}
 
-		ScopeSelectorViewModel.UpdateSelection(scopeId, publish: false);
+		ScopeSelectorViewModel.UpdateSelection(scopeId, isUserAction: false);
 	}
 
 	private void ProcessToolboxItemsResponseMessage(ToolboxItemsResponseMessage responseMessage)

@@ -13,7 +13,7 @@ internal class PropertyNodeViewModel(
     HierarchyViewModel hierarchy,
     HierarchyItem hierarchyItem,
     NodeViewModel parent,
-    bool isExpanded
+    bool isExpanded = false
         ) : NodeViewModel(hierarchy, hierarchyItem, parent, isExpanded, false)
 {
     /// <summary>

@@ -124,9 +124,9 @@ internal sealed class ScopeNodeViewModel : ObservableObject, IEquatable<ScopeNod
         // ones detached.
         await existing.UpdateAsync(
             newer,
-            onAdded: n => n.Parent = this,
-            onRemoved: n => n.Parent = null,
-            update: (n1, n2) =>
+            onAddInsert: n => n.Parent = this,
+            onRemove: n => n.Parent = null,
+            onUpdate: (n1, n2) =>
             {
                 n1.Parent = this;
                 return Task.CompletedTask;

@@ -233,7 +233,7 @@ internal static class Serializer
 		return JsonSerializer.Serialize(obj, type, SerializerOptions);
 	}
 
-	public static T? Deserialize<T>(string json)
+	public static T? Deserialize<T>(this string json)
 	{
 		// Only null or empty input short-circuits to default. Whitespace-only or malformed JSON
 		// still reaches the serializer and throws.

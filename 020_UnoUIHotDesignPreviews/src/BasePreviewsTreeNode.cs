@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using CommunityToolkit.Mvvm.ComponentModel;
-using Uno.UI.HotDesign.Messaging.Preview.SerializationModels;
 
 namespace Uno.UI.HotDesign.Previews;
 

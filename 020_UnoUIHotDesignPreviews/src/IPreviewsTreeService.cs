@@ -15,7 +15,7 @@ internal interface IPreviewsTreeService
 	string BuildNodePath(BasePreviewsTreeNode target, IEnumerable<BasePreviewsTreeNode> roots);
 
 	// Determines the summary level and layout for a node.
-	(PreviewsSummaryLevel level, CategorySummaryLayout layout) DetermineSummaryLevelAndLayout(BasePreviewsTreeNode node);
+	(PreviewsSummaryLevel Level, CategorySummaryLayout Layout) DetermineSummaryLevelAndLayout(BasePreviewsTreeNode node);
 
 	// Builds summary cards for a node at the requested level.
 	IReadOnlyList<PreviewsSummaryCard> BuildSummaryCards(

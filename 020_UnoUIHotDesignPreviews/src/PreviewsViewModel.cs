@@ -15,21 +15,18 @@ using Microsoft.UI.Xaml.Input;
 using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Uno.UI.HotDesign.CommunityToolkit;
-using Uno.UI.HotDesign.BaseNodes;
 using Uno.UI.HotDesign.Logic;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Microsoft.Extensions.Logging;
 using Uno.Extensions;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.RemoteControl;
-using Uno.UI.HotDesign.BaseNodes.Extensions;
 using Uno.UI.HotDesign.Client;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.Previews.Extensions;
 
 namespace Uno.UI.HotDesign.Previews;
 
-[Bindable]
+[Microsoft.UI.Xaml.Data.Bindable]
 internal sealed partial class PreviewsViewModel : BaseToolWindowViewModel
 {
 	private readonly IPreviewsTreeService _treeService = new PreviewsTreeService();

@@ -16,7 +16,7 @@ namespace Uno.UI.HotDesign.Previews
 		[GeneratedRegex(DesignTimeXAMLPrefixPattern, RegexOptions.ExplicitCapture, 3000)]
 		public static partial Regex DesignTimeXAMLPrefixRegex();
 
-		public static string RemoveDesignTimePrefixes(string xaml)
+		public static string RemoveDesignTimePrefixes(this string xaml)
 			=> DesignTimeXAMLPrefixRegex().Replace(xaml, string.Empty);
 	}
 }

@@ -132,7 +132,7 @@ internal abstract partial class BaseToolWindowViewModel : ObservableObject, IHot
 	{
 		// Reset the client to non-dragging mode (mode 'None')
 		// This will stop any ongoing drag operation in the client
-		BrokerRegistration?.SendMessage(new HotDesignVisualStateChangeMessage(AppVisualMode: VisualMode.None));
+		BrokerRegistration?.SendMessage(new HotDesignVisualStateChangeMessage(VisualMode: VisualMode.None, AppMode: null, OverlayMode: null));
 	}
 
 	/// <summary>

@@ -1,7 +1,6 @@
 using System;
 using Microsoft.UI.Xaml.Data;
 using Uno.UI.HotDesign.CommunityToolkit;
-using Uno.UI.HotDesign.Helpers;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
 

@@ -45,8 +45,16 @@ public static class BitmapHelper
         return writable;
     }
 
-    public static ImageSource LoadFromBytes(byte[] bytes, int width, int height, bool compressed = false)
+    public static ImageSource LoadFromBytes(byte[] bytes, int width, int height, bool compressed = false, bool runOnMainThread = false)
     {
+        // Called off the UI thread (a message handler), the bitmap is created on the main window's dispatcher and awaited.
+        if (runOnMainThread && Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread() is null && Window.Current?.DispatcherQueue is { } main)
+        {
+            var result = new TaskCompletionSource<ImageSource>();
+            main.TryEnqueue(() => { try { result.SetResult(LoadFromBytes(bytes, width, height, compressed)); } catch (Exception e) { result.SetException(e); } });
+            return result.Task.GetAwaiter().GetResult();
+        }
+
         if (bytes is null || bytes.Length == 0)
         {
             return new BitmapImage();

@@ -150,11 +150,12 @@ internal static class DependencyObjectExtensions
 		return ReflectionExtensions.DependencyObjectStoreExtensions.GetCurrentHighestValuePrecedence(store, property) == DependencyPropertyValuePrecedences.DefaultValue;
 	}
 
-	public static DependencyObjectStore GetDependencyObjectStore(this DependencyObject dependencyObject)
+	public static DependencyObject GetDependencyObjectStore(this DependencyObject dependencyObject)
 	{
-		if (dependencyObject is IDependencyObjectStoreProvider storeProvider)
+		// Uno 7: the value store is part of DependencyObject itself.
+		if (dependencyObject is not null)
 		{
-			return storeProvider.Store;
+			return dependencyObject;
 		}
 
 		// Every element handled here is expected to expose its store. Anything else throws rather

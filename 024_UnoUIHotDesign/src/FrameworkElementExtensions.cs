@@ -17,7 +17,6 @@ using Windows.Storage.Streams;
 using Uno.UI.Extensions;
 using Uno.UI.HotDesign.CommunityToolkit;
 using Uno.UI.HotDesign.Messages;
-using Uno.UI.RemoteControl.HotReload.MetadataUpdates;
 using static Uno.UI.HotDesign.ReflectionExtensions.FrameworkElementExtensions;
 using static Uno.UI.HotDesign.ReflectionExtensions.FrameworkElementExtensions.DebugParseContextDetailsExtensions;
 using static Uno.UI.HotDesign.ReflectionExtensions.StyleExtensions;
@@ -25,7 +24,7 @@ using Size = Windows.Foundation.Size;
 
 namespace Uno.UI.HotDesign;
 
-internal static class FrameworkElementExtensions
+internal static partial class FrameworkElementExtensions
 {
 	public static bool HasDebugParseContext(this DependencyObject element)
 	{

@@ -20,7 +20,7 @@ internal static class ObjectDetailsLogicHelper
 	/// that follows a lower-case one, and each run of non-alphanumeric characters becomes one
 	/// space. Blank or null input gives an empty string.
 	/// </summary>
-	public static string ConvertCamelCaseToRegularText(string camelCaseText)
+	public static string ConvertCamelCaseToRegularText(this string camelCaseText)
 	{
 		if (string.IsNullOrWhiteSpace(camelCaseText))
 		{

@@ -3,6 +3,7 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Media.Imaging;
 using Uno.Extensions;
 using Uno.UI.Helpers;
+using Windows.UI;
 
 namespace Uno.UI.HotDesign;
 

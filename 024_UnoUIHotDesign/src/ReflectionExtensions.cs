@@ -45,7 +45,7 @@ internal static class ReflectionExtensions
 
     public static class DependencyObjectStoreExtensions
     {
-        public static readonly Func<DependencyObjectStore, DependencyProperty, DependencyPropertyValuePrecedences> GetCurrentHighestValuePrecedence = CreateInstanceFuncDelegateForMethod<DependencyObjectStore, DependencyProperty, DependencyPropertyValuePrecedences>("GetCurrentHighestValuePrecedence");
+        public static readonly Func<DependencyObject, DependencyProperty, DependencyPropertyValuePrecedences> GetCurrentHighestValuePrecedence = CreateInstanceFuncDelegateForMethod<DependencyObject, DependencyProperty, DependencyPropertyValuePrecedences>("GetCurrentHighestValuePrecedence");
     }
 
     public static class DependencyPropertyExtensions

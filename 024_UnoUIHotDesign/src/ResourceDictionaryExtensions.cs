@@ -59,7 +59,7 @@ internal static class ResourceDictionaryExtensions
     /// Merged dictionaries are always walked as non-theme, and anything under a theme dictionary is
     /// tagged as theme, including its own merged dictionaries.
     /// </summary>
-    public static IEnumerable<(ResourceDictionary Dictionary, bool IsThemeDictionary)> IterateMergedAndThemeDictionaries(this ResourceDictionary dictionary, bool isThemeDictionary)
+    public static IEnumerable<(ResourceDictionary Dictionary, bool IsThemeDictionary)> IterateMergedAndThemeDictionaries(this ResourceDictionary dictionary, bool isThemeDictionary = false)
     {
 	    yield return (dictionary, isThemeDictionary);
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using CommunityToolkit.Mvvm.ComponentModel;
 using Microsoft.UI.Xaml.Data;
-using Uno.UI.HotDesign.PropertyGrid.Attributes;
 
 namespace Uno.UI.HotDesign.PropertyGrid;
 

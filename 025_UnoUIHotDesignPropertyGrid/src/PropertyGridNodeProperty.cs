@@ -3,7 +3,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using Microsoft.UI.Xaml.Data;
 using Uno.UI.HotDesign.Messages;
-using Uno.UI.HotDesign.PropertyGrid.Attributes;
 
 namespace Uno.UI.HotDesign.PropertyGrid;
 

@@ -3,7 +3,6 @@ using CommunityToolkit.Mvvm.ComponentModel;
 using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml.Data;
 using Uno.UI.HotDesign.Messages;
-using Uno.UI.HotDesign.PropertyGrid.Attributes;
 
 namespace Uno.UI.HotDesign.PropertyGrid;
 

@@ -407,7 +407,7 @@ internal sealed partial class PropertyGridViewModel : BaseToolWindowViewModel
 		{
 			AppResources = _appResourceProvider.GlobalResources
 				.Concat(resources)
-				.Distinct(e => e.Key, StringComparer.OrdinalIgnoreCase)
+				.DistinctBy(e => e.Key, StringComparer.OrdinalIgnoreCase)
 				.OrderBy(e => e.Key)
 				.ToArray(),
 		};

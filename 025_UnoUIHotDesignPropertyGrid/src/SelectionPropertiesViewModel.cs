@@ -65,16 +65,16 @@ internal sealed partial class SelectionPropertiesViewModel : ObservableObject
 
 		// The merge runs first so existing nodes are reused; the flattened list below is taken
 		// from the merged nodes, not the new ones.
-		_propertiesData = await _propertiesData.UpdateReadOnlyAsync(newPropertiesData, configureAction: null, disposeAction: null, deleteAction: null);
+		_propertiesData = await _propertiesData.UpdateReadOnlyAsync(newPropertiesData, onAddInsert: null, onRemove: null, onUpdate: null);
 
 		var flatList = _propertiesData.Flatten();
 
 		// Visibility handlers are attached on add and detached on removal, so a removed row never
 		// triggers a sync.
 		_shadowPropertyGridItems = await _shadowPropertyGridItems.UpdateReadOnlyAsync(flatList,
-			configureAction: item => { item.IsVisibleChanged += Item_IsVisibleChanged; },
-			disposeAction: item => { item.IsVisibleChanged -= Item_IsVisibleChanged; },
-			deleteAction: null);
+			onAddInsert: item => { item.IsVisibleChanged += Item_IsVisibleChanged; },
+			onRemove: item => { item.IsVisibleChanged -= Item_IsVisibleChanged; },
+			onUpdate: null);
 
 		// Repopulate PropertyGridItems from the new shadow list, respecting current filters.
 		await SyncPropertyGridItems();

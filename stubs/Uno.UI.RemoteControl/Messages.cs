@@ -40,6 +40,13 @@ namespace Uno.UI.RemoteControl
 		public string[] MSBuildProperties { get; } = msbuildProperties;
 	}
 
+	/// <summary>Path of the dev-server processor assembly a client library ships (read by the designer to ask for discovery).</summary>
+	[AttributeUsage(AttributeTargets.Assembly)]
+	public sealed class ServerProcessorPathAttribute(string processorAssemblyPath) : Attribute
+	{
+		public string ProcessorAssemblyPath { get; } = processorAssemblyPath;
+	}
+
 	[AttributeUsage(AttributeTargets.Assembly)]
 	public sealed class ServerProcessorsConfigurationAttribute(string processorsPath) : Attribute
 	{

@@ -299,6 +299,7 @@ namespace JalneTec.WelvaLio.StreamIO
                         dmpLayer.Data.Span.CopyTo(memory.Memory.Span);
 
                         var data = RawDmxData.Create(timestamp, seqId, dataFramingLayer.UniverseId, memory, dataFramingLayer.SyncAddress, receiveData.Destination, dataFramingLayer.Priority, StreamPortTypes.sACN, receiveData.Destination != null ? IPAddressType.Unicast : IPAddressType.Multicast);
+                        data.Data = data.Data[..dmpLayer.Data.Length];
                         data.SourceName = dataFramingLayer.SourceName;
                         data.Source = receiveData.Source.Address;
                         data.AcnSourceId = receiveData.Packet.RootLayer.UUID;

@@ -30,4 +30,11 @@ internal enum HotDesignStatus
 	/// The extension is disabled due to an error calling the endpoint -- probably because this version of the extension is out of date.
 	/// </summary>
 	DisabledEndpointError,
+
+	/// <summary>
+	/// Licensed for Hot Reload only (no Hot Design licence).
+	/// </summary>
+	Registered,
+	Net9Plus,
+	DelegatingMessageRouter,
 }

@@ -14,5 +14,7 @@ internal enum MessageInformationLevel
 
 	Warning = 3,
 
-	Error = 4
+	Error = 4,
+
+	Notification = 5
 }

@@ -74,5 +74,28 @@ internal enum PredefinedMessages
 	/// <summary>
 	/// Last member; adding new members after it keeps existing values stable.
 	/// </summary>
-	TooSmallForInPlaceEdit
+	TooSmallForInPlaceEdit,
+	SelectionFailed,
+	DiagnosticFailMessage,
+
+	// Names 021 uses for the messages above
+	IncorrectInPlaceDataEditSize = TooSmallForInPlaceEdit,
+	ReturnParentTemplate = ReturnParentTemplateSuccess,
+	DeleteElement = DeleteElementSuccess,
+	ElementMoved = MoveElementInXamlSuccess,
+	UpdatedPropertyInElement = ChangedPropertyOnElementSuccess,
+	UpdatedMultiplePropertiesOneElement = ChangedPropertiesOnElementSuccess,
+	RuntimeUpdatePropertyMessage = UpdatingPropertySuccess,
+	RuntimeUpdateErrorMessage = UpdatingPropertyFailed,
+	FailedToEditProperties = ChangedPropertiesOnElementFailed,
+	FailedToEditElements = MoveElementsFailed,
+	FailedEditTemplate = ReturnParentTemplateFailed,
+	DropError = UnableToPositionDroppedElement,
+	ElementSelectionNotSupported = UnableToSelectElement,
+	AddPropertyToElementFailed = AddElementFailed,
+	AddTextToPageFailed = DeleteElementFailed,
+	AddTextToPageSuccess = AddElementSuccess,
+	AddTextToPagePropertySuccess = AddPropertyElementSuccess,
+	HotDesignHandleElementMoving = MoveElementsSuccess,
+	PageApplicationError = MoveElementInXamlFailed
 }

@@ -50,6 +50,8 @@ internal sealed record UserInformationMessage(
 		{ PredefinedMessages.UnableToSaveUpdatedXamlFileToDisk, ("Could not save updated XAML content to disk. Error: {0}", MessageInformationLevel.Warning) },
 		{ PredefinedMessages.UpdatingPropertyFailed, ("Failed to update property '{0}' for element '{1}'", MessageInformationLevel.Warning) },
 		{ PredefinedMessages.TooSmallForInPlaceEdit, ("Element '{0}' is too small to edit in place. Size: {1}x{2}px. Minimum: {3}px.", MessageInformationLevel.Warning) },
+		{ PredefinedMessages.SelectionFailed, ("Unable to select the element", MessageInformationLevel.Warning) },
+		{ PredefinedMessages.DiagnosticFailMessage, ("{0}", MessageInformationLevel.Warning) },
 
 		// Other Messages
 		{ PredefinedMessages.UndoingChange, ("Undo: '{0}'", MessageInformationLevel.Information) },

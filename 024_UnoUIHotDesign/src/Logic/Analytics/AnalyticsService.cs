@@ -9,7 +9,6 @@ using Microsoft.UI.Xaml;
 using Uno.Extensions;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Messages;
-using Uno.UI.RemoteControl.Messaging;
 
 namespace Uno.UI.HotDesign.Logic.Analytics;
 

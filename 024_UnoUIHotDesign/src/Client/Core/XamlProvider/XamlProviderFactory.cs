@@ -142,9 +142,9 @@ internal sealed class XamlProviderFactory
 			if (content is not null)
 			{
 				document = new CodeDocument(
-					content: content.Value.content.AsMemory(),
-					filePath: content.Value.filePath!,
-					projectName: content.Value.projectName
+					contents: content.Value.content.AsMemory(),
+					path: content.Value.filePath!,
+					hash: content.Value.content.GetHashCode().ToString()
 				);
 				return true;
 			}

@@ -121,12 +121,12 @@ internal static class PropertyExtensions
 				metadata.Type,
 				property.GetPropertyValue(owner),
 				null,
-				displayName: metadata.DisplayName ?? name.Name.ConvertCamelCaseToRegularText(),
-				multipleSelection: false,
-				multipleDifferentValues: false,
+				DisplayName: metadata.DisplayName ?? name.Name.ConvertCamelCaseToRegularText(),
+				MultipleSelection: false,
+				MultipleDifferentValues: false,
 				metadata.CustomRules,
 				flags,
-				category: metadata.Category ?? "Miscellaneous",
+				Category: metadata.Category ?? "Miscellaneous",
 				propertyPriority);
 	}
 

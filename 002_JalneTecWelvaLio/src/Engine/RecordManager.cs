@@ -1,0 +1,138 @@
+// The recorder front end (IRecordManager) that no part implemented: enter/leave record mode, preview input,
+// record, finish and snapshot, over PortOperationManager and the output manager's DMX recorders (written from
+// the contract and its callers in the UI and the host).
+using System.Reactive.Disposables;
+using System.Reactive.Linq;
+using System.Reactive.Subjects;
+using Haukcode.Reactive.Linq;
+using Haukcode.Reactive.Subjects;
+using JalneTec.WelvaLio.Contract;
+using Microsoft.Extensions.Logging;
+
+namespace JalneTec.WelvaLio
+{
+    public class RecordManager : IRecordManager
+    {
+        private readonly ILogger log;
+        private readonly PortOperationManager portOperationManager;
+        private readonly IOutputManager outputManager;
+        private readonly SubjectWithValue<RecordStates> currentState = new(RecordStates.Inactive, true);
+        private readonly Subject<bool> recorderFinished = new();
+        private readonly object lockObject = new();
+        private (FileOutputOptions option, Guid acnSourceId, string acnSourceName)? session;
+
+        public RecordManager(ILogger<RecordManager> logger, PortOperationManager portOperationManager, IOutputManager outputManager)
+        {
+            log = logger;
+            this.portOperationManager = portOperationManager;
+            this.outputManager = outputManager;
+            portOperationManager.InputProgress.Subscribe(p =>
+            {
+                SamplesReceived = p.dataCount;
+                SequenceErrors = p.sequenceErrors;
+            });
+        }
+
+        public IObservableWithValue<RecordStates> CurrentState => currentState.AsObservableWithValue();
+        public string RecordedFilename { get; private set; }
+        public Milliseconds? RecordedDurationMS { get; private set; }
+        public long SamplesReceived { get; private set; }
+        public int SequenceErrors { get; private set; }
+        public IReadOnlyDictionary<int, InputUniverseData> ActiveUniverseData => portOperationManager.OutputProcessor?.ActiveUniverseData ?? new Dictionary<int, InputUniverseData>();
+        public int UniverseCount => ActiveUniverseData.Count;
+        public Milliseconds? RecorderClock => portOperationManager.DmxRecorder?.ReceiveClockMS;
+        public long? RecordedBytes => portOperationManager.GetRecordingUncompressedBytes();
+        public long? RecorderFreeSpaceBytes => portOperationManager.GetRecordingLocationFreeSpace();
+        public IObservable<(Milliseconds? timestampMS, long samplesReceived, int sequenceErrors)> InputProgress => portOperationManager.InputProgress;
+        public IObservable<bool> RecorderFinished => recorderFinished.AsObservable();
+        public bool IsPlayerBusy => portOperationManager.OperationStatus.Value.Status == OperationStatuses.PlayingCue;
+        public bool IsRecorderAvailable => FindRecorder() != null;
+        public bool IsRecorderActive => session != null;
+        public StreamPortTypes? RecordPortType { get; set; }
+        public int? MonitorInputTriggerId { get; set; }
+
+        public bool LivePreview
+        {
+            get => portOperationManager.LivePreview;
+            set => portOperationManager.LivePreview = value;
+        }
+
+        private IDmxRecorder FindRecorder() => outputManager.GetOutputs(RecordPortType ?? StreamPortTypes.sACN).OfType<IDmxRecorder>().FirstOrDefault();
+
+        /// <summary>Only one user can hold the recorder; a second Enter is refused until the first handle is disposed.</summary>
+        public IDisposable Enter(bool isLocal, FileOutputOptions fileOutputOption, Guid acnSourceId, string acnSourceName, Action releaseAction)
+        {
+            lock (lockObject)
+            {
+                if (session != null)
+                    throw new InvalidOperationException("The recorder is already in use");
+                var recorder = FindRecorder() ?? throw new InvalidOperationException($"No {RecordPortType ?? StreamPortTypes.sACN} input available for recording");
+                session = (fileOutputOption, acnSourceId, acnSourceName);
+                outputManager.SetRecordInputType(recorder.PortType);
+                portOperationManager.SetDmxRecorder(recorder);
+                portOperationManager.SetRecorderActive(true, isLocal);
+            }
+            log.LogInformation("Entered record mode (local {IsLocal})", isLocal);
+            currentState.OnNext(RecordStates.Idle);
+            return Disposable.Create(() =>
+            {
+                Stop();
+                lock (lockObject)
+                    session = null;
+                portOperationManager.SetRecorderActive(false, isLocal);
+                currentState.OnNext(RecordStates.Inactive);
+                releaseAction?.Invoke();
+            });
+        }
+
+        public void Preview(IDictionary<int, int> universeToCosmosMapping)
+        {
+            if (session == null)
+                throw new InvalidOperationException("Not in record mode");
+            outputManager.SetRecordInputUniverseIds(universeToCosmosMapping.Keys);
+            portOperationManager.StartPreview(universeToCosmosMapping, MonitorInputTriggerId);
+            currentState.OnNext(RecordedFilename != null ? RecordStates.PreviewWithData : RecordStates.Preview);
+        }
+
+        public void RecordFromPreview()
+        {
+            if (session is not var (option, acnSourceId, acnSourceName) || portOperationManager.OutputProcessor == null)
+                throw new InvalidOperationException("Record needs a running preview");
+            portOperationManager.RecordFromPreview(option, acnSourceId, acnSourceName);
+            currentState.OnNext(RecordStates.Recording);
+        }
+
+        public void FinishRecord()
+        {
+            currentState.OnNext(RecordStates.Saving);
+            portOperationManager.FinishRecord(out var filename, out var durationMS);
+            RecordedFilename = filename;
+            RecordedDurationMS = filename != null ? durationMS : null;
+            log.LogInformation("Recording finished: {Filename} ({DurationMS} ms)", filename, durationMS?.InternalValue);
+            currentState.OnNext(filename != null ? RecordStates.TriggerFinished : RecordStates.Idle);
+            recorderFinished.OnNext(filename != null);
+        }
+
+        public void Stop()
+        {
+            portOperationManager.StopRecord();
+            if (session != null)
+                currentState.OnNext(RecordStates.Idle);
+        }
+
+        public void Reset()
+        {
+            RecordedFilename = null;
+            RecordedDurationMS = null;
+            SamplesReceived = 0;
+            SequenceErrors = 0;
+            currentState.OnNext(session != null ? RecordStates.Idle : RecordStates.Inactive);
+        }
+
+        public IDictionary<int, IOutputProcessor.UniverseInfo> CaptureSnapshot() =>
+            portOperationManager.OutputProcessor?.CaptureSnapshot() ?? new Dictionary<int, IOutputProcessor.UniverseInfo>();
+
+        public IDictionary<int, byte[]> GetSnapshotData() =>
+            portOperationManager.OutputProcessor?.GetSnapshotData(CaptureSnapshot()) ?? new Dictionary<int, byte[]>();
+    }
+}

@@ -1,0 +1,130 @@
+using System.Net;
+using System.Net.Sockets;
+using Haukcode.sACN.Model;
+using JalneTec.WelvaLio;
+using JalneTec.WelvaLio.Contract;
+using JalneTec.WelvaLio.FileIO;
+using JalneTec.WelvaLio.StreamIO;
+using Microsoft.Extensions.Logging.Abstractions;
+
+namespace JalneTec.RalriTia.Tests.Engine;
+
+/// <summary>
+/// The engine as the program joins it: an sACN output bound to 127.0.0.1 in the output manager,
+/// PortOperationManager on real timers. The peer that reads the universes listens on another
+/// loopback address (127.0.0.2), because the engine's own socket holds 127.0.0.1:5568.
+/// Runs alone: other tests that open sACN port 5568 would take the packets.
+/// </summary>
+[CollectionDefinition("sACN port 5568", DisableParallelization = true)]
+public sealed class SacnPortCollection;
+
+[Collection("sACN port 5568")]
+public sealed class EngineTests : IDisposable
+{
+    private static readonly IPAddress Peer = IPAddress.Parse("127.0.0.2");
+    private readonly NullLoggerFactory loggerFactory = NullLoggerFactory.Instance;
+    private readonly OutputManager outputManager = new(NullLogger<OutputManager>.Instance);
+    private readonly PortOperationManager engine;
+    private readonly UdpClient peer = new(new IPEndPoint(Peer, 5568));
+    private readonly string folder = Directory.CreateTempSubdirectory("engine-test").FullName;
+
+    public EngineTests()
+    {
+        outputManager.SetOutput(new AcnStream(loggerFactory, Guid.NewGuid(), "test", IPAddress.Loopback, 100, new byte[6]));
+        outputManager.AddMapping(1, StreamPortTypes.sACN, null, null, Peer, 1, 0, null, 0, null);
+        IHighAccuracyTimer[] timers = [new HighAccuracyTimer("OUTPUT", 25), new HighAccuracyTimer("SCHEDULE", 25)];
+        engine = new PortOperationManager(loggerFactory, outputManager, new NullAudioManager(loggerFactory), timers, new MasterClock());
+    }
+
+    /// <summary>Waits for a packet of the universe at the peer whose bytes from the offset are the expected ones.</summary>
+    private async Task<byte[]> ReceiveUniverse(int universeId, byte[] expected, int offset = 0)
+    {
+        using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(10));
+        while (true)
+        {
+            var result = await peer.ReceiveAsync(cts.Token);
+            if (SACNPacket.Parse(result.Buffer)?.RootLayer.FramingLayer is DataFramingLayer data && data.UniverseId == universeId
+                && data.DMPLayer.Data.Span.Slice(offset, expected.Length).SequenceEqual(expected))
+                return data.DMPLayer.Data.ToArray();
+        }
+    }
+
+    [Fact]
+    public async Task StaticCueIsSentAsSacnUniverse()
+    {
+        var cueFile = Path.Combine(folder, "static.json");
+        File.WriteAllText(cueFile, Newtonsoft.Json.JsonConvert.SerializeObject(new Dictionary<int, byte[]> { [1] = [10, 20, 30] }));
+
+        await engine.PlayCue(cueFile, null, null, 0, 7, "C7", "Static", CueTypes.Static, false, 1.0);
+
+        var universe = await ReceiveUniverse(1, [10, 20, 30]);
+        Assert.Equal(512, universe.Length);
+        Assert.Equal(OperationStatuses.PlayingCue, engine.OperationStatus.Value.Status);
+    }
+
+    [Fact]
+    public async Task EmptyCueFileIsRefusedAsUnknownFormat()
+    {
+        var cueFile = Path.Combine(folder, "empty.cap");
+        File.WriteAllBytes(cueFile, []);
+
+        var ex = await Assert.ThrowsAsync<ArgumentException>(() => engine.PlayCue(cueFile, null, null, 0, 8, "C8", "Empty", CueTypes.File, false, 1.0));
+        Assert.Equal("Unknown file format", ex.Message);
+    }
+
+    [Fact]
+    public async Task RecordedSacnInputPlaysBack()
+    {
+        var recorder = new RecordManager(NullLogger<RecordManager>.Instance, engine, outputManager);
+        using (recorder.Enter(true, FileOutputOptions.Pcap, Guid.NewGuid(), "test", null))
+        {
+            recorder.Preview(new Dictionary<int, int> { [5] = 1 });
+            recorder.RecordFromPreview();
+            using var sender = new UdpClient(new IPEndPoint(Peer, 0));
+            for (byte i = 0; i < 40; i++)
+            {
+                var packet = SACNPacket.CreateDataPacket(Guid.NewGuid(), "source", 5, i, 100, 0, 0, false, [i, 42, 43]);
+                await sender.SendAsync(packet, new IPEndPoint(IPAddress.Loopback, 5568));
+                await Task.Delay(25);
+            }
+            await Task.Delay(200);
+            recorder.FinishRecord();
+        }
+        Assert.Equal(40, recorder.SamplesReceived);
+
+        // The capture is zstd-compressed as recorded; the host decompresses it into the cue file.
+        var cueFile = Path.Combine(folder, "recorded.cap");
+        CaptureCompression.DecompressToFile(recorder.RecordedFilename, cueFile);
+        // The recorded universe 5 plays on cosmos id 5, sent out as sACN universe 2.
+        outputManager.AddMapping(5, StreamPortTypes.sACN, null, null, Peer, 2, 0, null, 0, null);
+        await engine.PlayCue(cueFile, Milliseconds.FromMS(25), null, 1, 9, "C9", "Recorded", CueTypes.File, false, 1.0);
+
+        await ReceiveUniverse(2, [42, 43], 1);
+        Assert.True(File.Exists(Path.ChangeExtension(cueFile, ".idx")));
+    }
+
+    [Fact]
+    public async Task TimelineRunsItsEventAndEnds()
+    {
+        var timeline = new Timeline(3, "Show", "T3") { DurationMS = 200 };
+        var fired = new TaskCompletionSource();
+        timeline.AddEvent(50, new TimelineEventCustom("mark", () => fired.TrySetResult()));
+        var ended = new TaskCompletionSource();
+        engine.TimelinePlaybackActive.Subscribe(v => { if (v.newStatus == PlayerStatuses.Stopped) ended.TrySetResult(); });
+
+        Assert.NotNull(await engine.PlayTimeline(3, "T3", "Show", timeline, 1));
+
+        await fired.Task.WaitAsync(TimeSpan.FromSeconds(5));
+        await ended.Task.WaitAsync(TimeSpan.FromSeconds(5));
+        Assert.False(engine.OperationStatus.Value.IsPlaying(PlayingDataTypes.Timeline, 3));
+    }
+
+    public void Dispose()
+    {
+        engine.StopOutput(false);
+        engine.Dispose();
+        outputManager.DisposeAllOutputs();
+        peer.Dispose();
+        Directory.Delete(folder, true);
+    }
+}
