@@ -52,7 +52,7 @@ internal static class TypeExtensions
 	/// A PreviewGroup yields one entry per contained preview; otherwise a PreviewAttribute with a
 	/// control type yields one entry; anything else yields none.
 	/// </summary>
-	internal static IReadOnlyCollection<(PreviewsItem, int, int)> CreateAssemblyPreviewItemsFromType(this Type type, PreviewsTab previewsTab)
+	internal static IReadOnlyCollection<(PreviewsItem item, int typesOrder, int typeItemOrder)> CreateAssemblyPreviewItemsFromType(this Type type, PreviewsTab previewsTab)
 	{
 		if (type.IsAssignableTo(typeof(PreviewGroup)))
 		{

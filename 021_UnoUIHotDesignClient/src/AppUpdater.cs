@@ -15,7 +15,6 @@ using Uno.UI.HotDesign.Logic;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.PropertyGrid.Models;
 using Uno.UI.HotDesign.Utils.XamlFacades;
 using Uno.UI.HotDesign.Client.Abstractions;
 using Uno.UI.HotDesign.Client.Logic.ObjectProperties;

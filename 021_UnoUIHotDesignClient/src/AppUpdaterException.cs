@@ -1,6 +1,6 @@
 using System;
-using Uno.Extensions.Logging;
 using Microsoft.Extensions.Logging;
+using Uno.Extensions;
 
 namespace Uno.UI.HotDesign.Client;
 

@@ -11,7 +11,6 @@ using Size = Windows.Foundation.Size;
 namespace Uno.UI.HotDesign.Client;
 
 using Microsoft.Extensions.Logging;
-using Uno.Extensions.Logging;
 using Uno.UI.HotDesign.Client.ApplicationMode;
 
 /// <summary>

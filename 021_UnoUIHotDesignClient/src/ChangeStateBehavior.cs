@@ -1,7 +1,6 @@
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Media;
 using Uno.UI.HotDesign.Xaml.Interactivity;
-using Uno.UI.HotDesign.Xaml.Interactivity.Attributes;
 using Microsoft.UI.Xaml.Controls;
 
 namespace Uno.UI.HotDesign.Client;

@@ -12,14 +12,14 @@ public static class DesignProgressExtensions
     {
         return progress.Stage switch 
         {
-            DesignStage.GeneratingPlan => "Planning...",
-            DesignStage.PlanCompleted => "Design Done...",
-            DesignStage.GeneratingCode => "Generating...",
-            DesignStage.CompletedWithUpdate => "Done...",
-            DesignStage.CompletedWithoutContent => "No XAML provided...",
-            DesignStage.GeneratingFix => "Generating...",
-            DesignStage.CompletedWithoutUpdate => "Done (no changes)...",
-            DesignStage.CompletedWithUpdateCausingCompilingIssues => "Done...",
+            DesignStage.UxDesignStarted => "Planning...",
+            DesignStage.UxDesignCompleted => "Design Done...",
+            DesignStage.XamlGenerationStarted => "Generating...",
+            DesignStage.XamlGenerationCompleted => "Done...",
+            DesignStage.ImprovementNoXamlProvided => "No XAML provided...",
+            DesignStage.ImprovementStarted => "Generating...",
+            DesignStage.ImprovementCompleted => "Done (no changes)...",
+            DesignStage.ImprovementFailed => "Done...",
             _ => "Unknown...",
         };
     }

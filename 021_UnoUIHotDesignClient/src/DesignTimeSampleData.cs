@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Uno.UI.Dispatching;
-using Uno.Extensions.Logging;
 using Microsoft.Extensions;
 
 using Uno.Extensions;

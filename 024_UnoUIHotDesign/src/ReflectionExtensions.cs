@@ -117,7 +117,7 @@ internal static class ReflectionExtensions
     /// Rebuilds the given window's UI for the listed updated types, passing no hot reload
     /// operation.
     /// </summary>
-    public static Task ReloadUIAfterHotReload(Window window, Type[] updatedTypes)
+    public static Task ReloadUIAfterHotReload(this Window window, Type[] updatedTypes)
         => ClientHotReloadProcessorExtensions.ReloadUI(null!, window, updatedTypes);
 
     public static Microsoft.UI.Xaml.ResourceDictionary GetMasterResourceDictionary()

@@ -26,10 +26,14 @@ public class RemoteControlClient : IDisposable
 	public string Host { get; }
 	public int Port { get; }
 
+	/// <summary>The client-side processors (the hot-reload processor that asks the dev server for file updates).</summary>
+	public IReadOnlyList<object> Processors { get; }
+
 	private RemoteControlClient(string host, int port)
 	{
 		Host = host;
 		Port = port;
+		Processors = [new ClientHotReloadProcessor(this)];
 	}
 
 	/// <summary>Runs <paramref name="action"/> now if a client exists, else when <see cref="Initialize"/> creates one.</summary>
@@ -114,5 +118,13 @@ public class RemoteControlClient : IDisposable
 		SendMessageFailed?.Invoke(this, new SendMessageFailedEventArgs(message));
 	}
 
-	public void Dispose() => _cts.Cancel();
+	/// <summary>Stops the client; a disposed client is no longer the available instance.</summary>
+	public void Dispose()
+	{
+		_cts.Cancel();
+		lock (_available)
+		{
+			if (Instance == this) Instance = null;
+		}
+	}
 }

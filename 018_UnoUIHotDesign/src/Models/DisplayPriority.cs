@@ -45,6 +45,26 @@ namespace Uno.UI.HotDesign.Models
 		None = Unset,
 		Low = 1 << 6,
 		Advanced = 1 << 7,
-		Rare = 1 << 8
+		Rare = 1 << 8,
+		Hidden = 1 << 9,
+
+		// The designer client's spellings of the same levels (the lower the value, the more prominent; thresholds compare with <=).
+		Mandatory = Identity,
+		Favorite = Identity,
+		Primary = Important,
+		High = Important,
+		FirstSection = Important,
+		Default = Common,
+		Normal = Common,
+		Auto = Common,
+		CommonProperty = Common,
+		Less = Uncommon,
+		SortingOnly = Unused,
+		OnlyOnChange = Low,
+		CollapsedSection = Advanced,
+		RareProperty = Rare,
+		AllProperties = Rare,
+		HiddenProperties = Hidden,
+		Design = Hidden,
 	}
 }

@@ -67,6 +67,11 @@ namespace Uno.UI.HotDesign.Models
 		/// The toolbox user interface shows a section called "Page Layouts"
 		/// </summary>
 		[Description("Page Layouts")]
-		PageLayouts = 1 << 11
+		PageLayouts = 1 << 11,
+
+		/// <summary>
+		/// A root element (page) preview item: listed in the toolbox, not offered again among the previews.
+		/// </summary>
+		RootPreview = 1 << 12
 	}
 }

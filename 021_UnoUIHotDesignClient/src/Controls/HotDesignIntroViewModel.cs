@@ -48,10 +48,10 @@ internal sealed partial class HotDesignIntroViewModel : ObservableObject
 	/// The four status flags read HdStatus alone; a status not listed in any of them leaves all
 	/// four false and still counts as not OK, so the intro shows.
 	/// </summary>
-	public bool HotDesignStatusOk => HdStatus is HotDesignStatus.InprocessOk or HotDesignStatus.OutOfProcessOk;
-	public bool HotDesignStatusSignedOut => HdStatus is HotDesignStatus.OutOfProcessSignedOut;
-	public bool HotDesignStatusUnlicensed => HdStatus is HotDesignStatus.InprocessNotLicensed or HotDesignStatus.OutOfProcessNotLicensed;
-	public bool HotDesignStatusDisabled => HdStatus is HotDesignStatus.OutOfProcessPortNotFound or HotDesignStatus.InprocessNotSelected or HotDesignStatus.OutOfProcessDisabled;
+	public bool HotDesignStatusOk => HdStatus is HotDesignStatus.Ready or HotDesignStatus.TrialPeriod;
+	public bool HotDesignStatusSignedOut => HdStatus is HotDesignStatus.SignedOut;
+	public bool HotDesignStatusUnlicensed => HdStatus is HotDesignStatus.Unlicensed or HotDesignStatus.TrialExpired;
+	public bool HotDesignStatusDisabled => HdStatus is HotDesignStatus.DisabledEndpointError or HotDesignStatus.Registered or HotDesignStatus.Disabled;
 
 	/// <summary>
 	/// True ⟺ welcome / prompt UI should be displayed. In nested mode this is always

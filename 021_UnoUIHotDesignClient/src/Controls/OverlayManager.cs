@@ -1,6 +1,5 @@
 using Microsoft.Extensions.Logging;
 using Uno.Extensions;
-using Uno.UI.HotDesign.Abstractions;
 using Uno.UI.HotDesign.Client.Controls;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;

@@ -7,7 +7,6 @@ using Microsoft.Extensions.Logging;
 using Uno.Diagnostics.UI;
 using Uno.Extensions;
 using Uno.UI.HotDesign;
-using Uno.UI.HotDesign.Abstractions;
 using Uno.UI.HotDesign.Client.Services;
 using Uno.UI.HotDesign.Hierarchy;
 using Microsoft.UI.Xaml;

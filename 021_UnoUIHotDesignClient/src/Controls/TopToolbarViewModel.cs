@@ -54,7 +54,7 @@ internal sealed partial class TopToolbarViewModel : BaseToolWindowViewModel
 
 	public bool IsAgentMode => VisualMode == VisualMode.Agent;
 
-	public bool IsInteractiveMode => VisualMode == VisualMode.Interact;
+	public bool IsInteractiveMode => VisualMode == VisualMode.Interactive;
 
 	public bool ShowAgentButton => AppFeatures.AIXamlGeneration;
 	#endregion
@@ -163,14 +163,14 @@ internal sealed partial class TopToolbarViewModel : BaseToolWindowViewModel
 		}
 
 		// Send analytics
-		Analytics?.TrackEvent(AnalyticsEvent.HotDesign_Undo_UndoClick, ("UndoStackLength", RevertStack.Count.ToString()));
+		Analytics?.TrackEvent(AnalyticsEvent.UndoStarted, ("UndoStackLength", RevertStack.Count.ToString()));
 
 		if (RevertStack.Count > 0)
 		{
 			IsUndoing = true;
 			// Sends the Original of the most recent entry. The flag stays set, and both commands
 			// stay disabled, until the next ChangeHistoryChangedMessage arrives.
-			BrokerRegistration.SendMessage(new ApplyChangesFromHistoryMessage(RevertStack.Last().Original, shouldRevert: true));
+			BrokerRegistration.SendMessage(new ApplyChangesFromHistoryMessage(RevertStack.Last().Original, IsRevert: true));
 		}
 	}
 
@@ -183,14 +183,14 @@ internal sealed partial class TopToolbarViewModel : BaseToolWindowViewModel
 		}
 
 		// Send analytics
-		Analytics?.TrackEvent(AnalyticsEvent.HotDesign_Undo_RedoClick, ("RedoStackLength", RestoreStack.Count.ToString()));
+		Analytics?.TrackEvent(AnalyticsEvent.RedoStarted, ("RedoStackLength", RestoreStack.Count.ToString()));
 
 		if (RestoreStack.Count > 0)
 		{
 			IsRedoing = true;
 			// Sends the Original of the most recent entry. The flag stays set, and both commands
 			// stay disabled, until the next ChangeHistoryChangedMessage arrives.
-			BrokerRegistration.SendMessage(new ApplyChangesFromHistoryMessage(RestoreStack.Last().Original, shouldRevert: false));
+			BrokerRegistration.SendMessage(new ApplyChangesFromHistoryMessage(RestoreStack.Last().Original, IsRevert: false));
 		}
 	}
 
@@ -289,7 +289,7 @@ internal sealed partial class TopToolbarViewModel : BaseToolWindowViewModel
 		if (IsUndoing)
 		{
 			// Send analytics
-			Analytics?.TrackEvent(AnalyticsEvent.HotDesign_Undo_UndoSuccess);
+			Analytics?.TrackEvent(AnalyticsEvent.UndoCompleted);
 			IsUndoing = false;
 		}
 
@@ -297,7 +297,7 @@ internal sealed partial class TopToolbarViewModel : BaseToolWindowViewModel
 		if (IsRedoing)
 		{
 			// Send analytics
-			Analytics?.TrackEvent(AnalyticsEvent.HotDesign_Undo_RedoSuccess);
+			Analytics?.TrackEvent(AnalyticsEvent.RedoCompleted);
 			IsRedoing = false;
 		}
 	}
@@ -415,12 +415,12 @@ internal sealed partial class TopToolbarViewModel : BaseToolWindowViewModel
 			return;
 		}
 
-		BrokerRegistration.SendMessage(new HotDesignVisualStateChangeMessage(value));
+		BrokerRegistration.SendMessage(new HotDesignVisualStateChangeMessage(value, null, null));
 	}
 
 	private void HandleToolbarStateSet()
 	{
-		Analytics?.TrackEvent(AnalyticsEvent.HotDesign_ShowHide_ToolbarSet,
+		Analytics?.TrackEvent(AnalyticsEvent.ShowHideToolWindow,
 			("PropertyGridVisible", PropertiesVisible.ToString()),
 			("ToolboxVisible", ToolboxVisible.ToString()),
 			("ElementsVisible", TreeVisible.ToString()));
@@ -472,7 +472,7 @@ internal sealed partial class TopToolbarViewModel : BaseToolWindowViewModel
 			var parts = HotDesignSettings.VisiblePanels;
 			ToolboxVisible = parts.HasFlag(VisiblePanel.Toolbox);
 			TreeVisible = parts.HasFlag(VisiblePanel.Tree);
-			PropertiesVisible = parts.HasFlag(VisiblePanel.PropertyGrid);
+			PropertiesVisible = parts.HasFlag(VisiblePanel.Properties);
 
 			if (HotDesignSettings.VisualMode is not VisualMode.None)
 			{
@@ -497,7 +497,7 @@ internal sealed partial class TopToolbarViewModel : BaseToolWindowViewModel
 	[RelayCommand]
 	private void LaunchStudioApp()
 	{
-		Analytics?.TrackEvent(AnalyticsEvent.HotDesign_LaunchHotDesignFromUI);
+		Analytics?.TrackEvent(AnalyticsEvent.HotDesignLaunch);
 
 		BrokerRegistration.SendMessage<LaunchAuthenticationPortalMessage>();
 	}

@@ -605,16 +605,16 @@ internal sealed partial class ZoomFlyoutViewModel : ObservableObject
         Broker?.SendMessage(new DesignerRequestMessage(
             _currentEditorKeyString,
             IsDark,
-            width: ContentWidth > 0 ? ContentWidth : null,
-            height: ContentHeight > 0 ? ContentHeight : null,
-            autoFit: AutoFit,
-            isFormFactorVisible: IsFormFactorVisible,
-            zoom: ZoomPercentage,
-            maxZoom: MaxZoomLevelPercent,
-            minZoom: MinZoomLevelPercent,
-            customWidth: _customSize?.Width,
-            customHeight: _customSize?.Height,
-            centerContent: centerContent ? true : null));
+            Width: ContentWidth > 0 ? ContentWidth : null,
+            Height: ContentHeight > 0 ? ContentHeight : null,
+            AutoFit: AutoFit,
+            IsFormFactorVisible: IsFormFactorVisible,
+            Zoom: ZoomPercentage,
+            MaxZoomLevelPercent: MaxZoomLevelPercent,
+            MinZoomLevelPercent: MinZoomLevelPercent,
+            CustomWidth: _customSize?.Width,
+            CustomHeight: _customSize?.Height,
+            CenterContent: centerContent ? true : null));
     }
 
     private string _currentEditorKeyString = string.Empty;

@@ -292,8 +292,8 @@ internal sealed class ChatManager
 			GenerationThreadId: null,
 			Text: null,
 			XAML: null,
-			CSharp: null,
-			AgentContexts: null,
+			ExceptionMessage: null,
+			AgentContextOptions: null,
 			XamlGenerationOptions: null,
 			BitmapBytes: null,
 			PixelWidth: null,
@@ -301,7 +301,7 @@ internal sealed class ChatManager
 
 		var messageId = Guid.NewGuid();
 		var sessionId = DefaultSessionId;
-		return new ChatManager.ChatMessageEntry(messageId, sessionId, welcomeMessage, DateTime.UtcNow, MessageSender.Backend);
+		return new ChatManager.ChatMessageEntry(messageId, sessionId, welcomeMessage, DateTime.UtcNow, MessageSender.Assistant);
 	}
 
 	/// <summary>

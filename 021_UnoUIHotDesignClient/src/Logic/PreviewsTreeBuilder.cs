@@ -16,8 +16,8 @@ internal static class PreviewsTreeBuilder
 			.Select(tabGroup =>
 			{
 				var categoryChildren = BuildCategoryChildren(tabGroup);
-				return new PreviewsTreeItem(tabGroup.Key,
-					children: categoryChildren.Length != 0 ? categoryChildren : null);
+				return new PreviewsTreeItem(tabGroup.Key, PreviewsTreeItemKind.Category,
+					Children: categoryChildren.Length != 0 ? categoryChildren : null);
 			}).ToArray();
 
 		return tree;
@@ -55,8 +55,8 @@ internal static class PreviewsTreeBuilder
 					.Concat(subCategoryTypeLess)
 					.ToArray();
 
-				return new PreviewsTreeItem(subCatGroup.Key,
-					children: children.Length != 0 ? children : null);
+				return new PreviewsTreeItem(subCatGroup.Key, PreviewsTreeItemKind.Category,
+					Children: children.Length != 0 ? children : null);
 			}).ToArray();
 
 	private static PreviewsTreeItem[] GetSecondLevelByType(IEnumerable<PreviewsItem> tabGroup)
@@ -75,9 +75,9 @@ internal static class PreviewsTreeBuilder
 				var name = typeStyles.Length != 0 ? controlGroup.Key : defaultPreviewItem?.DisplayName ?? controlGroup.Key;
 
 				return new PreviewsTreeItem(name,
-					kind: PreviewsTreeItemKind.Type,
-					children: typeStyles.Length != 0 ? typeStyles : null,
-					previewItem: defaultPreviewItem);
+					NodeKind: PreviewsTreeItemKind.Type,
+					Children: typeStyles.Length != 0 ? typeStyles : null,
+					Preview: defaultPreviewItem);
 			})
 			.OrderBy(e => e.DisplayName)
 			.ToArray();
@@ -139,9 +139,9 @@ internal static class PreviewsTreeBuilder
 
 				var name = count == 1 ? defaultItem.DisplayName : styleGroup.Key;
 				return new PreviewsTreeItem(name,
-					kind: PreviewsTreeItemKind.Style,
-					children: children.Length != 0 ? children : null,
-					previewItem: defaultItem);
+					NodeKind: PreviewsTreeItemKind.Style,
+					Children: children.Length != 0 ? children : null,
+					Preview: defaultItem);
 			})
 			.ToArray();
 
@@ -155,7 +155,7 @@ internal static class PreviewsTreeBuilder
 
 		var children = styleGroup
 			.Where(e => !shouldIgnoreDefault || e.DisplayName != "Default" || e.IsExplicitPreview)
-			.Select(previewItem => new PreviewsTreeItem(previewItem.DisplayName, PreviewsTreeItemKind.Preview, previewItem: previewItem))
+			.Select(previewItem => new PreviewsTreeItem(previewItem.DisplayName, PreviewsTreeItemKind.Item, Preview: previewItem))
 			.OrderBy(e => e.DisplayName)
 			.ToArray();
 

@@ -6,7 +6,6 @@ using Microsoft.UI.Xaml.Media;
 using Microsoft.UI.Xaml.Shapes;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.Resources;
 using Uno.UI.HotDesign.Xaml;
 
 namespace Uno.UI.HotDesign.Client.ToolboxItemProviders;

@@ -57,7 +57,7 @@ internal sealed class ShadowXamlModifier : IXamlFileActions
 	/// </summary>
 	public string SetPropertyValue(string attributeName, string attributeValue, bool isContent = false, bool isAttached = false)
 	{
-		var propertyType = isContent ? PropertyType.Content : isAttached ? PropertyType.Attached : PropertyType.Regular;
+		var propertyType = isContent ? PropertyType.ContentProperty : isAttached ? PropertyType.AttachedProperty : PropertyType.Normal;
 
 		if (!_xamlFileModifier.TrySetProperty(XamlQuerier.InMemoryPathRootLocation, attributeName, attributeValue, propertyType, _namespaces, out var reason))
 		{

@@ -4,7 +4,6 @@ using Uno.AI.XamlGeneration.Contracts.Helpers.Metadata;
 using Uno.AI.XamlGeneration.Models;
 using Uno.AI.XamlGeneration.Services;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;
-using Uno.UI.HotDesign.Hierarchy.Xaml;
 using Uno.UI.HotDesign.Logic;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Messages;

@@ -9,7 +9,6 @@ using Uno.UI.HotDesign.Client.Logic.Abstractions;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.Toolkit;
 using Uno.UI.RemoteControl;
 
 namespace Uno.UI.HotDesign.Client.Logic.AppFeatures;
@@ -441,19 +440,19 @@ internal sealed class AppFeaturesManager : IAppFeaturesManager, IAppFeaturesProv
 	private ApplicationFeatures CreateSnapshot() => new(
 		IsNestedMode: false,
 		Status: _current?.Status ?? default,
-		HasToolkit: Toolkit,
-		HasMaterial: Material,
-		HasUnoThemes: UnoThemes,
-		HasUnoExtensionsNavigation: Navigation,
-		HasUnoExtensionsReactive: Reactive,
-		HasLottie: Lottie,
-		HasMCPServer: true,
+		Toolkit: Toolkit,
+		Material: Material,
+		UnoThemes: UnoThemes,
+		Navigation: Navigation,
+		Reactive: Reactive,
+		Lottie: Lottie,
+		IsHotDesignEnabled: true,
 		ServerProcessorPath: ServerProcessorPath,
 		AppInstanceId: AppInstanceId,
 		ToolboxTemplates: _current?.ToolboxTemplates ?? GetToolboxTemplatesDefault(),
 		HotDesignPreviews: _current?.HotDesignPreviews ?? GetHotDesignPreviewsDefault(),
 		AIXamlGeneration: _current?.AIXamlGeneration ?? GetAIXamlGenerationDefault(),
-		ShowToolingInApp: DefaultShowToolingInApp,
+		DefaultShowToolingInApp: DefaultShowToolingInApp,
 		PreviewsFolder: PreviewsFolder,
 		UnoSdkVersion: UnoSdkVersion,
 		TargetFramework: TargetFramework,

@@ -42,17 +42,17 @@ internal class HotDesignService : IHotDesignService, IDisposable
                 StatusChanged?.Invoke(this, EventArgs.Empty);
 
                 // Track analytics events based on status changes
-                if (value == HotDesignStatus.HotDesign)
+                if (value == HotDesignStatus.Ready)
                 {
-                    _remoteControlService.TrackAnalyticsEvent(AnalyticsEvent.Lifecycle_HotDesign_Launch);
+                    _remoteControlService.TrackAnalyticsEvent(AnalyticsEvent.HotDesignIsAvailable);
                 }
-                else if (value == HotDesignStatus.HotReload)
+                else if (value == HotDesignStatus.Registered)
                 {
-                    _remoteControlService.TrackAnalyticsEvent(AnalyticsEvent.Lifecycle_HotDesign_NotHotDesignLicensed);
+                    _remoteControlService.TrackAnalyticsEvent(AnalyticsEvent.HotDesignLicenseUnavailable);
                 }
-                else if (value == HotDesignStatus.NotHotDesignLicensed)
+                else if (value == HotDesignStatus.Unlicensed)
                 {
-                    _remoteControlService.TrackAnalyticsEvent(AnalyticsEvent.Lifecycle_Licensing_TrialExpired);
+                    _remoteControlService.TrackAnalyticsEvent(AnalyticsEvent.HotDesignTrialExpired);
                 }
             }
         }
@@ -87,7 +87,7 @@ internal class HotDesignService : IHotDesignService, IDisposable
     /// TrialVersionExpired is not a ready state. UpdateHotDesignStatus compares this before and
     /// after a change to decide whether to raise ConnectionLost.
     /// </summary>
-    public bool IsReadyState => Status == HotDesignStatus.HotDesign || Status == HotDesignStatus.TrialVersion;
+    public bool IsReadyState => Status == HotDesignStatus.Ready || Status == HotDesignStatus.TrialPeriod;
 
     public HotDesignService(IAppFeaturesManager appFeaturesManager, IRemoteControlService remoteControlService)
     {
@@ -159,7 +159,7 @@ internal class HotDesignService : IHotDesignService, IDisposable
                         when Serializer.Deserialize<HotDesignToolingRequestMessage>(serializedMessage.Content) is
                         {
                             Option:
-                            ToolingOption.HotDesign or ToolingOption.Previews
+                            ToolingOption.InApp or ToolingOption.External
                         } toolingOption:
                         this.LogDebug()?.Debug("HotDesignService: Received HotDesignToolingRequestMessage with option: {Option}", toolingOption.Option);
                         LaunchHotDesign?.Invoke(this, toolingOption.Option);
@@ -240,29 +240,29 @@ internal class HotDesignService : IHotDesignService, IDisposable
 
                 if (isTrialExpired)
                 {
-                    Status = HotDesignStatus.TrialVersion;
+                    Status = HotDesignStatus.TrialPeriod;
                 }
                 else if (isTrialExpiredNow)
                 {
-                    Status = HotDesignStatus.TrialVersionExpired;
+                    Status = HotDesignStatus.TrialExpired;
                 }
                 else if (IsHDLicensed.Value)
                 {
-                    Status = HotDesignStatus.HotDesign;
+                    Status = HotDesignStatus.Ready;
                 }
                 else if (IsHRLicensed.Value)
                 {
-                    Status = HotDesignStatus.HotReload;
+                    Status = HotDesignStatus.Registered;
                 }
                 else
                 {
-                    Status = HotDesignStatus.NotHotDesignLicensed;
+                    Status = HotDesignStatus.Unlicensed;
                 }
             }
             else
             {
                 this.LogDebug()?.Debug($"Not ready yet: ServerInitialized={_remoteControlService.ServerInitialized}, IsHDLicensed={IsHDLicensed}, IsHRLicensed={IsHRLicensed}");
-                Status = HotDesignStatus.Disconnected;
+                Status = HotDesignStatus.Initializing;
             }
         }
         else
@@ -272,15 +272,15 @@ internal class HotDesignService : IHotDesignService, IDisposable
             // An endpoint error takes precedence over a general connection error.
             if (_remoteControlService.ConnectionEndpointError)
             {
-                Status = HotDesignStatus.EndpointError;
+                Status = HotDesignStatus.DisabledEndpointError;
             }
             else if (_remoteControlService.ConnectionError)
             {
-                Status = HotDesignStatus.ConnectionError;
+                Status = HotDesignStatus.Disabled;
             }
             else
             {
-                Status = HotDesignStatus.Disconnected;
+                Status = HotDesignStatus.Initializing;
             }
 
             // Raised only when leaving a ready state while disconnected, and after Status is set.

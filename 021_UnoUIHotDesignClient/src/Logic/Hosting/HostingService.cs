@@ -11,7 +11,6 @@ using Microsoft.UI.Xaml.Input;
 using Uno.Diagnostics.UI;
 using Uno.Extensions;
 using Uno.UI.Dispatching;
-using Uno.Sketching;
 using Uno.UI.HotDesign.Client.Controls;
 using Uno.UI.HotDesign.Client.HotReload;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;

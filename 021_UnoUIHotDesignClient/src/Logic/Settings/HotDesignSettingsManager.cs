@@ -253,7 +253,7 @@ internal sealed class HotDesignSettingsManager : IHotDesignSettingsManager, IDis
 		// produce an invalid mode.
 		return saved is { } val && Enum.IsDefined(typeof(VisualMode), val) && val != (int)VisualMode.None
 			? (VisualMode)val
-			: VisualMode.InAppOnly;
+			: VisualMode.Design;
 	}
 
 	private VisiblePanel LoadVisiblePanels()
@@ -261,7 +261,7 @@ internal sealed class HotDesignSettingsManager : IHotDesignSettingsManager, IDis
 		var saved = ApplicationDataSettings.Get<VisiblePanel?>("VisiblePanels");
 		// With nothing saved, the panel default follows the tooling default: design-only preview
 		// when tooling shows in the app, otherwise no panels.
-		return saved ?? (LoadShowToolingInApp() ? VisiblePanel.PreviewShowsDesignOnly : VisiblePanel.None);
+		return saved ?? (LoadShowToolingInApp() ? VisiblePanel.All : VisiblePanel.None);
 	}
 
 	/// <summary>

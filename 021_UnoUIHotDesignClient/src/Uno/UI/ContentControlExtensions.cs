@@ -16,6 +16,30 @@ namespace Uno.UI;
 public static class ContentControlExtensions
 {
 	/// <summary>
+	/// Starts the designer inside this control once it is loaded (its XamlRoot known).
+	/// </summary>
+	public static void UseStudio(this ContentControl hostControl, bool? launchHotDesignOnStart = null)
+	{
+		var launch = WindowExtensions.GetEffectiveLaunchHotDesignOnStart(launchHotDesignOnStart);
+		if (hostControl.XamlRoot is { } xamlRoot)
+		{
+			_ = CompleteContentControlActivation(hostControl, xamlRoot, launch);
+			return;
+		}
+
+		RoutedEventHandler? onLoaded = null;
+		onLoaded = (_, _) =>
+		{
+			hostControl.Loaded -= onLoaded;
+			if (hostControl.XamlRoot is { } root)
+			{
+				_ = CompleteContentControlActivation(hostControl, root, launch);
+			}
+		};
+		hostControl.Loaded += onLoaded;
+	}
+
+	/// <summary>
 	/// Shared tail of content-control activation: resolves the window from Window.Current and
 	/// forwards the host control as the content root, always as a non-nested activation.
 	/// </summary>

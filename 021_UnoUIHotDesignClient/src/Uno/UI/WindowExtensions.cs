@@ -131,6 +131,15 @@ public static partial class WindowExtensions
 		return false;
 	}
 
+	/// <summary>
+	/// Starts the designer for this window on its first activation (call before Window.Activate, in debug builds).
+	/// </summary>
+	public static void UseStudio(this Window window, bool isNested = false, bool? launchHotDesignOnStart = null)
+	{
+		_launchHotDesignOnStart = GetEffectiveLaunchHotDesignOnStart(launchHotDesignOnStart);
+		_ = new ActivationWrapper(window, (sender, e) => Window_Activated(sender, e, isNested));
+	}
+
 	[Obsolete("Renamed to UseStudio")]
 	public static void EnableHotDesign(this Window window)
 		=> window.UseStudio(isNested: true);

@@ -5,7 +5,7 @@ namespace Uno.UI.HotDesign.Logic.Abstractions;
 
 internal interface INamedElementsProvider
 {
-	IReadOnlyList<(string name, FrameworkElement element)> GetNamedElements();
+	IReadOnlyList<(string Name, FrameworkElement Element)> GetNamedElements();
 
 	/// <summary>
 	/// Named elements are kept per root, so this removes the current root.

@@ -1,0 +1,82 @@
+using System.Net;
+using System.Net.Sockets;
+using System.Text.Json;
+using Uno.UI.HotDesign;
+using Uno.UI.HotDesign.Client.AssemblyProviders;
+using Uno.UI.HotDesign.Client.Logic.AppFeatures;
+using Uno.UI.HotDesign.Client.Logic.DevServer;
+using Uno.UI.HotDesign.Client.ToolboxItemProviders;
+using Uno.UI.HotDesign.Messages;
+using Uno.UI.HotDesign.Models;
+using Uno.UI.RemoteControl;
+using Uno.UI.RemoteControl.HotReload.Messages;
+using Uno.UI.RemoteControl.Messages;
+
+namespace JalneTec.RalriTia.Tests.Client;
+
+[CollectionDefinition("021 dev server", DisableParallelization = true)]
+public class DevServerCollection;
+
+/// <summary>The designer client against a dev-server peer on 127.0.0.1 that lists a Hot Design processor and answers the licence request.</summary>
+[Collection("021 dev server")]
+public class DevServerLicenseTests
+{
+	private static async Task<HotDesignStatus> StatusAfterLicenceAnswer(LicenseResponseMessage answer)
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		Environment.SetEnvironmentVariable("UNO_DEVSERVER_HOST", "127.0.0.1");
+		Environment.SetEnvironmentVariable("UNO_DEVSERVER_PORT", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+		// The designer starts before the dev-server client connects (it waits for the client to become available).
+		var features = ApplicationFeatures.Default with { ServerProcessorPath = "Uno.UI.HotDesign.Server.dll", AppInstanceId = "test" };
+		var (rcs, hds) = await TestUiThread.Run(() =>
+		{
+			var rcs = new RemoteControlService(features, new RemoteControlClientProxy(isNested: false));
+			return (rcs, new HotDesignService(new AppFeaturesManager(ExternalAssembliesProvider.Default, LocalAssembliesProvider.Default), rcs));
+		});
+		var client = RemoteControlClient.Initialize(typeof(DevServerLicenseTests));
+		try
+		{
+			using var _ = rcs;
+
+			using var peer = await listener.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(5));
+			var stream = peer.GetStream();
+			var reader = new StreamReader(stream);
+			var writer = new StreamWriter(stream) { AutoFlush = true };
+			var licenceAsked = false;
+			while (!licenceAsked && await reader.ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(5)) is { } line)
+			{
+				var frame = JsonSerializer.Deserialize<Frame>(line)!;
+				if (frame.Name == nameof(ProcessorsDiscovery))
+				{
+					var response = new ProcessorsDiscoveryResponse([], [new DiscoveredProcessor("Uno.UI.HotDesign.Server.dll", "Uno.UI.HotDesign.Server.HotDesignServerProcessor", "1.0", true)]);
+					await writer.WriteLineAsync(JsonSerializer.Serialize(Frame.Create(1, response.Scope, response.Name, response)));
+				}
+				else if (frame.Name == nameof(SerializedMessage) && frame.Content.Contains(nameof(LicenseRequestMessage)))
+				{
+					licenceAsked = true;
+					var content = new SerializedMessage(nameof(LicenseResponseMessage), Serializer.Serialize(answer));
+					await writer.WriteLineAsync(JsonSerializer.Serialize(new Frame(1, "HotDesign", nameof(SerializedMessage), Serializer.Serialize(content))));
+				}
+			}
+
+			Assert.True(await rcs.WaitForLicenseResponse().WaitAsync(TimeSpan.FromSeconds(5)));
+			for (var i = 0; i < 50 && hds.Status == HotDesignStatus.Initializing; i++) await Task.Delay(100);
+			Assert.False(hds.IsReadyState);
+			return hds.Status;
+		}
+		finally
+		{
+			client.Dispose();
+			listener.Stop();
+		}
+	}
+
+	[Fact]
+	public async Task UnlicensedAnswerLeavesDesignerUnlicensed()
+		=> Assert.Equal(HotDesignStatus.Unlicensed, await StatusAfterLicenceAnswer(new(false, false, null, false, false, false, false, "")));
+
+	[Fact]
+	public async Task TrialPastItsExpiryDateIsExpired()
+		=> Assert.Equal(HotDesignStatus.TrialExpired, await StatusAfterLicenceAnswer(new(true, true, DateTimeOffset.UtcNow.AddDays(-2), true, false, false, false, "t")));
+}
