@@ -8,7 +8,7 @@ using Uno.UI.RemoteControl.HotReload.Messages;
 
 namespace JalneTec.RalriTia.Tests.Messaging;
 
-/// <summary>The broker's client is bound once (MessageBroker.Instance), to a dev-server peer on 127.0.0.1.</summary>
+/// <summary>A dev-server client on 127.0.0.1, bound to the nested broker so that other tests' clients do not replace it.</summary>
 public sealed class DevServerPeer : IDisposable
 {
 	public TcpListener Listener { get; } = new(IPAddress.Loopback, 0);
@@ -20,12 +20,16 @@ public sealed class DevServerPeer : IDisposable
 		Accepted = Listener.AcceptTcpClientAsync();
 		Environment.SetEnvironmentVariable("UNO_DEVSERVER_HOST", "127.0.0.1");
 		Environment.SetEnvironmentVariable("UNO_DEVSERVER_PORT", ((IPEndPoint)Listener.LocalEndpoint).Port.ToString());
-		RemoteControlClient.Initialize(typeof(DevServerPeer));
+		Client = RemoteControlClient.Initialize(typeof(DevServerPeer));
+		MessageBroker.NestedRemoteControlClient = Client;
 	}
 
-	public void Dispose() { RemoteControlClient.Instance?.Dispose(); Listener.Stop(); }
+	public RemoteControlClient Client { get; }
+
+	public void Dispose() { Client.Dispose(); Listener.Stop(); }
 }
 
+[Collection("dev-server client")]
 public class MessageBrokerTests(DevServerPeer peer) : IClassFixture<DevServerPeer>
 {
 	private sealed class Handler(string name, params string[] messages) : IHotDesignMessageHandler
@@ -56,12 +60,12 @@ public class MessageBrokerTests(DevServerPeer peer) : IClassFixture<DevServerPee
 	public async Task ServerMessageGoesToDevServerAndItsAnswerComesBack()
 	{
 		var handler = new Handler("license", nameof(LicenseResponseMessage));
-		using var reg = MessageBroker.RegisterHandler(handler, useNestedRemoteControl: false, isHostedTool: true);
+		using var reg = MessageBroker.RegisterHandler(handler, useNestedRemoteControl: true, isHostedTool: true);
 		using var tcp = await peer.Accepted.WaitAsync(TimeSpan.FromSeconds(5));
 		using var reader = new StreamReader(tcp.GetStream());
 		using var writer = new StreamWriter(tcp.GetStream()) { AutoFlush = true };
-		while (RemoteControlClient.Instance!.Status.State != RemoteControlStatus.ConnectionState.Connected) await Task.Delay(20);
-		MessageBroker.RemoteControlInitialized = true;
+		while (peer.Client.Status.State != RemoteControlStatus.ConnectionState.Connected) await Task.Delay(20);
+		MessageBroker.IsNestedRemoteControlClientReady = true;
 
 		Assert.True(reg.SendMessage(new LicenseRequestMessage()));
 

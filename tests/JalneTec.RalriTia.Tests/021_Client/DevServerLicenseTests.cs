@@ -14,11 +14,11 @@ using Uno.UI.RemoteControl.Messages;
 
 namespace JalneTec.RalriTia.Tests.Client;
 
-[CollectionDefinition("021 dev server", DisableParallelization = true)]
+[CollectionDefinition("dev-server client", DisableParallelization = true)]
 public class DevServerCollection;
 
 /// <summary>The designer client against a dev-server peer on 127.0.0.1 that lists a Hot Design processor and answers the licence request.</summary>
-[Collection("021 dev server")]
+[Collection("dev-server client")]
 public class DevServerLicenseTests
 {
 	private static async Task<HotDesignStatus> StatusAfterLicenceAnswer(LicenseResponseMessage answer)

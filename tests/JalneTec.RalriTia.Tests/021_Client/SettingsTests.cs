@@ -6,7 +6,7 @@ using Uno.UI.HotDesign.Client.ToolboxItemProviders;
 
 namespace JalneTec.RalriTia.Tests.Client;
 
-[Collection("021 dev server")]
+[Collection("dev-server client")]
 public class SettingsTests
 {
 	[Fact]
