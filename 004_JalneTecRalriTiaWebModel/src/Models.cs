@@ -169,7 +169,7 @@ public class ControlSurfaceTemplateCompanionModel
     public string Kind { get; set; }
     public string DisplayName { get; set; }
     public string FileName { get; set; }
-    public int SizeBytes { get; set; }
+    public long? SizeBytes { get; set; }
     public bool Available { get; set; }
 }
 
@@ -178,9 +178,9 @@ public class ControlSurfaceTemplateInfoModel
     public string Model { get; set; }
     public string DisplayName { get; set; }
     public string Description { get; set; }
-    public object Transport { get; set; }
+    public string? Transport { get; set; }
     public string Type { get; set; }
-    public object CompanionFiles { get; set; }
+    public List<ControlSurfaceTemplateCompanionModel>? CompanionFiles { get; set; }
 }
 
 public class ControlSurfaceUpdatedModel
@@ -418,7 +418,19 @@ public class EffectModel : DataEntityModel
 public class ElectricalDetailsModel
 {
     public float? TemperatureC { get; set; }
-    public object Banks { get; set; }
+    public ElectricalBankModel[] Banks { get; set; } = [];
+}
+
+/// <summary>One power bank of a pixel controller: its supply voltage and the current of each output.</summary>
+public class ElectricalBankModel
+{
+    public float? VoltageV { get; set; }
+    public ElectricalOutputModel[] Outputs { get; set; } = [];
+}
+
+public class ElectricalOutputModel
+{
+    public float? CurrentA { get; set; }
 }
 
 public class FavoriteModel

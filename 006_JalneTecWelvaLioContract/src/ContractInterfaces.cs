@@ -58,6 +58,9 @@ namespace JalneTec.WelvaLio.Contract
         IReadOnlySet<int> ExpectedCosmosIds { get; }
         IDictionary<int, (IMemoryOwner<byte> Data, bool[] FadeMasking)> ApplyDimmer(IDictionary<int, ReadOnlyMemory<byte>> playerData);
         void SetLastUsedLoopCount(int loopCount);
+        /// <summary>Lets the current pass finish, then stops instead of looping again.</summary>
+        void StopAtCompletion();
+        void StopPlayback();
     }
 
     public interface IInputReader : IDisposable
@@ -213,7 +216,7 @@ namespace JalneTec.WelvaLio.Contract
         void StopConflictingPlayers(ISoundPlayer newPlayer, Milliseconds? fadeOutDuration);
         void FadeOutAllPlayers(Milliseconds? fadeOutDuration, int? exceptPlayerId = null, Speakers? onlyForSpeakers = null);
         void StopAllPlayers(int? internalSoundId = null);
-        bool IsPlaying(int internalSoundId, Speakers? speakers);
+        bool IsPlaying(int soundId, Speakers? speakers = null);
         SoundData GetDataFromSound(string filename);
         WaveformPeaks GetWaveformPeaks(string filename, int bucketsPerSecond = 500, int maxBucketCount = 1_048_576);
         void ConvertToWAV(string inputFile, string outputFile);

@@ -24,11 +24,11 @@ namespace JalneTec.WelvaLio.Contract
         public bool IsAnyPlaying { get { lock (lockObject) return Playing.Count > 0 || PlayingFixture; } }
         public bool SoundActive { get { lock (lockObject) return Playing.Values.Any(x => x.HasSound); } }
 
-        public void StartPlaying(PlayingDataTypes type, int internalId, string code, string name, Milliseconds? duration, bool hasLight, bool hasSound, bool child, string playerId)
+        public void StartPlaying(PlayingDataTypes type, int internalId, string code, string name, Milliseconds? duration, bool hasLight, bool hasSound, bool child, string playerDisplayName)
         {
             lock (lockObject)
             {
-                var data = new PlayingData { Type = type, InternalId = internalId, Code = code, Name = name, Duration = duration, HasLight = hasLight, HasSound = hasSound, Child = child, PlayerId = playerId, Started = DateTime.UtcNow };
+                var data = new PlayingData { Type = type, InternalId = internalId, Code = code, Name = name, Duration = duration, HasLight = hasLight, HasSound = hasSound, Child = child, PlayerId = playerDisplayName, Started = DateTime.UtcNow };
                 if (Playing.Remove((type, internalId), out var old))
                     playOrder.Remove(old);
                 Playing[(type, internalId)] = data;

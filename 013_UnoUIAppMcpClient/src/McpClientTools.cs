@@ -31,9 +31,9 @@ using SkiaSharp;
 using Uno.Extensions;
 using Uno.UI.App.Mcp.Client.Helpers;
 using Uno.UI.RemoteControl;
-using Uno.UI.Toolkit.DevTools.Input;
-using Uno.UI.Toolkit.DevTools.Xaml;
-using static Uno.UI.Toolkit.DevTools.Xaml.UIElementHelper;
+using Uno.UI.DevTools.Input;
+using Uno.UI.DevTools.Xaml;
+using static Uno.UI.DevTools.Xaml.UIElementHelper;
 
 namespace Uno.UI.App.Mcp.Client;
 
@@ -130,7 +130,7 @@ internal sealed class McpClientTools : IMcpClientTools
 	public Task<ScreenshotResult?> CreateScreenshotResponseAsync(string fileType, int quality, string? elementRef)
 		=> CaptureScreenshotAsync(fileType, quality, elementRef);
 
-	public Task<MemoryDiagnosticsResult?> CreateMemoryDiagnosticsResponseAsync()
+	public Task<MemoryDiagnosticsResult> CreateMemoryDiagnosticsResponseAsync()
 	{
 		var processInfo = GetProcessInfo();
 		var gcMemoryInfo = System.GC.GetGCMemoryInfo();
@@ -143,7 +143,7 @@ internal sealed class McpClientTools : IMcpClientTools
 		);
 
 		// Return memory diagnostics (JSON serialized later)
-		return Task.FromResult<MemoryDiagnosticsResult?>(result);
+		return Task.FromResult(result);
 	}
 
 	public Task<bool> CreatePointerClickResponseAsync(int x, int y, string button, int clickCount, TimeSpan delayBetweenPressAndRelease)
@@ -168,9 +168,9 @@ internal sealed class McpClientTools : IMcpClientTools
 			if (focusedElementObject is UIElement focusedElement)
 			{
 				// Raise key down and key up events on the focused element
-				RaiseKeyDownEvent(focusedElement, virtualKey, modifiers, unicodeKey);
+				focusedElement.RaiseKeyDownEvent(virtualKey, modifiers, unicodeKey);
 				await Task.Delay(KeyPressDelayMs); // Small delay to simulate real key press
-				RaiseKeyUpEvent(focusedElement, virtualKey, modifiers, unicodeKey);
+				focusedElement.RaiseKeyUpEvent(virtualKey, modifiers, unicodeKey);
 
 				// Return success response (JSON serialized later)
 				return true;
@@ -203,9 +203,9 @@ internal sealed class McpClientTools : IMcpClientTools
 				foreach (var character in text)
 				{
 					// Raise key down/up events for character text input
-					RaiseKeyDownEvent(focusedElement, default, default, character);
+					focusedElement.RaiseKeyDownEvent(default, default, character);
 					await Task.Delay(TypeTextKeyEventDelayMs); // Small delay to simulate real key press
-					RaiseKeyUpEvent(focusedElement, default, default, character);
+					focusedElement.RaiseKeyUpEvent(default, default, character);
 
 					// Optional delay between characters
 					if (interval > TimeSpan.Zero)
@@ -499,15 +499,15 @@ internal sealed class McpClientTools : IMcpClientTools
 			var currentOSPlatform = GetCurrentOSPlatform().ToString();
 
 			var result = new RuntimeInfoResult(
-				MainWindowTitle: window.Title,
+				WindowTitle: window.Title,
 				ProcessId: processInfo.ProcessId,
-				OsVersion: $"{RuntimeInformation.OSDescription} ({RuntimeInformation.OSArchitecture})",
-				FrameworkVersion: RuntimeInformation.FrameworkDescription,
-				DeviceFamily: AnalyticsInfo.DeviceForm,
+				OperatingSystem: $"{RuntimeInformation.OSDescription} ({RuntimeInformation.OSArchitecture})",
+				DotNetVersion: RuntimeInformation.FrameworkDescription,
+				DeviceType: AnalyticsInfo.DeviceForm,
 				ProcessName: processInfo.ProcessName,
 				StartTime: processInfo.StartTime,
 				Uptime: (DateTime.UtcNow - processInfo.StartTime.ToUniversalTime()),
-				OsPlatform: currentOSPlatform
+				Platform: currentOSPlatform
 			);
 
 			// Return runtime info (JSON serialized later)
@@ -734,7 +734,7 @@ internal sealed class McpClientTools : IMcpClientTools
 			else
 			{
 				// Success
-				return new ScreenshotResult(fileData.ToArray());
+				return new ScreenshotResult(fileData.ToArray(), null);
 			}
 		}
 		else
@@ -917,7 +917,7 @@ internal sealed class McpClientTools : IMcpClientTools
 	/// <param name="includeAutomationActions">If true, each child element receives an "ap" attribute describing its supported UIA patterns.</param>
 	private static void AppendChildren(XElement parentNode, UIElement parentElement, bool justMyCode, bool includeBounds, bool includeHidden, Point origin, bool includeAutomationActions)
 	{
-		var children = VisualTreeHelper.GetChildren(parentElement);
+		var children = Enumerable.Range(0, VisualTreeHelper.GetChildrenCount(parentElement)).Select(i => VisualTreeHelper.GetChild(parentElement, i));
 		if (children is null)
 		{
 			return;

@@ -12,6 +12,7 @@ internal enum PeerActionVerb
 	SetValue,
 	SetRangeValue,
 	Scroll,
+	ShowHelp,
 	/// <summary>
 	/// This member is the fallback for an action name that matches none of the other verbs.
 	/// </summary>

@@ -40,6 +40,7 @@ internal static class PeerDiagnostics
             "setvalue" => PeerActionVerb.SetValue,
             "setrangevalue" => PeerActionVerb.SetRangeValue,
             "scroll" => PeerActionVerb.Scroll,
+            "help" => PeerActionVerb.ShowHelp,
             _ => PeerActionVerb.Unknown,
         };
 

@@ -3,12 +3,9 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.Logging;
 using Uno.UI.HotDesign.Client.Core;
 using Uno.UI.HotDesign.MessageRouting;
-using Uno.UI.HotDesign.Messaging.Messages;
 using System.Runtime.CompilerServices;
 using Uno.Toolkit.UI;
 using Windows.Foundation;
-using HotDesignHorizontalAlignment = Uno.UI.HotDesign.Messaging.Messages.HorizontalAlignment;
-using HotDesignVerticalAlignment = Uno.UI.HotDesign.Messaging.Messages.VerticalAlignment;
 
 namespace Uno.UI.HotDesign.Client;
 

@@ -31,6 +31,7 @@ public class Cue : DataEntity, IHasCode
     public bool SoundLoop { get; set; }
     public bool RestartSoundAtLoop { get; set; }
     public int? PlaybackLayer { get; set; }
+    public int? ZoneId { get; set; }
     public byte Priority { get; set; } = 100;
     public double Dimmer { get; set; } = 1.0;
 

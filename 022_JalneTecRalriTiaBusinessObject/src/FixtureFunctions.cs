@@ -40,5 +40,7 @@ public enum FixtureFunctions
     Gobo = 32,
     Prism = 33,
     Iris = 34,
-    Macro = 35
+    Macro = 35,
+    Rotation = 36,
+    Frost = 37
 }

@@ -374,7 +374,7 @@ namespace JalneTec.RalriTia.BusinessObject
         /// Lists each requested function whose value differs between this instance and the
         /// destination, as (from, to, setter on this instance), for a fader to interpolate.
         /// </summary>
-        public IList<(double value1, double value2, Action<double> setter)> GetFaderData(FixtureModifier destination, HashSet<string> functionIds)
+        public IList<(double from, double to, Action<double> onUpdate)> GetFaderData(FixtureModifier destination, HashSet<string> functionIds)
         {
             var result = new List<(double value1, double value2, Action<double> setter)>();
             var primaryAccessors = GetPrimaryFunctionAccessors();

@@ -169,6 +169,9 @@ public class BackupData
         public string? Code { get; set; }
         public string? Name { get; set; }
         public string? File { get; set; }
+
+        public SubItem() { }
+        public SubItem(BackupFile file) { Name = file.ArchiveName; File = Path.GetFileName(file.File); }
     }
 
     public int SerializationVersion { get; set; } = 1;

@@ -36,6 +36,8 @@ public class User : DataEntity
 
     public bool HasPassword => !string.IsNullOrEmpty(PasswordHash);
 
+    public bool HasPinLogin => !string.IsNullOrEmpty(Pin);
+
     public bool HasPermission(UserPermissions permission) => Role?.HasPermission(permission) == true;
 
     public bool HasAnyPermissions(params UserPermissions[] permissions) => permissions.Any(HasPermission);

@@ -42,6 +42,7 @@ public interface IPluginActionProvider
 {
 	string DisplayName { get; }
 	Task<IReadOnlyList<PluginActionTarget>> GetTargetsAsync(CancellationToken cancellationToken);
+	Task ExecuteAsync(string targetId, string? payload, CancellationToken cancellationToken);
 }
 
 public sealed class PluginActionTarget

@@ -68,6 +68,8 @@ namespace JalneTec.WelvaLio
         public int SeekId => stager.SeekId;
         public bool IsRunning => runnerTask?.IsCompleted == false;
         public Milliseconds PeriodMS => scheduler.PeriodMS;
+        /// <summary>The stream time of the frame being populated, while the player runs.</summary>
+        public Milliseconds? CurrentStreamTimeMS => IsRunning ? scheduler.PeriodMS * (double)framePosition : null;
 
         /// <summary>Fills the universes of one frame; null stops the player.</summary>
         protected abstract IReadOnlyDictionary<int, (byte[] data, bool[] channelMask)> GetFrame(long framePosition);
@@ -144,6 +146,9 @@ namespace JalneTec.WelvaLio
         }
 
         public virtual void StopPlayback() => StopWorker();
+
+        /// <summary>Static and realtime output has no end of its own to run to, so it stops now.</summary>
+        public void StopAtCompletion() => StopPlayback();
 
         public void Pause()
         {

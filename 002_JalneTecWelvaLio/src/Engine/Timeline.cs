@@ -44,6 +44,7 @@ namespace JalneTec.WelvaLio
         private readonly SortedList<Milliseconds, List<BaseTimelineEvent>> schedule = new();
         private readonly Subject<(Milliseconds? duration, Milliseconds? start)> fadeOutRequests = new();
         private readonly Subject<bool> stopRequests = new();
+        private readonly Subject<bool> stopAtCompletionRequests = new();
 
         public Timeline(int? internalId, string name, string code)
         {
@@ -66,6 +67,7 @@ namespace JalneTec.WelvaLio
         internal SortedList<Milliseconds, List<BaseTimelineEvent>> Schedule => schedule;
         internal IObservable<(Milliseconds? duration, Milliseconds? start)> FadeOutRequests => fadeOutRequests;
         internal IObservable<bool> StopRequests => stopRequests;
+        internal IObservable<bool> StopAtCompletionRequests => stopAtCompletionRequests;
 
         public void AddEvent(Milliseconds timestampMS, BaseTimelineEvent timelineEvent, int track = 0)
         {
@@ -80,6 +82,9 @@ namespace JalneTec.WelvaLio
         public void FadeOut(Milliseconds? duration = null, Milliseconds? startTimestamp = null) => fadeOutRequests.OnNext((duration ?? FadeOutDuration, startTimestamp));
 
         public void Stop() => stopRequests.OnNext(true);
+
+        /// <summary>Running instances finish their current pass and then end instead of looping.</summary>
+        public void StopAtCompletion() => stopAtCompletionRequests.OnNext(true);
     }
 
     public class TimelineEventInstance(Milliseconds timestampMS, BaseTimelineEvent timelineEvent, TimelineInstance instance, bool preloadOnly)
@@ -120,6 +125,7 @@ namespace JalneTec.WelvaLio
             items.Add(new(timeline.DurationMS, [new TimelineEventInternalEnd()]));
             disposables.Add(timeline.StopRequests.Subscribe(_ => Stop(false)));
             disposables.Add(timeline.FadeOutRequests.Subscribe(x => FadeOut(x.duration)));
+            disposables.Add(timeline.StopAtCompletionRequests.Subscribe(_ => loop = LoopCount));
         }
 
         public int Id { get; }

@@ -5,7 +5,6 @@ using System.Diagnostics;
 using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
-using Uno.UI.HotDesign.Client.Logic.ObjectProperties;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Client.Controls;
 using Uno.UI.HotDesign.Client.Logic.Responsive;
@@ -14,8 +13,6 @@ using Uno.UI.HotDesign.Client.Logic;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;
 using Uno.UI.HotDesign.Client.Logic.Types;
 using Uno.UI.HotDesign.Client.Logic.DevServer;
-using Uno.UI.HotDesign.Client.Logic.ElementNames;
-using Uno.UI.HotDesign.Client.ApplicationMode;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
 using Uno.UI.HotDesign.Client.XamlUpdates;
@@ -42,7 +39,7 @@ namespace Uno.UI.HotDesign.Client;
 internal interface IAppInfoProvider
 {
 	Task AddPreview(AddPreviewMessage asm);
-	bool AddToSelection(bool clearPrevious, IReadOnlyCollection<ElementSelection> selection);
+	bool AddToSelection(bool forceReplaceSelectionOnNextUpdate, IReadOnlyCollection<ElementSelection> selection);
 	Task BroadcastContextOptions();
 	Task BroadcastHierarchy(bool fromTool, bool flushCache);
 	void BroadcastPropertiesForSelectedElements(CancellationToken cancellationToken = default);

@@ -218,7 +218,7 @@ internal partial class PopupManager : IPopupManager, IDisposable
 		try
 		{
 			var tooling = _appInfoProvider.GetCurrentToolingOption();
-			if (tooling != ToolingOption.Hierarchy)
+			if (tooling != ToolingOption.InApp)
 			{
 				return;
 			}
@@ -292,7 +292,7 @@ internal partial class PopupManager : IPopupManager, IDisposable
 			try
 			{
 				var tooling = _appInfoProvider.GetCurrentToolingOption();
-				if (tooling != ToolingOption.Hierarchy)
+				if (tooling != ToolingOption.InApp)
 				{
 					isEnabled = false;
 				}

@@ -90,7 +90,7 @@ internal class DesignTimePropertiesService : IDesignTimePropertiesService
 			else
 			{
 				// Pass non-canonical DisplayName and QualifiedName only (no prefix/namespace)
-				return new Models.PropertyName(name, QualifiedName: qualifiedName);
+				return new Models.PropertyName(name, xamlName: qualifiedName);
 			}
 		}
 		else
@@ -156,7 +156,7 @@ internal class DesignTimePropertiesService : IDesignTimePropertiesService
 
 			var setValueResult = _valueService.SetDesignTimeValue(element, property, value);
 
-			if (setValueResult)
+			if (!setValueResult)
 			{
 				if (_logger.IsEnabled(LogLevel.Warning))
 				{

@@ -1,6 +1,6 @@
 namespace Uno.UI.HotDesign.Client.Logic.Abstractions;
 
-internal interface IPropertiesDescriptorSubject
+internal interface IPropertiesDescriptorSubject : IPropertiesSubject
 {
 	/// <summary>
 	/// Receives descriptors from a properties provider.

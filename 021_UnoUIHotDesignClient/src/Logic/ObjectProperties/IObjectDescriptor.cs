@@ -351,7 +351,7 @@ internal interface IObjectDescriptor
 		// index. This only lines up with the object index when the markup lists children in the
 		// same order as the collection.
 		var propertyNameElement = currentXElement
-			.Elements(overSkipNamespaceNodes: true)
+			.Elements(ignoreProperties: true)
 			.Skip(index)
 			.FirstOrDefault();
 
