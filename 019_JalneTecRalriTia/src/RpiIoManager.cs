@@ -10,7 +10,6 @@ using System.Text.RegularExpressions;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Common;
-using JalneTec.RalriTia.Linux;
 using JalneTec.RalriTia.Services;
 using Haukcode.MeadowDotNetIoT;
 using Haukcode.Reactive.Subjects;
@@ -20,6 +19,7 @@ using Meadow.Foundation.Displays;
 using Meadow.Hardware;
 using Meadow.Peripherals.Displays;
 using Meadow.Units;
+using Frequency = Meadow.Units.Frequency;
 using Microsoft.Extensions.Logging;
 using MathNet.Numerics;
 using Newtonsoft.Json;
@@ -116,7 +116,7 @@ public class RpiIoManager : BalenaManager, IIoManager
                 // bus 10. The expander always sits at address 0x20.
                 I2cConnectionSettings settings = new(this.HardwareModel.StartsWith("Raspberry Pi Compute Module 5") ? 0 :10, 0x20);
                 log.LogInformation("Initializing MCP23008 expander on i2c bus id {I2cBusId}", settings.BusId);
-                this.expander = new Mcp23008(I2cDevice.Create(settings), interrupt: 5, masterController: this.gpioControllerInt, shouldDispose: false);
+                this.expander = new Mcp23008(I2cDevice.Create(settings), interrupt: 5, controller: this.gpioControllerInt, shouldDispose: false);
                 log.LogInformation("Initializing MCP23008 expander...done");
                 this.gpioControllerExp = new GpioController(this.expander);
             }
@@ -548,7 +548,7 @@ public class RpiIoManager : BalenaManager, IIoManager
 
     private void InitializeHardware()
     {
-        if (HardwareBoard == HardwareBoardTypes.JalneTecV1Rev2)
+        if (HardwareBoard == HardwareBoardTypes.Display43Rotary)
         {
             if (gpioControllerExp != null)
             {
@@ -562,7 +562,7 @@ public class RpiIoManager : BalenaManager, IIoManager
             }
 
         }
-        else if (HardwareBoard == HardwareBoardTypes.JalneTecNetH1)
+        else if (HardwareBoard == HardwareBoardTypes.Display70Button3)
         {
             // On this board the select button and both side buttons are on the expander, and
             // gpioControllerExp must be non-null here. The side buttons repeat every 150 ms after
@@ -722,7 +722,7 @@ public class RpiIoManager : BalenaManager, IIoManager
     {
         try
         {
-            if (externalDisplayType == ExternalDisplays.St7789)
+            if (externalDisplayType == ExternalDisplays.ST7789_240x135)
             {
                 log.LogInformation("Initialize ST7789 240x135 display");
                 var adapter = new MeadowAdapter(this.gpioControllerInt);
@@ -818,7 +818,7 @@ public class RpiIoManager : BalenaManager, IIoManager
 
     public Temperature? ReadCpuTemperature() => LinuxIoHelper.ReadCpuTemperature(log);
 
-    public (int? fanRpm, int? pwmPercentage, bool? isFanFailure) ReadFanData()
+    public (int? Speed, int? PulsesPerRevolution, bool? FailStatus) ReadFanData()
     {
         try
         {
@@ -1042,12 +1042,12 @@ public class RpiIoManager : BalenaManager, IIoManager
 
         return fullPortInfo;
     }
-    public Task SetHardwareTags(IEnumerable<(string port, string serialNumber, string firmwareVersion)> outputs)
+    public Task SetHardwareTags(IEnumerable<(string id, string productName, string name)> outputs)
     {
         return base.SetHardwareTags(this.SerialNumber, outputs);
     }
 
-    protected override (long totalTicks, long idleTicks)? GetSystemCpuTimes()
+    protected override (long busyTicks, long totalTicks)? GetSystemCpuTimes()
     {
         try
         {
@@ -1122,7 +1122,7 @@ public class RpiIoManager : BalenaManager, IIoManager
             BoardTemperature = ReadBoardTemperature(),
             StorageTotalMB = (int)(storage.TotalSize / 1048576),
             StorageUsageMB = (int)((storage.TotalSize - storage.TotalFreeSpace) / 1048576),
-            SysCpuUsage = sysCpuUsage.total,
+            SysCpuUsage = sysCpuUsage.sys,
             AppCpuUsage = sysCpuUsage.app,
             SysMemoryTotalMB = (int)sysMemUsage.total,
             SysMemoryUsageMB = (int)sysMemUsage.used,
@@ -1220,7 +1220,7 @@ public class RpiIoManager : BalenaManager, IIoManager
         }
     }
 
-    public Task<(string @sources, string @trackings)> GetChronyStatus()
+    public Task<(string StatusLine, string? ReferenceIp)> GetChronyStatus()
     {
         var sources = RunChronycCommand("sources");
         var trackings = RunChronycCommand("tracking");

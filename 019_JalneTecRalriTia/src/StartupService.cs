@@ -19,6 +19,7 @@ using Microsoft.Extensions.Primitives;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Serilog;
+using ILogger = Microsoft.Extensions.Logging.ILogger;
 
 namespace JalneTec.RalriTia;
 
@@ -200,8 +201,8 @@ public class StartupService : IHostedService
                         Directory.Delete(Path.GetDirectoryName(filename), true);
 
                         // Reload just restored config
-                        configManager.LoadHostConfig(doBackup: false);
-                        configManager.LoadOutputConfig(doBackup: false);
+                        configManager.LoadHostConfig(updateManagers: false);
+                        configManager.LoadOutputConfig(updateManagers: false);
 
                         // Clear image caches
                         IconHelper.ClearImageCache(null);
@@ -295,7 +296,7 @@ public class StartupService : IHostedService
                 log.LogError(ex, "Failed to verify global config: {Message}", ex.Message);
             }
 
-            if (!configManager.ValidateLicense().IsValid)
+            if (!configManager.ValidateLicense().isValid)
             {
                 configManager.AddConfigIssue(new ConfigIssue(
                     "NO_LICENSE",
@@ -327,7 +328,7 @@ public class StartupService : IHostedService
                 var filename = dataManager.BackupDatabase();
                 if (filename != null)
                 {
-                    backupManager.CreateBackup(new BackupInfo(), BackupTypes.AutoBackup, BackupSources.AutoDbBackup, new[] { new BackupFile(BackupParts.Database, filename, string.Empty) });
+                    backupManager.CreateBackup(new BackupInfo(), BackupTypes.Database, BackupSources.AutoDbBackup, new[] { new BackupFile(BackupParts.Database, filename, string.Empty, null, null) });
 
                     Directory.Delete(Path.GetDirectoryName(filename), true);
                 }
@@ -395,7 +396,7 @@ public class StartupService : IHostedService
 
                                 if (deviceType == "AUDIO")
                                 {
-                                    details.Type = DeviceDetailTypes.Audio;
+                                    details.Type = DeviceDetailTypes.AudioBoard;
                                 }
                                 else
                                 {
@@ -413,7 +414,7 @@ public class StartupService : IHostedService
 
                     if (details != null)
                     {
-                        if (details.Type == DeviceDetailTypes.Audio)
+                        if (details.Type == DeviceDetailTypes.AudioBoard)
                         {
                             configManager.CurrentHostConfig.HasAudioBoard = true;
                         }
@@ -429,7 +430,7 @@ public class StartupService : IHostedService
             // Have x day limit on deleted files cache
             await storageManager.CheckDatabase();
 
-            await dataManager.AddAudit(AuditTypes.ApplicationStarted, AuditSources.AgentDmx, null, null, null);
+            await dataManager.AddAudit(AuditTypes.DeviceStartup, AuditSources.System, null, null, null);
 
             // Start remote server listener unless we are ourselves a remote client
             if (!configManager.CurrentHostConfig.IsRemote)
@@ -661,7 +662,7 @@ public class StartupService : IHostedService
                 await scriptManager.Initialize();
 
                 // Add item for start script
-                scriptManager.FireEvent(ScriptEventTypes.StartupScript);
+                scriptManager.FireEvent(ScriptEventTypes.Startup);
 
                 // Initialize plugins
 

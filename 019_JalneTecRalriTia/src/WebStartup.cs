@@ -1,5 +1,5 @@
 using System.Runtime.Serialization.Json;
-using Common;
+using JalneTec.RalriTia.Common;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.Interfaces;
@@ -12,7 +12,7 @@ using Microsoft.Extensions.Options;
 using Microsoft.Net.Http.Headers;
 using Serilog;
 using Serilog.Events;
-using WebModel;
+using JalneTec.RalriTia.WebModel;
 using ConfigManager = JalneTec.RalriTia.Services.ConfigManager;
 
 namespace JalneTec.RalriTia
@@ -194,7 +194,8 @@ namespace JalneTec.RalriTia
             });
 
             // Must stay last: it serves the root page for any path not handled earlier, which lets
-            // client-side routes resolve.
+            // client-side routes resolve. Without the browser app (ClientApp absent) only the API is served.
+            if (Directory.Exists(Path.Combine(hostEnvironment.ContentRootPath, "ClientApp")))
             app.UseSpa(spa =>
             {
                 spa.Options.SourcePath = "ClientApp";

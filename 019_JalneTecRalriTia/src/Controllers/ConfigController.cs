@@ -4,15 +4,15 @@ namespace JalneTec.RalriTia.Controllers;
 
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using BusinessObject.Interfaces;
+using JalneTec.RalriTia.BusinessObject.Interfaces;
 using Microsoft.AspNetCore.Mvc;
-using BusinessObject;
-using Common;
+using JalneTec.RalriTia.BusinessObject;
+using JalneTec.RalriTia.Common;
 using global::JalneTec.WelvaLio.Contract;
 using Microsoft.AspNetCore.Authorization;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
-using WebModel;
+using JalneTec.RalriTia.WebModel;
 
 [Authorize]
 [ApiController]

@@ -8,7 +8,6 @@ using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.WebModel;
-using JalneTec.RalriTia.WebModel.ConfigParameters;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
 using Microsoft.AspNetCore.Authorization;
@@ -59,7 +58,7 @@ public class InfoController : ControllerBase
         var r = new StatusModel()
         {
             HostName = status.HostName,
-            AppVersion = configManager.GetCurrentVersion(),
+            AppVersion = configManager.GetCurrentVersion(false),
             DeviceNickname = configManager.CurrentHostConfig.DeviceNickname,
             CpuTemperatureC = status.CpuTemperature?.DegreesCelsius,
             BoardTemperatureC = status.BoardTemperature?.DegreesCelsius,
@@ -75,7 +74,7 @@ public class InfoController : ControllerBase
             PlayerCode = plData?.Code,
             PlayerName = plData?.Name,
             AppUpTimeH = Math.Round(status.AppUpTime.TotalHours, 1),
-            SysUpTimeH = Math.Round(status.SystemUpTime.TotalHours, 1),
+            SysUpTimeH = Math.Round(status.SystemUpTime?.TotalHours ?? 0, 1),
             ShowName = configManager.CurrentHostConfig.ShowName,
             Recorder = GetRecorderStateString(recordManager.CurrentState.Value),
         };
@@ -85,8 +84,8 @@ public class InfoController : ControllerBase
             {
                 r.PlayerDurationS = Math.Round(plData.Duration.Value.ToSeconds(), 2);
                 var pos = portOperationManager.GetPlayerPositionMS(plData.Type, plData.InternalId);
-                if (pos.Position is not null)
-                    r.PlayerPositionS = Math.Round(pos.Position.Value.ToSeconds(), 2);
+                if (pos.positionMS is not null)
+                    r.PlayerPositionS = Math.Round(pos.positionMS.Value.ToSeconds(), 2);
                 else
                     r.PlayerPositionS = null;
             }

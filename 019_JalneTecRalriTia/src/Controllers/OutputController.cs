@@ -11,7 +11,7 @@ using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.Extensions.Logging;
 using Microsoft.AspNetCore.SignalR;
-using JalneTec.RalriTia.BusinessObject.EffectGenerator;
+using static JalneTec.RalriTia.BusinessObject.EffectGenerator;
 
 namespace JalneTec.RalriTia.Controllers
 {
@@ -94,7 +94,7 @@ namespace JalneTec.RalriTia.Controllers
 
             var msp = 5;
             await portOperationManager.PlayCue(filename, cue.PeriodMS, cue.FileDurationMS, msp, cue.CueId, cue.Code, cue.Name, cue.CueType, cue.SoundId is not null, cue.Dimmer,
-                default, default, false, 0, cue.PlaybackLayer, null, default, default, default, null, cue.Priority,
+                default, default, false, 0, cue.PlaybackLayer ?? 0, null, default, default, default, null, cue.Priority,
                 (cue.UsedCosmosIds?.Count > 0 && cue.ChannelStart == null && cue.ChannelEnd == null) ? cue.UsedCosmosIds.ToHashSet() : null);
 
            return Ok($"Playing {r.FileFormatName} file, duration = {cue.DurationText}");

@@ -1,5 +1,4 @@
 using JalneTec.RalriTia.BusinessObject.Interfaces;
-using JalneTec.RalriTia.Dmx512;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.RalriTia.WebModel;
@@ -14,7 +13,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
-using UsefulDotNet;
 
 namespace JalneTec.RalriTia.Controllers
 {

@@ -1,5 +1,4 @@
 using JalneTec.RalriTia.BusinessObject.Interfaces;
-using JalneTec.RalriTia.Dmx512;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.WebModel;

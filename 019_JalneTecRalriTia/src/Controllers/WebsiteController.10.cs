@@ -33,15 +33,12 @@ namespace JalneTec.RalriTia.Controllers
             // Filter out functions that are handled by group controls (single fixture)
             var groupControlledFunctions = new System.Collections.Generic.HashSet<FixtureFunctions>
             {
-                FixtureFunctions.ColorSelect,
-                FixtureFunctions.ColorRed,
-                FixtureFunctions.ColorGreen,
-                FixtureFunctions.ColorBlue,
-                FixtureFunctions.ColorWhite,
-                FixtureFunctions.ColorAmber,
-                FixtureFunctions.ColorYellow,
-                FixtureFunctions.ColorCyan,
-                FixtureFunctions.ColorMagenta,
+                FixtureFunctions.ColorWheel,
+                FixtureFunctions.Red,
+                FixtureFunctions.Green,
+                FixtureFunctions.Blue,
+                FixtureFunctions.White,
+                FixtureFunctions.Amber,
                 FixtureFunctions.Focus,
                 FixtureFunctions.Pan
             };
@@ -67,7 +64,7 @@ namespace JalneTec.RalriTia.Controllers
             var userIdentity = await this.ValidateUser(false);
             // Splitting and combining both count as saving a fixture instance, so one permission
             // guards both.
-            if (!userIdentity.HasPermission(UserPermissions.FixtureInstanceSave))
+            if (!userIdentity.HasPermission(UserPermissions.EditFixtures))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -79,7 +76,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> CombineFixtureSettings([FromRoute] int id)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.FixtureInstanceSave))
+            if (!userIdentity.HasPermission(UserPermissions.EditFixtures))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -121,7 +118,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> CloneFixture([FromRoute] int id)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.FixtureInstanceSave))
+            if (!userIdentity.HasPermission(UserPermissions.EditFixtures))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -161,7 +158,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SaveZone([FromRoute] int id, [FromBody] ZoneModel model)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.ZoneSave))
+            if (!userIdentity.HasPermission(UserPermissions.EditZones))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -185,7 +182,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> DeleteZone([FromRoute] int id)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.ZoneSave))
+            if (!userIdentity.HasPermission(UserPermissions.EditZones))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -232,7 +229,7 @@ namespace JalneTec.RalriTia.Controllers
             var userIdentity = await this.ValidateUser(false);
             // Input mappings are guarded by the general configuration permission, not a
             // mapping-specific one.
-            if (!userIdentity.HasPermission(UserPermissions.ConfigManage))
+            if (!userIdentity.HasPermission(UserPermissions.EditInputTrigger))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -254,7 +251,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> DeleteInputMapping([FromRoute] int id)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.ConfigManage))
+            if (!userIdentity.HasPermission(UserPermissions.EditInputTrigger))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -282,7 +279,7 @@ namespace JalneTec.RalriTia.Controllers
                 // Id 0 returns an unsaved template with defaults for every trigger kind, so the
                 // editor has values whichever input type the user picks. IsSaved stays false until
                 // a save.
-                data = new InputTrigger { IsSaved = false, Code = await storageManager.GetNextInputTriggerCode(), Name = "New Trigger", Action = new TriggerActionBase { Type = TriggerActionTypes.PlaybackOne }, Port = 9999, Channel = 1, Address = "/trigger", UniverseId = 1, Threshold = 1, DmxTriggerMode = DmxTriggerModes.Edge };
+                data = new InputTrigger { IsSaved = false, Code = await storageManager.GetNextInputTriggerCode(), Name = "New Trigger", Action = new TriggerActionBase { Type = TriggerActionTypes.Cue }, Port = 9999, Channel = 1, Address = "/trigger", UniverseId = 1, Threshold = 1, DmxTriggerMode = DmxTriggerModes.Edge };
             }
             else
             {
@@ -295,7 +292,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SaveInputTrigger([FromRoute] int id, [FromBody] InputTriggerModel model)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.InputTriggerSave))
+            if (!userIdentity.HasPermission(UserPermissions.EditInputTrigger))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -320,7 +317,7 @@ namespace JalneTec.RalriTia.Controllers
             var userIdentity = await this.ValidateUser(false);
             // Deleting a trigger needs its own delete permission, separate from the save
             // permission used above.
-            if (!userIdentity.HasPermission(UserPermissions.InputTriggerDelete))
+            if (!userIdentity.HasPermission(UserPermissions.DeleteInputTrigger))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -342,7 +339,7 @@ namespace JalneTec.RalriTia.Controllers
                 // Plugin actions show the provider's display name as their type and the address as
                 // their description. A plugin that is not currently registered falls back to its
                 // stored name, so events stay listed while the plugin is stopped.
-                if (x.Type == OutputEventTypes.PluginAction && !string.IsNullOrEmpty(x.PluginName))
+                if (x.Type == OutputEventTypes.Plugin && !string.IsNullOrEmpty(x.PluginName))
                 {
                     var provider = actionRegistry.Get(x.PluginName);
                     model.Type = provider?.DisplayName ?? x.PluginName;
@@ -374,7 +371,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SaveOutputEvent([FromRoute] int id, [FromBody] OutputEventModel model)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.OutputEventSave))
+            if (!userIdentity.HasPermission(UserPermissions.EditOutputEvent))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -397,7 +394,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> DeleteOutputEvent([FromRoute] int id)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.OutputEventDelete))
+            if (!userIdentity.HasPermission(UserPermissions.DeleteOutputEvent))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -410,7 +407,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<BaseResponse> TestOutputEvent([FromRoute] int id)
         {
             var userIdentity = await this.ValidateUser(false);
-            if (!userIdentity.HasPermission(UserPermissions.OutputEventSave))
+            if (!userIdentity.HasPermission(UserPermissions.EditOutputEvent))
             {
                 throw new System.UnauthorizedAccessException();
             }

@@ -28,7 +28,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpGet("/api/[controller]/internetpassthrough/status")]
 		public async Task<ItemResponse> GetInternetPassthroughStatus()
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			var result = await ioManager.GetInternetPassthroughStatus();
@@ -54,7 +54,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpGet("/api/[controller]/internetpassthrough/discover")]
 		public async Task<ListResponse> DiscoverConnectHelpers([FromQuery] bool refresh = false)
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			var mdns = HttpContext.RequestServices.GetRequiredService<MdnsService>();
@@ -91,10 +91,10 @@ namespace JalneTec.RalriTia.Controllers
 			IList<(string Caption, string Name, System.Net.IPAddress Address, System.Net.IPAddress Netmask)> localInterfaces)
 		{
 			var addresses = helper.Addresses.Count > 0
-				? helper.Addresses
+				? helper.Addresses.ToArray()
 				: helper.Address == null ? Array.Empty<System.Net.IPAddress>() : new[] { helper.Address };
 
-			if (addresses.Count == 0)
+			if (addresses.Length == 0)
 				return null;
 
 			foreach (var localInterface in localInterfaces)
@@ -130,7 +130,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpPost("/api/[controller]/internetpassthrough/activate")]
 		public async Task<EmptyResponse> ActivateInternetPassthrough([FromBody] InternetPassthroughActivateModel request)
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			if (PlatformEnvironment.Current.Deployment != DeploymentEnvironment.Device)
@@ -147,7 +147,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpPost("/api/[controller]/internetpassthrough/deactivate")]
 		public async Task<EmptyResponse> DeactivateInternetPassthrough()
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			if (PlatformEnvironment.Current.Deployment != DeploymentEnvironment.Device)
@@ -376,7 +376,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpGet("/api/[controller]/network/adapters")]
 		public async Task<ListResponse> GetNetworkAdapters()
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			var adapters = await ioManager.GetNetworkAdapters();
@@ -407,7 +407,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpGet("/api/[controller]/network/wifi/scan")]
 		public async Task<ListResponse> ScanWifiNetworks([FromQuery] string? adapterId = null, [FromQuery] bool refresh = false)
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			var networks = await ioManager.ScanWifiNetworks(adapterId, refresh);
@@ -430,7 +430,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpPost("/api/[controller]/network/wifi/connect")]
 		public async Task<EmptyResponse> ConnectWifi([FromBody] WifiConnectModel request)
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			if (PlatformEnvironment.Current.Deployment != DeploymentEnvironment.Device)
@@ -456,7 +456,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpPost("/api/[controller]/network/wifi/forget")]
 		public async Task<EmptyResponse> ForgetWifiNetwork([FromBody] WifiForgetModel request)
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			if (PlatformEnvironment.Current.Deployment != DeploymentEnvironment.Device)
@@ -473,7 +473,7 @@ namespace JalneTec.RalriTia.Controllers
 		[HttpPost("/api/[controller]/network/ipconfig")]
 		public async Task<EmptyResponse> SetNetworkAdapterIpConfig([FromBody] NetworkAdapterIpConfigModel request)
 		{
-			if (!(await ValidateUser()).HasPermission(UserPermissions.View))
+			if (!(await ValidateUser()).HasPermission(UserPermissions.ChangeNetworkSettings))
 				throw new UnauthorizedAccessException();
 
 			if (PlatformEnvironment.Current.Deployment != DeploymentEnvironment.Device)

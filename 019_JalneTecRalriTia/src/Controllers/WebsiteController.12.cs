@@ -1,8 +1,5 @@
-using JalneTec.RalriTia.Attributes;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.Extensions;
-using JalneTec.RalriTia.Handler;
-using JalneTec.RalriTia.Hardware;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.RalriTia.Services;
@@ -90,7 +87,7 @@ public partial class WebsiteController : ControllerBase
         var userPermissions = await ValidateUser(false);
         // The two flags are passed as one combined mask, so whether either flag or both are needed
         // depends on HasPermission.
-        if (!userPermissions.HasPermission(UserPermissions.CreateOutputs | UserPermissions.Admin))
+        if (!userPermissions.HasPermission(UserPermissions.EditOutput))
         {
             throw new UnauthorizedAccessException();
         }
@@ -136,7 +133,7 @@ public partial class WebsiteController : ControllerBase
     {
 
         var userPermissions = await ValidateUser(false);
-        if (!userPermissions.HasPermission(UserPermissions.DeleteOutputs | UserPermissions.Admin))
+        if (!userPermissions.HasPermission(UserPermissions.DeleteOutput))
         {
             throw new UnauthorizedAccessException();
         }
@@ -272,7 +269,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ActionResult<CreateOutputFromDeviceResponse>> CreateOutputFromDevice([FromBody] CreateOutputFromDeviceModel model)
     {
         var userPermissions = await ValidateUser(false);
-        if (!userPermissions.HasPermission(UserPermissions.CreateOutputs | UserPermissions.Admin))
+        if (!userPermissions.HasPermission(UserPermissions.EditOutput))
         {
             throw new UnauthorizedAccessException();
         }
@@ -406,7 +403,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ItemResponse> GetPluginCatalog([FromQuery] bool refresh = false)
     {
         var authenticatedUser = await ValidateUser(false);
-        if (!authenticatedUser.HasPermission(UserPermissions.PluginSetup))
+        if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings))
         {
             throw new UnauthorizedAccessException();
         }
@@ -456,7 +453,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ItemResponse> CheckPluginUpdates()
     {
         var authenticatedUser = await ValidateUser(false);
-        if (!authenticatedUser.HasPermission(UserPermissions.PluginSetup))
+        if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings))
         {
             throw new UnauthorizedAccessException();
         }
@@ -495,7 +492,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ItemResponse> InstallPluginFromRegistry([FromBody] PluginInstallRequestModel request)
     {
         var authenticatedUser = await ValidateUser(false);
-        if (!authenticatedUser.HasPermission(UserPermissions.PluginSetup))
+        if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings))
         {
             throw new UnauthorizedAccessException();
         }
@@ -537,7 +534,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ItemResponse> UpdatePluginFromRegistry([FromRoute] string code)
     {
         var authenticatedUser = await ValidateUser(false);
-        if (!authenticatedUser.HasPermission(UserPermissions.PluginSetup))
+        if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings))
         {
             throw new UnauthorizedAccessException();
         }
@@ -564,7 +561,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ItemResponse> SetPluginAutoUpdate([FromRoute] string code, [FromBody] PluginAutoUpdateModel request)
     {
         var authenticatedUser = await ValidateUser(false);
-        if (!authenticatedUser.HasPermission(UserPermissions.PluginSetup))
+        if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings))
         {
             throw new UnauthorizedAccessException();
         }

@@ -33,7 +33,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ItemResponse> GetPluginRegistrySettings()
         {
             var authenticatedUser = await ValidateUser();
-            if (!authenticatedUser.HasPermission(UserPermissions.RegisterPlugins)) throw new UnauthorizedAccessException();
+            if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings)) throw new UnauthorizedAccessException();
             var config = configManager.CurrentHostConfig;
             return new ItemResponse(new PluginRegistrySettingsModel
             {
@@ -50,7 +50,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ItemResponse> SavePluginRegistrySettings([FromBody] PluginRegistrySettingsModel request)
         {
             var authenticatedUser = await ValidateUser();
-            if (!authenticatedUser.HasPermission(UserPermissions.RegisterPlugins)) throw new UnauthorizedAccessException();
+            if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings)) throw new UnauthorizedAccessException();
             ArgumentNullException.ThrowIfNull(request);
 
             var policy = (request.UpdatePolicy ?? string.Empty).Trim().ToUpperInvariant();
@@ -189,7 +189,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ItemResponse> UploadPlugin()
         {
             var authenticatedUser = await ValidateUser();
-            if (!authenticatedUser.HasPermission(UserPermissions.RegisterPlugins)) throw new UnauthorizedAccessException();
+            if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings)) throw new UnauthorizedAccessException();
             var files = Request.Form.Files;
             if (files.Count != 1) throw new ArgumentException("Exactly one .dmxplugin file is expected");
             await using var stream = files[0].OpenReadStream();
@@ -206,7 +206,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ItemResponse> ReloadPlugin([FromRoute] string code)
         {
             var authenticatedUser = await ValidateUser();
-            if (!authenticatedUser.HasPermission(UserPermissions.RegisterPlugins)) throw new UnauthorizedAccessException();
+            if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings)) throw new UnauthorizedAccessException();
             var status = await PluginManager.ReloadPluginAsync(code);
             log.LogInformation("User {User} reloaded plugin {PluginCode} (state {State})", authenticatedUser.Name, code, status.State);
             return new ItemResponse(new { status.Code, status.State, status.Error });
@@ -219,7 +219,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ItemResponse> SetPluginEnabled([FromRoute] string code, [FromRoute] bool enabled)
         {
             var authenticatedUser = await ValidateUser();
-            if (!authenticatedUser.HasPermission(UserPermissions.RegisterPlugins)) throw new UnauthorizedAccessException();
+            if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings)) throw new UnauthorizedAccessException();
             await PluginManager.SetPluginEnabledAsync(code, enabled);
             return new ItemResponse(new { Code = code, Enabled = enabled });
         }
@@ -231,7 +231,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ItemResponse> DeletePlugin([FromRoute] string code)
         {
             var authenticatedUser = await ValidateUser();
-            if (!authenticatedUser.HasPermission(UserPermissions.RegisterPlugins)) throw new UnauthorizedAccessException();
+            if (!authenticatedUser.HasPermission(UserPermissions.ChangePluginSettings)) throw new UnauthorizedAccessException();
             var immediate = await PluginManager.DeletePluginAsync(code);
             log.LogInformation("User {User} deleted plugin {PluginCode} (immediate: {Immediate})", authenticatedUser.Name, code, immediate);
             return new ItemResponse(new { Code = code, Restart = !immediate });
@@ -270,7 +270,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            var presetList = await storageManager.ListPresets(!authenticatedUser.HasPermission(UserPermissions.Admin));
+            var presetList = await storageManager.ListPresets(!authenticatedUser.HasPermission(UserPermissions.AccessOnlyAdminItems));
             return new ListResponse(presetList.Select(x => WebModel.Transform.SearchPresetToWeb(x)).ToList(), presetList.Count);
         }
 
@@ -307,7 +307,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SavePreset([FromRoute] int id, [FromBody] PresetModel model)
         {
             var authenticatedUser = await ValidateUser();
-            if (!authenticatedUser.HasPermission(UserPermissions.Write))
+            if (!authenticatedUser.HasPermission(UserPermissions.EditPreset))
                 throw new UnauthorizedAccessException();
 
             Preset preset;
@@ -339,7 +339,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> DeletePreset([FromRoute] int id)
         {
             var authenticatedUser = await ValidateUser();
-            if (!authenticatedUser.HasPermission(UserPermissions.DeleteGoAll)) throw new UnauthorizedAccessException();
+            if (!authenticatedUser.HasPermission(UserPermissions.DeletePreset)) throw new UnauthorizedAccessException();
 
             await storageManager.GetPreset(id);
             await storageManager.DeletePreset(id);
@@ -353,7 +353,7 @@ namespace JalneTec.RalriTia.Controllers
         [HttpPut("/api/[controller]/preset/{id}/play")]
         public async Task<EmptyResponse> GoToPreset([FromRoute] int id)
         {
-            await storageManager.FadeToPreset(id, null, overrideEffects: false, opacity: 1);
+            await storageManager.FadeToPreset(id, null, false, 1);
             return new EmptyResponse();
         }
 

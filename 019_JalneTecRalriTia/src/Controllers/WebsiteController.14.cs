@@ -5,13 +5,13 @@ using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Interfaces;
+using JalneTec.RalriTia.Services;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 using JalneTec.RalriTia.WebModel;
 using JalneTec.WelvaLio.Contract;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
-using UsefulDotNet;
 
 namespace JalneTec.RalriTia.Controllers
 {
@@ -21,7 +21,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<IActionResult> GetPresetBackup([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ListPreset))
+            if (!user.HasPermission(UserPermissions.CreateLocalBackup))
                 throw new UnauthorizedAccessException();
 
             if (await storageManager.GetPreset(id) == null)
@@ -40,11 +40,11 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<IActionResult> GetAllPresetBackup()
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ListPreset))
+            if (!user.HasPermission(UserPermissions.CreateLocalBackup))
                 throw new UnauthorizedAccessException();
 
             // Create the backup
-            var backupPath = await storageManager.CreatePresetBackup();
+            var backupPath = await storageManager.CreatePresetBackup(null);
             return PhysicalFile(backupPath, "application/octet-stream", $"{configManager.GetProductFileName()}-{Path.GetFileName(backupPath)}");
         }
 
@@ -52,7 +52,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> ClonePreset([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.CreatePreset))
+            if (!user.HasPermission(UserPermissions.EditPreset))
                 throw new UnauthorizedAccessException();
 
             return new SaveResponse<int>(await storageManager.ClonePreset(id), configManager.CurrentHostConfig.DisplayTimeZoneInfo);
@@ -114,7 +114,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<BaseResponse> SaveRecordConfig([FromBody] UpdateRecordConfigRequest request)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateRecord))
+            if (!user.HasPermission(UserPermissions.Record))
                 throw new UnauthorizedAccessException();
 
             storageManager.RecordInputType = Enum.Parse<StreamPortTypes>(request.PortType, true);
@@ -137,7 +137,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<GetRecorderStatusResponse> GetRecorderStatus(string token)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateRecord))
+            if (!user.HasPermission(UserPermissions.Record))
                 throw new UnauthorizedAccessException();
 
             var active = storageManager.IsWebRecorderActive(token);
@@ -164,7 +164,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ItemResponse> ActivateRecorder()
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateRecord))
+            if (!user.HasPermission(UserPermissions.Record))
                 throw new UnauthorizedAccessException();
 
             var connectionId = (string?)Request.Headers["X-SignalR-ConnectionId"];
@@ -175,7 +175,7 @@ namespace JalneTec.RalriTia.Controllers
 
             var result = await storageManager.ActivateWebRecorder(connectionId);
 
-            await storageManager.AddAudit(AuditTypes.RecordToggle, (string?)null);
+            await storageManager.AddAudit(AuditTypes.RecordStart, (string?)null);
 
             return new ItemResponse { Data = result };
         }
@@ -191,7 +191,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> RecordPreview(string token)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateRecord))
+            if (!user.HasPermission(UserPermissions.Record))
                 throw new UnauthorizedAccessException();
 
             if (!storageManager.IsWebRecorderActive(token))
@@ -219,7 +219,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> AbortRecording(string token)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateRecord))
+            if (!user.HasPermission(UserPermissions.Record))
                 throw new UnauthorizedAccessException();
 
             if (!storageManager.IsWebRecorderActive(token))
@@ -240,7 +240,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> ManualTrigger(string token)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateRecord))
+            if (!user.HasPermission(UserPermissions.Record))
                 throw new UnauthorizedAccessException();
 
             if (!storageManager.IsWebRecorderActive(token))
@@ -261,7 +261,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> RecorderSaveSnapshot(string token)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateRecord))
+            if (!user.HasPermission(UserPermissions.Record))
                 throw new UnauthorizedAccessException();
 
             if (!storageManager.IsWebRecorderActive(token))
@@ -274,7 +274,7 @@ namespace JalneTec.RalriTia.Controllers
                 storageManager.UpdateWebRecorderConnectionId(token, connectionId);
             }
 
-            var snapCue = await storageManager.SaveCueSnapshot(recordManager.GetSnapshotData());
+            var snapCue = await storageManager.SaveCueSnapshot(recordManager.GetSnapshotData(), null, null);
             return snapCue is not null
                 ? new EmptyResponse { Info = $"Saved static cue with code {snapCue.Code}, name '{snapCue.Name}'" }
                 : new EmptyResponse { Info = "No recent samples captured" };
@@ -284,7 +284,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> RecorderSaveCue(string token)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateRecord))
+            if (!user.HasPermission(UserPermissions.Record))
                 throw new UnauthorizedAccessException();
 
             if (!storageManager.IsWebRecorderActive(token))
@@ -306,7 +306,7 @@ namespace JalneTec.RalriTia.Controllers
                     await storageManager.SaveCueContent(newCue, recordManager.RecordedFilename, true, true);
 
                     // Add an audit
-                    await storageManager.AddAudit(AuditTypes.RecordingEnd, new Recording
+                    await storageManager.AddAudit(AuditTypes.RecordSaved, new Recording
                     {
                         CueId = newCue.CueId,
                         CueCode = newCue.Code,
@@ -386,7 +386,7 @@ namespace JalneTec.RalriTia.Controllers
                     Name = "New Schedule",
                     Action = new TriggerActionBase
                     {
-                        Type = TriggerActionTypes.Fixed,
+                        Type = TriggerActionTypes.Cue,
                         PlayCode = string.Empty
                     },
                     StartDate = DateOnly.FromDateTime(DateTime.Today),
@@ -405,7 +405,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SaveSchedule([FromRoute] int id, [FromBody] ScheduleModel model)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateSchedule))
+            if (!user.HasPermission(UserPermissions.EditSchedule))
                 throw new UnauthorizedAccessException();
 
             // Load or create
@@ -443,7 +443,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> CloneSchedule([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateSchedule))
+            if (!user.HasPermission(UserPermissions.EditSchedule))
                 throw new UnauthorizedAccessException();
 
             return new SaveResponse<int>(await storageManager.CloneSchedule(id), configManager.CurrentHostConfig.DisplayTimeZoneInfo);
@@ -485,7 +485,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SaveScript([FromRoute] int id, [FromBody] ScriptModel model)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.UpdateScript))
+            if (!user.HasPermission(UserPermissions.EditScript))
                 throw new UnauthorizedAccessException();
 
             Script old;

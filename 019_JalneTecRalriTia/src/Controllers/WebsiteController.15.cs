@@ -18,7 +18,7 @@ namespace JalneTec.RalriTia.Controllers
             [FromRoute] int id)
         {
             var user = await ValidateUser(false);
-            if (!user.HasPermission(UserPermissions.standard))
+            if (!user.HasPermission(UserPermissions.DeleteScript))
                 throw new UnauthorizedAccessException();
 
             var scriptManager = HttpContext.RequestServices.GetRequiredService<IScriptManager>();
@@ -33,7 +33,7 @@ namespace JalneTec.RalriTia.Controllers
             [FromBody(EmptyBodyBehavior = EmptyBodyBehavior.Allow)] ScriptRunRequest? request = null)
         {
             var user = await ValidateUser(false);
-            if (!user.HasPermission(UserPermissions.advancedUser))
+            if (!user.HasPermission(UserPermissions.ManipulatePlayback))
                 throw new UnauthorizedAccessException();
 
             var scriptManager = HttpContext.RequestServices.GetRequiredService<IScriptManager>();
@@ -59,7 +59,7 @@ namespace JalneTec.RalriTia.Controllers
             [FromRoute] int id)
         {
             var user = await ValidateUser(false);
-            if (!user.HasPermission(UserPermissions.advancedUser))
+            if (!user.HasPermission(UserPermissions.ManipulatePlayback))
                 throw new UnauthorizedAccessException();
 
             var scriptManager = HttpContext.RequestServices.GetRequiredService<IScriptManager>();
@@ -74,7 +74,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ListResponse> GetSettings(string? section = null)
         {
             var user = await ValidateUser();
-            (SettingsHandler sh, List<SettingHeaderModel> sml) = await GetSettingsList(user);
+            (SettingsHandler sh, List<SettingHeaderModel> sml) = await GetSettingsList(user, false);
 
             if (!string.IsNullOrEmpty(section))
             {

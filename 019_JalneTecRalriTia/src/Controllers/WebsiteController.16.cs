@@ -1,18 +1,7 @@
-using JalneTec.RalriTia.AudioControllers;
-using JalneTec.RalriTia.Automation;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.Common;
-using JalneTec.RalriTia.Connections;
-using JalneTec.RalriTia.Connections.SACN.RDM;
-using JalneTec.RalriTia.DataModel;
-using JalneTec.RalriTia.Events;
 using JalneTec.RalriTia.Extensions;
-using JalneTec.RalriTia.Fixtures;
-using JalneTec.RalriTia.Helpers;
-using JalneTec.RalriTia.Managers;
-using JalneTec.RalriTia.Managers.Manager;
 using JalneTec.RalriTia.WebModel;
-using JalneTec.RalriTia.WebModel.Model;
 using JalneTec.WelvaLio.Contract;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Http;
@@ -30,7 +19,6 @@ using System.IO.Compression;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Threading.Tasks;
-using UsefulDotNet;
 
 namespace JalneTec.RalriTia.Controllers
 {
@@ -59,7 +47,7 @@ namespace JalneTec.RalriTia.Controllers
             // reassigning it ends additions to the previous group.
             List<SettingModel> settingList = null;
 
-            if (user.HasPermission(UserPermissions.Network))
+            if (user.HasPermission(UserPermissions.ChangeNetworkSettings))
             {
                 settingList = new List<SettingModel>();
 
@@ -106,7 +94,7 @@ namespace JalneTec.RalriTia.Controllers
 
             // Also hidden by HideRemoteControlFeature, which is itself a System setting below, so
             // turning that on removes this whole group.
-            if (user.HasPermission(UserPermissions.Remote) && !hostConfig.HideRemoteControlFeature)
+            if (user.HasPermission(UserPermissions.EditRemoteControl) && !hostConfig.HideRemoteControlFeature)
             {
                 settingList = new List<SettingModel>();
 
@@ -138,7 +126,7 @@ namespace JalneTec.RalriTia.Controllers
             // permission.
             if (!configManager.CurrentHostConfig.IsRemote &&
                 configManager.HasLightingLicense &&
-                user.HasPermission(UserPermissions.Lighting))
+                user.HasPermission(UserPermissions.EditFixtures))
             {
                 settingList = new List<SettingModel>();
 
@@ -190,7 +178,7 @@ namespace JalneTec.RalriTia.Controllers
 
             // MQTT, System, Advanced and Installer all use the System permission but are separate
             // blocks. Headers are appended in this order.
-            if (user.HasPermission(UserPermissions.System))
+            if (user.HasPermission(UserPermissions.ChangeSystemSettings))
             {
                 settingList = new List<SettingModel>();
 
@@ -244,7 +232,7 @@ namespace JalneTec.RalriTia.Controllers
                 #endregion
             }
 
-            if (user.HasPermission(UserPermissions.System))
+            if (user.HasPermission(UserPermissions.ChangeSystemSettings))
             {
                 settingList = new List<SettingModel>();
 
@@ -389,7 +377,7 @@ namespace JalneTec.RalriTia.Controllers
                          "Audio Device",
                          hostConfig,
                          x => x.AudioDeviceId,
-                         options: audioManager.GetAudioDevices(allowDisabled: true)
+                         options: audioManager.GetAudioDevices(true)
                                               .Select(x => new InputOptionModel<string>(x.Id, x.Name)),
                          onModelSet: () => { handler.AudioChanged = true; }));
 
@@ -483,7 +471,7 @@ namespace JalneTec.RalriTia.Controllers
                 #endregion
             }
 
-            if (user.HasPermission(UserPermissions.Display))
+            if (user.HasPermission(UserPermissions.ChangePreferenceSettings))
             {
                 settingList = new List<SettingModel>();
 
@@ -551,7 +539,7 @@ namespace JalneTec.RalriTia.Controllers
             }
 
             // This group currently holds a single setting.
-            if (user.HasPermission(UserPermissions.System))
+            if (user.HasPermission(UserPermissions.ChangeSystemSettings))
             {
                 settingList = new List<SettingModel>();
 
@@ -568,7 +556,7 @@ namespace JalneTec.RalriTia.Controllers
                          x => x.HideOnScreenClock));
             }
 
-            if (user.HasPermission(UserPermissions.System))
+            if (user.HasPermission(UserPermissions.ChangeSystemSettings))
             {
                 settingList = new List<SettingModel>();
 

@@ -154,7 +154,7 @@ namespace JalneTec.RalriTia.Controllers
                             {
                                 case AuthenticationStatuses.Denied:
                                     break;
-                                case AuthenticationStatuses.Error:
+                                case AuthenticationStatuses.Timeout:
                                     throw new TimeoutException("Failed to get a response from the server");
                                 case AuthenticationStatuses.Pending:
                                     infoMessage = "Authentication pending, approve this client on server";
@@ -304,7 +304,7 @@ namespace JalneTec.RalriTia.Controllers
                 list.Add(new ListItem("SHOWNAME", "Show Name", hostConfig.ShowName));
             }
 
-            var webStatusModel = await GetWebStatusModel();
+            var webStatusModel = await GetWebStatus();
 
             return new GetInfoResponse(list, list.Count, webStatusModel)
             {
@@ -333,7 +333,7 @@ namespace JalneTec.RalriTia.Controllers
             {
                 list.Add(new ListItem("UPDATES", "Updates", "Managed automatically by the Snap Store"));
             }
-            else if (PlatformEnvironment.Current.Deployment != Common.DeploymentEnvironment.Appliance || authenticatedUser.HasPermission(UserPermissions.EditMachineSettings))
+            else if (PlatformEnvironment.Current.Deployment != Common.DeploymentEnvironment.Appliance || authenticatedUser.HasPermission(UserPermissions.ChangeSystemSettings))
             {
                 list.Add(new ListItem("_UPGRADEAVAILABLE", string.Empty, ioManager.UpdateAvailable.ToString()));
             }
@@ -351,7 +351,7 @@ namespace JalneTec.RalriTia.Controllers
             list.Add(new ListItem("_TimelineCount", string.Empty, (await storageManager.GetTimelineCount()).ToString()));
             list.Add(new ListItem("_FixtureCount", string.Empty, (await storageManager.GetFixtureCount()).ToString()));
 
-            var webStatusModel = await GetWebStatusModel();
+            var webStatusModel = await GetWebStatus();
 
             list.Add(new ListItem("_ISBALENA", string.Empty, PlatformEnvironment.Current.IsBalena.ToString()));
 
@@ -361,7 +361,7 @@ namespace JalneTec.RalriTia.Controllers
                 list.Add(new ListItem("ASSOCIATE", "Associate with Account", associateUrl));
             }
 
-            if (authenticatedUser.HasPermission(UserPermissions.ViewVncCredentials) && PlatformEnvironment.Current.Deployment == Common.DeploymentEnvironment.Appliance)
+            if (authenticatedUser.HasPermission(UserPermissions.ChangeSystemSettings) && PlatformEnvironment.Current.Deployment == Common.DeploymentEnvironment.Appliance)
             {
                 list.Add(new ListItem("VNCLOGIN", "VNC Login", $"Login with username 'vncuser' and password '{storageManager.VncPassword}'"));
                 list.Add(new ListItem("_VNCURI", "VNC URI", $"com.realvnc.vncviewer.connect://vncuser@{networkSettings.Address}"));
@@ -400,7 +400,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ListResponse> ListSounds()
         {
             var user = await ValidateUser(false);
-            var list = await storageManager.ListSounds(user.HasPermission(UserPermissions.ViewAll) == false);
+            var list = await storageManager.ListSounds(user.HasPermission(UserPermissions.AccessOnlyAdminItems) == false);
             return new ListResponse(list.Select(x => x.SearchSoundToWeb()).ToList(), list.Count);
         }
 
@@ -418,7 +418,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var user = await ValidateUser(false);
 
-            if (user.HasPermission(UserPermissions.EditSounds) == false)
+            if (user.HasPermission(UserPermissions.EditSound) == false)
             {
                 throw new UnauthorizedAccessException();
             }
@@ -434,7 +434,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var user = await ValidateUser(false);
 
-            if (user.HasPermission(UserPermissions.EditSounds) == false)
+            if (user.HasPermission(UserPermissions.EditSound) == false)
             {
                 throw new UnauthorizedAccessException();
             }
@@ -447,7 +447,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var user = await ValidateUser(false);
 
-            if (user.HasPermission(UserPermissions.DeleteSounds) == false)
+            if (user.HasPermission(UserPermissions.DeleteSound) == false)
             {
                 throw new UnauthorizedAccessException();
             }

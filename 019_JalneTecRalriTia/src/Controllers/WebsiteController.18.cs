@@ -6,7 +6,6 @@ using JalneTec.RalriTia.Common;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Services;
-using JalneTec.CloudApi;
 using JalneTec.WelvaLio.Contract;
 using Humanizer;
 using Microsoft.AspNetCore.Authorization;
@@ -52,7 +51,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<IActionResult> GetSoundBackup([FromRoute]int id)
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.BackupDevice))
+			if (!user.HasPermission(UserPermissions.CreateLocalBackup))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -69,7 +68,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<IActionResult> GetAllSoundBackup()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.BackupDevice))
+			if (!user.HasPermission(UserPermissions.CreateLocalBackup))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -90,7 +89,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<EmptyResponse> ReInitPorts()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.SystemManagement))
+			if (!user.HasPermission(UserPermissions.DeviceOperations))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -106,7 +105,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<EmptyResponse> CleanupFiles()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.SystemManagement))
+			if (!user.HasPermission(UserPermissions.DeviceOperations))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -121,7 +120,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> Reboot()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.SystemManagement))
+			if (!user.HasPermission(UserPermissions.DeviceOperations))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -134,7 +133,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> Restart()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.SystemManagement))
+			if (!user.HasPermission(UserPermissions.DeviceOperations))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -147,7 +146,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> BackupToCloud()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.BackupCloud))
+			if (!user.HasPermission(UserPermissions.CreateCloudBackup))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -160,13 +159,13 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> BackupToDevice()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.BackupDevice))
+			if (!user.HasPermission(UserPermissions.CreateLocalBackup))
 			{
 				throw new UnauthorizedAccessException();
 			}
 
 			await storageManager.SaveSystemState();
-			var filename = await storageManager.CreateBackup(BackupDestinationTypes.LocalFile);
+			var filename = await storageManager.CreateBackup(BackupDestinationTypes.LocalStorage);
 			return new EmptyResponse() { Info = "Saved to file " + Path.GetFileName(filename) };
 		}
 
@@ -177,7 +176,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<IActionResult> BackupToFile()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.BackupDevice))
+			if (!user.HasPermission(UserPermissions.CreateLocalBackup))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -189,7 +188,7 @@ namespace JalneTec.RalriTia.Controllers
 			}
 
 			await storageManager.SaveSystemState();
-			var backupData = await storageManager.CreateBackupStream(BackupDestinationTypes.Download);
+			var backupData = await storageManager.CreateBackupStream(BackupDestinationTypes.WebDownload);
 			if (backupData.Files.Count == 0)
 			{
 				throw new Exception("No files in the backup set, system error");
@@ -197,8 +196,8 @@ namespace JalneTec.RalriTia.Controllers
 
 			Response.OnCompleted(async () =>
 			{
-				backupData.Cleanup();
-				await storageManager.AddAudit(AuditTypes.Backup, new Backup() { DestinationType = BackupDestinationTypes.Download });
+				backupData.Cleanup.ForEach(f => System.IO.File.Delete(f));
+				await storageManager.AddAudit(AuditTypes.BackupStart, new Backup() { DestinationType = BackupDestinationTypes.WebDownload });
 			});
 
 			var filename = backupManager.GetFullBackupFilename();
@@ -274,7 +273,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<IActionResult> DownloadLog()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.LogRead))
+			if (!user.HasPermission(UserPermissions.DownloadLogs))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -306,7 +305,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<IActionResult> DownloadLogSeq()
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.LogRead))
+			if (!user.HasPermission(UserPermissions.DownloadLogs))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -336,7 +335,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ListResponse> GetDemoData(string type = null)
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.ContentImport))
+			if (!user.HasPermission(UserPermissions.CreateDemoData))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -367,7 +366,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<EmptyResponse> CreateDemoData([FromBody] IList<CreateDemoDataModel> request)
 		{
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.ContentImport))
+			if (!user.HasPermission(UserPermissions.CreateDemoData))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -576,7 +575,7 @@ namespace JalneTec.RalriTia.Controllers
 			
 			// Require SystemUpgrade permission for upgrade operations
 			var user = await ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.SystemUpgrade))
+			if (!user.HasPermission(UserPermissions.UpgradeSoftware))
 			{
 				throw new UnauthorizedAccessException();
 			}

@@ -19,6 +19,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Timeline = JalneTec.RalriTia.BusinessObject.Timeline;
 
 namespace JalneTec.RalriTia.Controllers
 {
@@ -139,7 +140,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ListResponse> ListTimelines()
         {
             var user = await ValidateUser();
-            var list = await storageManager.ListTimelines(!user.HasPermission(UserPermissions.ViewAll));
+            var list = await storageManager.ListTimelines(!user.HasPermission(UserPermissions.AccessOnlyAdminItems));
             return new ListResponse(
                 list.Select(x => Transform.SearchTimelineToWeb(x, null)).ToList(),
                 list.Count);
@@ -175,7 +176,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.SaveAll))
+            if (!authenticatedUser.HasPermission(UserPermissions.EditTimeline))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -200,7 +201,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.SaveAll))
+            if (!authenticatedUser.HasPermission(UserPermissions.EditTimeline))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -214,7 +215,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.SaveAll))
+            if (!authenticatedUser.HasPermission(UserPermissions.EditTimeline))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -231,7 +232,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.DeleteAll))
+            if (!authenticatedUser.HasPermission(UserPermissions.DeleteTimeline))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -314,13 +315,13 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
 
             var list = Enum.GetValues<UserPermissions>()
-                    .Where(x => x != UserPermissions.None)
+                    .Where(x => x != UserPermissions.Unknown)
                     .Select(x => new InputOptionModel<string>(x.ToString().ToUpper(), x.Humanize()))
                     .OrderBy(x => x.Label)
                     .ToList();
@@ -335,7 +336,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -351,7 +352,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -365,7 +366,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -408,7 +409,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -428,7 +429,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -443,7 +444,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -456,7 +457,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -482,7 +483,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.ViewUsers))
+            if (!authenticatedUser.HasPermission(UserPermissions.UserManagement))
             {
                 throw new UnauthorizedAccessException();
             }
@@ -495,7 +496,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var authenticatedUser = await ValidateUser();
 
-            if (!authenticatedUser.HasPermission(UserPermissions.MaintAudit))
+            if (!authenticatedUser.HasPermission(UserPermissions.ViewAuditLog))
             {
                 throw new UnauthorizedAccessException();
             }

@@ -257,7 +257,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<JalneTec.RalriTia.WebModel.SaveResponse<int>> SaveControlSurface([FromRoute] int id, [FromBody] ControlSurfaceModel model)
 		{
 			var user = await this.ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.CanViewSettings))
+			if (!user.HasPermission(UserPermissions.EditRemoteControl))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -278,7 +278,7 @@ namespace JalneTec.RalriTia.Controllers
 				surface.SerialNumber = NormalizeStreamDeckSerial(surface.SerialNumber);
 			}
 			// For RtpMidi/Internal mode, if no port is set, assign a stable per-surface port
-			if (surface.Enabled && surface.Transport == ControlSurfaceTransport.RtpMidi && surface.RtpMidiMode == ControlSurfaceRtpMidiMode.Internal)
+			if (surface.Enabled && surface.Transport == ControlSurfaceTransport.RtpMidi && surface.RtpMidiMode == ControlSurfaceRtpMidiMode.Listener)
 			{
 				// A port is assigned only when none is given, so a port the user chose is kept.
 				// The surface's own id is passed along with the list of existing surfaces.
@@ -289,7 +289,7 @@ namespace JalneTec.RalriTia.Controllers
 				}
 			}
 			// For NetworkMidi2/Internal mode, if no port is set, assign a stable per-surface port
-			if (surface.Enabled && surface.Transport == ControlSurfaceTransport.NetworkMidi2 && surface.NetworkMidi2Mode == ControlSurfaceNetworkMidi2Mode.Internal)
+			if (surface.Enabled && surface.Transport == ControlSurfaceTransport.NetworkMidi2 && surface.NetworkMidi2Mode == ControlSurfaceNetworkMidi2Mode.Listener)
 			{
 				if (!surface.NetworkMidi2Port.HasValue)
 				{
@@ -316,7 +316,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<JalneTec.RalriTia.WebModel.EmptyResponse> DeleteControlSurface([FromRoute] int id)
 		{
 			var user = await this.ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.CanViewSettings))
+			if (!user.HasPermission(UserPermissions.EditRemoteControl))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -333,7 +333,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<IActionResult> ExportControlSurface([FromRoute] int id)
 		{
 			var user = await this.ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.CanViewSettings))
+			if (!user.HasPermission(UserPermissions.EditRemoteControl))
 			{
 				throw new UnauthorizedAccessException();
 			}
@@ -364,7 +364,7 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<JalneTec.RalriTia.WebModel.SaveResponse<int>> ImportControlSurface([FromBody] ImportControlSurfaceRequest request)
 		{
 			var user = await this.ValidateUser(false);
-			if (!user.HasPermission(UserPermissions.CanViewSettings))
+			if (!user.HasPermission(UserPermissions.EditRemoteControl))
 			{
 				throw new UnauthorizedAccessException();
 			}

@@ -20,7 +20,6 @@ using System.Net.Http.Headers;
 using Microsoft.AspNetCore.StaticFiles;
 using System.Device.Gpio;
 using Velopack;
-using Tmds.DBus;
 using DeviceId;
 using Microsoft.Win32;
 using System.Security.Cryptography;
@@ -49,7 +48,7 @@ namespace JalneTec.RalriTia.Controllers
 			using var writer = new StreamWriter(memoryStream);
 			// The invariant culture keeps separators and formatting the same regardless of server
 			// locale.
-			using var csv = new CsvWriter(writer, CultureInfo.InvariantCulture, false);
+			using var csv = CsvWriter.Create(writer, new CsvWriterOptions { FormatProvider = CultureInfo.InvariantCulture }, true);
 
 			csv.WriteField("Date");
 			csv.WriteField("Event");
@@ -60,7 +59,7 @@ namespace JalneTec.RalriTia.Controllers
 			csv.WriteField("Details");
 			// The header row is written by hand, so its order must match the field order of each
 			// record below.
-			await csv.NextRecordAsync();
+			csv.EndRecord();
 
 			foreach (var audit in audits)
 			{
@@ -72,12 +71,12 @@ namespace JalneTec.RalriTia.Controllers
 				csv.WriteField(audit.ClientIP ?? string.Empty);
 				csv.WriteField(audit.GetTarget() ?? string.Empty);
 				csv.WriteField(audit.Details ?? string.Empty);
-				await csv.NextRecordAsync();
+				csv.EndRecord();
 			}
 
 			// Flush first so buffered text reaches the memory stream before ToArray copies it.
 			// ToArray reads the whole buffer regardless of Position.
-			await writer.FlushAsync();
+			csv.Flush(); await writer.FlushAsync();
 			memoryStream.Position = 0;
 
 			var fileName = $"AuditLog-{DateTime.UtcNow:yyyyMMdd-HHmmss}.csv";

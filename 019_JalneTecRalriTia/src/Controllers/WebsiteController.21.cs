@@ -1,13 +1,7 @@
-using JalneTec.CloudApi;
 using JalneTec.RalriTia.BusinessObject;
-using JalneTec.RalriTia.Configuration;
 using JalneTec.RalriTia.Extensions;
-using JalneTec.RalriTia.Management;
 using JalneTec.RalriTia.Services;
-using JalneTec.RalriTia.Storage;
 using JalneTec.RalriTia.WebModel;
-using JalneTec.RalriTia.WebModel.Language;
-using JalneTec.IOProtocol;
 using JalneTec.WelvaLio.Contract;
 using JalneTec.PluginSdk;
 using Microsoft.AspNetCore.Authorization;
@@ -81,7 +75,7 @@ namespace JalneTec.RalriTia.Controllers
                 // File.Create truncates an existing file of the same name, so a repeat download
                 // overwrites it.
                 using (Stream source = await this.webServiceClient.GetDemoFileCompanion(ControlSurfaceTemplateCloudType, model, kind))
-                await using (FileStream target = File.Create(targetPath))
+                await using (FileStream target = System.IO.File.Create(targetPath))
                     await source.CopyToAsync(target);
             }
             catch (Exception ex)
@@ -105,8 +99,8 @@ namespace JalneTec.RalriTia.Controllers
 
         #region Custom menu item resolution
 
-        [HttpPost]
-        public async Task<ItemResponse> GetCustomMenuStatus(GetCustomMenuStatusRequest request)
+        [HttpPost, ActionName(nameof(GetCustomMenuStatus))]
+        public async Task<ItemResponse> GetCustomMenuScheduleStatus(GetCustomMenuStatusRequest request)
         {
             ItemResponse response;
 
@@ -119,7 +113,7 @@ namespace JalneTec.RalriTia.Controllers
                 return new ItemResponse { Success = false };
 
             // Only schedule-dependent fields are resolved server-side; plain items have nothing live to read.
-            if (item.Type == CustomMenuItemTypes.SubMenu && item.Action?.Type == TriggerActionTypes.PlaySchedule)
+            if (item.Type == CustomMenuItemTypes.SubMenu && item.Action?.Type == TriggerActionTypes.ScheduleToggle)
             {
                 // A missing schedule still returns a response, with the subtitle "Not found".
                 Schedule schedule = await storageManager.GetScheduleByCode(item.Action.PlayCode);

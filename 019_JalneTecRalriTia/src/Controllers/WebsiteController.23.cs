@@ -3,8 +3,6 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
 using Newtonsoft.Json;
 using JalneTec.RalriTia.BusinessObject;
-using JalneTec.RalriTia.BusinessObject.Fixture.FunctionSupport;
-using JalneTec.RalriTia.Communication;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.WebModel;
 using System.Collections.Generic;
@@ -12,7 +10,6 @@ using System.Linq;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading.Tasks;
 using static JalneTec.RalriTia.BusinessObject.Zone;
-using JalneTec.RalriTia.Web;
 
 namespace JalneTec.RalriTia.Controllers
 {
@@ -55,7 +52,7 @@ namespace JalneTec.RalriTia.Controllers
                                     // Fixtures whose modifier is currently held by something other
                                     // than this preset are left as they are, so a preview cannot
                                     // take over another source's modifier.
-                                    if (control?.Personality != null && control.ModifierControlledBy == ControlledBy.Preset && control.ModifierPresetCode == presetCode) {
+                                    if (control?.Personality != null && control.ModifierControlledBy == ControlledBy.TempPreset && control.ModifierPresetCode == presetCode) {
                                         control.Personality.PopulateFunctions();
                                         PopulateModifier(entry.Modifiers.Select(m => new FixtureControlModifierModel { Id = m.Id, Value = m.Value }), control);
                                         // The new modifier is written through storage with a fixed
@@ -71,13 +68,13 @@ namespace JalneTec.RalriTia.Controllers
                                 if (string.IsNullOrEmpty(entry.EffectCode)) {
                                     // A release passes no generator and effect id 0, because
                                     // nothing is started.
-                                    fixtureManager.SetGlobalEffect(null, 0, presetCode, releaseEffect: true);
+                                    fixtureManager.SetGlobalEffect(null, 0, presetCode);
                                 }
                                 else {
                                     Effect? effect = await storageManager.GetEffectByCode(entry.EffectCode);
                                     if (effect != null) {
                                         EffectGenerator generator = EffectGenerator.CreateEffect(effect.Generator, effect.Parameters, effect.Colors);
-                                        fixtureManager.SetGlobalEffect(generator, effect.EffectId, presetCode, releaseEffect: false);
+                                        fixtureManager.SetGlobalEffect(generator, effect.EffectId, presetCode);
                                     }
                                 }
                             }
@@ -92,7 +89,7 @@ namespace JalneTec.RalriTia.Controllers
                             if (entry.Modifiers?.Count > 0) {
                                 foreach (FixtureInstance instance in instances) {
                                     FixtureControlData control = await storageManager.GetFixtureControlData(instance.FixtureInstanceId);
-                                    if (control?.Personality != null && control.ModifierControlledBy == ControlledBy.Preset && control.ModifierPresetCode == presetCode) {
+                                    if (control?.Personality != null && control.ModifierControlledBy == ControlledBy.TempPreset && control.ModifierPresetCode == presetCode) {
                                         control.Personality.PopulateFunctions();
                                         PopulateModifier(entry.Modifiers.Select(m => new FixtureControlModifierModel { Id = m.Id, Value = m.Value }), control);
                                         storageManager.UpdateFixtureControl(instance.FixtureInstanceId, control.Modifier, "WebsiteController", true);
@@ -101,13 +98,13 @@ namespace JalneTec.RalriTia.Controllers
                             }
                             if (entry.EffectCode != null && controlsEffect) {
                                 if (string.IsNullOrEmpty(entry.EffectCode)) {
-                                    fixtureManager.SetZoneEffect(zone.ZoneId, null, 0, presetCode, releaseEffect: true);
+                                    fixtureManager.SetZoneEffect(zone.ZoneId, null, 0, presetCode);
                                 }
                                 else {
                                     Effect? effect = await storageManager.GetEffectByCode(entry.EffectCode);
                                     if (effect != null) {
                                         EffectGenerator generator = EffectGenerator.CreateEffect(effect.Generator, effect.Parameters, effect.Colors);
-                                        fixtureManager.SetZoneEffect(zone.ZoneId, generator, effect.EffectId, presetCode, releaseEffect: false);
+                                        fixtureManager.SetZoneEffect(zone.ZoneId, generator, effect.EffectId, presetCode);
                                     }
                                 }
                             }
@@ -124,7 +121,7 @@ namespace JalneTec.RalriTia.Controllers
                             if (entry.Modifiers?.Count > 0) {
                                 foreach (FixtureInstance affectedFixture in affectedFixtures) {
                                     FixtureControlData control = await storageManager.GetFixtureControlData(affectedFixture.FixtureInstanceId);
-                                    if (control?.Personality != null && control.ModifierControlledBy == ControlledBy.Preset && control.ModifierPresetCode == presetCode) {
+                                    if (control?.Personality != null && control.ModifierControlledBy == ControlledBy.TempPreset && control.ModifierPresetCode == presetCode) {
                                         control.Personality.PopulateFunctions();
                                         PopulateModifier(entry.Modifiers.Select(m => new FixtureControlModifierModel { Id = m.Id, Value = m.Value }), control);
                                         storageManager.UpdateFixtureControl(affectedFixture.FixtureInstanceId, control.Modifier, "WebsiteController", true);
@@ -133,13 +130,13 @@ namespace JalneTec.RalriTia.Controllers
                             }
                             if (entry.EffectCode != null && controlsEffect) {
                                 if (string.IsNullOrEmpty(entry.EffectCode)) {
-                                    fixtureManager.SetGlobalEffect(null, 0, presetCode, releaseEffect: true);
+                                    fixtureManager.SetGlobalEffect(null, 0, presetCode);
                                 }
                                 else {
                                     Effect? effect = await storageManager.GetEffectByCode(entry.EffectCode);
                                     if (effect != null) {
                                         EffectGenerator generator = EffectGenerator.CreateEffect(effect.Generator, effect.Parameters, effect.Colors);
-                                        fixtureManager.SetGlobalEffect(generator, effect.EffectId, presetCode, releaseEffect: false);
+                                        fixtureManager.SetGlobalEffect(generator, effect.EffectId, presetCode);
                                     }
                                 }
                             }
@@ -181,7 +178,7 @@ namespace JalneTec.RalriTia.Controllers
                     }
                     foreach (FixtureInstance instance in instances) {
                         FixtureControlData control = await storageManager.GetFixtureControlData(instance.FixtureInstanceId);
-                        if (control?.Personality != null && control.ModifierControlledBy == ControlledBy.Preset && control.ModifierPresetCode == presetCode) {
+                        if (control?.Personality != null && control.ModifierControlledBy == ControlledBy.TempPreset && control.ModifierPresetCode == presetCode) {
                             control.Personality.PopulateFunctions();
                             PopulateModifier(presetModifiers.Select(m => new FixtureControlModifierModel { Id = m.Id, Value = m.Value }), control);
                             storageManager.UpdateFixtureControl(instance.FixtureInstanceId, control.Modifier, "WebsiteController", true);
@@ -204,7 +201,7 @@ namespace JalneTec.RalriTia.Controllers
                     switch (request.Type?.ToUpperInvariant()) {
                         case "GLOBAL":
                         case "FIXTURE": {
-                            fixtureManager.SetGlobalEffect(null, 0, presetCode, releaseEffect: true);
+                            fixtureManager.SetGlobalEffect(null, 0, presetCode);
                             break;
                         }
                         case "ZONE": {
@@ -220,7 +217,7 @@ namespace JalneTec.RalriTia.Controllers
                                 foreach (string zoneCode in zoneCodes) {
                                     Zone? zone = storageManager.GetZoneFromCode(zoneCode);
                                     if (zone != null) {
-                                        fixtureManager.SetZoneEffect(zone.ZoneId, null, 0, presetCode, releaseEffect: true);
+                                        fixtureManager.SetZoneEffect(zone.ZoneId, null, 0, presetCode);
                                     }
                                 }
                             }
@@ -238,7 +235,7 @@ namespace JalneTec.RalriTia.Controllers
                         switch (request.Type?.ToUpperInvariant()) {
                             case "GLOBAL":
                             case "FIXTURE": {
-                                fixtureManager.SetGlobalEffect(generator, effect.EffectId, presetCode, releaseEffect: false);
+                                fixtureManager.SetGlobalEffect(generator, effect.EffectId, presetCode);
                                 break;
                             }
                             case "ZONE": {
@@ -253,7 +250,7 @@ namespace JalneTec.RalriTia.Controllers
                                     foreach (string zoneCode in zoneCodes) {
                                         Zone? zone = storageManager.GetZoneFromCode(zoneCode);
                                         if (zone != null) {
-                                            fixtureManager.SetZoneEffect(zone.ZoneId, generator, effect.EffectId, presetCode, releaseEffect: false);
+                                            fixtureManager.SetZoneEffect(zone.ZoneId, generator, effect.EffectId, presetCode);
                                         }
                                     }
                                 }

@@ -16,10 +16,11 @@ namespace JalneTec.RalriTia.Controllers;
 
 public partial class WebsiteController : ControllerBase
 {
+    [HttpPost("/api/[controller]/fixturesettings/{id}")]
     public async Task<SaveResponse<int>> SaveFixtureInstance(int id, FixtureInstanceModel model)
     {
         User user = await ValidateUser();
-        if (!user.HasPermission(UserPermissions.ManageOutput))
+        if (!user.HasPermission(UserPermissions.EditFixtures))
         {
             throw new UnauthorizedAccessException();
         }
@@ -62,10 +63,11 @@ public partial class WebsiteController : ControllerBase
         return result;
     }
 
+    [HttpPost("/api/[controller]/plugins/{code}/settings")]
     public async Task<ItemResponse> SavePluginSettings(string code, Dictionary<string, string>? values)
     {
         User user = await ValidateUser();
-        if (!user.HasPermission(UserPermissions.ManagePlugins))
+        if (!user.HasPermission(UserPermissions.ChangePluginSettings))
         {
             throw new UnauthorizedAccessException();
         }
@@ -120,6 +122,7 @@ public partial class WebsiteController : ControllerBase
     /// Flick a device into identifying itself on the bench, so a chosen UID can be
     /// matched to a real fixture.
     /// </summary>
+    [HttpPost("/api/[controller]/device/{key}/rdm/identify")]
     public async Task<SaveResponse<bool>> SetRdmIdentify(
         string key, RdmIdentifyModel model, CancellationToken cancellationToken)
     {
@@ -175,6 +178,7 @@ public partial class WebsiteController : ControllerBase
         return new SaveResponse<bool> { Id = model.On };
     }
 
+    [HttpPost("/api/[controller]/fixturemod")]
     public async Task<ItemResponse> SaveFixtureControl(FixtureControlRequest request)
     {
         FixtureInstance fixture = await storageManager.GetFixtureInstance(request.FixtureInstanceId);

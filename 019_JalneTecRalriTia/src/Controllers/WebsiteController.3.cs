@@ -140,7 +140,7 @@ namespace JalneTec.RalriTia.Controllers
             CancellationToken cancellationToken)
         {
             var userRefreshed = await ValidateUser();
-            if (!userRefreshed.HasPermission(BusinessObject.UserPermissions.CanManageSurfaceAssignments))
+            if (!userRefreshed.HasPermission(BusinessObject.UserPermissions.EditRemoteControl))
                 throw new UnauthorizedAccessException();
 
             var mgr = HttpContext.RequestServices.GetRequiredService<IControlSurfaceManager>();
@@ -170,7 +170,7 @@ namespace JalneTec.RalriTia.Controllers
             CancellationToken cancellationToken)
         {
             var userRefreshed = await ValidateUser();
-            if (!userRefreshed.HasPermission(BusinessObject.UserPermissions.CanManageSurfaceAssignments))
+            if (!userRefreshed.HasPermission(BusinessObject.UserPermissions.EditRemoteControl))
                 throw new UnauthorizedAccessException();
 
             var mgr = HttpContext.RequestServices.GetRequiredService<IControlSurfaceManager>();
@@ -195,7 +195,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> StartControlSurfaceTest([FromBody] TestStartRequest request)
         {
             var userRefreshed = await ValidateUser();
-            if (!userRefreshed.HasPermission(BusinessObject.UserPermissions.CanManageSurfaceAssignments))
+            if (!userRefreshed.HasPermission(BusinessObject.UserPermissions.EditRemoteControl))
                 throw new UnauthorizedAccessException();
 
             var mgr = HttpContext.RequestServices.GetRequiredService<IControlSurfaceManager>();
@@ -212,7 +212,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> StopControlSurfaceTest([FromBody] TestStartRequest request)
         {
             var userRefreshed = await ValidateUser();
-            if (!userRefreshed.HasPermission(BusinessObject.UserPermissions.CanManageSurfaceAssignments))
+            if (!userRefreshed.HasPermission(BusinessObject.UserPermissions.EditRemoteControl))
                 throw new UnauthorizedAccessException();
 
             var mgr = HttpContext.RequestServices.GetRequiredService<IControlSurfaceManager>();
@@ -280,7 +280,7 @@ namespace JalneTec.RalriTia.Controllers
             await ValidateUser();
 
             var mgr = HttpContext.RequestServices.GetRequiredService<IControlSurfaceManager>();
-            var ok = await mgr.ApplyContinuousValue(request.ControlSurfaceId, request.AssignmentId, request.Value);
+            var ok = await mgr.ApplyContinuousValueAsync(request.ControlSurfaceId, request.AssignmentId, request.Value);
             if (!ok)
                 throw new InvalidOperationException("Assignment is not CC-bound or was not found.");
             return new EmptyResponse();
@@ -400,12 +400,6 @@ namespace JalneTec.RalriTia.Controllers
             envelope.Surface.ActiveBankIndex = null;
 
             return new ItemResponse(envelope.Surface);
-        }
-
-        // Envelope wrapper for the cloud's template format; only the surface is used.
-        private sealed class CloudTemplateEnvelope
-        {
-            public ControlSurface? Surface { get; set; }
         }
 
         [HttpGet("/api/[controller]/oscclient/list")]

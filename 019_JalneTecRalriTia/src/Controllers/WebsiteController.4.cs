@@ -23,7 +23,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ListResponse> ListCustomMenus()
     {
         var user = await this.ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.ViewData))
+        if (!user.HasPermission(UserPermissions.ChangeCustomMenu))
             throw new UnauthorizedAccessException();
 
         var menus = await storageManager.GetCustomMenus();
@@ -36,7 +36,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ItemResponse> GetCustomMenuForEdit([FromRoute] int id)
     {
         var user = await this.ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.ViewData))
+        if (!user.HasPermission(UserPermissions.ChangeCustomMenu))
             throw new UnauthorizedAccessException();
 
         var tz = configManager.CurrentHostConfig.DisplayTimeZoneInfo;
@@ -49,7 +49,7 @@ public partial class WebsiteController : ControllerBase
             {
                 Name = "New Menu",
                 Code = CustomMenu.GetNextCode(all),
-                Type = CustomMenuTypes.Submenu,
+                Type = CustomMenuTypes.Items,
                 Enabled = true,
                 OnlyAdmin = false,
                 AvailableToGuests = false,
@@ -67,7 +67,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<SaveResponse<int>> SaveCustomMenu([FromRoute] int id, [FromBody] CustomMenuEditWebModel model)
     {
         var user = await this.ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.ViewData))
+        if (!user.HasPermission(UserPermissions.ChangeCustomMenu))
             throw new UnauthorizedAccessException();
 
         // Parse the incoming item tree.
@@ -100,7 +100,7 @@ public partial class WebsiteController : ControllerBase
         target.Name = model.Name ?? string.Empty;
         target.SubTitle = model.SubTitle;
         target.Code = menuCode;
-        target.Type = Enum.TryParse<CustomMenuTypes>(model.Type, true, out var t) ? t : CustomMenuTypes.Submenu;
+        target.Type = Enum.TryParse<CustomMenuTypes>(model.Type, true, out var t) ? t : CustomMenuTypes.Items;
         target.DestinationCode = model.DestinationCode;
         target.Icon = model.Icon;
         target.Logo = model.Logo;
@@ -120,7 +120,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<EmptyResponse> DeleteCustomMenu([FromRoute] int id)
     {
         var user = await this.ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.ViewData))
+        if (!user.HasPermission(UserPermissions.ChangeCustomMenu))
             throw new UnauthorizedAccessException();
 
         var all = await storageManager.GetCustomMenus();
@@ -138,7 +138,7 @@ public partial class WebsiteController : ControllerBase
     {
         var user = await this.ValidateUser(true);
         var isGuest = user == null;
-        var canSeeAdminItems = user?.HasPermission(UserPermissions.DevSettings) == true;
+        var canSeeAdminItems = user?.HasPermission(UserPermissions.AccessOnlyAdminItems) == true;
 
         var configs = await storageManager.GetCustomMenus();
         // A menu is shown only if it is enabled, and — for a Guest — it is one
@@ -192,7 +192,7 @@ public partial class WebsiteController : ControllerBase
     {
         foreach (var item in items)
         {
-            if (string.Equals(item.Type, nameof(CustomMenuItemTypes.SEGMENTED), StringComparison.OrdinalIgnoreCase) &&
+            if (string.Equals(item.Type, nameof(CustomMenuItemTypes.Segmented), StringComparison.OrdinalIgnoreCase) &&
                 !string.IsNullOrEmpty(item.ControlValueCode))
             {
                 if (controlValuesByCode.TryGetValue(item.ControlValueCode, out var cv) &&
@@ -230,14 +230,14 @@ public partial class WebsiteController : ControllerBase
         foreach (var item in items)
         {
             ContinuousAction? target = null;
-            if (string.Equals(item.Type, nameof(CustomMenuItemTypes.SLIDER), StringComparison.OrdinalIgnoreCase) &&
+            if (string.Equals(item.Type, nameof(CustomMenuItemTypes.Slider), StringComparison.OrdinalIgnoreCase) &&
                 item.Continuous != null)
             {
                 target = Transform.ContinuousAction(item.Continuous);
             }
-            else if (string.Equals(item.Type, nameof(CustomMenuItemTypes.MASTERDIMMER), StringComparison.OrdinalIgnoreCase))
+            else if (string.Equals(item.Type, nameof(CustomMenuItemTypes.MasterDimmer), StringComparison.OrdinalIgnoreCase))
             {
-                target = new ContinuousAction { Target = ContinuousActionTarget.Constant };
+                target = new ContinuousAction { Target = ContinuousActionTarget.MasterDimmer };
             }
             if (target != null)
                 item.Value = csm.ReadContinuousTargetNormalized(target);
@@ -251,9 +251,9 @@ public partial class WebsiteController : ControllerBase
     {
         foreach (var item in items)
         {
-            if (string.Equals(item.Type, nameof(CustomMenuItemTypes.ACTION), StringComparison.OrdinalIgnoreCase) &&
+            if (string.Equals(item.Type, nameof(CustomMenuItemTypes.Action), StringComparison.OrdinalIgnoreCase) &&
                 item.Action != null &&
-                string.Equals(item.Action.Type, nameof(TriggerActionTypes.SCHEDULETOGGLE), StringComparison.OrdinalIgnoreCase))
+                string.Equals(item.Action.Type, nameof(TriggerActionTypes.ScheduleToggle), StringComparison.OrdinalIgnoreCase))
             {
                 var schedule = await storageManager.GetScheduleByCode(item.Action.PlayCode);
                 item.Description = schedule == null ? "Not found" : $"Current: {(schedule.Enabled ? "Enabled" : "Disabled")}";
@@ -270,7 +270,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ItemResponse> ToggleSchedule(int scheduleId)
     {
         var user = await this.ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.EditPlaysAndSchedules))
+        if (!user.HasPermission(UserPermissions.SnoozeSchedules))
             throw new UnauthorizedAccessException();
         var schedule = await storageManager.GetSchedule(scheduleId);
         if (schedule == null)
@@ -309,7 +309,7 @@ public partial class WebsiteController : ControllerBase
 
         switch (menuItem.Type)
         {
-            case CustomMenuItemTypes.ACTION:
+            case CustomMenuItemTypes.Action:
                 if (menuItem.Action == null)
                     throw new ArgumentException("Action menu item missing Action payload");
 
@@ -319,15 +319,15 @@ public partial class WebsiteController : ControllerBase
                 info = BuildActionInfoText(menuItem.Action);
                 break;
 
-            case CustomMenuItemTypes.RESET_SCHEDULER:
+            case CustomMenuItemTypes.ResetScheduler:
                 ((ISchedulerOutputManager)outputManager).StopOutput();
                 break;
 
-            case CustomMenuItemTypes.SUBMENU:
-            case CustomMenuItemTypes.DIVIDER:
-            case CustomMenuItemTypes.LABEL:
-            case CustomMenuItemTypes.NOTICE:
-            case CustomMenuItemTypes.MASTERDIMMER:
+            case CustomMenuItemTypes.SubMenu:
+            case CustomMenuItemTypes.Divider:
+            case CustomMenuItemTypes.Label:
+            case CustomMenuItemTypes.Notice:
+            case CustomMenuItemTypes.MasterDimmer:
                 throw new NotImplementedException($"Menu item type {menuItem.Type} is UI-only and should not be dispatched to the server");
 
             default:
@@ -350,8 +350,8 @@ public partial class WebsiteController : ControllerBase
         // carries its own target; a master dimmer has a fixed Constant target.
         ContinuousAction? action = menuItem.Type switch
         {
-            CustomMenuItemTypes.SLIDER => menuItem.Continuous,
-            CustomMenuItemTypes.MASTERDIMMER => new ContinuousAction { Target = ContinuousActionTarget.Constant },
+            CustomMenuItemTypes.Slider => menuItem.Continuous,
+            CustomMenuItemTypes.MasterDimmer => new ContinuousAction { Target = ContinuousActionTarget.MasterDimmer },
             _ => throw new ArgumentException($"Menu item type {menuItem.Type} is not a slider"),
         };
         if (action == null)
@@ -371,7 +371,7 @@ public partial class WebsiteController : ControllerBase
         await AuthorizeCustomMenuInteraction(user, request.MenuId);
 
         var menuItem = await ResolveMenuItem(request.MenuId, request.ItemPath) ?? throw new KeyNotFoundException("Custom menu item not found");
-        if (menuItem.Type != CustomMenuItemTypes.SEGMENTED || string.IsNullOrEmpty(menuItem.ControlValueCode))
+        if (menuItem.Type != CustomMenuItemTypes.Segmented || string.IsNullOrEmpty(menuItem.ControlValueCode))
             throw new ArgumentException($"Menu item type {menuItem.Type} is not a segmented selector");
         if (string.IsNullOrEmpty(request.Choice))
             throw new ArgumentException("No choice supplied");
@@ -390,37 +390,37 @@ public partial class WebsiteController : ControllerBase
         var code = action.PlayCode;
         switch (action.Type)
         {
-            case TriggerActionTypes.SCHEDULETOGGLE:
+            case TriggerActionTypes.ScheduleToggle:
                 if (string.IsNullOrEmpty(code) || await storageManager.GetScheduleByCode(code) == null)
                     throw new KeyNotFoundException($"Schedule '{code}' not found");
                 break;
 
-            case TriggerActionTypes.PLAYCUE:
+            case TriggerActionTypes.Cue:
                 if (string.IsNullOrEmpty(code) || await storageManager.GetCueByCode(code) == null)
                     throw new KeyNotFoundException($"Cue '{code}' not found");
                 break;
 
-            case TriggerActionTypes.PLAYPRESET:
+            case TriggerActionTypes.Preset:
                 if (string.IsNullOrEmpty(code) || await storageManager.GetPresetByCode(code) == null)
                     throw new KeyNotFoundException($"Preset '{code}' not found");
                 break;
 
-            case TriggerActionTypes.PLAYSOUND:
+            case TriggerActionTypes.Sound:
                 if (string.IsNullOrEmpty(code) || await storageManager.GetSoundByCode(code) == null)
                     throw new KeyNotFoundException($"Sound '{code}' not found");
                 break;
 
-            case TriggerActionTypes.PLAYTIMELINE:
+            case TriggerActionTypes.Timeline:
                 if (string.IsNullOrEmpty(code) || await storageManager.GetTimelineByCode(code) == null)
                     throw new KeyNotFoundException($"Timeline '{code}' not found");
                 break;
 
-            case TriggerActionTypes.AMBIENT:
+            case TriggerActionTypes.AmbientPreset:
                 if (string.IsNullOrEmpty(code) || await storageManager.GetPresetByCode(code) == null)
                     throw new KeyNotFoundException($"Ambient preset '{code}' not found");
                 break;
 
-            case TriggerActionTypes.OUTPUTEVENT:
+            case TriggerActionTypes.OutputEvent:
                 if (string.IsNullOrEmpty(code))
                     throw new KeyNotFoundException("Output event code is missing");
                 break;

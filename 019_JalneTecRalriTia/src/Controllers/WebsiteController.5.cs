@@ -1,8 +1,8 @@
 using JalneTec.RalriTia;
 using JalneTec.RalriTia.BusinessObject;
-using JalneTec.RalriTia.Controllers.Base;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.Interfaces;
+using JalneTec.RalriTia.Services;
 using JalneTec.RalriTia.WebModel;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
@@ -32,18 +32,18 @@ namespace JalneTec.RalriTia.Controllers
                     return "Toggled schedule " + action.PlayCode;
                 case TriggerActionTypes.AmbientPreset:
                     return "Applied ambient preset " + action.PlayCode;
-                case TriggerActionTypes.Event:
+                case TriggerActionTypes.OutputEvent:
                     return "Fired output event " + action.PlayCode;
-                case TriggerActionTypes.Stop:
+                case TriggerActionTypes.StopPlayback:
                     return "Stopped playback";
                 case TriggerActionTypes.FadeOut:
                     return "Faded out";
                 case TriggerActionTypes.Mute:
                     switch (action.TargetState)
                     {
-                        case ToggleTargetState.ForceOn:
+                        case ToggleTargetState.On:
                             return "Muted audio";
-                        case ToggleTargetState.ForceOff:
+                        case ToggleTargetState.Off:
                             return "Unmuted audio";
                         default:
                             return "Toggled mute";
@@ -51,9 +51,9 @@ namespace JalneTec.RalriTia.Controllers
                 case TriggerActionTypes.OutputToggle:
                     switch (action.TargetState)
                     {
-                        case ToggleTargetState.ForceOn:
+                        case ToggleTargetState.On:
                             return "Output on";
-                        case ToggleTargetState.ForceOff:
+                        case ToggleTargetState.Off:
                             return "Output off";
                         default:
                             return "Toggled output";
@@ -116,13 +116,13 @@ namespace JalneTec.RalriTia.Controllers
                     return new ItemResponse(result);
                 }
 
-                if (item.Type != CustomMenuItemTypes.PlayCue)
+                if (item.Type != CustomMenuItemTypes.Cues)
                 {
                     result.ErrorMessage = "Unsupported menu item type.";
                     return new ItemResponse(result);
                 }
 
-                result.IsActive = (item.DestinationId != 0) && this.portOperationManager.IsCuePlaying(item.DestinationId);
+                result.IsActive = (item.DestinationId != 0) && this.portOperationManager.IsCuePlaying(item.DestinationId, 0, null, 0);
                 result.Success = true;
             }
             catch (UnauthorizedAccessException)
@@ -143,7 +143,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             if (user != null)
             {
-                if (!user.HasPermission(UserPermissions.RemoteControlView))
+                if (!user.HasPermission(UserPermissions.ManipulatePlayback))
                     throw new UnauthorizedAccessException();
                 return;
             }
@@ -192,16 +192,16 @@ namespace JalneTec.RalriTia.Controllers
             var authenticatedUser = await this.ValidateUser(false);
             List<FavoriteModel> favorites = new List<FavoriteModel>();
 
-            var cueList = await this.storageManager.ListCues(!authenticatedUser.HasPermission(UserPermissions.WebRemoteDevice_GuestMediaAccess), null);
+            var cueList = await this.storageManager.ListCues(!authenticatedUser.HasPermission(UserPermissions.AccessOnlyAdminItems), null);
             favorites.AddRange(cueList.Where(x => x.Favorite).Select(x => Transform.FavoriteToWeb(x)));
 
-            var soundList = await this.storageManager.ListSounds(!authenticatedUser.HasPermission(UserPermissions.WebRemoteDevice_GuestMediaAccess), null);
+            var soundList = await this.storageManager.ListSounds(!authenticatedUser.HasPermission(UserPermissions.AccessOnlyAdminItems), null);
             favorites.AddRange(soundList.Where(x => x.Favorite).Select(x => Transform.FavoriteToWeb(x)));
 
-            var timelineList = await this.storageManager.ListTimelines(!authenticatedUser.HasPermission(UserPermissions.WebRemoteDevice_GuestMediaAccess), null);
+            var timelineList = await this.storageManager.ListTimelines(!authenticatedUser.HasPermission(UserPermissions.AccessOnlyAdminItems), null);
             favorites.AddRange(timelineList.Where(x => x.Favorite).Select(x => Transform.FavoriteToWeb(x)));
 
-            var presetList = await this.storageManager.ListPresets(!authenticatedUser.HasPermission(UserPermissions.WebRemoteDevice_GuestMediaAccess), null, false);
+            var presetList = await this.storageManager.ListPresets(!authenticatedUser.HasPermission(UserPermissions.AccessOnlyAdminItems), null, false);
             favorites.AddRange(presetList.Where(x => x.Favorite).Select(x => Transform.FavoriteToWeb(x)));
 
             var scheduleList = await this.storageManager.ListSchedules();
@@ -293,13 +293,13 @@ namespace JalneTec.RalriTia.Controllers
             var attrList = attrs.Select(a => a.Status).ToList();
 
             // Attribute-level priority, highest first
-            if (attrList.Any(s => s == MonitoredAttributeStatuses.RdmOffline))
+            if (attrList.Any(s => s == MonitoredAttributeStatuses.Disconnected))
                 return "RDMOFFLINE";
             if (attrList.Any(s => s == MonitoredAttributeStatuses.OutOfRange))
                 return "OUTOFRANGE";
             if (attrList.Any(s => s == MonitoredAttributeStatuses.Missing))
                 return "DISCONNECTED";
-            if (attrList.Any(s => s == MonitoredAttributeStatuses.Drift))
+            if (attrList.Any(s => s == MonitoredAttributeStatuses.Drifted))
                 return "DRIFTED";
             if (attrList.Any(s => s == MonitoredAttributeStatuses.Healthy))
                 return "HEALTHY";

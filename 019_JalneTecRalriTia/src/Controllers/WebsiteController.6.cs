@@ -57,7 +57,7 @@ public partial class WebsiteController : ControllerBase
 
         // Display interfaces are checked with a TCP connect; every other type, including the
         // fallback type, is checked with a ping.
-        var checkMethod = deviceType is PeripheralDeviceTypes.ArtNetDisplayInterface or PeripheralDeviceTypes.sACNDisplayInterface or PeripheralDeviceTypes.KiNetDisplayInterface
+        var checkMethod = deviceType is PeripheralDeviceTypes.ArtNet or PeripheralDeviceTypes.sACN or PeripheralDeviceTypes.KiNet
             ? MonitoredDeviceCheckMethods.ConnectTcp
             : MonitoredDeviceCheckMethods.Ping;
 
@@ -337,7 +337,7 @@ public partial class WebsiteController : ControllerBase
         }
         else
         {
-            fixtureManager.SetFixtureEffect([instance.Code], null);
+            fixtureManager.SetFixtureEffect([instance.Code], null, 0);
         }
         return new EmptyResponse();
     }
@@ -392,7 +392,7 @@ public partial class WebsiteController : ControllerBase
 
         // Per-channel data is only built for generators that affect something other than
         // intensity. Its array is sized per sample here and filled by the samplers.
-        bool wantsChannels = BusinessObject.EffectGenerator.GetAffects(type) != BusinessObject.EffectGenerator.EffectAffects.Intensity;
+        bool wantsChannels = BusinessObject.EffectGenerator.GetAffects(type) != BusinessObject.EffectGenerator.EffectAffects.IntensityOnly;
 
         // The source starts at full intensity, so each sample shows the generator's effect on a
         // fixture at 100%.
@@ -408,33 +408,7 @@ public partial class WebsiteController : ControllerBase
             // Audio-reactive generators
             samples = SampleAudio(generator, rate, channels, sampleCount, ref source, ref output);
         }
-        else if (type == BusinessObject.EffectGenerator.GeneratorType.CHASE)
-        {
-            int chaserMode = 1;
-            if (parameters.TryGetValue("mode", out var mv)) chaserMode = (int)mv;
-            // Modes 2 and 3 are sampled aligned to bars. Any other mode value, including a missing
-            // one (default 1), uses per-frame sampling.
-            if (chaserMode == 2 || chaserMode == 3)
-            {
-                samples = SampleBarAligned(generator, rate, channels, sampleCount, 3, 1, ref source, ref output);
-            }
-            else
-            {
-                double pSpeed = parameters.TryGetValue("bpm", out var ps) ? ps : 0.3;
-                double s = 0.005 + pSpeed * 0.025;
-                // The speed and warmup numbers come from the default bpm of 0.3. That gives s =
-                // 0.005 + 0.3 * 0.025 = 0.0125, so warmup = (int)(0.95 / 0.0125) = 76 frames and
-                // tickRate = round(1 / 0.0125) = 80. The warmup frames run before sampling, so the
-                // preview starts from a settled state instead of the first frame.
-                int warmup = (int)(0.95 / s);
-                for (int i = 0; i < warmup; i++) generator.AdvanceToNextFrame();
-                int tickRate = (int)Math.Round(1.0 / s);
-                // The sample rate here is the generator's own tick rate, not the requested rate.
-                // The response still reports the requested rate.
-                samples = SamplePerFrame(generator, tickRate, channels, sampleCount, ref source, ref output);
-            }
-        }
-        else if (type == BusinessObject.EffectGenerator.GeneratorType.CHASER &&
+        else if (type == BusinessObject.EffectGenerator.GeneratorType.Chaser &&
                  parameters.TryGetValue("syncMode", out var syncMode) && (int)syncMode > 0)
         {
             samples = SampleBarAligned(generator, rate, channels, sampleCount, 2, chaserBars, ref source, ref output);
@@ -491,20 +465,11 @@ public partial class WebsiteController : ControllerBase
         double frameCyclePreview = 1.0 / (speed * sampleRate);
         switch (generator)
         {
-            case BusinessObject.EffectGenerator.GeneratorType.CHASE:
-                // Chase mode 2 gets 4 s; every other mode gets 2 s.
-                return parameters.TryGetValue("mode", out var mv) && (int)mv == 2 ? 4.0 : 2.0;
-            case BusinessObject.EffectGenerator.GeneratorType.CHASER2:
-            case BusinessObject.EffectGenerator.GeneratorType.CHASE2D:
-            case BusinessObject.EffectGenerator.GeneratorType.RUNNINGMAN:
-            case BusinessObject.EffectGenerator.GeneratorType.WAVE:
-            case BusinessObject.EffectGenerator.GeneratorType.RAINBOW:
-            case BusinessObject.EffectGenerator.GeneratorType.PULSE:
+            case BusinessObject.EffectGenerator.GeneratorType.Rainbow:
+            case BusinessObject.EffectGenerator.GeneratorType.Pulse:
                 return 4.0;
-            case BusinessObject.EffectGenerator.GeneratorType.CHASER:
+            case BusinessObject.EffectGenerator.GeneratorType.Chaser:
                 return parameters.TryGetValue("syncMode", out var sm) && (int)sm > 0 ? 4.0 : Math.Min(frameCyclePreview, 10.0);
-            case BusinessObject.EffectGenerator.GeneratorType.COLORWHEELCYCLER:
-                return Math.Min(frameCyclePreview, 10.0);
             default:
                 return Math.Min(frameCyclePreview * 2, 10.0);
         }

@@ -1,5 +1,5 @@
 using JalneTec.RalriTia.BusinessObject;
-using JalneTec.RalriTia.BusinessObject.EffectGenerator;
+using static JalneTec.RalriTia.BusinessObject.EffectGenerator;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.BusinessObject.Storage;
 using JalneTec.RalriTia.Common;
@@ -40,17 +40,17 @@ public partial class WebsiteController : ControllerBase
         var user = await ValidateUser();
 
         // require read user files permission
-        if (!user.HasPermission(UserPermissions.UserFiles_Read))
+        if (!user.HasPermission(UserPermissions.FileExplorer))
             throw new UnauthorizedAccessException();
 
         // Hyphens are removed and case is ignored, so "cue-files" matches CueFiles. An unknown
         // type falls back to CueFiles instead of failing.
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders folder))
-            folder = UserFolders.CueFiles;
+            folder = UserFolders.Images;
 
         IList<UserFile> files;
 
-        if (folder == UserFolders.Backups_Downloaded || folder == UserFolders.Backups_Storage)
+        if (folder == UserFolders.CloudBackup || folder == UserFolders.CustomCloudBackup)
         {
             files = await backupManager.ListCloudBackups(deviceSerial);
         }
@@ -81,11 +81,11 @@ public partial class WebsiteController : ControllerBase
         var user = await ValidateUser();
 
         // require delete user files permission
-        if (!user.HasPermission(UserPermissions.UserFiles_Delete))
+        if (!user.HasPermission(UserPermissions.FileExplorerDelete))
             throw new UnauthorizedAccessException();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
         // Only the final name part is kept, so a filename cannot step outside its folder.
         filename = GetFileName(filename);
@@ -104,11 +104,11 @@ public partial class WebsiteController : ControllerBase
         var user = await ValidateUser();
 
         // require download user files permission
-        if (!user.HasPermission(UserPermissions.UserFiles_Download))
+        if (!user.HasPermission(UserPermissions.FileExplorerDownload))
             throw new UnauthorizedAccessException();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
         filename = GetFileName(filename);
         CheckSubFolder(subFolder);
@@ -129,11 +129,11 @@ public partial class WebsiteController : ControllerBase
         var user = await ValidateUser();
 
         // require execute user files permission
-        if (!user.HasPermission(UserPermissions.UserFiles_Execute))
+        if (!user.HasPermission(UserPermissions.FileExplorerAction))
             throw new UnauthorizedAccessException();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
         filename = GetFileName(filename);
         CheckSubFolder(subFolder);
@@ -148,11 +148,11 @@ public partial class WebsiteController : ControllerBase
 
         switch (action)
         {
-            case FileActions.ImportSound:
+            case FileActions.ImportAsSound:
                 var sound = await storageManager.ImportSound(filePath, null, true);
                 info = $"Sound imported - {sound.Code}";
                 break;
-            case FileActions.ImportCue:
+            case FileActions.ImportAsCue:
                 var cue = await storageManager.ImportCue(filePath, null, null, null, null, null, true);
                 info = $"Cue imported - {cue.Code}";
                 break;
@@ -200,11 +200,11 @@ public partial class WebsiteController : ControllerBase
         var user = await ValidateUser();
 
         // require backup restore permission
-        if (!user.HasPermission(UserPermissions.Backups_Restore))
+        if (!user.HasPermission(UserPermissions.RestoreLocalBackup))
             throw new UnauthorizedAccessException();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
         filename = GetFileName(filename);
         CheckSubFolder(subFolder);
@@ -223,11 +223,11 @@ public partial class WebsiteController : ControllerBase
         var user = await ValidateUser();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
-        if (userFolder == UserFolders.Backups_Downloaded || userFolder == UserFolders.Backups_Storage)
+        if (userFolder == UserFolders.CloudBackup || userFolder == UserFolders.CustomCloudBackup)
         {
-            if (!user.HasPermission(UserPermissions.Backups_CloudRestore))
+            if (!user.HasPermission(UserPermissions.RestoreCloudBackup))
                 throw new UnauthorizedAccessException();
 
             var connectionId = Request.Headers["X-SignalR-ConnectionId"];
@@ -242,14 +242,14 @@ public partial class WebsiteController : ControllerBase
             // download ends. The restart happens inside the job, and only after the download
             // succeeds.
             storageManager.ExecuteBackgroundJob(jobType: JobTypes.CloudRestore,
-                connectionId: null,
-                job: async (ct) =>
+                signalConnectionId: null,
+                task: async (ct) =>
                 {
                     await backupManager.DownloadCloudBackup(filename, deviceSerial);
 
                     TriggerRestoreReload();
                 },
-                successMessage: successMessage);
+                completedResult: successMessage);
 
             // run a background job
 
@@ -259,7 +259,7 @@ public partial class WebsiteController : ControllerBase
             };
         }
 
-        if (!user.HasPermission(UserPermissions.Backups_Restore))
+        if (!user.HasPermission(UserPermissions.RestoreLocalBackup))
             throw new UnauthorizedAccessException();
 
         filename = GetFileName(filename);
@@ -275,7 +275,7 @@ public partial class WebsiteController : ControllerBase
 
         // Only a full backup may replace all data here. Partial items go through RestoreFileBackup
         // instead.
-        if (backupData.BackupType != BackupTypes.FullBackup)
+        if (backupData.BackupType != BackupTypes.FullDevice)
             throw new InvalidOperationException("Not a full backup");
 
         // Preparing must finish before the reload, because the restored files are used on the next
@@ -318,11 +318,11 @@ public partial class WebsiteController : ControllerBase
     [HttpPost("/api/[controller]/files/restorebackup")]
     public async Task<EmptyResponse> RestoreFileBackup(string type, string subFolder, string filename, string backupType, string zipFolder, string name)
     {
-        if (!(await ValidateUser()).HasPermission(UserPermissions.Backups_Restore))
+        if (!(await ValidateUser()).HasPermission(UserPermissions.RestoreLocalBackup))
             throw new UnauthorizedAccessException();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
         filename = GetFileName(filename);
         CheckSubFolder(subFolder);
@@ -341,26 +341,26 @@ public partial class WebsiteController : ControllerBase
         // An item matches only on type, folder and exact name. A null zipFolder is treated as the
         // zip root (empty string).
         var matchItem = info.Items.FirstOrDefault(
-            x => x.Type == fileBackupType &&
-            x.Item.Folder == (zipFolder ?? string.Empty) &&
-            x.Item.Name == name);
+            x => x.type == fileBackupType &&
+            x.item.Folder == (zipFolder ?? string.Empty) &&
+            x.item.Name == name);
 
         string userMessage = null;
 
-        switch (matchItem.Type)
+        switch (matchItem.type)
         {
-            case BackupTypes.Cue:
-                var cue = await storageManager.ImportBackupCue(fullUserFilePath, matchItem.Item.Name, zipFolder ?? string.Empty);
+            case BackupTypes.Cues:
+                var cue = await storageManager.ImportBackupCue(fullUserFilePath, matchItem.item.Name, zipFolder ?? string.Empty);
                 userMessage = $"Imported cue {cue.Code}";
                 break;
-            case BackupTypes.Sound:
-                var sound = await storageManager.ImportBackupSound(fullUserFilePath, matchItem.Item.Name, zipFolder ?? string.Empty);
+            case BackupTypes.Sounds:
+                var sound = await storageManager.ImportBackupSound(fullUserFilePath, matchItem.item.Name, zipFolder ?? string.Empty);
                 userMessage = $"Imported sound {sound.Code}";
                 break;
-            case BackupTypes.None:
+            case BackupTypes.Unknown:
                 throw new ArgumentException("Unable to find the selected item in the backup file");
             default:
-                throw new NotImplementedException($"Backup type {matchItem.Type} is not implemented");
+                throw new NotImplementedException($"Backup type {matchItem.type} is not implemented");
         }
 
         return new EmptyResponse
@@ -372,11 +372,11 @@ public partial class WebsiteController : ControllerBase
     [HttpPatch("/api/[controller]/files/file")]
     public async Task<EmptyResponse> RenameFile(string type, string subFolder, string filename, string newFilename)
     {
-        if (!(await ValidateUser()).HasPermission(UserPermissions.UserFiles_Rename))
+        if (!(await ValidateUser()).HasPermission(UserPermissions.FileExplorerRename))
             throw new UnauthorizedAccessException();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
         filename = GetFileName(filename);
         newFilename = GetFileName(newFilename);
@@ -395,15 +395,15 @@ public partial class WebsiteController : ControllerBase
     [HttpPatch("/api/[controller]/files/file/move")]
     public async Task<EmptyResponse> MoveFile(string type, string subFolder, string filename, string newType)
     {
-        if (!(await ValidateUser()).HasPermission(UserPermissions.UserFiles_Move))
+        if (!(await ValidateUser()).HasPermission(UserPermissions.FileExplorerMove))
             throw new UnauthorizedAccessException();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
         // An unknown destination type also falls back to CueFiles.
         if (!Enum.TryParse(newType.Replace("-", ""), true, out UserFolders newUserFolder))
-            newUserFolder = UserFolders.CueFiles;
+            newUserFolder = UserFolders.Images;
 
         filename = GetFileName(filename);
 
@@ -430,20 +430,20 @@ public partial class WebsiteController : ControllerBase
         var user = await ValidateUser();
 
         if (!Enum.TryParse(type.Replace("-", ""), true, out UserFolders userFolder))
-            userFolder = UserFolders.CueFiles;
+            userFolder = UserFolders.Images;
 
         // require upload sound files permission or generic upload permission
         bool hasPermission = false;
 
         // Either permission is enough. The sound upload permission applies only to the SoundFiles
         // folder, while System_UploadCues allows any folder.
-        if (userFolder == UserFolders.SoundFiles && user.HasPermission(UserPermissions.UserFiles_SoundFiles_Upload))
+        if (userFolder == UserFolders.Transfer && user.HasPermission(UserPermissions.FileExplorerUploadTransfer))
         {
             hasPermission = true;
         }
 
         // old permissions
-        if (user.HasPermission(UserPermissions.System_UploadCues))
+        if (user.HasPermission(UserPermissions.FileExplorerUpload))
         {
             hasPermission = true;
         }
@@ -523,7 +523,7 @@ public partial class WebsiteController : ControllerBase
     {
         // The logo lock applies only to the root of UserUi, which means subFolder is exactly null.
         // An empty string does not match this check.
-        if (configManager.CurrentHostConfig.WhiteLabelLocked && userFolder == UserFolders.UserUi && subFolder == null)
+        if (configManager.CurrentHostConfig.WhiteLabelLocked && userFolder == UserFolders.Images && subFolder == null)
         {
             // Both names are compared without their extension, so "web-logo.png" and
             // "WEB-LOGO.svg" are both blocked.
@@ -577,7 +577,7 @@ public partial class WebsiteController : ControllerBase
         {
             item = new ChannelRule
             {
-                RuleType = ChannelRuleTypes.ChannelRule,
+                RuleType = ChannelRuleTypes.Cap,
                 CosmosId = 1,
                 ChannelStart = 1,
                 ChannelEnd = 1,
@@ -596,7 +596,7 @@ public partial class WebsiteController : ControllerBase
     [HttpPost("/api/[controller]/channelrule/{id}")]
     public async Task<SaveResponse<int>> SaveChannelRule([FromRoute] int id, [FromBody] ChannelRuleModel model)
     {
-        if (!(await ValidateUser()).HasPermission(UserPermissions.ChannelRules_Change_Access))
+        if (!(await ValidateUser()).HasPermission(UserPermissions.EditChannelRules))
             throw new UnauthorizedAccessException();
 
         ChannelRule item;
@@ -625,7 +625,7 @@ public partial class WebsiteController : ControllerBase
     [HttpPost("/api/[controller]/channelrule/{id}/clone")]
     public async Task<SaveResponse<int>> CloneChannelRule([FromRoute] int id)
     {
-        if (!(await ValidateUser()).HasPermission(UserPermissions.ChannelRules_Change_Access))
+        if (!(await ValidateUser()).HasPermission(UserPermissions.EditChannelRules))
             throw new UnauthorizedAccessException();
 
         // The response carries the id of the new copy, not the id of the source rule.
@@ -637,7 +637,7 @@ public partial class WebsiteController : ControllerBase
     [HttpDelete("/api/[controller]/channelrule/{id}")]
     public async Task<EmptyResponse> DeleteChannelRule([FromRoute] int id)
     {
-        if (!(await ValidateUser()).HasPermission(UserPermissions.ChannelRules_Change_Access))
+        if (!(await ValidateUser()).HasPermission(UserPermissions.EditChannelRules))
             throw new UnauthorizedAccessException();
 
         await storageManager.DeleteChannelRule(id);

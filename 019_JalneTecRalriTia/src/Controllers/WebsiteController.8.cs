@@ -39,7 +39,7 @@ public partial class WebsiteController : ControllerBase
             throw new ArgumentException($"End channel must be within {channelRule.ChannelStart}-512");
         }
 
-        if (channelRule.RuleType == ChannelRuleTypes.Move)
+        if (channelRule.RuleType == ChannelRuleTypes.Copy)
         {
             if (!channelRule.DestinationCosmosId.HasValue || channelRule.DestinationCosmosId.Value < 1)
             {
@@ -57,7 +57,7 @@ public partial class WebsiteController : ControllerBase
             return;
         }
 
-        if (!channelRule.Limit.HasValue || channelRule.Limit.Value is < 0 or > 255)
+        if (channelRule.Limit is < 0 or > 255)
         {
             throw new ArgumentException("Limit must be within 0-255");
         }
@@ -219,7 +219,7 @@ public partial class WebsiteController : ControllerBase
             {
                 Id = "INTENSITY",
                 Name = "Intensity",
-                Type = FixtureFunctions.Dim.ToString().ToUpper(),
+                Type = FixtureFunctions.Intensity.ToString().ToUpper(),
                 Value = 0
             };
         }
@@ -278,7 +278,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<ItemResponse> SetFixtureIntensityTrims([FromRoute] int id, [FromBody] FixtureIntensityTrimsRequest request)
     {
         var user = await ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.SetupFixtures))
+        if (!user.HasPermission(UserPermissions.EditFixtures))
         {
             throw new UnauthorizedAccessException();
         }
@@ -376,7 +376,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<SaveResponse<int>> SaveCueFadeMask([FromRoute] int id, [FromBody] CueFadeMaskModel model)
     {
         var user = await ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.SetupCueFadeMasks))
+        if (!user.HasPermission(UserPermissions.EditCueFadeMasks))
         {
             throw new UnauthorizedAccessException();
         }
@@ -401,7 +401,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<SaveResponse<int>> CloneCueFadeMask([FromRoute] int id)
     {
         var user = await ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.SetupCueFadeMasks))
+        if (!user.HasPermission(UserPermissions.EditCueFadeMasks))
         {
             throw new UnauthorizedAccessException();
         }
@@ -412,7 +412,7 @@ public partial class WebsiteController : ControllerBase
     public async Task<EmptyResponse> DeleteCueFadeMask([FromRoute] int id)
     {
         var user = await ValidateUser(false);
-        if (!user.HasPermission(UserPermissions.SetupCueFadeMasks))
+        if (!user.HasPermission(UserPermissions.EditCueFadeMasks))
         {
             throw new UnauthorizedAccessException();
         }

@@ -8,7 +8,6 @@ using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.WebModel;
-using JalneTec.RalriTia.WebModel.Shared;
 using Microsoft.AspNetCore.Authorization;
 using Microsoft.AspNetCore.Mvc;
 
@@ -34,8 +33,8 @@ namespace JalneTec.RalriTia.Controllers
                 var profile = profileLookup.GetValueOrDefault(f.FixtureProfileId);
                 var copies = f.Copies > 0 ? f.Copies : 1;
                 var channelsPerFixture = profile?.Personalities
-                    .FirstOrDefault(p => p.Name == f.Personality)?.Channels ?? 0;
-                var footprint = FixtureFootprintModel.Parse(f);
+                    .FirstOrDefault(p => p.Name == f.Personality)?.Channels?.Count ?? 0;
+                var footprint = FixtureFootprintModel.Parse(f, channelsPerFixture);
                 var enabledSlotIds = footprint.Slots.Where(s => s.Enabled).Select(s => s.CosmosId).ToList();
                 var minSlot = enabledSlotIds.Count > 0 ? enabledSlotIds.Min() : f.CosmosId;
                 var maxSlot = enabledSlotIds.Count > 0 ? enabledSlotIds.Max() : f.CosmosId;
@@ -51,7 +50,7 @@ namespace JalneTec.RalriTia.Controllers
                     ChannelsPerFixture: channelsPerFixture,
                     Personality: f.Personality ?? "",
                     Copies: copies,
-                    Zone: f.Zone ?? "",
+                    Zone: f.Zone?.Code ?? "",
                     Manufacturer: profile?.Manufacturer ?? "",
                     Profile: profile?.Name ?? "",
                     CopyTrims: FormatCopyTrims(f.IntensityTrims),
@@ -373,7 +372,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> DeleteFixtureSettings([FromRoute] int id)
         {
             var user = await ValidateUser(false);
-            if (!user.HasPermission(UserPermissions.CanEditShowSetting))
+            if (!user.HasPermission(UserPermissions.EditFixtures))
                 throw new UnauthorizedAccessException();
 
             await storageManager.DeleteFixtureInstance(id);
@@ -385,7 +384,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> CloneFixtureSettings([FromRoute] int id)
         {
             var user = await ValidateUser(false);
-            if (!user.HasPermission(UserPermissions.CanEditShowSetting))
+            if (!user.HasPermission(UserPermissions.EditFixtures))
                 throw new UnauthorizedAccessException();
 
             return new SaveResponse<int>(await storageManager.CloneFixture(id), configManager.CurrentHostConfig.DisplayTimeZoneInfo);

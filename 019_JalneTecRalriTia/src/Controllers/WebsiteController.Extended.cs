@@ -1,7 +1,6 @@
 using JalneTec.RalriTia.Common;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
-using JalneTec.RalriTia.Exceptions;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
@@ -36,7 +35,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SaveOscClient([FromRoute] int id, [FromBody] OscClientModel model)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.OscControlSettings))
+            if (!user.HasPermission(UserPermissions.EditRemoteControl))
                 throw new System.UnauthorizedAccessException();
             //
             var c = id == 0 ? new BusinessObject.OscClient() { IsSaved = false } : await storageManager.GetOscClient(id);
@@ -56,7 +55,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> DeleteOscClient([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.OscControlSettings))
+            if (!user.HasPermission(UserPermissions.EditRemoteControl))
                 throw new System.UnauthorizedAccessException();
             //
             await storageManager.DeleteOscClient(id);
@@ -159,7 +158,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SaveControlValue([FromRoute] int id, [FromBody] ControlValueModel model)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ControlValueEdit))
+            if (!user.HasPermission(UserPermissions.EditControlValue))
                 throw new System.UnauthorizedAccessException();
             //
             var controlValue = id == 0 ? new ControlValue() { IsSaved = false } : await storageManager.GetControlValue(id);
@@ -173,7 +172,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> DeleteControlValue([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ControlValueDelete))
+            if (!user.HasPermission(UserPermissions.DeleteControlValue))
                 throw new System.UnauthorizedAccessException();
             await storageManager.GetControlValue(id); // existence check
             await storageManager.DeleteControlValue(id);
@@ -255,7 +254,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ListResponse> ListCues()
         {
             var user = await ValidateUser();
-            var cues = await storageManager.ListCues(!user.HasPermission(UserPermissions.MailingListsSettings));
+            var cues = await storageManager.ListCues(!user.HasPermission(UserPermissions.AccessOnlyAdminItems));
             return new ListResponse(cues.Select(x => Transform.SearchCueToWeb(x)).ToList(), cues.Count);
         }
 
@@ -298,7 +297,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> SaveCue([FromRoute] int id, [FromBody] CueModel model)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.RecordTimelines))
+            if (!user.HasPermission(UserPermissions.EditCue))
                 throw new System.UnauthorizedAccessException();
             var result = await storageManager.GetCue(id);
             Transform.Cue(model, result);
@@ -310,7 +309,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<SaveResponse<int>> CloneCue([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.RecordTimelines))
+            if (!user.HasPermission(UserPermissions.EditCue))
                 throw new System.UnauthorizedAccessException();
             return new SaveResponse(await storageManager.CloneCue(id), configManager.CurrentHostConfig.DisplayTimeZoneInfo);
         }
@@ -320,7 +319,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<EmptyResponse> DeleteCue([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.CueDelete))
+            if (!user.HasPermission(UserPermissions.DeleteCue))
                 throw new System.UnauthorizedAccessException();
             await storageManager.GetCue(id); // existence check
             await storageManager.DeleteCue(id);
@@ -340,7 +339,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<ItemResponse> JumpCue([FromRoute] int id, double posMS)
         {
             var jumpData = portOperationManager.JumpToPosition(PlayingDataTypes.Cue, id, new Milliseconds(posMS));
-            if (!jumpData.handled)
+            if (!jumpData.res)
                 await storageManager.PlayCue(id, null, null, null, 0, false, new Milliseconds(posMS));
             storageManager.TriggerWebClientUpdate();
             log.LogDebug("New Cue Seek Id is {SeekId}", jumpData.seekId);
@@ -395,7 +394,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<IActionResult> GetCueBackup([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.BackupRestore))
+            if (!user.HasPermission(UserPermissions.CreateLocalBackup))
                 throw new System.UnauthorizedAccessException();
             if (await storageManager.GetCue(id) == null) // fail fast before doing any work
                 return new NotFoundResult();
@@ -408,7 +407,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<IActionResult> GetAllCueBackup()
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.BackupRestore))
+            if (!user.HasPermission(UserPermissions.CreateLocalBackup))
                 throw new System.UnauthorizedAccessException();
             string zipPath = await storageManager.CreateCueBackup(null);
             return PhysicalFile(zipPath, "application/octet-stream", configManager.GetProductFileName() + "-" + System.IO.Path.GetFileName(zipPath));

@@ -1,7 +1,6 @@
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Common;
-using JalneTec.RalriTia.DataModel;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
@@ -28,7 +27,7 @@ namespace JalneTec.RalriTia.Controllers
     [Authorize]
     [ApiController]
     [Route("api/[controller]/[action]")]
-    [TypeFilter<AuditInfoFilter>(Arguments = new object[] { AuditSources.WebSite })]
+    [TypeFilter<AuditInfoFilter>(Arguments = new object[] { AuditSources.WebUI })]
     public partial class WebsiteController : ControllerBase
     {
         private const string ControlSurfaceTemplateCloudType = "ControlSurfaceTemplate";
@@ -79,12 +78,12 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
         public async Task<ListResponse> ListAmbientPresets()
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ViewPresets))
+            if (!user.HasPermission(UserPermissions.ManageAmbientPresets))
             {
                 throw new System.UnauthorizedAccessException();
             }
-            var hideAdmin = !user.HasPermission(UserPermissions.ViewApplicationAdmin);
-            var all = await storageManager.ListPresets(hide: hideAdmin);
+            var hideAdmin = !user.HasPermission(UserPermissions.AccessOnlyAdminItems);
+            var all = await storageManager.ListPresets(hideAdmin);
             var ambient = all.Where(x => x.IsAmbient)
                 .Select(x => Transform.SearchPresetToWeb(x))
                 .ToList();
@@ -98,7 +97,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
         public async Task<ItemResponse> GetAmbientStatus()
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ViewPresets))
+            if (!user.HasPermission(UserPermissions.ManageAmbientPresets))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -111,7 +110,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
         public async Task<EmptyResponse> ActivateAmbientPreset([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ViewPresets))
+            if (!user.HasPermission(UserPermissions.ManageAmbientPresets))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -134,7 +133,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
         public async Task<EmptyResponse> DeactivateAmbientPreset([FromRoute] int id)
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ViewPresets))
+            if (!user.HasPermission(UserPermissions.ManageAmbientPresets))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -148,7 +147,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
         public async Task<EmptyResponse> ClearAllAmbient()
         {
             var user = await ValidateUser();
-            if (!user.HasPermission(UserPermissions.ViewPresets))
+            if (!user.HasPermission(UserPermissions.ManageAmbientPresets))
             {
                 throw new System.UnauthorizedAccessException();
             }
@@ -257,17 +256,17 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
             {
                 if (!Common.PasswordHasher.Verify(request.Password ?? string.Empty, authUser.PasswordHash))
                 {
-                    await storageManager.AddAudit(AuditTypes.BadUserLogin);
+                    await storageManager.AddAudit(AuditTypes.FailedLoginAttempt);
                     return Ok(new ErrorResponse(401, "Password authentication failure"));
                 }
             }
             else if (!string.IsNullOrEmpty(authUser.Pin) && authUser.Pin != request.Pin)
             {
-                await storageManager.AddAudit(AuditTypes.BadUserLogin);
+                await storageManager.AddAudit(AuditTypes.FailedLoginAttempt);
                 return Ok(new ErrorResponse(401, "PIN authentication failure"));
             }
 
-            await storageManager.AddAudit(AuditTypes.LoggedIn, AuditSources.WebSite, authUser.UserId,
+            await storageManager.AddAudit(AuditTypes.Login, AuditSources.WebUI, authUser.UserId,
                 HttpContext.Connection.RemoteIpAddress?.ToString());
 
             var u = new AuthUserModel { UserId = authUser.UserId, Name = authUser.Name, RoleName = authUser.Role?.Name };
@@ -277,7 +276,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
             if (PlatformEnvironment.Current.Deployment != DeploymentEnvironment.PlayingCard
                 && configManager.CurrentHostConfig.HideRemoteControlFeature)
             {
-                authUser.Role.Permissions.Remove(UserPermissions.SharedControl);
+                authUser.Role.Permissions.Remove(UserPermissions.EditRemoteControl);
             }
 
             return Ok(new ItemResponse(
@@ -307,7 +306,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
                 return Ok(new ErrorResponse(401, "Authentication failure"));
             }
 
-            await storageManager.AddAudit(AuditTypes.LoggedIn);
+            await storageManager.AddAudit(AuditTypes.Login);
 
             var u = new AuthUserModel { UserId = authUser.UserId, Name = authUser.Name, RoleName = authUser.Role?.Name };
             var t = jwtManager.Authenticate(u);
@@ -316,7 +315,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
             if (PlatformEnvironment.Current.Deployment != DeploymentEnvironment.PlayingCard
                 && configManager.CurrentHostConfig.HideRemoteControlFeature)
             {
-                authUser.Role.Permissions.Remove(UserPermissions.SharedControl);
+                authUser.Role.Permissions.Remove(UserPermissions.EditRemoteControl);
             }
 
             return Ok(new ItemResponse(
@@ -367,7 +366,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
         [HttpPost("/api/[controller]/logoff")]
         public async Task<EmptyResponse> Logoff()
         {
-            await storageManager.AddAudit(AuditTypes.LoggedOff);
+            await storageManager.AddAudit(AuditTypes.Logoff);
             return new EmptyResponse();
         }
 
@@ -430,11 +429,11 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
 
             switch (await recoveryManager.CompleteReset(code, request.NewPin))
             {
-                case PinResetResults.ChangedPin:
+                case PinResetResults.Success:
                     return Ok(new EmptyResponse());
-                case PinResetResults.BadResponse:
+                case PinResetResults.InvalidCode:
                     return Ok(new ErrorResponse(401, "The response code is not valid"));
-                case PinResetResults.BadChallenge:
+                case PinResetResults.NoChallenge:
                     return Ok(new ErrorResponse(410, "The challenge is no longer valid, generate a new challenge and try again"));
                 case PinResetResults.NotAvailable:
                     return Ok(new ErrorResponse(409, "Offline PIN reset is not available on this device"));
@@ -521,7 +520,7 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
         public async Task<ItemResponse> RegenerateVncPassword()
         {
             var user = await this.ValidateUser();
-            if (!user.HasPermission(UserPermissions.EditVideoOutput))
+            if (!user.HasPermission(UserPermissions.ChangeSystemSettings))
             {
                 throw new UnauthorizedAccessException();
             }

@@ -51,3 +51,6 @@ public interface IAudioTriggerManager
 
     bool Configure(AudioAnalysisSources source, string? recordDeviceId);
 }
+
+/// <summary>An audio onset turned into a trigger: its strength and the analysis frame's time.</summary>
+public sealed record AudioTriggerEvent(double Strength, Milliseconds Timestamp);

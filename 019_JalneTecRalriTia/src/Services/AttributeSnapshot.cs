@@ -21,11 +21,11 @@ public static class AttributeSnapshot
     {
         switch (kind)
         {
-            case MonitoredAttributeKinds.Firmware:
+            case MonitoredAttributeKinds.FirmwareVersion:
                 // A missing firmware version becomes an empty string, so it still yields a
                 // snapshot rather than null.
                 return JsonConvert.SerializeObject(new { v = model.FirmwareVersion ?? string.Empty });
-            case MonitoredAttributeKinds.DataPort:
+            case MonitoredAttributeKinds.PortConfig:
                 {
                     var port = model.Ports?.FirstOrDefault(p => p.Selector == selector);
                     if (port is null)
@@ -40,7 +40,7 @@ public static class AttributeSnapshot
                         pixelCount = port.Extras != null && port.Extras.TryGetValue("pixelCount", out var pixelCount) ? pixelCount : null
                     });
                 }
-            case MonitoredAttributeKinds.Electrical:
+            case MonitoredAttributeKinds.ElectricalRange:
                 {
                     var value = ReadElectricalValue(selector, model.ElectricalDetails);
                     if (value is null)
@@ -49,7 +49,7 @@ public static class AttributeSnapshot
                     // e.g. 12.34567 becomes 12.346.
                     return JsonConvert.SerializeObject(new { v = (float)Math.Round(value.Value, 3) });
                 }
-            case MonitoredAttributeKinds.RdmPort:
+            case MonitoredAttributeKinds.RdmSensor:
                 {
                     var value = ReadRdmSensorValue(selector, model);
                     if (value is null)
@@ -69,23 +69,23 @@ public static class AttributeSnapshot
         string selector, string expectedJson, DeviceDetailsModel model)
     {
         if (model is null)
-            return (MonitoredAttributeStatuses.NotPresent, "device not detected");
+            return (MonitoredAttributeStatuses.Missing, "device not detected");
 
-        if (kind == MonitoredAttributeKinds.Electrical)
+        if (kind == MonitoredAttributeKinds.ElectricalRange)
             return EvaluateElectricalRange(selector, expectedJson, model);
-        if (kind == MonitoredAttributeKinds.RdmPort)
+        if (kind == MonitoredAttributeKinds.RdmSensor)
             return EvaluateRdmSensor(selector, expectedJson, model);
-        if (kind == MonitoredAttributeKinds.RdmDevicePresence)
+        if (kind == MonitoredAttributeKinds.RdmPresence)
             return EvaluateRdmPresence(selector, model);
 
         var current = Capture(kind, selector, model);
         // For Firmware a null is impossible, so this only triggers for a vanished DataPort or an
         // unknown kind.
         if (current is null)
-            return (MonitoredAttributeStatuses.Faulted, "port no longer present");
+            return (MonitoredAttributeStatuses.Missing, "port no longer present");
         return string.Equals(current, expectedJson, StringComparison.Ordinal)
-            ? (MonitoredAttributeStatuses.Ok, null)
-            : (MonitoredAttributeStatuses.Faulted, $"expected {expectedJson}, got {current}");
+            ? (MonitoredAttributeStatuses.Healthy, null)
+            : (MonitoredAttributeStatuses.Drifted, $"expected {expectedJson}, got {current}");
     }
 
     private static (MonitoredAttributeStatuses Status, string? FaultReason) EvaluateElectricalRange(
@@ -93,10 +93,10 @@ public static class AttributeSnapshot
     {
         // Unsupported by this device (no telemetry bus / probe) - not a fault.
         if (model.ElectricalDetails is null)
-            return (MonitoredAttributeStatuses.NotPresent, "electrical data unavailable");
+            return (MonitoredAttributeStatuses.Missing, "electrical data unavailable");
         var value = ReadElectricalValue(selector, model.ElectricalDetails);
         if (value is null)
-            return (MonitoredAttributeStatuses.NotPresent, "measurement no longer available");
+            return (MonitoredAttributeStatuses.Missing, "measurement no longer available");
 
         // A readable value with no thresholds gives Unknown, not Ok, so unconfigured checks never
         // look healthy.
@@ -116,7 +116,7 @@ public static class AttributeSnapshot
         var max = thresholds["max"]?.Value<float>() ?? float.MaxValue;
 
         return value.Value >= min && value.Value <= max
-            ? (MonitoredAttributeStatuses.Ok, null)
+            ? (MonitoredAttributeStatuses.Healthy, null)
             : (MonitoredAttributeStatuses.OutOfRange, $"{value.Value:F3} outside [{min:F3}, {max:F3}]");
     }
 
@@ -125,7 +125,7 @@ public static class AttributeSnapshot
     {
         var value = ReadRdmSensorValue(selector, model);
         if (value is null)
-            return (MonitoredAttributeStatuses.NotPresent, "sensor no longer available");
+            return (MonitoredAttributeStatuses.Missing, "sensor no longer available");
 
         if (string.IsNullOrEmpty(expectedJson))
             return (MonitoredAttributeStatuses.Unknown, "no thresholds configured");
@@ -142,7 +142,7 @@ public static class AttributeSnapshot
         var max = thresholds["max"]?.Value<double>() ?? double.MaxValue;
 
         return value.Value >= min && value.Value <= max
-            ? (MonitoredAttributeStatuses.Ok, null)
+            ? (MonitoredAttributeStatuses.Healthy, null)
             : (MonitoredAttributeStatuses.OutOfRange, $"{value.Value:F1} outside [{min:F1}, {max:F1}]");
     }
 
@@ -161,7 +161,7 @@ public static class AttributeSnapshot
         // RDM UIDs are matched case-insensitively across all ports. No ports counts as not seen.
         var found = model.Ports?.SelectMany(p => p.RdmDevices).Any(d => string.Equals(d.Uid, uid, StringComparison.OrdinalIgnoreCase)) == true;
         return found
-            ? (MonitoredAttributeStatuses.Ok, null)
+            ? (MonitoredAttributeStatuses.Healthy, null)
             : (MonitoredAttributeStatuses.Missing, $"RDM device {uid} not seen");
     }
 

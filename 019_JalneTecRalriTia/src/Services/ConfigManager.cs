@@ -113,6 +113,33 @@ public class ConfigManager : IConfigManager
     public string ReleaseChannel { get; set; }
     public string ReleaseDistribution { get; set; }
 
+    public ConfigManager(ILogger<ConfigManager> logger, ILoggerFactory loggerFactory, PortOperationManager portOperationManager,
+        IOutputManager outputManager, WebServiceClient webServiceClient, IServiceProvider services)
+    {
+        this.log = logger;
+        this.loggerFactory = loggerFactory;
+        this.portOperationManager = portOperationManager;
+        this.outputManager = outputManager;
+        this.webServiceClient = webServiceClient;
+        this.services = services;
+        this.jsonSettings = new JsonSerializerSettings
+        {
+            Converters = new List<JsonConverter> { new Newtonsoft.Json.Converters.StringEnumConverter(new UpperCaseNamingStrategy(), true) },
+            ObjectCreationHandling = ObjectCreationHandling.Replace
+        };
+        this.hostConfig = new HostConfig(DataFolder);
+        this.outputConfig = new OutputConfig();
+        this.configUpdatedSubject = new Subject<bool>();
+        this.licenseNagRequestedSubject = new Subject<bool>();
+        this.licenseActivatedSubject = new Subject<bool>();
+        this.connectionTransport = new Lazy<IRemoteClientTransport>(() => services.GetRequiredService<IRemoteClientTransport>());
+        this.deviceMonitorService = new Lazy<IDeviceMonitorService>(() => services.GetService<IDeviceMonitorService>());
+        // A data folder without a host config file is a first start (StartupService then restores a FullBackup if one is waiting).
+        this.firstStart = !File.Exists(HostConfigFilename);
+        LoadHostConfig(false);
+        LoadOutputConfig(false);
+    }
+
     /// <summary>
     ///     The host version string, optionally with its release date.
     /// </summary>
@@ -172,7 +199,7 @@ public class ConfigManager : IConfigManager
         {
             // The nag appears from the third recorded startup on, and only while the stored
             // license fails validation. Any exception silently skips the nag.
-            if (ReadStartupCount() >= 3 && !ValidateLicense().valid)
+            if (ReadStartupCount() >= 3 && !ValidateLicense().isValid)
                 licenseNagRequestedSubject.OnNext(true);
         }
         catch { }
@@ -407,11 +434,11 @@ public class ConfigManager : IConfigManager
             case OutputConfig.SerialPassthruFunctions.None:
                 outputManager.SerialPassthruFunction = SerialPassthruFunctions.None;
                 break;
-            case OutputConfig.SerialPassthruFunctions.Bidirectional:
-                outputManager.SerialPassthruFunction = SerialPassthruFunctions.Bidirectional;
+            case OutputConfig.SerialPassthruFunctions.FromAToB:
+                outputManager.SerialPassthruFunction = SerialPassthruFunctions.FromAToB;
                 break;
-            case OutputConfig.SerialPassthruFunctions.InputOnly:
-                outputManager.SerialPassthruFunction = SerialPassthruFunctions.InputOnly;
+            case OutputConfig.SerialPassthruFunctions.FromBToA:
+                outputManager.SerialPassthruFunction = SerialPassthruFunctions.FromBToA;
                 break;
         }
 
@@ -449,7 +476,7 @@ public class ConfigManager : IConfigManager
         // nothing.
         if (lastBindAddressFingerprint == null) return false;
 
-        var bindAddress = NetUtils.GetFirstBindAddress();
+        (IPAddress ipAddress, IPAddress subnetMask, byte[] macAddressBytes) bindAddress = NetUtils.GetFirstBindAddress();
         var fingerprint = GetBindAddressFingerprint(bindAddress);
         UpdateNoNetworkConfigIssue(bindAddress.ipAddress);
 
@@ -565,7 +592,7 @@ public class ConfigManager : IConfigManager
 
     private void InitializeOutputsCore()
     {
-        var bindAddress = NetUtils.GetFirstBindAddress();
+        (IPAddress ipAddress, IPAddress subnetMask, byte[] macAddressBytes) bindAddress = NetUtils.GetFirstBindAddress();
         // The fingerprint is recorded before the remote, license and network checks, so
         // ReconfigureIfNetworkChanged compares against this address even when no network outputs
         // were created.
@@ -947,7 +974,7 @@ public class ConfigManager : IConfigManager
         return null;
     }
 
-    public (bool valid, LicenseSignaturePayload? payload) ValidateLicense()
+    public (bool isValid, LicenseSignaturePayload? payload) ValidateLicense()
     {
         var licenseData = ReadLicense();
         return ValidateLicense(licenseData);
@@ -1147,7 +1174,7 @@ public class ConfigManager : IConfigManager
         // replaces all current issues, including ones added earlier through AddConfigIssue.
         var issues = configIssues.ToList();
 
-        if (NetUtils.GetFirstBindAddress().ipAddress == null)
+        if (NetUtils.GetFirstBindAddress().Item1 == null)
             issues.Add(BuildNoNetworkIssue());
 
         var transientFailures = new List<StreamPortInfo>();
@@ -1186,7 +1213,7 @@ public class ConfigManager : IConfigManager
                 {
                     // Only enabled devices that report offline raise an issue, keyed by device key
                     // so each device has its own code.
-                    if (!device.Enabled || device.Status != PeripheralDeviceStatuses.Offline) continue;
+                    if (!device.Enabled || device.Status != PeripheralDeviceStatuses.Disconnected) continue;
 
                     var lastSeen = device.LastSeenUtc.HasValue ? device.LastSeenUtc.Value.ToString("g") : "never";
                     var location = !string.IsNullOrEmpty(device.IPAddress)
@@ -1400,7 +1427,7 @@ public class ConfigManager : IConfigManager
             IssueSeverities.Error => 1,
             IssueSeverities.Unknown => 2,
             IssueSeverities.Warning => 3,
-            IssueSeverities.Information => 4,
+            IssueSeverities.Info => 4,
             _ => int.MaxValue
         }).ToList();
     }

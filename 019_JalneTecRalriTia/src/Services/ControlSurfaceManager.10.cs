@@ -158,7 +158,7 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
         if (surface.Output == null && surface.RtpSession == null && surface.NetworkMidi2Session == null)
             return;
 
-        if (assignment.MidiBinding?.MessageType != MidiMessageType.NoteOn)
+        if (assignment.MidiBinding?.MessageType != MidiMessageType.Note)
             return;
 
         int slotIndex = assignment.SlotIndex;

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using JalneTec.RalriTia.BusinessLogic.ControlSurfaces;
 using JalneTec.RalriTia.BusinessObject;
-using JalneTec.RalriTia.Communication;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.WebModel;
 using Microsoft.AspNetCore.SignalR;
@@ -98,11 +97,11 @@ namespace JalneTec.RalriTia.Services
             double? live = action.Target switch
             {
                 ContinuousActionTarget.MasterDimmer      => storageManager.MasterDimmer,
-                ContinuousActionTarget.MasterVolume      => storageManager.MasterVolume,
+                ContinuousActionTarget.AudioVolume      => storageManager.MasterVolume,
                 ContinuousActionTarget.FixtureIntensity  => ReadFixtureComponent(action.TargetCode, m => m.Intensity),
-                ContinuousActionTarget.FixtureIntensityR => ReadFixtureComponent(action.TargetCode, m => m.Red),
-                ContinuousActionTarget.FixtureIntensityG => ReadFixtureComponent(action.TargetCode, m => m.Green),
-                ContinuousActionTarget.FixtureIntensityB => ReadFixtureComponent(action.TargetCode, m => m.Blue),
+                ContinuousActionTarget.FixtureRgbRed => ReadFixtureComponent(action.TargetCode, m => m.Red),
+                ContinuousActionTarget.FixtureRgbGreen => ReadFixtureComponent(action.TargetCode, m => m.Green),
+                ContinuousActionTarget.FixtureRgbBlue => ReadFixtureComponent(action.TargetCode, m => m.Blue),
                 ContinuousActionTarget.ZoneIntensity     => action.TargetCode is null ? null
                     : storageManager.GetZoneFromCode(action.TargetCode) is { ZoneId: var id } ? storageManager.GetZoneDimmer(id)
                     : null,
@@ -255,7 +254,7 @@ namespace JalneTec.RalriTia.Services
             {
                 // Flash handles are stored under the NoteVelocity address of the held note, so the
                 // aftertouch note is mapped to that address for the lookup.
-                var targetAddress = new MidiAddress(channel, MidiMessageType.NoteVelocity, onNote);
+                var targetAddress = new MidiAddress(channel, MidiMessageType.Note, onNote);
                 var key = (surface.ControlSurfaceId, targetAddress);
                 if (activeFlashHandles.TryGetValue(key, out var single) && single.AfterTouchDimmer)
                 {
@@ -272,7 +271,7 @@ namespace JalneTec.RalriTia.Services
                 // re-enumerate it while releases remove entries.
                 targets = activeFlashHandles
                     .Where(kvp => kvp.Key.SurfaceId == surface.ControlSurfaceId
-                                  && kvp.Key.Address.Channel == channel
+                                  && kvp.Key.Addr.Channel == channel
                                   && kvp.Value.AfterTouchDimmer)
                     .ToList();
                 if (!targets.Any())
@@ -507,7 +506,7 @@ namespace JalneTec.RalriTia.Services
                     log.LogDebug("ContinuousAction MasterDimmer → {Value:F3}", mapped);
                     break;
 
-                case ContinuousActionTarget.MasterVolume:
+                case ContinuousActionTarget.AudioVolume:
                     storageManager.MasterVolume = mapped;
                     log.LogDebug("ContinuousAction AudioVolume → {Value:F3}", mapped);
                     break;
@@ -523,14 +522,14 @@ namespace JalneTec.RalriTia.Services
                     var modifier = new FixtureModifier { Intensity = mapped };
                     // The intensity-only write passes sendDMX false, whereas the colour writes
                     // below pass true.
-                    fixtureManager.UpdateFixtureModifier(instance.FixtureInstanceId, modifier, networkPropagation: "ControlSurface", sendDMX: false);
+                    fixtureManager.UpdateFixtureModifier(instance.FixtureInstanceId, modifier, "ControlSurface");
                     log.LogDebug("ContinuousAction FixtureIntensity '{Code}' → {Value:F3}", action.TargetCode, mapped);
                     break;
                 }
 
-                case ContinuousActionTarget.FixtureIntensityR:
-                case ContinuousActionTarget.FixtureIntensityG:
-                case ContinuousActionTarget.FixtureIntensityB:
+                case ContinuousActionTarget.FixtureRgbRed:
+                case ContinuousActionTarget.FixtureRgbGreen:
+                case ContinuousActionTarget.FixtureRgbBlue:
                     {
                         var colourInstance = action.TargetCode != null ? storageManager.GetFixtureInstanceFromCode(action.TargetCode) : null;
                         if (colourInstance == null)
@@ -545,11 +544,11 @@ namespace JalneTec.RalriTia.Services
                         var colourModifier = new FixtureModifier
                         {
                             Intensity = existing?.Modifier.Intensity ?? 0,
-                            Red = action.Target == ContinuousActionTarget.FixtureIntensityR ? mapped : (existing?.Modifier.Red ?? 0),
-                            Green = action.Target == ContinuousActionTarget.FixtureIntensityG ? mapped : (existing?.Modifier.Green ?? 0),
-                            Blue = action.Target == ContinuousActionTarget.FixtureIntensityB ? mapped : (existing?.Modifier.Blue ?? 0)
+                            Red = action.Target == ContinuousActionTarget.FixtureRgbRed ? mapped : (existing?.Modifier.Red ?? 0),
+                            Green = action.Target == ContinuousActionTarget.FixtureRgbGreen ? mapped : (existing?.Modifier.Green ?? 0),
+                            Blue = action.Target == ContinuousActionTarget.FixtureRgbBlue ? mapped : (existing?.Modifier.Blue ?? 0)
                         };
-                        fixtureManager.UpdateFixtureModifier(colourInstance.FixtureInstanceId, colourModifier, networkPropagation: "ControlSurface", sendDMX: true);
+                        fixtureManager.UpdateFixtureModifier(colourInstance.FixtureInstanceId, colourModifier, "ControlSurface");
                         log.LogDebug("ContinuousAction {Target} '{Code}' → {Value:F3}", action.Target, action.TargetCode, mapped);
                         break;
                     }

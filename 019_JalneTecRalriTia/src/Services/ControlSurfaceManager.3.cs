@@ -23,7 +23,7 @@ namespace JalneTec.RalriTia.Services
                 || surface.NetworkMidi2Session != null;
             if (!canFlash) return;
             // The flash is Akai-SysEx-shaped; other LED protocols are skipped.
-            if (surface.LedProtocol != ControlSurfaceLedProtocol.AkaiSysEx) return;
+            if (surface.LedProtocol != ControlSurfaceLedProtocol.AkaiSysExRgb) return;
 
             // A missing bank leaves mapForFlash null, and that null is passed to both the Program
             // Write and the LED restore.
@@ -33,7 +33,7 @@ namespace JalneTec.RalriTia.Services
                 // SysEx-passthrough surfaces get a Program Write with every LED off.
                 if (surface.SysExPassthrough && surface.AkaiProgramCache != null)
                 {
-                    SendAkaiProgramWrite(surface, bankIndex, mapForFlash, flashAllOff: true);
+                    SendAkaiProgramWrite(surface, bankIndex, mapForFlash, offColorsBlack: true);
                 }
                 else
                 {
@@ -113,7 +113,7 @@ namespace JalneTec.RalriTia.Services
             {
                 // Akai-SysEx surfaces get the bank-switch flash; other LED protocols
                 // refresh their LEDs directly.
-                if (ledSurface.LedProtocol == ControlSurfaceLedProtocol.AkaiSysEx)
+                if (ledSurface.LedProtocol == ControlSurfaceLedProtocol.AkaiSysExRgb)
                     _ = FlashBankSwitchAsync(ledSurface, bankIndex);
                 else
                     await SendBankChangeLedAsync(ledSurface, bankIndex);
@@ -130,7 +130,7 @@ namespace JalneTec.RalriTia.Services
                             // OscConditionalExecute targets have no readable value, so they are
                             // seeded from 0.
                             byte hardwareValue = assignment.ContinuousAction != null
-                                && assignment.ContinuousAction.Target != ContinuousActionTarget.OscConditionalExecute
+                                && assignment.ContinuousAction.Target != ContinuousActionTarget.None
                                     ? ReadTargetAsRaw(assignment.ContinuousAction)
                                     : (byte)0;
                             // A takeover state is created on first sight of each assignment, so
@@ -421,7 +421,7 @@ namespace JalneTec.RalriTia.Services
                     SequenceId = Interlocked.Increment(ref buttonPressedSequence),
                     Timestamp = DateTimeOffset.UtcNow,
                     AssignmentLabel = label,
-                    BankIndex = bankIndex
+                    BankIndex = bankIndex ?? 0
                 };
                 await hubContext.Clients.All.SendAsync(ButtonPressedSignalRName, payload);
             }
@@ -451,7 +451,7 @@ namespace JalneTec.RalriTia.Services
             keyDigitalServers.Clear();
 
             foreach (var surface in surfaces.Where(s => s.Enabled &&
-                s.Transport == ControlSurfaceTransport.KeyDigitalKeypad))
+                s.Transport == ControlSurfaceTransport.KeyDigital))
             {
                 try
                 {

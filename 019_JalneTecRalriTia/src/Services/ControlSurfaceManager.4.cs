@@ -328,7 +328,7 @@ namespace JalneTec.RalriTia.Services
                 {
                     // The Akai program query runs once per surface lifetime, only when an output
                     // exists, and is skipped once a cached value is present.
-                    if (active.LedProtocol == ControlSurfaceLedProtocol.AkaiApcMiniMkII && active.Output != null
+                    if (active.LedProtocol == ControlSurfaceLedProtocol.AkaiSysExRgb && active.Output != null
                         && active.AkaiProgramCache == null)
                     {
                         await QueryAkaiProgramAsync(active);

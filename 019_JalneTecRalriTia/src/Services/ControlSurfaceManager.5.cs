@@ -4,14 +4,12 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Reactive.Disposables;
-using Common;
+using JalneTec.RalriTia.Common;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.Interfaces;
-using JalneTec.RalriTia.Messages;
 using JalneTec.RalriTia.Models;
 using JalneTec.RalriTia.WebModel;
 using LucHeart.CoreOSC;
-using MdnsService = Common.MdnsService;
 using Haukcode.NetworkMidi2;
 using Microsoft.Extensions.Logging;
 using File = System.IO.File;
@@ -144,7 +142,7 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
                 }
 
                 // Seed takeover state for the connected peer.
-                SeedTakeoverStatesForSurface(active, isSender: true);
+                SeedTakeoverStatesForSurface(active, true);
 
                 // Request a fresh LED cache and repaint the active bank.
                 var nm2BankIdx = GetActiveBankIndex(active);
@@ -160,7 +158,7 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
         // same default.
         var port = surface.NetworkMidi2Port ?? 5004;
 
-        if (surface.NetworkMidi2Mode == ControlSurfaceNetworkMidi2Mode.Receiver)
+        if (surface.NetworkMidi2Mode == ControlSurfaceNetworkMidi2Mode.Listener)
         {
             // The listen loop runs on the thread pool, so this method returns before the listener
             // is up.
@@ -299,7 +297,7 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
             activeSurfaces[surface.ControlSurfaceId] = active;
         }
         // The isSender: true seeding runs only on Connected. This start-up call uses false.
-        SeedTakeoverStatesForSurface(active, isSender: false);
+        SeedTakeoverStatesForSurface(active, false);
     }
 
     private async Task StopNetworkMidi2SessionAsync(ActiveSurface surface)
@@ -605,9 +603,9 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
             {
                 // Program Change has no value byte, so learn, test capture and dispatch all use
                 // 127.
-                if (TryCaptureLearn(surface, MidiMessageType.Program, channel, number, 0x7F)) return;
-                var addr = new MidiAddress(channel, MidiMessageType.Program, number);
-                if (surface.TestMode) { CaptureTestEvent(surface, MidiMessageType.Program, channel, number, 0x7F, addr); return; }
+                if (TryCaptureLearn(surface, MidiMessageType.ProgramChange, channel, number, 0x7F)) return;
+                var addr = new MidiAddress(channel, MidiMessageType.ProgramChange, number);
+                if (surface.TestMode) { CaptureTestEvent(surface, MidiMessageType.ProgramChange, channel, number, 0x7F, addr); return; }
                 _ = Task.Run(async () =>
                 {
                     var b = GetActiveBankIndex(surface);

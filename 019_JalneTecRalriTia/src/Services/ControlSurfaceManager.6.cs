@@ -430,7 +430,7 @@ namespace JalneTec.RalriTia.Services
         /// completes with the captured (address, argIndex, sampleValue) on the next inbound
         /// non-heartbeat message from any sender, or throws TimeoutException if no message
         /// arrives within `timeout`.
-        public async Task<OscLearnResult> LearnOscNext(int oscClientId, TimeSpan timeout, CancellationToken cancellationToken)
+        public async Task<OscLearnResult> LearnOscNextAnySource(int oscClientId, TimeSpan timeout, CancellationToken cancellationToken)
         {
             // RunContinuationsAsynchronously keeps the awaiting code from running inline on the
             // thread that delivers the OSC message.

@@ -150,7 +150,7 @@ namespace JalneTec.RalriTia.Services
         /// Returns null both for an unknown id and for a surface without an RTP-MIDI session. A
         /// known but disconnected session gives (false, remote name).
         /// </summary>
-        public (bool, string)? GetRtpMidiStatus(int controlSurfaceId)
+        public (bool connected, string remoteName)? GetRtpMidiStatus(int controlSurfaceId)
         {
             lock (lockObject)
             {
@@ -384,7 +384,7 @@ namespace JalneTec.RalriTia.Services
             // An unset port defaults to 5004. The remote port below uses the same default.
             int port = surface.RtpMidiPort.GetValueOrDefault(5004);
 
-            if (surface.RtpMidiMode == ControlSurfaceRtpMidiMode.Listen)
+            if (surface.RtpMidiMode == ControlSurfaceRtpMidiMode.Listener)
             {
                 _ = Task.Run(async () =>
                 {

@@ -140,7 +140,7 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
                     // The release is looked up under the NoteOn address because flashes are keyed
                     // by the press address. It only does anything while a flash is active for that
                     // key.
-                    var noteOffAddr = new MidiAddress(chan, MidiMessageType.NoteOn, d1);
+                    var noteOffAddr = new MidiAddress(chan, MidiMessageType.Note, d1);
                     if (!activeFlashHandles.ContainsKey((surface.ControlSurfaceId, noteOffAddr))) continue;
                     _ = Task.Run(() => ApplyMidiFlashAsync(surface.ControlSurfaceId, noteOffAddr));
                     continue;
@@ -154,16 +154,16 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
                     if (velocity == 0)
                     {
                         // NoteOn with zero velocity acts as NoteOff.
-                        var noteOffAddr = new MidiAddress(chan, MidiMessageType.NoteOn, d1);
+                        var noteOffAddr = new MidiAddress(chan, MidiMessageType.Note, d1);
                         if (!activeFlashHandles.ContainsKey((surface.ControlSurfaceId, noteOffAddr))) continue;
                         _ = Task.Run(() => ApplyMidiFlashAsync(surface.ControlSurfaceId, noteOffAddr));
                         continue;
                     }
                     // Check for an in-flight learn capture before the normal dispatch.
-                    if (TryCaptureLearn(surface, MidiMessageType.NoteOn, chan, d1, velocity)) continue;
-                    var addr = new MidiAddress(chan, MidiMessageType.NoteOn, d1);
+                    if (TryCaptureLearn(surface, MidiMessageType.Note, chan, d1, velocity)) continue;
+                    var addr = new MidiAddress(chan, MidiMessageType.Note, d1);
                     if (surface.TestMode)
-                        CaptureTestEvent(surface, MidiMessageType.NoteOn, chan, d1, velocity, addr);
+                        CaptureTestEvent(surface, MidiMessageType.Note, chan, d1, velocity, addr);
                     else
                         _ = Task.Run(() => HandleMidiEventAsync(surface, addr, velocity));
                     continue;

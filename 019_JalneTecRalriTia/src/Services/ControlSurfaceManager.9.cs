@@ -82,12 +82,6 @@ namespace JalneTec.RalriTia.Services
             /// </summary>
             public override string ToString() => ArgIndex == 0 ? Path : $"{Path}[{ArgIndex}]";
         }
-        public sealed record OscDiscoveryEntry(
-            string SourceIp,
-            DateTimeOffset FirstSeen,
-            DateTimeOffset LastSeen,
-            int MessageCount,
-            string LastAddress);
         private sealed partial record NetworkMidi2ConfigKey;
     }
 }

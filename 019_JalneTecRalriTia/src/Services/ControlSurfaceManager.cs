@@ -8,7 +8,6 @@ using JalneTec.RalriTia.BusinessLogic.ControlSurfaces;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Common;
-using JalneTec.RalriTia.Hubs;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.RalriTia.Services.StreamDeckNetwork;
@@ -285,7 +284,7 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
     {
         // The program cache is read only once per connection; after that, repaints use the cached
         // copy.
-        if (surface.SysExPassthrough && surface.LedProtocol == ControlSurfaceLedProtocol.AkaiSysEx && surface.AkaiProgramCache == null)
+        if (surface.SysExPassthrough && surface.LedProtocol == ControlSurfaceLedProtocol.AkaiSysExRgb && surface.AkaiProgramCache == null)
             await QueryAkaiProgramAsync(surface);
 
         SendFullSurfaceLedFeedback(surface, bankIndex, true);
@@ -336,7 +335,7 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
                 ControlSurfaceId = controlSurfaceId,
                 ControlSurfaceAssignmentId = assignmentId,
                 Value = value,
-                PhysicalValue = physicalValue,
+                PhysicalValue = physicalValue ?? value,
                 TakeoverActive = takeoverActive,
                 SoftwareValue = softwareValue
             };

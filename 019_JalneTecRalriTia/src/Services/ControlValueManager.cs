@@ -152,13 +152,13 @@ namespace JalneTec.RalriTia.Services
             }
             switch (operation)
             {
-                case ControlValueOperation.SET:
+                case ControlValueOperation.Set:
                     return Set(code, setValue, fadeMs);
-                case ControlValueOperation.INCREASE:
+                case ControlValueOperation.Up:
                     return Nudge(code, true);
-                case ControlValueOperation.DECREASE:
+                case ControlValueOperation.Down:
                     return Nudge(code, false);
-                case ControlValueOperation.TOGGLE:
+                case ControlValueOperation.Toggle:
                     return Toggle(code);
                 default:
                     throw new ArgumentOutOfRangeException(nameof(operation), operation, "Unknown ControlValue operation");
@@ -189,9 +189,9 @@ namespace JalneTec.RalriTia.Services
                     else
                         log.LogWarning("Control Value {Code}: cannot parse level {Value}", rt.Definition.Code, setValue);
                     break;
-                case ControlValueKinds.Choice:
+                case ControlValueKinds.Selector:
                     return SetChoice(code, setValue);
-                case ControlValueKinds.OnOff:
+                case ControlValueKinds.Toggle:
                     // Only "on", "true" (case-insensitive) or "1" mean on. Any other text switches
                     // the value off.
                     bool on = setValue.Equals("on", StringComparison.OrdinalIgnoreCase) || setValue.Equals("true", StringComparison.OrdinalIgnoreCase) || setValue == "1";
@@ -280,7 +280,7 @@ namespace JalneTec.RalriTia.Services
                     double step = rt.Definition.StepSize > 0 ? rt.Definition.StepSize : 0.05;
                     ApplyLevel(rt, Math.Clamp(pos + (up ? step : -step), 0, 1));
                     break;
-                case ControlValueKinds.Choice:
+                case ControlValueKinds.Selector:
                     var choices = rt.Definition.Choices;
                     if (choices == null || choices.Count == 0)
                     {
@@ -297,7 +297,7 @@ namespace JalneTec.RalriTia.Services
                         idx = Math.Clamp(idx, 0, choices.Count - 1);
                     ApplyChoice(rt, idx);
                     break;
-                case ControlValueKinds.OnOff:
+                case ControlValueKinds.Toggle:
                     ApplyOn(rt, up);
                     break;
                 default:
@@ -309,7 +309,7 @@ namespace JalneTec.RalriTia.Services
 
         public Task SetChoice(string code, string nameOrIndex)
         {
-            var rt = FindRuntime(code, ControlValueKinds.Choice);
+            var rt = FindRuntime(code, ControlValueKinds.Selector);
             if (rt == null)
                 return Task.CompletedTask;
             var choices = rt.Definition.Choices!;
@@ -335,7 +335,7 @@ namespace JalneTec.RalriTia.Services
 
         public Task SetOn(string code, bool on)
         {
-            var rt = FindRuntime(code, ControlValueKinds.OnOff);
+            var rt = FindRuntime(code, ControlValueKinds.Toggle);
             if (rt == null)
                 return Task.CompletedTask;
             ApplyOn(rt, on);
@@ -344,7 +344,7 @@ namespace JalneTec.RalriTia.Services
 
         public Task Toggle(string code)
         {
-            var rt = FindRuntime(code, ControlValueKinds.OnOff);
+            var rt = FindRuntime(code, ControlValueKinds.Toggle);
             if (rt == null)
                 return Task.CompletedTask;
             // An unknown state counts as off, so toggling an unknown value switches it on.
@@ -711,12 +711,12 @@ namespace JalneTec.RalriTia.Services
                             status.Muted = mute.Value != 0;
                     }
                     break;
-                case ControlValueKinds.OnOff:
+                case ControlValueKinds.Toggle:
                     // Any non-zero raw value is reported as 1, whatever the backend's true value
                     // is.
                     status.Value = (rt.RawValue ?? 0) != 0 ? 1 : 0;
                     break;
-                case ControlValueKinds.Choice:
+                case ControlValueKinds.Selector:
                     status.Value = rt.Position ?? 0;
                     if (GetNearestChoiceIndex(rt) is { } idx)
                     {

@@ -9,6 +9,7 @@ using JalneTec.PluginSdk;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using PluginOperationStatus = JalneTec.WelvaLio.Contract.OperationStatus;
+using Timeline = JalneTec.RalriTia.BusinessObject.Timeline;
 namespace JalneTec.RalriTia.Services;
 
 /// <summary>
@@ -214,13 +215,13 @@ public class EntityCatalogManager : IEntityCatalogManager, IDisposable
         switch (prefix)
         {
             case "preset":
-                await ExecuteScene(entityCode, command, TriggerActionTypes.TriggerPreset, code);
+                await ExecuteScene(entityCode, command, TriggerActionTypes.Preset, code);
                 break;
             case "cue":
-                await ExecuteScene(entityCode, command, TriggerActionTypes.TriggerCue, code);
+                await ExecuteScene(entityCode, command, TriggerActionTypes.Cue, code);
                 break;
             case "timeline":
-                await ExecuteScene(entityCode, command, TriggerActionTypes.TriggerTimeline, code);
+                await ExecuteScene(entityCode, command, TriggerActionTypes.Timeline, code);
                 break;
             case "schedule":
                 await ExecuteSchedule(entityCode, command, code);
@@ -388,7 +389,7 @@ public class EntityCatalogManager : IEntityCatalogManager, IDisposable
             }
             // Stop accepts only Execute; any other command type is logged as a mismatch.
             case "stop" when command.Type == PluginEntityCommandType.Execute:
-                await StorageManager.ProcessTriggerAction(new TriggerActionBase {Type = TriggerActionTypes.Stop});
+                await StorageManager.ProcessTriggerAction(new TriggerActionBase {Type = TriggerActionTypes.StopPlayback});
                 break;
             default:
                 LogCommandMismatch(entityCode, command);

@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Net;
 using System.Reactive.Disposables;
 using System.Text;
-using JalneTec.RalriTia.Infrastructure;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.WelvaLio;
@@ -286,7 +285,7 @@ public class ExtConnManager(
             triggerData.Clear();
             DynamicUrlTriggerMiddleware.ClearTriggers();
             OscServer.ClearTriggers();
-            await mqttManager.ClearTriggers();
+            mqttManager.ClearTriggers();
             // Only these two maps are read by other threads without lockSemaphore (the Control
             // Value callback and FirePluginTrigger), so they get their own monitor locks.
             lock (controlValueTriggers) controlValueTriggers.Clear();
@@ -339,7 +338,7 @@ public class ExtConnManager(
 
                     // VALUE mode: turn the numeric payload into a normalized continuous
                     // action value instead of firing the trigger action.
-                    if (trigger.Mode == TriggerModes.CONTINUOUS)
+                    if (trigger.Mode == TriggerModes.Value)
                     {
                         if (trigger.ContinuousAction != null && v is string valuePayload)
                         {
@@ -423,7 +422,7 @@ public class ExtConnManager(
                     // Create trigger
                     switch (trigger.Type)
                     {
-                        case TriggerTypes.PLUGIN:
+                        case TriggerTypes.Plugin:
                         {
                             if (string.IsNullOrWhiteSpace(trigger.Code))
                             {
@@ -446,7 +445,7 @@ public class ExtConnManager(
                             }
                             break;
                         }
-                        case TriggerTypes.CONTROL_VALUE:
+                        case TriggerTypes.ControlValue:
                         {
                             if (string.IsNullOrWhiteSpace(trigger.Address))
                             {
@@ -457,15 +456,15 @@ public class ExtConnManager(
                             // A CONTINUOUS trigger that writes back to the same Control Value it
                             // reads would feed its own output in again. It is reported as a config
                             // issue and never registered.
-                            if (trigger.Mode == TriggerModes.CONTINUOUS
-                                && trigger.ContinuousAction?.Target == ContinuousActionTarget.CONTROL_VALUE
+                            if (trigger.Mode == TriggerModes.Value
+                                && trigger.ContinuousAction?.Target == ContinuousActionTarget.ControlValueLevel
                                 && string.Equals(trigger.ContinuousAction.TargetCode?.Trim(), targetCode, StringComparison.OrdinalIgnoreCase))
                             {
                                 configManager.Value.AddConfigIssue(new ConfigIssue(
                                     $"CONTROL_VALUE_TRIGGER_LOOP_{trigger.InputTriggerId}",
                                     $"Input trigger {trigger.Name}",
                                     $"Input trigger '{trigger.Name}' reads Control Value {targetCode} and writes it back through its value target, which would loop. The trigger is disabled.",
-                                    IssueSeverities.ERROR));
+                                    IssueSeverities.Error));
                                 break;
                             }
 
@@ -493,7 +492,7 @@ public class ExtConnManager(
 
                             // VALUE mode: feed the OSC argument straight into the trigger
                             // instance; the trigger action turns it into a continuous action.
-                            if (trigger.Mode == TriggerModes.CONTINUOUS)
+                            if (trigger.Mode == TriggerModes.Value)
                             {
                                 // Addresses are lowercased and trimmed before registration, so
                                 // matching is case-insensitive and ignores padding, provided the
@@ -515,7 +514,7 @@ public class ExtConnManager(
                             // VALUE mode: the route feeds the request body into the
                             // trigger instance; the trigger action turns it into a continuous
                             // action.
-                            if (trigger.Mode == TriggerModes.CONTINUOUS)
+                            if (trigger.Mode == TriggerModes.Value)
                             {
                                 DynamicUrlTriggerMiddleware.AddValueTrigger(trigger.Address.ToLower().Trim(), instance);
                                 break;
@@ -534,13 +533,13 @@ public class ExtConnManager(
                             // VALUE mode: feed the subscribed payload straight into the
                             // trigger instance; the trigger action turns it into a continuous
                             // action.
-                            if (trigger.Mode == TriggerModes.CONTINUOUS)
+                            if (trigger.Mode == TriggerModes.Value)
                             {
-                                await mqttManager.AddValueTrigger(trigger.Address.ToLower().Trim(), instance);
+                                mqttManager.AddValueTrigger(trigger.Address.ToLower().Trim(), instance);
                                 break;
                             }
 
-                            await mqttManager.AddTrigger(trigger.Address.ToLower().Trim(), trigger.StartPayload, trigger.StopPayload, instance);
+                            mqttManager.AddTrigger(trigger.Address.ToLower().Trim(), trigger.StartPayload, trigger.StopPayload, instance);
                             break;
                         }
                         case TriggerTypes.UDP:
@@ -555,7 +554,7 @@ public class ExtConnManager(
                                         $"UDP_TRIGGER_PORT_{trigger.Port}_IN_USE",
                                         $"UDP input trigger port {trigger.Port}",
                                         $"Unable to bind UDP port {trigger.Port} for input triggers. The port may already be in use by another application.",
-                                        IssueSeverities.ERROR));
+                                        IssueSeverities.Error));
                                     // A failed bind is reported once per pass. Because the port is
                                     // not cached, a later trigger on the same port tries to bind
                                     // again in this same pass.
@@ -602,7 +601,7 @@ public class ExtConnManager(
                                         $"TCP_TRIGGER_PORT_{trigger.Port}_IN_USE",
                                         $"TCP input trigger port {trigger.Port}",
                                         $"Unable to bind TCP port {trigger.Port} for input triggers. The port may already be in use by another application.",
-                                        IssueSeverities.ERROR));
+                                        IssueSeverities.Error));
                                     tcpListener.Dispose();
                                     tcpListener = null;
                                 }
@@ -628,13 +627,13 @@ public class ExtConnManager(
                             }
                             break;
                         }
-                        case TriggerTypes.TCP_CLIENT:
+                        case TriggerTypes.TcpClient:
                         {
                             // Throws for port 0 or below; the outer catch logs it and skips this
                             // trigger.
                             var client = GetOrCreateTcpClient(trigger.Address, trigger.Port, payloadDebugLogger: v =>
                             {
-                                storageManager.Value.ReportInputTriggerDebugData(TriggerTypes.TCP_CLIENT, v);
+                                storageManager.Value.ReportInputTriggerDebugData(TriggerTypes.TcpClient, v);
                             });
                             
                             if (!string.IsNullOrWhiteSpace(trigger.StartPayload))
@@ -648,22 +647,22 @@ public class ExtConnManager(
                             }
                             break;
                         }
-                        case TriggerTypes.DMX:
+                        case TriggerTypes.DmxSerial:
                         {
                             outputManager.AddTrigger(StreamPortTypes.DMX, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
                             break;
                         }
-                        case TriggerTypes.ARTNET:
+                        case TriggerTypes.ArtNet:
                         {
                             outputManager.AddTrigger(StreamPortTypes.ARTNET, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
                             break;
                         }
-                        case TriggerTypes.SACN:
+                        case TriggerTypes.sACN:
                         {
                             outputManager.AddTrigger(StreamPortTypes.SACN, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
                             break;
                         }
-                        case TriggerTypes.DIGITAL:
+                        case TriggerTypes.DigitalInput:
                         {
                             outputManager.AddTriggerDigitalInput(instance, trigger.UniverseId, trigger.Threshold);
                             break;
@@ -758,7 +757,7 @@ public class ExtConnManager(
 
         foreach (var (trigger, instance, detector) in bindings)
         {
-            if (trigger.Mode == TriggerModes.CONTINUOUS)
+            if (trigger.Mode == TriggerModes.Value)
             {
                 // Only external changes drive the continuous action, which keeps values this app
                 // wrote itself from looping back. The value is formatted with the invariant
@@ -960,7 +959,7 @@ public class ExtConnManager(
                 break;
             }
 
-            case OutputEventTypes.PLUGIN:
+            case OutputEventTypes.Plugin:
             {
                 if (string.IsNullOrWhiteSpace(outputEvent.PluginName)
                     || string.IsNullOrWhiteSpace(outputEvent.Address))
@@ -997,7 +996,7 @@ public class ExtConnManager(
             }
             
             // Pulse by flipping a DIGITAL output on/off (not true hardware PWM)
-            case OutputEventTypes.DIGITAL:
+            case OutputEventTypes.DigitalOutput:
                 // The cast keeps only the low byte, so for example UniverseId 257 drives output 1.
                 // The off step runs after 1 second, is not cancelled and is not awaited.
                 portOperationManager.SetDigitalOutput((byte)outputEvent.UniverseId, true);
@@ -1010,13 +1009,13 @@ public class ExtConnManager(
             
             
             // DMX, Art-Net and sACN output events are accepted here but do nothing.
-            case OutputEventTypes.DMX:
+            case OutputEventTypes.DmxSerial:
                 break;
                 
-            case OutputEventTypes.ARTNET:
+            case OutputEventTypes.ArtNet:
                 break;
                 
-            case OutputEventTypes.SACN:
+            case OutputEventTypes.sACN:
                 break;
                 
             default:

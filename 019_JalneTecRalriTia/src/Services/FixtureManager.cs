@@ -10,8 +10,8 @@ using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
+using Consts = JalneTec.WelvaLio.Consts;
 using Microsoft.Extensions.Logging;
-using UsefulDotNet;
 
 namespace JalneTec.RalriTia.Services
 {
@@ -62,14 +62,14 @@ namespace JalneTec.RalriTia.Services
 
         private static readonly HashSet<string> s_colorFunctionNames = new HashSet<string>
         {
-            FixtureFunctions.COLOR_RED.ToString().ToUpper(),
-            FixtureFunctions.COLOR_GREEN.ToString().ToUpper(),
-            FixtureFunctions.COLOR_BLUE.ToString().ToUpper(),
-            FixtureFunctions.COLOR_AMBER.ToString().ToUpper(),
-            FixtureFunctions.COLOR_WHITE.ToString().ToUpper(),
-            FixtureFunctions.COLOR_COOLWHITE.ToString().ToUpper(),
-            FixtureFunctions.COLOR_WARMWHITE.ToString().ToUpper(),
-            FixtureFunctions.COLOR_UV.ToString().ToUpper(),
+            FixtureFunctions.Red.ToString().ToUpper(),
+            FixtureFunctions.Green.ToString().ToUpper(),
+            FixtureFunctions.Blue.ToString().ToUpper(),
+            FixtureFunctions.Amber.ToString().ToUpper(),
+            FixtureFunctions.White.ToString().ToUpper(),
+            FixtureFunctions.CoolWhite.ToString().ToUpper(),
+            FixtureFunctions.WarmWhite.ToString().ToUpper(),
+            FixtureFunctions.UltraViolet.ToString().ToUpper(),
         };
         /// <summary>
         /// Events are stored as stream-time stamp, enqueue timestamp, delivery callback and
@@ -104,7 +104,7 @@ namespace JalneTec.RalriTia.Services
             bool Elevated(Dictionary<int, ControlledBy> dict, int id)
             {
                 var c = dict.GetValueOrDefault(id, ControlledBy.None);
-                return c == ControlledBy.Preset || c == ControlledBy.Direct;
+                return c == ControlledBy.TempPreset || c == ControlledBy.Direct;
             }
             return Elevated(modifierControlledBy, fixtureInstanceId)
                    || Elevated(intensityControlledBy, fixtureInstanceId)
@@ -334,7 +334,7 @@ namespace JalneTec.RalriTia.Services
             set => storageManager.CurrentServerState.MasterDimmer = value;
         }
 
-        public double GetZoneDimmer(int zoneId) => storageManager.CurrentServerState.GetZoneDimmer(zoneId, 1d);
+        public double GetZoneDimmer(int zoneId) => storageManager.CurrentServerState.GetZoneDimmer(zoneId);
 
         public void SetZoneDimmer(int zoneId, double value) => storageManager.CurrentServerState.SetZoneDimmer(zoneId, value);
 
@@ -627,7 +627,7 @@ namespace JalneTec.RalriTia.Services
             // The same first-non-null rule as ApplyFixtureState decides which codes may be zones,
             // so both methods resolve the same set.
             var zoneNeeded = (state.IntensityModifiers?.Keys
-                ?? state.ColorModifiers?.Keys
+                ?? (IEnumerable<string>)state.ColorModifiers?.Keys
                 ?? state.CustomModifiers?.Keys)?.ToList();
 
             // A global state targets every fixture directly, so no zone lookup is needed.
@@ -776,7 +776,7 @@ namespace JalneTec.RalriTia.Services
                             var presetCode = singlePCodes != null && singlePCodes.TryGetValue(kvp.Key, out var pc) ? pc : null;
                             // A Preset tag with no preset code cannot be stopped by any preset, so
                             // it is restored as None.
-                            var controlledBy = (kvp.Value == ControlledBy.Preset && presetCode == null) ? ControlledBy.None : kvp.Value;
+                            var controlledBy = (kvp.Value == ControlledBy.TempPreset && presetCode == null) ? ControlledBy.None : kvp.Value;
                             modifierControlledBy[fixtureInfo.FixtureInstanceId] = controlledBy;
                             modifierPresetCodes[fixtureInfo.FixtureInstanceId] = presetCode;
                         }
@@ -1223,7 +1223,7 @@ namespace JalneTec.RalriTia.Services
 
                         if (personality.CanBeDimmed)
                         {
-                            functions.Add(FixtureFunctions.DIMMER.ToString().ToUpper());
+                            functions.Add(FixtureFunctions.Intensity.ToString().ToUpper());
                         }
                     }
                 }
@@ -1333,15 +1333,12 @@ namespace JalneTec.RalriTia.Services
         /// </summary>
         private void FilterFadeableFixtureFunctions(HashSet<string> functions)
         {
-            functions.Remove(FixtureFunctions.COLOR_MACRO.ToString().ToUpper());
-            functions.Remove(FixtureFunctions.ZOOM.ToString().ToUpper());
-            functions.Remove(FixtureFunctions.ZOOM_FINE.ToString().ToUpper());
-            functions.Remove(FixtureFunctions.PRISM.ToString().ToUpper());
-            functions.Remove(FixtureFunctions.ROTATION.ToString().ToUpper());
-            functions.Remove(FixtureFunctions.ROTATION_FINE.ToString().ToUpper());
-            functions.Remove(FixtureFunctions.FOCUS.ToString().ToUpper());
-            functions.Remove(FixtureFunctions.FOCUS_FINE.ToString().ToUpper());
-            functions.Remove(FixtureFunctions.FROST.ToString().ToUpper());
+            functions.Remove(FixtureFunctions.Macro.ToString().ToUpper());
+            functions.Remove(FixtureFunctions.Zoom.ToString().ToUpper());
+            functions.Remove(FixtureFunctions.Prism.ToString().ToUpper());
+            functions.Remove(FixtureFunctions.Rotation.ToString().ToUpper());
+            functions.Remove(FixtureFunctions.Focus.ToString().ToUpper());
+            functions.Remove(FixtureFunctions.Frost.ToString().ToUpper());
         }
 
         /// <summary>
@@ -1355,7 +1352,7 @@ namespace JalneTec.RalriTia.Services
 
             if (!hasIntensity)
             {
-                functions.Remove(FixtureFunctions.DIMMER.ToString().ToUpper());
+                functions.Remove(FixtureFunctions.Intensity.ToString().ToUpper());
             }
 
             if (!hasColor)
@@ -1702,14 +1699,14 @@ namespace JalneTec.RalriTia.Services
                 {
                     foreach (var fixtureId in targetModifiers.Keys)
                     {
-                        modifierControlledBy[fixtureId] = ControlledBy.Preset;
+                        modifierControlledBy[fixtureId] = ControlledBy.TempPreset;
                         modifierPresetCodes[fixtureId] = preset.Code;
                         var (hasIntensity, hasColor, hasCustom) = GetFixtureCategories(fixtureId, destination, fixtureIdToZoneCode);
                         // Custom values owned by another preset are marked stale and cleared
                         // before the new values apply. When the new state has no custom content
                         // for the fixture, the old preset also loses its custom tag.
                         if (customControlledBy.TryGetValue(fixtureId, out var currentCustomCBy) &&
-                            currentCustomCBy == ControlledBy.Preset &&
+                            currentCustomCBy == ControlledBy.TempPreset &&
                             customPresetCodes.TryGetValue(fixtureId, out var currentCustomPreset) &&
                             currentCustomPreset != preset.Code)
                         {
@@ -1724,17 +1721,17 @@ namespace JalneTec.RalriTia.Services
                         // example, a colour-only preset leaves intensity under its previous owner.
                         if (hasIntensity)
                         {
-                            intensityControlledBy[fixtureId] = ControlledBy.Preset;
+                            intensityControlledBy[fixtureId] = ControlledBy.TempPreset;
                             intensityPresetCodes[fixtureId] = preset.Code;
                         }
                         if (hasColor)
                         {
-                            colorControlledBy[fixtureId] = ControlledBy.Preset;
+                            colorControlledBy[fixtureId] = ControlledBy.TempPreset;
                             colorPresetCodes[fixtureId] = preset.Code;
                         }
                         if (hasCustom)
                         {
-                            customControlledBy[fixtureId] = ControlledBy.Preset;
+                            customControlledBy[fixtureId] = ControlledBy.TempPreset;
                             customPresetCodes[fixtureId] = preset.Code;
                         }
                     }
@@ -1811,7 +1808,7 @@ namespace JalneTec.RalriTia.Services
                     // personality that cannot be dimmed. It is then removed again when the
                     // destination has no intensity for the fixture.
                     var availableFunctions = GetFixtureFunctions(fixtureId);
-                    availableFunctions.Add(FixtureFunctions.DIMMER.ToString().ToUpper());
+                    availableFunctions.Add(FixtureFunctions.Intensity.ToString().ToUpper());
                     // Non-fadeable functions such as zoom, focus and prism are removed here and
                     // set in one step through ApplyNonFadeableState, so they never pass through
                     // intermediate values.
@@ -2043,7 +2040,7 @@ namespace JalneTec.RalriTia.Services
                     var presetCode = presetCodes != null && presetCodes.TryGetValue(kvp.Key, out var pc) ? pc : null;
                     // A Preset tag with no preset code is stored as None, the same rule used for
                     // the whole-fixture tag.
-                    var cb = (kvp.Value == ControlledBy.Preset && presetCode == null) ? ControlledBy.None : kvp.Value;
+                    var cb = (kvp.Value == ControlledBy.TempPreset && presetCode == null) ? ControlledBy.None : kvp.Value;
                     targetControlledBy[fixtureInfo.FixtureInstanceId] = cb;
                     targetPresetCodes[fixtureInfo.FixtureInstanceId] = presetCode;
                 }
@@ -2223,7 +2220,7 @@ namespace JalneTec.RalriTia.Services
                 foreach (var kvp in modifierControlledBy.ToList())
                 {
                     var modifierFixtureId = kvp.Key;
-                    if (kvp.Value != ControlledBy.Preset)
+                    if (kvp.Value != ControlledBy.TempPreset)
                     {
                         continue;
                     }
@@ -2248,7 +2245,7 @@ namespace JalneTec.RalriTia.Services
                         : fadeData;
 
                     var functions = GetFixtureFunctions(modifierFixtureId);
-                    functions.Add(FixtureFunctions.DIMMER.ToString().ToUpper());
+                    functions.Add(FixtureFunctions.Intensity.ToString().ToUpper());
                     FilterFadeableFixtureFunctions(functions);
 
                     var faderPairs = modifier.GetFaderData(targetModifier, functions);
@@ -2316,7 +2313,7 @@ namespace JalneTec.RalriTia.Services
                             : fadeData;
 
                         var functions = GetFixtureFunctions(fixtureId);
-                        functions.Add(FixtureFunctions.DIMMER.ToString().ToUpper());
+                        functions.Add(FixtureFunctions.Intensity.ToString().ToUpper());
                         FilterFadeableFixtureFunctions(functions);
 
                         var pairs = modifier.GetFaderData(targetModifier, functions);
@@ -2359,7 +2356,7 @@ namespace JalneTec.RalriTia.Services
                 foreach (var kvp in effectControlledBy.ToList())
                 {
                     var fixtureId = kvp.Key;
-                    if (kvp.Value != ControlledBy.Preset)
+                    if (kvp.Value != ControlledBy.TempPreset)
                     {
                         continue;
                     }
@@ -2461,7 +2458,7 @@ namespace JalneTec.RalriTia.Services
                 // A non-null generator with a preset code is Preset control, one without a preset
                 // code is Direct, and a null generator is None.
                 var cb = effectInstance != null
-                    ? (presetCode != null ? ControlledBy.Preset : ControlledBy.Direct)
+                    ? (presetCode != null ? ControlledBy.TempPreset : ControlledBy.Direct)
                     : ControlledBy.None;
 
                 if (effectInstance != null)
@@ -2867,7 +2864,7 @@ namespace JalneTec.RalriTia.Services
                 fixtureEffectDimmers[fixtureInstanceId] = ambient.EffectModifier.Dimmer;
                 // The restored effect is tagged Preset with no preset code. No StopPresetEffects
                 // call matches it, and it does not appear among the active preset codes.
-                effectControlledBy[fixtureInstanceId] = ControlledBy.Preset;
+                effectControlledBy[fixtureInstanceId] = ControlledBy.TempPreset;
                 effectPresetCodes[fixtureInstanceId] = null;
             }
             else
@@ -2918,9 +2915,9 @@ namespace JalneTec.RalriTia.Services
             // Order entries from least to most specific so per-fixture/zone entries win over broader ones
             var orderedEntries = entries.OrderBy(e => e.ScopeType switch
             {
-                PresetScopeType.FixtureProfile => 0,
-                PresetScopeType.DMXZone => 1,
-                PresetScopeType.FixtureInstance => 2,
+                PresetScopeType.Global => 0,
+                PresetScopeType.Zone => 1,
+                PresetScopeType.Fixture => 2,
                 _ => 3
             });
 
@@ -2932,7 +2929,7 @@ namespace JalneTec.RalriTia.Services
                 {
                     // A FixtureProfile entry covers all enabled fixtures, not just those with a
                     // given profile.
-                    case PresetScopeType.FixtureProfile:
+                    case PresetScopeType.Global:
                     {
                         // All enabled fixtures
                         lock (lockObject)
@@ -2945,7 +2942,7 @@ namespace JalneTec.RalriTia.Services
                         break;
                     }
 
-                    case PresetScopeType.DMXZone:
+                    case PresetScopeType.Zone:
                     {
                         if (string.IsNullOrEmpty(entry.ScopeCode))
                         {
@@ -2964,7 +2961,7 @@ namespace JalneTec.RalriTia.Services
                         break;
                     }
 
-                    case PresetScopeType.FixtureInstance:
+                    case PresetScopeType.Fixture:
                     {
                         if (string.IsNullOrEmpty(entry.ScopeCode))
                         {
@@ -3002,7 +2999,7 @@ namespace JalneTec.RalriTia.Services
 
                     // Custom values are taken only from FixtureInstance entries. Zone and profile
                     // entries never set custom channels.
-                    if (entry.CustomModifier != null && entry.ScopeType == PresetScopeType.FixtureInstance)
+                    if (entry.CustomModifier != null && entry.ScopeType == PresetScopeType.Fixture)
                     {
                         result.CustomModifiers ??= new Dictionary<string, CustomModifier>();
                         result.CustomModifiers[fixtureCode] = entry.CustomModifier;
@@ -3013,15 +3010,15 @@ namespace JalneTec.RalriTia.Services
                         result.FixtureEffectIds ??= new Dictionary<string, int>();
                         result.FixtureEffectIds[fixtureCode] = effectId.Value;
                         result.FixtureEffectDimmers ??= new Dictionary<string, double>();
-                        result.FixtureEffectDimmers[fixtureCode] = entry.EffectDimmer;
+                        result.FixtureEffectDimmers[fixtureCode] = entry.EffectDimmer ?? 1d;
                     }
 
                     // Clear excluded categories for this fixture
-                    if (entry.ExcludeCategories.HasFlag(ModifierCategory.Intensity))
+                    if (entry.ExcludeCategories.HasFlag(ModifierCategory.LightIntensity))
                     {
                         result.IntensityModifiers?.Remove(fixtureCode);
                     }
-                    if (entry.ExcludeCategories.HasFlag(ModifierCategory.Colors))
+                    if (entry.ExcludeCategories.HasFlag(ModifierCategory.Color))
                     {
                         result.ColorModifiers?.Remove(fixtureCode);
                     }
@@ -3140,7 +3137,7 @@ namespace JalneTec.RalriTia.Services
                     // Ambient applies to fixtures under no control, under Ambient control, or
                     // under Preset control with no preset code. Fixtures under a named preset or
                     // Direct keep their state.
-                    if (!(currentCb == ControlledBy.None || (currentCb == ControlledBy.Preset && currentPresetCode == null) || currentCb == ControlledBy.Ambient))
+                    if (!(currentCb == ControlledBy.None || (currentCb == ControlledBy.TempPreset && currentPresetCode == null) || currentCb == ControlledBy.Ambient))
                     {
                         continue;
                     }
@@ -3150,7 +3147,7 @@ namespace JalneTec.RalriTia.Services
                     if (modifiers.TryGetValue(fixtureId, out var fixtureModifier))
                     {
                         var availableFunctions = GetFixtureFunctions(fixtureId);
-                        availableFunctions.Add(FixtureFunctions.DIMMER.ToString().ToUpper());
+                        availableFunctions.Add(FixtureFunctions.Intensity.ToString().ToUpper());
                         FilterFadeableFixtureFunctions(availableFunctions);
 
                         var faderPairs = fixtureModifier.GetFaderData(modifier, availableFunctions);
@@ -3250,7 +3247,7 @@ namespace JalneTec.RalriTia.Services
                         if (modifiers.TryGetValue(fixtureId, out var modifier))
                         {
                             var functions = GetFixtureFunctions(fixtureId);
-                            functions.Add(FixtureFunctions.DIMMER.ToString().ToUpper());
+                            functions.Add(FixtureFunctions.Intensity.ToString().ToUpper());
                             FilterFadeableFixtureFunctions(functions);
                             var pairs = modifier.GetFaderData(fadeData, functions);
                             releaseFaderData.AddRange(pairs.Select(x => new FaderData(x.from, x.to, x.onUpdate)));
@@ -3358,28 +3355,28 @@ namespace JalneTec.RalriTia.Services
                 // to other tags are ignored.
                 foreach (var kvp in intensityPresetCodes)
                 {
-                    if (kvp.Value != null && intensityControlledBy.GetValueOrDefault(kvp.Key) == ControlledBy.Preset)
+                    if (kvp.Value != null && intensityControlledBy.GetValueOrDefault(kvp.Key) == ControlledBy.TempPreset)
                     {
                         codes.Add(kvp.Value);
                     }
                 }
                 foreach (var kvp in colorPresetCodes)
                 {
-                    if (kvp.Value != null && colorControlledBy.GetValueOrDefault(kvp.Key) == ControlledBy.Preset)
+                    if (kvp.Value != null && colorControlledBy.GetValueOrDefault(kvp.Key) == ControlledBy.TempPreset)
                     {
                         codes.Add(kvp.Value);
                     }
                 }
                 foreach (var kvp in customPresetCodes)
                 {
-                    if (kvp.Value != null && customControlledBy.GetValueOrDefault(kvp.Key) == ControlledBy.Preset)
+                    if (kvp.Value != null && customControlledBy.GetValueOrDefault(kvp.Key) == ControlledBy.TempPreset)
                     {
                         codes.Add(kvp.Value);
                     }
                 }
                 foreach (var kvp in effectPresetCodes)
                 {
-                    if (kvp.Value != null && effectControlledBy.GetValueOrDefault(kvp.Key) == ControlledBy.Preset)
+                    if (kvp.Value != null && effectControlledBy.GetValueOrDefault(kvp.Key) == ControlledBy.TempPreset)
                     {
                         codes.Add(kvp.Value);
                     }

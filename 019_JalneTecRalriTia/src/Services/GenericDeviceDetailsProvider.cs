@@ -127,11 +127,11 @@ public class GenericDeviceDetailsProvider : IDeviceDetailsProvider
         // Device types not listed here report kind "generic".
         string kind = device.Type switch
         {
-            PeripheralDeviceTypes.AdvatekMultiPort => "advatek",
-            PeripheralDeviceTypes.ArtnetNetworkDevice => "artnet",
-            PeripheralDeviceTypes.SacnNetworkDevice => "sacn",
+            PeripheralDeviceTypes.Advatek => "advatek",
+            PeripheralDeviceTypes.ArtNet => "artnet",
+            PeripheralDeviceTypes.sACN => "sacn",
             PeripheralDeviceTypes.StreamDeck => "streamdeck",
-            PeripheralDeviceTypes.USBAudio => "usbaudio",
+            PeripheralDeviceTypes.UsbAudio => "usbaudio",
             _ => "generic"
         };
 

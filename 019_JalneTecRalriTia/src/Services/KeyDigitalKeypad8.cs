@@ -328,5 +328,40 @@ namespace JalneTec.RalriTia.Services
                 }
             }
         }
+
+        /// <summary>
+        /// Connects to the keypad at the surface's network address (telnet port 23 by default); slots 0..7 hold the assignments of
+        /// buttons 1..8, and each LED follows whether its assignment's cue/preset/sound/timeline is playing. The idle timeout is twice
+        /// the given ping interval.
+        /// </summary>
+        public KeyDigitalKeypad8(ILogger<KeyDigitalKeypad8> logger, ControlSurface surface, IStorageManager storageManager,
+            JalneTec.WelvaLio.PortOperationManager portOperationManager, int pingIntervalMs)
+            : base(logger, surface.NetworkAddress ?? throw new ArgumentException($"Keypad '{surface.Name}' has no network address"),
+                surface.NetworkPort ?? 23, idleTimeout: TimeSpan.FromMilliseconds(2L * pingIntervalMs))
+        {
+            this.lockObject = new object();
+            this.log = logger;
+            this.storageManager = storageManager;
+            this.ControlSurfaceId = surface.ControlSurfaceId;
+            this.ledStates = new LedStates[8];
+            this.lastLedStates = new LedStates?[8];
+            this.sendQueue = new ConcurrentDictionary<int, byte[]>();
+            this.slots = surface.Assignments.Where(a => a.SlotIndex is >= 0 and < 8)
+                .GroupBy(a => a.SlotIndex).ToDictionary(g => g.Key, g => g.First());
+            this.subscription = portOperationManager.OperationStatus.Subscribe(UpdateLeds);
+            this.pingOrSendTimer = new System.Threading.Timer(PingOrSendCallback, null, 1000, 1000);
+            StartConnecting();
+        }
+
+        private void UpdateLeds(JalneTec.WelvaLio.Contract.OperationStatus status)
+        {
+            foreach (var (slot, assignment) in slots)
+            {
+                var code = assignment.Action?.PlayCode;
+                bool active = !string.IsNullOrEmpty(code) &&
+                    (status.Playing.Values.Any(p => p.Code == code) || status.ActiveTempPresetCodes.Contains(code));
+                SetLedState(slot + 1, ParseLedState(active ? assignment.Appearance?.IndicatorColorActive ?? "Blue" : assignment.Appearance?.IndicatorColorInactive));
+            }
+        }
     }
 }

@@ -1269,7 +1269,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
     public async Task StopFilePlayback(bool forceSendBlackout)
     {
         portOperationManager.StopFilePlayer(forceSendBlackout);
-        await dataManager.AddAudit(AuditTypes.StopCue);
+        await dataManager.AddAudit(AuditTypes.StopOutput);
     }
 
     public Task StopSoundPlayback()
@@ -1334,14 +1334,14 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
 
         // Toggle mode fades out cue playback when this cue is already playing on the same offset,
         // zone and layer.
-        if (isToggle && portOperationManager.IsCuePlaying(cueId, channelOffset, cue.ZoneId, cue.PlaybackLayer))
+        if (isToggle && portOperationManager.IsCuePlaying(cueId, channelOffset, cue.ZoneId, cue.PlaybackLayer ?? 0))
         {
             portOperationManager.FadeOutCue(fadeOut);
-            await dataManager.AddAudit(AuditTypes.StopCue);
+            await dataManager.AddAudit(AuditTypes.StopOutput);
             return default;
         }
 
-        portOperationManager.GetCuePlayData(cueId, channelOffset, cue.ZoneId, cue.PlaybackLayer, out var alreadyPlaying, out var resumable);
+        portOperationManager.GetCuePlayData(cueId, channelOffset, cue.ZoneId, cue.PlaybackLayer ?? 0, out var alreadyPlaying, out var resumable);
 
         // With reentrant playback on, an already playing cue starts again as a second instance.
         // Otherwise it is resumed if paused, or left alone.
@@ -1367,7 +1367,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
                         new(cue.SoundOffsetMS),
                         sound.Volume * cue.SoundVolume,
                         Speakers.Both,
-                        cue.SoundLoop,
+                        cue.SoundLoop ? 0 : null,
                         Milliseconds.FromMS(sound.InPointMS),
                         Milliseconds.FromMS(sound.OutPointMS),
                         null,
@@ -1390,7 +1390,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
                 fadeOut,
                 cue.Bounce,
                 channelOffset,
-                cue.PlaybackLayer,
+                cue.PlaybackLayer ?? 0,
                 soundPlayer,
                 Milliseconds.FromMS(cue.InPointMS),
                 Milliseconds.FromMS(cue.OutPointMS),
@@ -2056,7 +2056,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
 
                         // The event's playback layer overrides the cue's own layer, and it is
                         // applied to the player once the player is loaded.
-                        var effectiveLayer = ev.PlaybackLayer ?? cue.PlaybackLayer;
+                        var effectiveLayer = ev.PlaybackLayer ?? cue.PlaybackLayer ?? 0;
 
                         var cueEvent = cue.CueType == CueTypes.TimeSequenced
                             ? (DimmableTimelineEvent)new TimelineEventCaptureCue($"Int_{ev.TimelineEventId}", async () =>
@@ -2242,7 +2242,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
                         break;
                     }
                 // Markers are editor-only and produce no runtime event.
-                case TimelineEventTypes.Marker:
+                case TimelineEventTypes.Comment:
                     break;
                 case TimelineEventTypes.Unknown:
                     log.LogWarning("Skipping unknown timeline event type {RawType} in timeline {TimelineId}", ev.RawType, input.TimelineId);
@@ -2358,7 +2358,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
             {
                 // The stored period is replaced only when it differs by more than 0.1 ms, to avoid
                 // saving for rounding noise.
-                if ((cue.PeriodMS - periodFromFile.Value).Abs() > new Milliseconds(0.1))
+                if ((cue.PeriodMS.GetValueOrDefault() - periodFromFile.Value).Abs() > new Milliseconds(0.1))
                 {
                     cue.PeriodMS = periodFromFile.Value;
                     changed = true;
@@ -2540,8 +2540,8 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
         var files = backupData.Files;
 
         // Add host config
-        files.Add(new BackupFile(BackupParts.HostConfig, configManager.HostConfigFilename, "", null, null));
-        files.Add(new BackupFile(BackupParts.HostConfig, configManager.OutputConfigFilename, "", null, null));
+        files.Add(new BackupFile(BackupParts.Settings, configManager.HostConfigFilename, "", null, null));
+        files.Add(new BackupFile(BackupParts.Settings, configManager.OutputConfigFilename, "", null, null));
 
         // Add cues with their content files
         var cues = await dataManager.ListCues(null);
@@ -2587,7 +2587,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
         var imageFiles = Directory.GetFiles(configManager.CurrentHostConfig.ImageFolder);
         foreach (var imageFile in imageFiles)
         {
-            files.Add(new BackupFile(BackupParts.UserData, imageFile, "images", null, null));
+            files.Add(new BackupFile(BackupParts.Image, imageFile, "images", null, null));
         }
 
         // This throws if the log folder does not exist.
@@ -2595,7 +2595,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
             "RalriTia-*.log");
         foreach (var logFile in logFiles)
         {
-            files.Add(new BackupFile(BackupParts.Logs, logFile, "logs", null, null));
+            files.Add(new BackupFile(BackupParts.Log, logFile, "logs", null, null));
         }
 
         if (includeDatabase)
@@ -2608,6 +2608,8 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
         // The id file is added last, so it lists the cue, sound and timeline entries already
         // collected.
         await AddBackupIdFile(files);
+        // The generated files (records as JSON, the database copy, the id file) are temporary.
+        backupData.Cleanup.AddRange(files.Where(x => x.BackupPart is BackupParts.Preset or BackupParts.Timeline or BackupParts.Cue or BackupParts.Sound or BackupParts.Database or BackupParts.Id).Select(x => x.File));
 
         return backupData;
     }
@@ -2619,7 +2621,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
             SerializationVersion = 1,
             MachineName = Environment.MachineName,
             Timestamp = DateTimeOffset.Now,
-            BackupType = BackupTypes.Full,
+            BackupType = BackupTypes.FullDevice,
             Cues = files.Where(x => x.BackupPart == BackupParts.Cue).Select(x => new BackupData.SubItem(x)).ToList(),
             Sounds = files.Where(x => x.BackupPart == BackupParts.Sound).Select(x => new BackupData.SubItem(x)).ToList(),
             Timelines = files.Where(x => x.BackupPart == BackupParts.Timeline).Select(x => new BackupData.SubItem(x)).ToList()
@@ -2628,7 +2630,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
         // The id file has a fixed temp path, so backups running at the same time share it.
         var idBackupFilename = Path.Combine(Path.GetTempPath(), "backup.id");
         await File.WriteAllTextAsync(idBackupFilename, backupIdContent);
-        files.Add(new BackupFile(BackupParts.IdFile, idBackupFilename, "", null, null));
+        files.Add(new BackupFile(BackupParts.Id, idBackupFilename, "", null, null));
     }
 
     /// <summary>
@@ -2665,19 +2667,19 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
 
     public async Task<string> CreateBackup(BackupDestinationTypes backupDestination)
     {
-        await dataManager.AddAudit(AuditTypes.Backup,new AuditModels.Backup()
+        await dataManager.AddAudit(AuditTypes.BackupStart,new AuditModels.Backup()
         {
             DestinationType = backupDestination
         });
 
         var backupData = await GetFullBackupFiles(true);
 
-        var backupFilename = backupManager.CreateBackup(backupData.Info, BackupTypes.Full, "FullBackup",
+        var backupFilename = backupManager.CreateBackup(backupData.Info, BackupTypes.FullDevice, "FullBackup",
             backupData.Files);
 
         // Cleanup runs only after the archive has been created. An exception before this point
         // skips it.
-        backupData.Cleanup();
+        backupData.Cleanup.ForEach(f => File.Delete(f));
 
         await dataManager.AddAudit(AuditTypes.BackupComplete,new AuditModels.Backup()
         {
@@ -2690,7 +2692,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
 
     public async Task<BackupInfoFiles> CreateBackupStream(BackupDestinationTypes backupDestination)
     {
-        await dataManager.AddAudit(AuditTypes.Backup, new AuditModels.Backup()
+        await dataManager.AddAudit(AuditTypes.BackupStart, new AuditModels.Backup()
         {
             DestinationType = backupDestination
         });
@@ -2713,7 +2715,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
 
     public async Task<string> CloudBackup()
     {
-        await dataManager.AddAudit(AuditTypes.Backup, new AuditModels.Backup()
+        await dataManager.AddAudit(AuditTypes.BackupStart, new AuditModels.Backup()
         {
             DestinationType = BackupDestinationTypes.Cloud
         });
@@ -2726,7 +2728,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
 
         var (backupFilename, uploadedBytes) = await backupManager.CreateAndUploadCloudBackup(backupData.Info, backupData.Files);
 
-        backupData.Cleanup();
+        backupData.Cleanup.ForEach(f => File.Delete(f));
 
         watch.Stop();
 

@@ -9,16 +9,13 @@ using System.Linq;
 using System.Threading;
 using Microsoft.Extensions.Logging;
 using JalneTec.RalriTia.BusinessObject.Storage;
-using JalneTec.RalriTia.EngineOutput;
 using JalneTec.RalriTia.Interfaces;
-using JalneTec.RalriTia.Types;
 using System.Globalization;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using System.Collections.Concurrent;
 using System.Reactive.Linq;
-using Color = JalneTec.RalriTia.BusinessObject.Color;
 using System.Diagnostics;
 using Microsoft.Extensions.DependencyInjection;
 
@@ -864,7 +861,7 @@ namespace JalneTec.RalriTia.Services
 
                     if (logMessage)
                     {
-                        this.storageManager.ReportInputTriggerDebugData(TriggerTypes.Osc, result);
+                        this.storageManager.ReportInputTriggerDebugData(TriggerTypes.OSC, result);
                     }
 
                     var parts = result.Address.Split("/", StringSplitOptions.RemoveEmptyEntries);

@@ -1,18 +1,11 @@
 using JalneTec.RalriTia.BusinessObject;
-using JalneTec.RalriTia.BusinessObject.Behaviours;
-using JalneTec.RalriTia.BusinessObject.Contexts;
-using JalneTec.RalriTia.BusinessObject.Events;
-using JalneTec.RalriTia.BusinessObject.EventSupport;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
-using JalneTec.RalriTia.Compiler;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
-using JalneTec.WelvaLio.Contract.DTOs;
 using JalneTec.WelvaLio.FileIO;
-using JalneTec.WelvaLio.FixturePlayers;
-using JalneTec.WelvaLio.FixturePlayers.Scanner;
+using Analyzer = JalneTec.WelvaLio.Process.Analyzer;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
@@ -149,19 +142,19 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
                 // The final volume is the product of three factors: 0.8 sound × 0.5 cue × 1 caller
                 // gives 0.4.
                 soundPlayer = audioManager.LoadSound(soundFilename, sound.SoundId, sound.Code, sound.Name, 0, Milliseconds.FromMS((double)cue.SoundOffsetMS),
-                                                         sound.Volume * cue.SoundVolume * volume, loop: cue.SoundLoop,
-                                                         soundInPoint: Milliseconds.FromMS(sound.InPointMS), soundOutPoint: Milliseconds.FromMS(sound.OutPointMS), restartIfAlreadyPlaying: cue.RestartSoundAtLoop);
+                                                         sound.Volume * cue.SoundVolume * volume, syncItemLoop: cue.SoundLoop ? 0 : null,
+                                                         inPoint: Milliseconds.FromMS(sound.InPointMS), outPoint: Milliseconds.FromMS(sound.OutPointMS), restartAtNewInstance: cue.RestartSoundAtLoop);
             }
         }
         // Slots are restricted to the cue's cosmos ids only when it has some and no channel range
         // is set. Otherwise null is passed for useslots.
-        return await portOperationManager.PlayCue(filename, cue.PeriodMS, cue.FileDurationMS, loop: loop, cueId: cue.CueId, cueCode: cue.Code, cueName: cue.Name,
-                                            cueType: cue.CueType, useSound: cue.SoundId != null, dimmer: cue.Dimmer * dimmer,
-                                            fadeIn: fadeInTime,
-                                            fadeOut: Milliseconds.FromMS(DefaultCueFadeOutDurationMS), playUntilDone: cue.Bounce, startOffsetMs: 0,
-                                            playbackLayer: cue.PlaybackLayer, soundPlayer: soundPlayer, bpm: null, beatsPerLoop: null, inPoint: null, outPoint: null,
-                                            priority: cue.Priority, // Pass cue priority to port dispatcher
-                                            useslots: (cue.UsedCosmosIds?.Count > 0 && cue.ChannelStart is null && cue.ChannelEnd is null) ? cue.UsedCosmosIds.ToHashSet() : null);
+        return await portOperationManager.PlayCue(filename, cue.PeriodMS, cue.FileDurationMS, loop: loop, internalCueId: cue.CueId, code: cue.Code, name: cue.Name,
+                                            cueType: cue.CueType, cueHasSound: cue.SoundId != null, dimmer: cue.Dimmer * dimmer,
+                                            fadeInDuration: fadeInTime,
+                                            fadeOutDuration: Milliseconds.FromMS(DefaultCueFadeOutDurationMS), bounce: cue.Bounce,
+                                            playbackLayer: cue.PlaybackLayer ?? 0, syncItem: soundPlayer, inPoint: null, outPoint: null,
+                                            priorityOverride: cue.Priority, // Pass cue priority to port dispatcher
+                                            expectedCosmosIds: (cue.UsedCosmosIds?.Count > 0 && cue.ChannelStart is null && cue.ChannelEnd is null) ? cue.UsedCosmosIds.ToHashSet() : null);
     }
 
     #region Background jobs

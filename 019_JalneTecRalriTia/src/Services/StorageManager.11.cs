@@ -2,7 +2,6 @@ namespace JalneTec.RalriTia.Services
 {
     using JalneTec.RalriTia.Interfaces;
     using JalneTec.RalriTia.WebModel;
-    using DmxControlMvc.Models;
     using JalneTec.RalriTia.Models;
     using JalneTec.WelvaLio.Contract;
     using Microsoft.AspNetCore.SignalR;
@@ -46,18 +45,18 @@ namespace JalneTec.RalriTia.Services
                     // Populate reports whether the model differs from what was last sent, so
                     // unchanged status causes no broadcast.
                     bool changed = this.webStatusModel.Populate(
-                        operationStatus: operationStatus,
+                        opStatus: operationStatus,
                         audioAvailable: this.audioManager!.Available,
-                        operationOutputType: this.portOperationManager.OutputType.Value,
+                        outputType: this.portOperationManager.OutputType.Value,
                         scheduleInfo: this.ScheduleInfo.Value,
-                        isRecorderActive: this.recordManager!.IsRecorderActive,
+                        recorderActive: this.recordManager!.IsRecorderActive,
                         recorderToken: this.CurrentRecorderToken!,
                         configManager: this.configManager!,
                         deviceStatus: deviceStatusCache,
-                        outputStatus: outputDetails,
-                        currentOutput: output,
-                        getPlayerPositionMS: this.portOperationManager.GetPlayerPositionMS,
-                        presetOutputs: activeTempPresetCodes,
+                        outputContent: outputDetails,
+                        lastNonFixture: output,
+                        getPlayerPositionFunc: this.portOperationManager.GetPlayerPositionMS,
+                        activePresetCodes: activeTempPresetCodes,
                         masterMute: this.currentServerState.MasterMute,
                         outputMute: this.currentServerState.OutputMute);
 

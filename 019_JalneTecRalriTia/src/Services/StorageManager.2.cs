@@ -10,7 +10,6 @@ using System.Threading.Tasks;
 using Haukcode.Reactive.Linq;
 using Haukcode.Reactive.Subjects;
 using JalneTec.RalriTia.BusinessObject;
-using JalneTec.RalriTia.BusinessObject.EntityCode;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.WebModel;

@@ -5,6 +5,7 @@ using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.WebModel;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
+using Timeline = JalneTec.RalriTia.BusinessObject.Timeline;
 using Haukcode.Reactive.Linq;
 using Haukcode.Reactive.Subjects;
 using Microsoft.AspNetCore.SignalR;

@@ -1,20 +1,18 @@
-using Common;
-using DataAccess;
+using JalneTec.RalriTia.Common;
+using JalneTec.RalriTia.DataAccess;
 using DeviceId;
 using JalneTec.RalriTia.BusinessLogic;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Interfaces;
-using JalneTec.RalriTia.WebModel.PortManagement;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
+using Timeline = JalneTec.RalriTia.BusinessObject.Timeline;
 using Haukcode.Reactive;
 using Haukcode.Reactive.Subjects;
-using IoT.SenseHat;
 using Microsoft.AspNetCore.SpaServices;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
-using MixERCore;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -28,8 +26,6 @@ using System.Runtime.InteropServices;
 using System.Runtime.Versioning;
 using System.Threading.Tasks;
 using System.Timers;
-using UsefulDotNet;
-using BMT = JalneTec.RalriTia.BusinessObject.BoolMergeType;
 
 namespace JalneTec.RalriTia.Services
 {
@@ -98,7 +94,7 @@ namespace JalneTec.RalriTia.Services
                         log.LogWarning("Timeline with code {TimelineCode} doesn't exist", action.PlayCode);
                     }
                     break;
-                case TriggerActionTypes.StopAll:
+                case TriggerActionTypes.StopOutput:
                     // Sound is faded before the cue, and both use the action's fade-out time.
                     await FadeOutSound(actionFadeOut);
                     await FadeOutCue(actionFadeOut);
@@ -107,7 +103,7 @@ namespace JalneTec.RalriTia.Services
                     await StopFilePlayback(false);
                     audioManager.StopAllPlayers();
                     break;
-                case TriggerActionTypes.Schedule:
+                case TriggerActionTypes.ScheduleToggle:
                     Schedule schedule = await GetScheduleByCode(action.PlayCode);
                     if (schedule == null)
                     {
@@ -120,7 +116,7 @@ namespace JalneTec.RalriTia.Services
                     schedule.Enabled = !schedule.Enabled;
                     await SaveSchedule(schedule);
                     break;
-                case TriggerActionTypes.MuteMaster:
+                case TriggerActionTypes.Mute:
                     // For master mute, On means muted, Off means unmuted, and any other state
                     // flips the current value.
                     MasterMute = action.TargetState switch
@@ -130,7 +126,7 @@ namespace JalneTec.RalriTia.Services
                         _ => !MasterMute,
                     };
                     break;
-                case TriggerActionTypes.MuteOutput:
+                case TriggerActionTypes.OutputToggle:
                     // For output mute the sense is inverted: On sets OutputMute to false, so On
                     // means outputs are sending.
                     OutputMute = action.TargetState switch
@@ -140,7 +136,7 @@ namespace JalneTec.RalriTia.Services
                         _ => !OutputMute,
                     };
                     break;
-                case TriggerActionTypes.Test:
+                case TriggerActionTypes.OutputEvent:
                     var outputEvent = await serverOperations.GetOutputEventByCode(action.PlayCode);
                     if (outputEvent == null)
                     {
@@ -148,7 +144,7 @@ namespace JalneTec.RalriTia.Services
                     }
                     await TestOutputEvent(outputEvent.OutputEventId);
                     break;
-                case TriggerActionTypes.SetAmbient:
+                case TriggerActionTypes.AmbientPreset:
                     var ambientPreset = await serverOperations.GetPresetByCode(action.PlayCode);
                     if (ambientPreset != null && ambientPreset.IsAmbient)
                     {
@@ -199,7 +195,7 @@ namespace JalneTec.RalriTia.Services
                         await controlSurfaceManager.AdvanceToNextBank(advanceSurfaceId.Value);
                     }
                     break;
-                case TriggerActionTypes.TapMetronome:
+                case TriggerActionTypes.TapTempo:
                     metronomeManager.Tap();
                     break;
                 case TriggerActionTypes.ControlValue:
@@ -211,7 +207,7 @@ namespace JalneTec.RalriTia.Services
                     // Without a caller context the script is queued with the source "TRIGGER".
                     await scriptManager.QueueRunByCode(action.PlayCode, scriptContext ?? new ScriptInvocation { Source = "TRIGGER" });
                     break;
-                case TriggerActionTypes.Flash:
+                case TriggerActionTypes.EffectStep:
                     // Empty PlayCode or "*" flashes any effect.
                     if (string.IsNullOrEmpty(action.PlayCode) || action.PlayCode == "*")
                     {
@@ -261,7 +257,7 @@ namespace JalneTec.RalriTia.Services
         {
             // Releasing a held preset calls FadeToPreset again with toggle set to true, using the
             // fade-out duration.
-            if (action.Mode == TriggerActionMode.Hold
+            if (action.Mode == TriggerActionMode.Momentary
                 && action.Type == TriggerActionTypes.Preset)
             {
                 Preset releasePreset = await serverOperations.GetPresetByCode(action.PlayCode);
@@ -274,7 +270,7 @@ namespace JalneTec.RalriTia.Services
 
             // Only HoldUntilRelease timelines react to release. Every other action and mode
             // combination is ignored here.
-            if (action.Mode == TriggerActionMode.HoldUntilRelease
+            if (action.Mode == TriggerActionMode.Momentary
             && action.Type == TriggerActionTypes.Timeline)
             {
                 Timeline timeline = await serverOperations.GetTimelineByCode(action.PlayCode);
@@ -348,7 +344,7 @@ namespace JalneTec.RalriTia.Services
                     var pending = settings.Pages
                         .Where(page => !string.IsNullOrWhiteSpace(page.Code))
                         .Where(page => !menus.Any(menu =>
-                            menu.Type == CustomMenuTypes.ControlValues
+                            menu.Type == CustomMenuTypes.Items
                             && string.Equals(menu.DestinationCode, page.Code, StringComparison.OrdinalIgnoreCase)))
                         .ToList();
                     if (pending.Count == 0)
@@ -372,9 +368,9 @@ namespace JalneTec.RalriTia.Services
 
                     // Remove the legacy menus replaced by the upgrade.
                     var replaced = menus
-                        .Where(menu => menu.Type == CustomMenuTypes.Outputs
-                            || menu.Type == CustomMenuTypes.QsysControlPage
-                            || menu.Type == CustomMenuTypes.SymetrixControlPage)
+                        .Where(menu => menu.Type == CustomMenuTypes.ExtCtrl
+                            || menu.Type == CustomMenuTypes.QSys
+                            || menu.Type == CustomMenuTypes.Symetrix)
                         .ToList();
                     foreach (var menu in replaced)
                     {

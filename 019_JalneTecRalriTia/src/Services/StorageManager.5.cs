@@ -2,9 +2,10 @@ using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Common;
 using JalneTec.RalriTia.Interfaces;
-using JalneTec.RallaraEngine;
-using JalneTec.RallaraEngine.Contract;
-using JalneTec.RallaraEngine.FileIO;
+using JalneTec.WelvaLio;
+using JalneTec.WelvaLio.Contract;
+using JalneTec.WelvaLio.FileIO;
+using Analyzer = JalneTec.WelvaLio.Process.Analyzer;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json;
@@ -31,7 +32,7 @@ namespace JalneTec.RalriTia.Services
             log.LogInformation("Run schedule {ScheduleId}", schedule.ScheduleId);
             // The script event fires before playback starts, so script handlers run before any
             // output changes.
-            serviceProvider.GetRequiredService<IScriptManager>().FireEvent(ScriptEventTypes.OnSchedule, schedule.Code);
+            serviceProvider.GetRequiredService<IScriptManager>().FireEvent(ScriptEventTypes.ScheduleFired, schedule.Code);
 
             var action = schedule.Action;
             Milliseconds fadeIn = Milliseconds.FromMS(action.FadeInDurationMS);
@@ -41,16 +42,16 @@ namespace JalneTec.RalriTia.Services
             var runToCompletion = action.RunToCompletion;
             IPlayer cuePlayer = null;
             ISoundPlayer soundPlayer = null;
-            JalneTec.RallaraEngine.Timeline timelinePlayer = null;
+            JalneTec.WelvaLio.Timeline timelinePlayer = null;
 
             switch (action.Type)
             {
-                case TriggerActionTypes.PlayCue:
+                case TriggerActionTypes.Cue:
                     {
                         var cue = await GetCueByCode(action.PlayCode);
                         if (cue != null)
                         {
-                            cuePlayer = await InternalPlayCue(cue, loopCount, fadeIn, dimmerScale, volumeScale);
+                            cuePlayer = await PlayCue(cue, volumeScale, loopCount, dimmerScale, fadeIn);
                         }
                         else
                         {
@@ -59,7 +60,7 @@ namespace JalneTec.RalriTia.Services
                     }
                     break;
 
-                case TriggerActionTypes.PlayTimeline:
+                case TriggerActionTypes.Timeline:
                     {
                         var timeline = await GetTimelineByCode(action.PlayCode);
                         if (timeline != null)
@@ -73,7 +74,7 @@ namespace JalneTec.RalriTia.Services
                     }
                     break;
 
-                case TriggerActionTypes.PlayPreset:
+                case TriggerActionTypes.Preset:
                     {
                         var preset = await GetPresetByCode(action.PlayCode);
                         if (preset != null)
@@ -90,7 +91,7 @@ namespace JalneTec.RalriTia.Services
                     }
                     break;
 
-                case TriggerActionTypes.PlaySound:
+                case TriggerActionTypes.Sound:
                     {
                         var sound = await GetSoundByCode(action.PlayCode);
                         if (sound != null)
@@ -104,7 +105,7 @@ namespace JalneTec.RalriTia.Services
                     }
                     break;
 
-                case TriggerActionTypes.PlayAmbientPreset:
+                case TriggerActionTypes.AmbientPreset:
                     {
                         var preset = await GetPresetByCode(action.PlayCode);
                         // A preset that exists but is not ambient is logged as not found, the same
@@ -132,7 +133,7 @@ namespace JalneTec.RalriTia.Services
             {
                 switch (action.Type)
                 {
-                    case TriggerActionTypes.PlayCue:
+                    case TriggerActionTypes.Cue:
                         // With RunToCompletion the current pass is allowed to finish; without it,
                         // output stops at once.
                         if (runToCompletion)
@@ -145,11 +146,11 @@ namespace JalneTec.RalriTia.Services
                         }
                         break;
 
-                    case TriggerActionTypes.PlayPreset:
+                    case TriggerActionTypes.Preset:
                         fixtureManager.StopPreset(action.PlayCode);
                         break;
 
-                    case TriggerActionTypes.PlaySound:
+                    case TriggerActionTypes.Sound:
                         if (runToCompletion)
                         {
                             soundPlayer?.StopAtCompletion();
@@ -160,7 +161,7 @@ namespace JalneTec.RalriTia.Services
                         }
                         break;
 
-                    case TriggerActionTypes.PlayTimeline:
+                    case TriggerActionTypes.Timeline:
                         if (runToCompletion)
                         {
                             timelinePlayer?.StopAtCompletion();
@@ -171,7 +172,7 @@ namespace JalneTec.RalriTia.Services
                         }
                         break;
 
-                    case TriggerActionTypes.PlayAmbientPreset:
+                    case TriggerActionTypes.AmbientPreset:
                         // Ambient state is always cleared with the default fade, not the action's
                         // fade-in.
                         fixtureManager.ClearAmbientState(Milliseconds.FromMS(DefaultFadeDurationMS), action.PlayCode);
@@ -182,7 +183,7 @@ namespace JalneTec.RalriTia.Services
             };
         }
 
-        private async Task<JalneTec.RallaraEngine.Timeline> InternalPlayTimeline(JalneTec.RalriTia.BusinessObject.Timeline timeline, int loop, Milliseconds fadeInTime, double volume = 1)
+        private async Task<JalneTec.WelvaLio.Timeline> InternalPlayTimeline(JalneTec.RalriTia.BusinessObject.Timeline timeline, int loop, Milliseconds fadeInTime, double volume = 1)
         {
             // A timeline with no duration or no events starts nothing, and its stop callback then
             // does nothing.
@@ -216,16 +217,16 @@ namespace JalneTec.RalriTia.Services
                 || !audioManager.IsPlaying(sound.SoundId))
             {
                 soundPlayer = audioManager.LoadSound(originalFilename,
-                    soundId: sound.SoundId,
+                    internalSoundId: sound.SoundId,
                     code: sound.Code,
                     name: sound.Name,
-                    offsetMS: 0,
-                    fadeInTime: Milliseconds.Zero,
-                    volume: sound.Volume * volume,
+                    initialVolume: 1.0,
+                    syncItemOffset: Milliseconds.Zero,
+                    volumeAdjustment: sound.Volume * volume,
                     speakers: Speakers.None,
-                    channelId: null,
-                    inPointMS: sound.InPointMS == null ? null : Milliseconds.FromMS(sound.InPointMS),
-                    outPointMS: sound.OutPointMS == null ? null : Milliseconds.FromMS(sound.OutPointMS));
+                    syncItemLoop: null,
+                    inPoint: sound.InPointMS == null ? null : Milliseconds.FromMS(sound.InPointMS),
+                    outPoint: sound.OutPointMS == null ? null : Milliseconds.FromMS(sound.OutPointMS));
             }
 
             if (soundPlayer != null)

@@ -1,14 +1,11 @@
 using System.Buffers;
 using System.IO.Compression;
 using JalneTec.RalriTia.BusinessObject;
-using JalneTec.RalriTia.BusinessObject.EffectGenerator;
+using static JalneTec.RalriTia.BusinessObject.EffectGenerator;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.BusinessObject.Storage;
-using JalneTec.RalriTia.CloudSync;
-using JalneTec.RalriTia.CloudSync.Contract;
 using JalneTec.RalriTia.DataAccess;
 using JalneTec.RalriTia.Interfaces;
-using JalneTec.RalriTia.Utilities;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
 using Meadow.Foundation.Graphics;
@@ -353,29 +350,29 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
             Directory.CreateDirectory(configManager.CurrentHostConfig.SoundFolder);
 
             // Move files to the folders after import
-            if (backupData.BackupType == BackupTypes.Full &&
+            if (backupData.BackupType == BackupTypes.FullDevice &&
                 Path.Exists(Path.Combine(backupFolder, "cues")))
                 MoveDirectory(Path.Combine(backupFolder, "cues"), configManager.CurrentHostConfig.CueFolder);
 
-            if (backupData.BackupType == BackupTypes.Full &&
+            if (backupData.BackupType == BackupTypes.FullDevice &&
                 Path.Exists(Path.Combine(backupFolder, "sounds")))
                 MoveDirectory(Path.Combine(backupFolder, "sounds"), configManager.CurrentHostConfig.SoundFolder);
 
-            if (backupData.BackupType == BackupTypes.Full &&
+            if (backupData.BackupType == BackupTypes.FullDevice &&
                 Path.Exists(Path.Combine(backupTempFolder, "cues")))
                 MoveDirectory(Path.Combine(backupTempFolder, "cues"), configManager.CurrentHostConfig.CueFolder);
 
-            if (backupData.BackupType == BackupTypes.Full &&
+            if (backupData.BackupType == BackupTypes.FullDevice &&
                 Path.Exists(Path.Combine(backupTempFolder, "sounds")))
                 MoveDirectory(Path.Combine(backupTempFolder, "sounds"), configManager.CurrentHostConfig.SoundFolder);
 
-            if (backupData.BackupType == BackupTypes.Full &&
+            if (backupData.BackupType == BackupTypes.FullDevice &&
                 Path.Exists(Path.Combine(backupTempFolder, "images")))
                 MoveDirectory(Path.Combine(backupTempFolder, "images"), configManager.CurrentHostConfig.ImageFolder);
 
             // Database backups restore only the database file; config and media are restored only
             // for full backups.
-            if (backupData.BackupType == BackupTypes.Full || backupData.BackupType == BackupTypes.Database)
+            if (backupData.BackupType == BackupTypes.FullDevice || backupData.BackupType == BackupTypes.Database)
             {
                 if (File.Exists(Path.Combine(backupTempFolder, "MainDb.sqlite")))
                 {
@@ -390,7 +387,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
             }
 
             // For restore we should check host-config.json file
-            if (backupData.BackupType == BackupTypes.Full)
+            if (backupData.BackupType == BackupTypes.FullDevice)
             {
                 if (File.Exists(Path.Combine(backupTempFolder, "host-config.json")))
                 {
@@ -424,7 +421,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
                 }
             }
 
-            if (backupData.BackupType == BackupTypes.Full)
+            if (backupData.BackupType == BackupTypes.FullDevice)
             {
                 if (File.Exists(Path.Combine(backupTempFolder, "output-config.json")))
                 {
@@ -438,7 +435,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
             // sound imports below, so imported items land in a cleared state.
             ClearSystemState();
 
-            if (backupData.BackupType == BackupTypes.Cue)
+            if (backupData.BackupType == BackupTypes.Cues)
             {
                 foreach (var cueFile in Directory.GetFiles(backupTempFolder, "*.cap"))
                 {
@@ -460,7 +457,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
                 }
             }
 
-            if (backupData.BackupType == BackupTypes.Sound)
+            if (backupData.BackupType == BackupTypes.Sounds)
             {
                 foreach (var cueFile in Directory.GetFiles(backupTempFolder))
                 {
@@ -681,7 +678,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
     public double GetZoneDimmer(int zoneId)
     {
         // 1.0 is passed as the fallback value for the zone.
-        return currentServerState.GetZoneDimmer(zoneId, 1.0);
+        return currentServerState.GetZoneDimmer(zoneId);
     }
 
     public void SetZoneDimmer(int zoneId, double value)

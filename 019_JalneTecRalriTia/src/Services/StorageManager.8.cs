@@ -6,9 +6,7 @@ using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessLogic;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Common;
-using JalneTec.RalriTia.Exceptions;
 using JalneTec.RalriTia.Extensions;
-using JalneTec.RalriTia.Hubs;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.WelvaLio;
@@ -20,15 +18,12 @@ using Newtonsoft.Json;
 using Microsoft.Extensions.Logging;
 using Newtonsoft.Json.Linq;
 using JalneTec.RalriTia.Converters;
-using JalneTec.RalriTia.Data.Models;
 using Microsoft.AspNetCore.SignalR;
-using JalneTec.RalriTia.Contract;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using DeviceId;
 using System.Threading.Tasks;
 using Newtonsoft.Json.Converters;
-using JalneTec.RalriTia.Common.Converters;
 
 namespace JalneTec.RalriTia.Services
 {
@@ -552,11 +547,11 @@ namespace JalneTec.RalriTia.Services
         {
             switch (userFolder)
             {
-                case UserFolders.Cues:
+                case UserFolders.Images:
                     return configManager.CurrentHostConfig.ImageFolder;
-                case UserFolders.EditorCache:
+                case UserFolders.Transfer:
                     return configManager.CurrentHostConfig.TransferFolder;
-                case UserFolders.Backup:
+                case UserFolders.LocalBackup:
                     return configManager.CurrentHostConfig.BackupFolder;
                 default:
                     throw new ArgumentException();
@@ -599,7 +594,7 @@ namespace JalneTec.RalriTia.Services
                 var filename = file.Substring(path.Length + 1);
 
                 // Automatic database backups are hidden from the backup listing.
-                if (userFolder == UserFolders.Backup && filename.StartsWith("AutoDbBackup-", StringComparison.OrdinalIgnoreCase)) continue;
+                if (userFolder == UserFolders.LocalBackup && filename.StartsWith("AutoDbBackup-", StringComparison.OrdinalIgnoreCase)) continue;
 
                 var actions = new List<FileActions>();
                 switch (Path.GetExtension(file).ToLower())
@@ -609,25 +604,25 @@ namespace JalneTec.RalriTia.Services
                     case ".ogg":
                     case ".flac":
                     case ".aiff":
-                        actions.Add(FileActions.Play);
+                        actions.Add(FileActions.ImportAsSound);
                         break;
                     case ".ssl2":
                     case ".gdtf":
                     case ".lightkeyfxt":
-                        actions.Add(FileActions.ImportFixtureType);
+                        actions.Add(FileActions.ImportFixtureProfile);
                         break;
                     case ".json":
                         if (JsonProfileImporter.IsJsonProfile(file))
-                            actions.Add(FileActions.ImportFixtureType);
+                            actions.Add(FileActions.ImportFixtureProfile);
                         break;
                     case ".cap":
                     case ".pcap":
                     case ".pcapng":
                     case ".pdrec":
-                        actions.Add(FileActions.PlayCapture);
+                        actions.Add(FileActions.ImportAsCue);
                         break;
                     case ".zip":
-                        actions.Add(FileActions.UnpackZip);
+                        actions.Add(FileActions.RestoreBackup);
                         break;
                 }
 

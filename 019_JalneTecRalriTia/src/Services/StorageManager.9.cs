@@ -4,7 +4,6 @@ using System.Reactive.Concurrency;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using JalneTec.RalriTia.BusinessLogic;
-using JalneTec.RalriTia.BusinessLogic.FixtureOutput;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.AuditModels;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
@@ -683,24 +682,24 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
         var data = await GetBackupDetails(file);
 
         List<(BackupTypes type, BackupData.SubItem item)> items = new();
-        if (data.BackupType == BackupTypes.Backup)
+        if (data.BackupType == BackupTypes.FullDevice)
         {
-            items.Add(new (BackupTypes.Backup, (BackupData.SubItem)null));
+            items.Add(new (BackupTypes.FullDevice, (BackupData.SubItem)null));
         }
 
         if (data.Cues != null)
         {
-            items.AddRange(data.Cues.Select(x => new ValueTuple<BackupTypes, BackupData.SubItem>(BackupTypes.Cue, x)));
+            items.AddRange(data.Cues.Select(x => new ValueTuple<BackupTypes, BackupData.SubItem>(BackupTypes.Cues, x)));
         }
 
         if (data.Sounds != null)
         {
-            items.AddRange(data.Sounds.Select(x => new ValueTuple<BackupTypes, BackupData.SubItem>(BackupTypes.Sound, x)));
+            items.AddRange(data.Sounds.Select(x => new ValueTuple<BackupTypes, BackupData.SubItem>(BackupTypes.Sounds, x)));
         }
 
         if (data.Timelines != null)
         {
-            items.AddRange(data.Timelines.Select(x => new ValueTuple<BackupTypes, BackupData.SubItem>(BackupTypes.Timeline, x)));
+            items.AddRange(data.Timelines.Select(x => new ValueTuple<BackupTypes, BackupData.SubItem>(BackupTypes.Timelines, x)));
         }
 
         return new()

@@ -1,6 +1,5 @@
 #pragma warning disable IDE0060, S107
 
-using Ganss.IO;
 using Haukcode.Reactive.Linq;
 using Haukcode.Reactive.Subjects;
 using Humanizer;
@@ -9,7 +8,6 @@ using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.SignalR;
 using Microsoft.Extensions.Logging;
 using Microsoft.VisualStudio.Threading;
-using MudBlazor;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System.Collections;
@@ -192,7 +190,7 @@ namespace JalneTec.RalriTia.Services
         private MicroGraphics externalGraphics;
         private int externalDisplayReportCounter;
         private readonly DatabaseCache databaseCache;
-        private readonly ConcurrentDictionary<int, (BusinessObject.User, DateTime)> userCache;
+        private readonly ConcurrentDictionary<int, (BusinessObject.User User, DateTime CachedAt)> userCache;
         /// <summary>
         /// These are the 64-bit FNV-1 prime and offset basis. The offset basis is written as a
         /// signed long, which is why it appears as a negative number.
@@ -319,7 +317,7 @@ namespace JalneTec.RalriTia.Services
                                 // UniverseInfo.
                                 if (recorder.InputTrigger?.HasDmxData ?? false)
                                 {
-                                    if (extConnManager.GetInputTriggerState(recorder.InputTrigger.InputTriggerId).triggerInfo is MagnusEngine.Contract.IOutputProcessor.UniverseInfo universeInfo)
+                                    if (extConnManager.GetInputTriggerState(recorder.InputTrigger.InputTriggerId).triggerValue is MagnusEngine.Contract.IOutputProcessor.UniverseInfo universeInfo)
                                     {
                                         if (universeInfo.Data != null)
                                             recorderStatus.PopulateMonitorData(universeInfo.Data);

@@ -138,9 +138,9 @@ namespace JalneTec.RalriTia.Services
             // Build bankSlots only from slots that belong to the first button-grid section.
             // Falls back to all assignments when no button section exists (e.g. bank-only surface).
             var settings = StreamDeckSettings.FromJson(surface.Settings);
-            brightness = settings.Brightness;
+            brightness = (byte)settings.Brightness;
             sleepTimeoutS = settings.SleepTimeoutS;
-            var grid = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Buttons);
+            var grid = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Pad);
             bankSlots = [];
             foreach (var a in surface.Assignments)
             {
@@ -158,9 +158,9 @@ namespace JalneTec.RalriTia.Services
             // Button tiles bound to the mute actions follow the mute state.
             disposables.Add(portOperationManager.OperationStatus.Subscribe(ApplyOperationStatus));
             disposables.Add(storageManager.CurrentServerState.MasterMuteObservable
-                .Subscribe(m => ApplyMuteState(m, TriggerActionTypes.MasterMute)));
+                .Subscribe(m => ApplyMuteState(m, TriggerActionTypes.Mute)));
             disposables.Add(storageManager.CurrentServerState.OutputMuteObservable
-                .Subscribe(m => ApplyMuteState(m, TriggerActionTypes.OutputAllMute)));
+                .Subscribe(m => ApplyMuteState(m, TriggerActionTypes.OutputToggle)));
 
             ConnectDevice();
 
@@ -394,7 +394,7 @@ namespace JalneTec.RalriTia.Services
         private void SeedEncoderValues()
         {
             // Use the first continuous section to seed encoders.
-            var contSection = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Continuous);
+            var contSection = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Slider);
             if (contSection == null) return;
             var snapshots = controlSurfaceManager.GetContinuousSnapshots(ControlSurfaceId, null)
                 .ToDictionary(s => s.ControlSurfaceAssignmentId, s => s.Value);
@@ -546,14 +546,14 @@ namespace JalneTec.RalriTia.Services
                 {
                     using var offBmp = StreamDeckKeyImageRenderer.Render(
                         log, configManager.CurrentHostConfig.ImageFolder, activeAppearance,
-                        assignment.Label ?? string.Empty, width, height, pressed: false);
+                        assignment.Label ?? string.Empty, width, height, buttonState: false);
                     // Both pressed and released images are encoded once and cached so later state
                     // changes only push bytes.
                     jpegOff = StreamDeckKeyImageRenderer.EncodeJpeg(offBmp, 90, withoutEncoders);
 
                     using var onBmp = StreamDeckKeyImageRenderer.Render(
                         log, configManager.CurrentHostConfig.ImageFolder, activeAppearance,
-                        assignment.Label ?? string.Empty, width, height, pressed: true);
+                        assignment.Label ?? string.Empty, width, height, buttonState: true);
                     jpegOn = StreamDeckKeyImageRenderer.EncodeJpeg(onBmp, 90, withoutEncoders);
                 }
                 catch (Exception ex)
@@ -643,8 +643,8 @@ namespace JalneTec.RalriTia.Services
         private static bool IsHoldRepeatable(TriggerActionBase action)
         {
             return action.Type == TriggerActionTypes.ControlValue
-                && (action.ControlValueOperation == ControlValueOperation.Change
-                    || action.ControlValueOperation == ControlValueOperation.Fade);
+                && (action.ControlValueOperation == ControlValueOperation.Up
+                    || action.ControlValueOperation == ControlValueOperation.Down);
         }
 
         private void StartHoldRepeat(int slotIndex, TriggerActionBase action)
@@ -728,7 +728,7 @@ namespace JalneTec.RalriTia.Services
         {
             try
             {
-                var contSection = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Continuous);
+                var contSection = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Slider);
                 if (contSection == null)
                     return;
                 var assignment = allAssignments.FirstOrDefault(a =>
@@ -751,7 +751,7 @@ namespace JalneTec.RalriTia.Services
         {
             try
             {
-                var contSection = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Continuous);
+                var contSection = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Slider);
                 if (contSection == null)
                     return;
                 var assignment = allAssignments.FirstOrDefault(a =>
@@ -777,7 +777,7 @@ namespace JalneTec.RalriTia.Services
                 // Encoder presses are bound to the second button section in ordinal order; with a
                 // single button section they do nothing.
                 var encoderPressSection = allSections
-                    .Where(s => s.WidgetType == ControlSurfaceWidgetType.Buttons)
+                    .Where(s => s.WidgetType == ControlSurfaceWidgetType.Pad)
                     .Skip(1)
                     .FirstOrDefault();
                 if (encoderPressSection == null)
@@ -978,28 +978,28 @@ namespace JalneTec.RalriTia.Services
                 bool isOn = false;
                 if (action is not null)
                 {
-                    if (action.Type == TriggerActionTypes.LoadPlayback
-                        && s.IsPlaying(PlayingDataTypes.Playback, action.PlayCode))
+                    if (action.Type == TriggerActionTypes.Cue
+                        && s.IsPlaying(PlayingDataTypes.Cue, action.PlayCode))
                         isOn = true;
-                    if (action.Type == TriggerActionTypes.LoadPreset
+                    if (action.Type == TriggerActionTypes.Preset
                         && s.IsPresetActive(action.PlayCode))
                         isOn = true;
-                    if (action.Type == TriggerActionTypes.LoadAmbientPreset
+                    if (action.Type == TriggerActionTypes.AmbientPreset
                         && s.IsAmbientPresetActive(action.PlayCode))
                         isOn = true;
-                    if (action.Type == TriggerActionTypes.LoadMacro
-                        && s.IsPlaying(PlayingDataTypes.Macro, action.PlayCode))
+                    if (action.Type == TriggerActionTypes.Timeline
+                        && s.IsPlaying(PlayingDataTypes.Timeline, action.PlayCode))
                         isOn = true;
-                    if (action.Type == TriggerActionTypes.PlayMacro
+                    if (action.Type == TriggerActionTypes.Script
                         && s.IsPlaying(PlayingDataTypes.Script, action.PlayCode))
                         isOn = true;
-                    if (action.Type == TriggerActionTypes.StopAll
+                    if (action.Type == TriggerActionTypes.StopOutput
                         || action.Type == TriggerActionTypes.StopPlayback)
                     {
                         if (!s.IsAnyPlaying)
                             isOn = true;
                     }
-                    if (action.Type == TriggerActionTypes.EnableSchedule)
+                    if (action.Type == TriggerActionTypes.ScheduleToggle)
                     {
                         if (s.IsScheduleEnabled(action.PlayCode).GetValueOrDefault())
                             isOn = true;
@@ -1026,7 +1026,7 @@ namespace JalneTec.RalriTia.Services
             NoteActivity();
             if (wasSleeping)
                 return;
-            var contSection = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Continuous);
+            var contSection = allSections.FirstOrDefault(s => s.WidgetType == ControlSurfaceWidgetType.Slider);
             // Relative mode forwards the raw delta and leaves encoderValues untouched, so
             // switching modes does not resync the local value.
             bool isRelative = contSection?.InputMode == ContinuousInputMode.Relative;

@@ -7,12 +7,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
-using UsefulDotNet;
-using DataAccess;
-using BusinessObject;
 using MagnusEngineContract = global::JalneTec.WelvaLio.Contract;
-using BusinessLogic;
-using DataModel;
 using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.SignalR;
 

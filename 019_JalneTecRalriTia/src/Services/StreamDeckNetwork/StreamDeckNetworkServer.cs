@@ -134,12 +134,12 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         this.allSections = surface.Sections.OrderBy(s => s.Ordinal).ToList();
 
         var settings = JalneTec.RalriTia.BusinessObject.StreamDeckSettings.FromJson(surface.Settings);
-        this.brightness = settings.Brightness;
+        this.brightness = (byte)settings.Brightness;
         this.sleepTimeoutS = settings.SleepTimeoutS;
 
         // Index assignments by (bank, slot) for the press-handling + image-push paths.
         // When a button section exists, only its assignments go into the per-slot lookup.
-        var buttonSection = allSections.FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.ButtonGrid);
+        var buttonSection = allSections.FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.Pad);
         bankSlots = new Dictionary<int, Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>>();
         foreach (var a in surface.Assignments)
         {
@@ -312,7 +312,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         {
             // Encoder press actions live in the second button-grid section.
             var encoderPressSection = allSections
-                .Where(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.ButtonGrid)
+                .Where(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.Pad)
                 .Skip(1)
                 .FirstOrDefault();
             if (encoderPressSection is null) return;
@@ -470,7 +470,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
             // ordered allSections before searching.
             var buttonSection = surface.Sections
                 .OrderBy(s => s.Ordinal)
-                .FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.ButtonGrid);
+                .FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.Pad);
             foreach (var a in surface.Assignments)
             {
                 if (buttonSection is not null && a.Section?.ControlSurfaceSectionId != buttonSection.ControlSurfaceSectionId)
@@ -498,7 +498,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         // A new brightness is pushed only while awake. When dimmed or asleep, the next wake
         // applies it through NoteActivity, and dim levels use the new value.
         bool brightnessChanged = newSettings.Brightness != brightness;
-        brightness      = newSettings.Brightness;
+        brightness      = (byte)newSettings.Brightness;
         // A new timeout applies from the next tick, measured against the existing idle time.
         sleepTimeoutS   = newSettings.SleepTimeoutS;
         if (brightnessChanged && isConnected && sleepMode == SleepModes.Awake)
@@ -533,28 +533,28 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
             bool state = false;
             if (action is not null)
             {
-                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.PlayPreset
+                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.Preset
                     && s.IsPlaying(JalneTec.WelvaLio.Contract.PlayingDataTypes.Preset, action.PlayCode))
                     state = true;
-                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.TogglePreset
+                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.Preset
                     && s.IsPresetActive(action.PlayCode))
                     state = true;
-                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.ToggleAmbientPreset
+                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.AmbientPreset
                     && s.IsAmbientPresetActive(action.PlayCode))
                     state = true;
-                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.PlayPattern
-                    && s.IsPlaying(JalneTec.WelvaLio.Contract.PlayingDataTypes.Schedule, action.PlayCode))
+                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.Cue
+                    && s.IsPlaying(JalneTec.WelvaLio.Contract.PlayingDataTypes.Cue, action.PlayCode))
                     state = true;
-                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.PlaySequence
-                    && s.IsPlaying(JalneTec.WelvaLio.Contract.PlayingDataTypes.DmxOut, action.PlayCode))
+                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.Timeline
+                    && s.IsPlaying(JalneTec.WelvaLio.Contract.PlayingDataTypes.Timeline, action.PlayCode))
                     state = true;
-                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.PauseSchedule
-                    || action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.PauseAll)
+                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.StopPlayback
+                    || action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.StopOutput)
                 {
                     // Pause buttons show active while nothing is playing.
                     if (!s.IsAnyPlaying) state = true;
                 }
-                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.ToggleSchedule)
+                if (action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.ScheduleToggle)
                 {
                     // IsScheduleEnabled is compared with true so that a null result counts as
                     // inactive.
@@ -625,9 +625,9 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
     /// ops that support hold-to-repeat.
     /// </summary>
     private static bool IsHoldRepeatable(JalneTec.RalriTia.BusinessObject.TriggerActionBase action)
-        => action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.ChangeContinuousValue
-           && (action.ControlValueOperation == JalneTec.RalriTia.BusinessObject.ControlValueOperation.Increase
-               || action.ControlValueOperation == JalneTec.RalriTia.BusinessObject.ControlValueOperation.Decrease);
+        => action.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.ControlValue
+           && (action.ControlValueOperation == JalneTec.RalriTia.BusinessObject.ControlValueOperation.Up
+               || action.ControlValueOperation == JalneTec.RalriTia.BusinessObject.ControlValueOperation.Down);
 
     private void StartHoldRepeat(int slotIndex, JalneTec.RalriTia.BusinessObject.TriggerActionBase action)
     {
@@ -860,7 +860,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         NoteActivity();
         if (wasAsleep) return;
         // Re-read per call rather than caching because the section may be edited mid-session.
-        var encoderSection     = allSections.FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.MultiChoice);
+        var encoderSection     = allSections.FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.Slider);
         // The mode is read from the first MultiChoice section only. A missing section means
         // absolute mode.
         bool isRelativeMode    = encoderSection?.InputMode == JalneTec.RalriTia.BusinessObject.ContinuousInputMode.Relative;
@@ -896,7 +896,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         try
         {
             // The assignment is resolved from the first encoder section by slot index.
-            var encoderSection = allSections.FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.MultiChoice);
+            var encoderSection = allSections.FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.Slider);
             if (encoderSection is null) return;
             var assignment = allAssignments.FirstOrDefault(a =>
                 a.Section?.ControlSurfaceSectionId == encoderSection.ControlSurfaceSectionId
@@ -926,7 +926,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
     {
         try
         {
-            var encoderSection = allSections.FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.MultiChoice);
+            var encoderSection = allSections.FirstOrDefault(s => s.WidgetType == JalneTec.RalriTia.BusinessObject.ControlSurfaceWidgetType.Slider);
             if (encoderSection is null) return;
             var assignment = allAssignments.FirstOrDefault(a =>
                 a.Section?.ControlSurfaceSectionId == encoderSection.ControlSurfaceSectionId
@@ -953,7 +953,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         foreach (var (slotIndex, assignment) in slots)
         {
             // Only ToggleMute keys follow master mute. Output mute is handled separately below.
-            if (assignment.Action?.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.ToggleMute)
+            if (assignment.Action?.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.Mute)
                 SetButtonState(slotIndex, mute);
         }
     }
@@ -963,7 +963,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         if (!bankSlots.TryGetValue(activeBank, out var slots)) return;
         foreach (var (slotIndex, assignment) in slots)
         {
-            if (assignment.Action?.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.ToggleOutputMute)
+            if (assignment.Action?.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.OutputToggle)
                 SetButtonState(slotIndex, mute);
         }
     }
