@@ -29,7 +29,7 @@ internal sealed class ApplicationLayoutManager : IApplicationLayoutManager
     /// Designer mode sizes the designer content; every other mode sizes the application content.
     /// </summary>
     private FrameworkElement CurrentContent =>
-        _appModeManager.CurrentAppMode == AppMode.Designer
+        _appModeManager.CurrentAppMode == AppMode.Design
             ? _designerContent
             : _applicationContent;
 
@@ -146,7 +146,7 @@ internal sealed class ApplicationLayoutManager : IApplicationLayoutManager
     {
         // Designer content keeps its size in resize mode; only the application content follows the
         // area.
-        if (_appModeManager.CurrentAppMode != AppMode.Designer)
+        if (_appModeManager.CurrentAppMode != AppMode.Design)
         {
             CurrentContent.Height = _applicationArea.ActualHeight;
             CurrentContent.Width = _applicationArea.ActualWidth;
@@ -219,7 +219,7 @@ internal sealed class ApplicationLayoutManager : IApplicationLayoutManager
             {
                 _applicationArea.Width = width;
                 _applicationArea.Height = height;
-                if (_appModeManager.CurrentAppMode != AppMode.Designer)
+                if (_appModeManager.CurrentAppMode != AppMode.Design)
                 {
                     CurrentContent.Width = width;
                     CurrentContent.Height = height;

@@ -14,9 +14,6 @@ using Microsoft.UI.Xaml.Data;
 using Uno.Extensions;
 using Uno.UI.HotDesign;
 using Uno.UI.HotDesign.Client.Controls;
-using Uno.UI.HotDesign.Client.Interfaces;
-using Uno.UI.HotDesign.Client.Models;
-using Uno.UI.HotDesign.Client.ViewModels;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
@@ -25,7 +22,7 @@ using Windows.Foundation;
 
 namespace Uno.UI.HotDesign.Client;
 
-[Bindable(true)]
+[System.ComponentModel.Bindable(true)]
 internal abstract class EditorItem : IEditorItem
 {
 	public abstract OverlayMode OverlayMode { get; }
@@ -618,7 +615,7 @@ internal abstract class EditorItem : IEditorItem
 
 		private UIElementCollection EditorsCollection { get; }
 
-		public override OverlayMode OverlayMode => OverlayMode.Template;
+		public override OverlayMode OverlayMode => OverlayMode.DataTemplate;
 		public override string ElementTypeName => Editor.ParentElement?.GetType().Name ?? string.Empty;
 
 		public override string DetailName =>
@@ -686,7 +683,7 @@ internal abstract class EditorItem : IEditorItem
 		private string _elementTypeName = string.Empty;
 		private string _detailName = string.Empty;
 
-		public override OverlayMode OverlayMode => _overlayMode ?? OverlayMode.Live;
+		public override OverlayMode OverlayMode => _overlayMode ?? OverlayMode.InPlace;
 		public override string ElementTypeName => _elementTypeName;
 		public override string DetailName => _detailName;
 		public override string DesignSettingsKey => ElementTypeName;

@@ -20,7 +20,6 @@ using Uno.UI.HotDesign.Client.Logic.ObjectProperties;
 using Uno.UI.HotDesign.CommunityToolkit;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.Services.PropertyPath;
 using Uno.UI.HotDesign.Xaml;
 using Uno.UI.RemoteControl;
 using Uno.UI.HotDesign.Client.Logic;

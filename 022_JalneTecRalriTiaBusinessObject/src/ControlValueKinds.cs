@@ -24,5 +24,6 @@ public enum ControlValueKinds
     /// <summary>
     /// On/off switch.
     /// </summary>
-    Toggle = 3
+    Toggle = 3,
+    Press = 4
 }

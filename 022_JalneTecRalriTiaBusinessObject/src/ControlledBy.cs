@@ -8,5 +8,6 @@ public enum ControlledBy
     None = 0,
     TempPreset = 1,
     Direct = 2,
-    Ambient = 3
+    Ambient = 3,
+    DmxIn = 4
 }

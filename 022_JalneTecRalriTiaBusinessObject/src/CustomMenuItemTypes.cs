@@ -14,5 +14,9 @@ public enum CustomMenuItemTypes
     MasterDimmer = 6,
     Osc = 7,       // Interactive: slider / button / segmented — sends OSC value on touch, hardware position polled by UI
     Slider = 8,    // Fader panel item — binds to a ContinuousAction (fixture/zone/master dim)
-    Segmented = 9  // Toggle/selector item — segment selection via OSC cycle:N or item:key:val
+    Segmented = 9, // Toggle/selector item — segment selection via OSC cycle:N or item:key:val
+    Divider = 10,
+    Label = 11,
+    Notice = 12,
+    ResetScheduler = 13
 }

@@ -214,7 +214,7 @@ public class ChannelRule : DataEntity
     public int ChannelEnd { get; set; }
     public int? DestinationCosmosId { get; set; }
     public int? DestinationChannelStart { get; set; }
-    public double Limit { get; set; } = 1.0;
+    public double? Limit { get; set; } = 1.0;
 }
 
 public class ControlValue : DataEntity, IHasCode

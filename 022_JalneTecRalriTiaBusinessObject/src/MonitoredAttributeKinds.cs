@@ -10,5 +10,7 @@ public enum MonitoredAttributeKinds
     FirmwareVersion = 2,
     ElectricalRange = 3,
     RdmSensor = 4,
-    RdmPresence = 5
+    RdmPresence = 5,
+    SignalMinimum = 6,
+    StatusValue = 7
 }

@@ -8,5 +8,6 @@ public enum MonitoredDeviceCheckMethods
     Unknown = 0,
     Ping = 1,
     ArtNetPoll = 2,
-    UsbPresence = 3
+    UsbPresence = 3,
+    ConnectTcp = 4
 }

@@ -9,5 +9,6 @@ public enum PeripheralDeviceStatuses
     Disconnected = 1,
     Connected = 2,
     Healthy = 3,
-    AuthError = 4
+    AuthError = 4,
+    Missing = 5
 }

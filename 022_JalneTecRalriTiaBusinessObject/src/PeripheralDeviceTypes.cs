@@ -12,5 +12,6 @@ public enum PeripheralDeviceTypes
     sACN = 4,
     UsbAudio = 5,
     Advatek = 6,
-    DMXking = 7
+    DMXking = 7,
+    KiNet = 8
 }

@@ -169,6 +169,7 @@ public class BackupData
         public string? Code { get; set; }
         public string? Name { get; set; }
         public string? File { get; set; }
+        public string? Folder { get; set; }
 
         public SubItem() { }
         public SubItem(BackupFile file) { Name = file.ArchiveName; File = Path.GetFileName(file.File); }
@@ -295,6 +296,7 @@ public class CustomMenuItem
     /// <summary>Control value whose state (equal to StateValue) lights the item.</summary>
     public string? StateControlValueCode { get; set; }
     public string? StateValue { get; set; }
+    public int DestinationId { get; set; }
 }
 
 /// <summary>A stored custom menu setting (the menus of one kind, as JSON).</summary>

@@ -14,7 +14,7 @@ namespace Uno.UI.HotDesign;
 /// Builds the right-click menu for one selected element into the given flyout; each item sends one
 /// message through the broker when clicked.
 /// </summary>
-internal static class ContextMenuHelper
+internal static partial class ContextMenuHelper
 {
     /// <returns>true if at least one of the menu items was created</returns>
     public static bool TryPopulateContextMenu(

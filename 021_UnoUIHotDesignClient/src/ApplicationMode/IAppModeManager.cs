@@ -1,12 +1,10 @@
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml;
-using Uno.UI.HotDesign.Client.Xaml;
 using Uno.UI.HotDesign.Client.Controls;
 using Uno.UI.HotDesign.Client.HotReload;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;
 using Uno.UI.HotDesign.Models;
 using Uno.UI.HotDesign.Logic;
-using Uno.UI.HotDesign.AgentMode;
 using Microsoft.UI.Dispatching;
 using System.Diagnostics.CodeAnalysis;
 using Uno.UI.HotDesign.Client.Core.Helpers;

@@ -5,12 +5,12 @@ using Uno.UI.RemoteControl;
 
 namespace Uno.UI.HotDesign.Client.Controls
 {
-	internal sealed partial class PreviewInteractionOverlayViewModel : CommunityToolkit.Mvvm.ComponentModel.ObservableObject
+	internal sealed partial class PreviewInteractionOverlayViewModel : global::CommunityToolkit.Mvvm.ComponentModel.ObservableObject
 	{
 		private readonly Uno.UI.HotDesign.Client.ApplicationMode.IAppModeManager _appModeManager;
 
-		[CommunityToolkit.Mvvm.ComponentModel.ObservablePropertyAttribute]
-		[CommunityToolkit.Mvvm.ComponentModel.NotifyPropertyChangedForAttribute("IsEditComponentVisible", "IsBackToPreviewVisible", "IsOverlayVisible")]
+		[global::CommunityToolkit.Mvvm.ComponentModel.ObservablePropertyAttribute]
+		[global::CommunityToolkit.Mvvm.ComponentModel.NotifyPropertyChangedForAttribute("IsEditComponentVisible", "IsBackToPreviewVisible", "IsOverlayVisible")]
 		private global::Uno.UI.HotDesign.PreviewInteractionMode _interactionMode;
 
 
@@ -20,8 +20,8 @@ namespace Uno.UI.HotDesign.Client.Controls
 
 		public bool IsOverlayVisible => InteractionMode != global::Uno.UI.HotDesign.PreviewInteractionMode.DevelopmentMode;
 
-		[CommunityToolkit.Mvvm.ComponentModel.ObservablePropertyAttribute]
-		[CommunityToolkit.Mvvm.ComponentModel.NotifyPropertyChangedForAttribute("IsEditComponentVisible", "IsBackToPreviewVisible")]
+		[global::CommunityToolkit.Mvvm.ComponentModel.ObservablePropertyAttribute]
+		[global::CommunityToolkit.Mvvm.ComponentModel.NotifyPropertyChangedForAttribute("IsEditComponentVisible", "IsBackToPreviewVisible")]
 		private bool _isPointerOver;
 
 		public Uno.UI.HotDesign.IMessageBrokerRegistration Broker { get; }

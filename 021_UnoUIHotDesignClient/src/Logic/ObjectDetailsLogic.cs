@@ -17,7 +17,6 @@ using Uno.UI.HotDesign.Models;
 using Uno.UI.HotDesign.Xaml.Values;
 using Uno.UI.HotDesign.Client.Logic.ObjectProperties;
 using Microsoft.UI.Xaml.Controls;
-using Uno.UI.HotDesign.Client.Extensions;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;
 using Uno.UI.HotDesign.Client.Logic.Helpers;
 using Uno.UI.HotDesign.Client.Logic.PropertyProviders;
@@ -29,7 +28,7 @@ namespace Uno.UI.HotDesign.Client.Logic;
 /// <summary>
 /// Logic for selected element and its properties are managed by this class.
 /// </summary>
-internal sealed class ObjectDetailsLogic : IObjectDetailsLogic
+internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 {
 	private const int MaxSerializedCacheSize = 50;
 	private const int MaxInitialHierarchyLevel = 2;

@@ -26,7 +26,7 @@ internal sealed partial class UnoToolboxItemsProvider : IToolboxItemsProvider
 		// namespace entry here.
 		return new[]
 		{
-			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Miscellaneous, "FlipView With PipsPager",
+			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Other, "FlipView With PipsPager",
 				FlattenXaml("""
 				<StackPanel HorizontalAlignment="Center">
 				     <FlipView>
@@ -39,7 +39,7 @@ internal sealed partial class UnoToolboxItemsProvider : IToolboxItemsProvider
 				    <PipsPager MaxVisiblePips="5" Orientation="Horizontal" PreviousButtonVisibility="Visible" NextButtonVisibility="Visible" />
 				</StackPanel>
 				"""), null, false, null, false, false, null, ToolboxTab.Design, false, false),
-			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Miscellaneous, "Sign in form",
+			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Other, "Sign in form",
 				FlattenXaml("""
 				<StackPanel Spacing="16" Padding="16">
 				    <Image d:Source="embedded:///Uno.UI.HotDesign.Client.Core/Assets/Placeholder.png"  Stretch="Uniform" HorizontalAlignment="Center" Width="160" Height="90" />
@@ -56,7 +56,7 @@ internal sealed partial class UnoToolboxItemsProvider : IToolboxItemsProvider
 					</StackPanel>
 				</StackPanel>
 				"""), null, false, null, false, false, null, ToolboxTab.Design, false, true),
-			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Miscellaneous, "Social Login",
+			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Other, "Social Login",
 				FlattenXaml("""
 				<StackPanel Spacing="8">
 					<Button HorizontalAlignment="Stretch" Content="Sign in with Apple">
@@ -71,7 +71,7 @@ internal sealed partial class UnoToolboxItemsProvider : IToolboxItemsProvider
 					</Button>
 				</StackPanel>
 				"""), null, false, null, false, false, null, ToolboxTab.Design, false, true),
-			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Miscellaneous, "Search",
+			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Other, "Search",
 				FlattenXaml($"""
 				<StackPanel Spacing="16" Padding="24" HorizontalAlignment="Stretch">
 					<TextBox PlaceholderText="Search" />
@@ -83,7 +83,7 @@ internal sealed partial class UnoToolboxItemsProvider : IToolboxItemsProvider
 					</StackPanel>
 				</StackPanel>
 				"""), null, false, null, false, false, null, ToolboxTab.Design, false, true),
-			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Miscellaneous, "Reset Password",
+			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Other, "Reset Password",
 				FlattenXaml("""
 				<StackPanel Background="{ThemeResource SurfaceBrush}" Spacing="16" Padding="16">
 				  <TextBox PlaceholderText="Email" />
@@ -95,7 +95,7 @@ internal sealed partial class UnoToolboxItemsProvider : IToolboxItemsProvider
 				NamespaceHelper.UnoToolkitNamespace,
 				NamespaceHelper.UnoThemesNamespace
 			}), false, null, false, false, null, ToolboxTab.Design, false, true),
-			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Miscellaneous, "Sign up form",
+			CreateToolboxItem<StackPanel>(appFeatures, ToolboxCategory.Other, "Sign up form",
 				FlattenXaml("""
 				<StackPanel Spacing="16" Padding="16">
 				  <TextBox PlaceholderText="Username" />

@@ -25,23 +25,23 @@ public class SystemStateVersion1
     public FixtureStateVersion2? FixtureState2 { get; set; }
     /// <summary>Fixture state of older saves (read only when FixtureState2 is absent).</summary>
     public FixtureStateVersion2? FixtureState { get; set; }
-    public double DefaultFadeDurationMS { get; set; }
-    public double DefaultEffectFadeDurationMS { get; set; }
-    public double DefaultCueFadeInDurationMS { get; set; }
-    public double DefaultCueFadeOutDurationMS { get; set; }
-    public double DefaultSoundFadeInDurationMS { get; set; }
-    public double DefaultSoundFadeOutDurationMS { get; set; }
-    public int DefaultLoop { get; set; }
-    public int DefaultSoundLoop { get; set; }
+    public int? DefaultFadeDurationMS { get; set; }
+    public int? DefaultEffectFadeDurationMS { get; set; }
+    public int? DefaultCueFadeInDurationMS { get; set; }
+    public int? DefaultCueFadeOutDurationMS { get; set; }
+    public int? DefaultSoundFadeInDurationMS { get; set; }
+    public int? DefaultSoundFadeOutDurationMS { get; set; }
+    public int? DefaultLoop { get; set; }
+    public int? DefaultSoundLoop { get; set; }
     public int? RecordInputTriggerId { get; set; }
     public bool LivePreview { get; set; }
     public string? RecordInputType { get; set; }
-    public double MasterDimmer { get; set; } = 1.0;
-    public double MasterVolume { get; set; } = 1.0;
-    public double MetronomeBpm { get; set; }
-    public double MetronomeLatencyMs { get; set; }
+    public double? MasterDimmer { get; set; }
+    public double? MasterVolume { get; set; }
+    public double? MetronomeBpm { get; set; }
+    public double? MetronomeLatencyMs { get; set; }
     public string? AudioAnalysisSource { get; set; }
-    public double AudioSensitivity { get; set; }
+    public double? AudioSensitivity { get; set; }
     public Dictionary<int, int>? ControlSurfaceActiveBanks { get; set; }
     public List<OscConnectedClient>? ConnectedOscClients { get; set; }
 }
@@ -50,7 +50,7 @@ public class SystemStateVersion1
 public class SystemStateVersion0
 {
     public FixtureStateVersion0? FixtureState { get; set; }
-    public double DefaultFadeDurationMS { get; set; }
+    public int DefaultFadeDurationMS { get; set; }
     public int DefaultLoop { get; set; }
     public bool LivePreview { get; set; }
     public double MasterDimmer { get; set; } = 1.0;
