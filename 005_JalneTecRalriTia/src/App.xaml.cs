@@ -19,7 +19,7 @@ public partial class App : Application
 
     protected override async void OnLaunched(LaunchActivatedEventArgs args)
     {
-        // 019 joins here: await Startup.Start() (release data, enrichers) before the host is built.
+        await Startup.Start(); // single-instance lock, release data for the log enrichers
         Host = HostSetup.CreateHostBuilder(Program.Args).Build();
         var lifetime = Host.Services.GetRequiredService<IHostApplicationLifetime>();
         var dispatcher = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();
@@ -28,8 +28,12 @@ public partial class App : Application
         var shell = new Views.Shell();
         ShellFrame = (Frame)shell.ContentControl.Content;
         ShellFrame.Navigated += OnNavigated;
-        // 019 joins here: the Shell's view model (ShellViewModel) becomes shell.DataContext; its WhenStarted ends the splash.
         MainWindow = new Window { Title = "RalriTia", Content = shell };
+        // The Shell's view model shows the start page once the program runs; then the splash ends.
+        var splash = new SplashLoadable();
+        ((Uno.Toolkit.UI.ExtendedSplashScreen)shell.ContentControl).Source = splash;
+        shell.DataContext = Host.Services.GetRequiredService<ViewModels.ShellViewModel>();
+        ((ViewModels.ShellViewModel)shell.DataContext).WhenStarted = splash.Done;
         MainWindow.Closed += (_, _) => lifetime.StopApplication();
         MainWindow.Activate();
 
@@ -52,4 +56,12 @@ public partial class App : Application
         if (e.Content is FrameworkElement { DataContext: Services.INotifyOfNavigatingTo notify }) notify.NavigatingTo(false);
         if (e.NavigationMode == NavigationMode.Back && e.Content is Services.IForceBindingsUpdate update) await update.ForceBindingsUpdateAsync();
     }
+}
+
+/// <summary>Keeps the splash shown until Done.</summary>
+sealed class SplashLoadable : Uno.Toolkit.ILoadable
+{
+    public bool IsExecuting { get; private set; } = true;
+    public event EventHandler? IsExecutingChanged;
+    public void Done() { IsExecuting = false; IsExecutingChanged?.Invoke(this, EventArgs.Empty); }
 }

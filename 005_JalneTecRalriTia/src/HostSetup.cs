@@ -1,6 +1,9 @@
-// The program's host (App.Host): Serilog, the web host on 127.0.0.1, and the spot where 019's services join.
-using Microsoft.AspNetCore.Builder;
+// The program's host (App.Host): Serilog with 019's enrichers, 019's services and the UI's, and the web host on 127.0.0.1.
+using System.Net;
+using JalneTec.RalriTia.Extensions;
+using JalneTec.RalriTia.Services;
 using Microsoft.AspNetCore.Hosting;
+using Microsoft.Extensions.Configuration;
 using Microsoft.Extensions.Hosting;
 using Serilog;
 
@@ -8,7 +11,7 @@ namespace JalneTec.RalriTia;
 
 public static class HostSetup
 {
-    /// <summary>Listen address of the web host; RALRITIA_LISTEN_ADDRESS overrides 127.0.0.1.</summary>
+    /// <summary>Listen address of the web host and the remote server; RALRITIA_LISTEN_ADDRESS overrides 127.0.0.1.</summary>
     public static string ListenAddress => Environment.GetEnvironmentVariable("RALRITIA_LISTEN_ADDRESS") ?? "127.0.0.1";
 
     /// <summary>`--data &lt;path&gt;` sets the data folder of this run (as RALRITIA_DATA_FOLDER does).</summary>
@@ -21,27 +24,49 @@ public static class HostSetup
 
     public static IHostBuilder CreateHostBuilder(string[] args)
     {
-        // 019 joins here: Enrich.With(SimpleClassNameEnricher, BalenaInfoEnricherInstance, DebugLogEnricherInstance), Destructure.With(NoTypeDestructuringPolicy).
-        Log.Logger = new LoggerConfiguration().MinimumLevel.Information().Enrich.FromLogContext().WriteTo.Console().CreateLogger();
+        Log.Logger = new LoggerConfiguration().MinimumLevel.Information().MinimumLevel.Override(typeof(StartupService).FullName!, Serilog.Events.LogEventLevel.Debug).Enrich.FromLogContext()
+            .Enrich.With(new SimpleClassNameEnricher(), StartupService.BalenaInfoEnricherInstance, StartupService.DebugLogEnricherInstance)
+            .Destructure.With(new NoTypeDestructuringPolicy())
+            .WriteTo.Console()
+            .WriteTo.File(Path.Combine(Path.GetTempPath(), "RalriTiaLogs", "RalriTia-.log"), rollingInterval: RollingInterval.Day)
+            .CreateLogger();
 
         return Microsoft.Extensions.Hosting.Host.CreateDefaultBuilder(args)
             .UseSerilog()
+            .ConfigureAppConfiguration(c => c.AddInMemoryCollection([new("RemoteServer:BindAddress", ListenAddress)]))
             .ConfigureServices(ConfigureServices)
             .ConfigureWebHostDefaults(ConfigureWeb);
     }
 
-    /// <summary>
-    /// 019 joins here: every service 019 and 005 resolve, registered against its interface, the hosted services
-    /// StartupService, AudioAnalysisBroadcaster, MetronomeBroadcaster, and an ILifetimeControl.
-    /// </summary>
+    /// <summary>019's services (with its LifetimeControl and the hosted services StartupService, AudioAnalysisBroadcaster,
+    /// MetronomeBroadcaster), then the UI's.</summary>
     public static void ConfigureServices(HostBuilderContext context, IServiceCollection services)
     {
+        services.AddRalriTiaServices();
         Routes.ConfigureUiServices(services);
+        services.AddHostedService<ShutdownSequenceWait>();
+    }
+
+    /// <summary>Holds the host's stop (SIGTERM, Ctrl+C, window closed) until StartupService's shutdown sequence has run, while its services still exist.</summary>
+    sealed class ShutdownSequenceWait(BusinessObject.Interfaces.ILifetimeControl lifetime) : IHostedService
+    {
+        public Task StartAsync(CancellationToken cancellationToken) => Task.CompletedTask;
+
+        public Task StopAsync(CancellationToken cancellationToken)
+        {
+            lifetime.Shutdown();
+            return Task.Run(() => (lifetime as LifetimeControl)?.ShutdownCompleted.Wait(TimeSpan.FromSeconds(20)));
+        }
     }
 
     static void ConfigureWeb(IWebHostBuilder web)
     {
-        // 019 joins here: web.UseStartup<WebStartup>(), Kestrel on ConfigManager.GetConfiguredWebServerPorts() with LoadOrCreateSystemCertificate().
-        web.UseUrls($"http://{ListenAddress}:8000").Configure(app => { });
+        var (http, https) = ConfigManager.GetConfiguredWebServerPorts();
+        var address = IPAddress.Parse(ListenAddress);
+        web.UseStartup<WebStartup>().UseKestrel(k =>
+        {
+            k.Listen(address, http);
+            k.Listen(address, https, o => o.UseHttps(ConfigManager.LoadOrCreateSystemCertificate()));
+        });
     }
 }

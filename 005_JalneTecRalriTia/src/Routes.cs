@@ -17,6 +17,10 @@ public static class Routes
         // View models update their bindings from the scheduler: the UI thread when there is one.
         services.AddSingleton<IScheduler>(SynchronizationContext.Current is { } ui ? new SynchronizationContextScheduler(ui, false) : TaskPoolScheduler.Default);
         services.AddSingleton<IMenuFocusManager, MenuFocusManager>();
+        services.AddSingleton<BusinessObject.Interfaces.ISessionManager, SessionManager>();
+        services.AddSingleton<IMenuManager, MenuManager>();
+        services.AddSingleton<BusinessObject.Interfaces.IClickOnceMigrationService, ClickOnceMigrationService>();
+        services.AddSingleton<ShellViewModel>();
         services.AddSingleton<IMyNavigator>(sp => new MyNavigator(sp, App.ShellFrame ?? throw new InvalidOperationException("The Shell is not shown yet")));
         services.AddSingleton<INavigator>(sp => sp.GetRequiredService<IMyNavigator>());
         services.AddSingleton<IThemeService>(sp => new ThemeService(App.MainWindow!));
@@ -27,6 +31,10 @@ public static class Routes
             new RouteMap("InputInteger", new ViewMap<InputIntegerPage, InputIntegerViewModel>()),
             new RouteMap("InputDecimal", new ViewMap<InputDecimalPage, InputDecimalViewModel>()),
             new RouteMap("InputPin", new ViewMap<InputPinPage, InputPinViewModel>()),
+            new RouteMap("Home", new ViewMap<HomePage, HomeViewModel>()),
+            new RouteMap("Menu", new ViewMap<MenuPage, MenuViewModel>()),
+            new RouteMap("Menu2", new ViewMap<MenuPage, MenuViewModel>()),
+            new RouteMap("Lock", new ViewMap<LockPage, LockViewModel>()),
             new RouteMap("LicenseNag", new ViewMap<LicenseNagPage, LicenseNagViewModel>()),
             new RouteMap("MigrationPrompt", new ViewMap<MigrationPromptPage, MigrationPromptViewModel>()),
         ]));

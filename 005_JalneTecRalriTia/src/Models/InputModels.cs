@@ -64,3 +64,37 @@ public class InputPinModel
     public string Title { get; set; } = "";
     public IList<string> CorrectPins { get; set; } = [];
 }
+
+/// <summary>A menu page: its title and items; NavigateBack adds a back entry to the page before.</summary>
+public class Menu
+{
+    public string Title { get; set; } = "";
+    public string SubTitle { get; set; } = "";
+    public bool IsRoot { get; set; }
+    public bool NavigateBack { get; set; }
+    public IList<MenuItem> Items { get; set; } = [];
+}
+
+/// <summary>One card of a menu page; Action runs when it is chosen.</summary>
+public class MenuItem
+{
+    public string Name { get; set; } = "";
+    public string Description { get; set; } = "";
+    public ImageSource? FullIcon { get; set; }
+    public Brush? Background { get; set; }
+    public Brush? ForegroundTitle { get; set; }
+    public Brush? ForegroundDescription { get; set; }
+    public double GlowOpacity { get; set; }
+    public Func<Task>? Action { get; set; }
+}
+
+/// <summary>What plays now, for the home page's play details.</summary>
+public class PlayDetailsModel
+{
+    public string OutputType { get; set; } = "";
+    public string OutputContent { get; set; } = "";
+    public string PlayerDurationText { get; set; } = "";
+    public string PlayerPositionText { get; set; } = "";
+    public int PlayerPositionInt { get; set; }
+    public Visibility PlayerPositionVisible { get; set; } = Visibility.Collapsed;
+}

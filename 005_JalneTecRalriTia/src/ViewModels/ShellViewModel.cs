@@ -32,6 +32,7 @@ namespace JalneTec.RalriTia.ViewModels
             // fire-and-forget, so exceptions are not observed by the subscription.
             lifetimeControl.RunningState
                 .Where(x => x == ILifetimeControl.RunningStates.Running)
+                .ObserveOn(SynchronizationContext.Current!)
                 .Select(async x => await Start())
                 .Subscribe();
             ioManager.DisplayActive

@@ -11,10 +11,9 @@ using Microsoft.UI.Xaml.Media;
 using Microsoft.Extensions.DependencyInjection;
 
 using Microsoft.Extensions.Hosting;
-using JalneTec.RalriTia.MagnusAPIInterface.Controls;
-using JalneTec.RalriTia.Controls.BaseControls;
 using JalneTec.RalriTia.ViewModels;
 using Serilog;
+using ILogger = Microsoft.Extensions.Logging.ILogger;
 
 // To learn more about WinUI, the WinUI project structure,
 // and more about our project templates, see: http://aka.ms/winui-project-info.

@@ -36,7 +36,7 @@ public sealed partial class HomePage : PageBase, IFocusableItemsProvider, INotif
 		public MethodInfo cacheMethod;
 	}
 
-	public HomeViewModel? ViewModel => (Content as UIElement).DataContext as HomeViewModel;
+	public HomeViewModel? ViewModel => (Content as FrameworkElement).DataContext as HomeViewModel;
 
 	public event PropertyChangedEventHandler? PropertyChanged;
 

@@ -1,3 +1,9 @@
+using JalneTec.RalriTia.ViewModels;
+using Microsoft.UI.Xaml.Input;
+using System.Diagnostics;
+using JalneTec.RalriTia.Services;
+using Microsoft.Extensions.Logging;
+using Windows.Foundation;
 using System.Runtime.InteropServices;
 
 using Uno.Extensions.Navigation;
@@ -18,7 +24,7 @@ public sealed partial class MenuPage : PageBase, IFocusableItemsProvider, ICanSe
 		{
 			// Assumes InitializeComponent has run and Content is a UIElement; before that, or with
 			// other content, this throws rather than returning null.
-			return (Content as UIElement)!.DataContext as ViewModels.MenuViewModel;
+			return (Content as FrameworkElement)!.DataContext as ViewModels.MenuViewModel;
 		}
 	}
 
@@ -30,12 +36,12 @@ public sealed partial class MenuPage : PageBase, IFocusableItemsProvider, ICanSe
 		InitializeComponent();
 		menuFocusManager = App.Host.Services.GetRequiredService<IMenuFocusManager>();
 
-		(Content as UIElement)!.DataContext = InitialViewModel;
+		(Content as FrameworkElement)!.DataContext = InitialViewModel;
 		log.LogDebug("MenuPage instance created");
 
 		DataContextChanged += (s,e) => {
 
-			log.LogTrace("Data context assigned = {DC}, with id {InvocationId}", (Content as UIElement)!.DataContext?.GetType().Name,(((Content as UIElement)!.DataContext as BaseViewModel)?.InvokationId));
+			log.LogTrace("Data context assigned = {DC}, with id {InvocationId}", (Content as FrameworkElement)!.DataContext?.GetType().Name,(((Content as FrameworkElement)!.DataContext as BaseViewModel)?.InvokationId));
 			if (ViewModel?.IsRootMenu == true)
 			{
 				// Only a root menu is kept as the static initial view model, so a page created

@@ -57,7 +57,7 @@ public partial class WebsiteController : ControllerBase
             return;
         }
 
-        if (channelRule.Limit is < 0 or > 255)
+        if (!channelRule.Limit.HasValue || channelRule.Limit.Value is < 0 or > 255)
         {
             throw new ArgumentException("Limit must be within 0-255");
         }

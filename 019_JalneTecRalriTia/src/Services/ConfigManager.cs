@@ -949,6 +949,7 @@ public class ConfigManager : IConfigManager
                 });
 
                 builders.AddMac(mac => { mac.AddPlatformSerialNumber(); });
+                builders.UseFormatter(new JalneTec.RalriTia.Converters.LicenseDeviceIdFormatter(hardwareIds, 1));
             });
 
         // The hardwareIds dictionary is returned empty; callers that take First or Max on it will

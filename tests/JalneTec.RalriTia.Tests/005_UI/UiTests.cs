@@ -9,18 +9,26 @@ namespace JalneTec.RalriTia.Tests.UI;
 public class UiTests
 {
     [Fact]
-    public void HostBuildsWithTheUiServicesOnTheDataFolderGiven()
+    public async Task ProgramHostStartsOnTheDataFolderGivenAndAnswersOnLoopback()
     {
         var dir = Path.Combine(Path.GetTempPath(), "ralritia-start-" + Guid.NewGuid().ToString("N"));
         var before = Environment.GetEnvironmentVariable("RALRITIA_DATA_FOLDER");
+        int FreePort() { var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0); l.Start(); var p = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop(); return p; }
+        var (http, https, osc) = (FreePort(), FreePort(), FreePort());
+        Directory.CreateDirectory(Path.Combine(dir, "settings"));
+        File.WriteAllText(Path.Combine(dir, "settings", "host-config.json"), $"{{\"LocalHttpPort\":{http},\"LocalHttpsPort\":{https},\"OscPort\":{osc}}}");
         try
         {
             string[] args = ["--data", dir];
             HostSetup.ApplyArguments(args);
             using var host = HostSetup.CreateHostBuilder(args).Build();
+            await host.StartAsync();
 
-            Assert.Equal(dir, Services.ConfigManager.DataFolder);
-            Assert.IsType<MenuFocusManager>(host.Services.GetRequiredService<IMenuFocusManager>());
+            using var client = new HttpClient();
+            Assert.Equal(System.Net.HttpStatusCode.OK, (await client.GetAsync($"http://127.0.0.1:{http}/api/info")).StatusCode);
+            Assert.Equal(System.Net.HttpStatusCode.BadRequest, (await client.GetAsync($"http://127.0.0.1:{http}/api/ping")).StatusCode);
+            Assert.True(File.Exists(Path.Combine(dir, "db", "MainDb.sqlite")));
+            await host.StopAsync();
         }
         finally
         {

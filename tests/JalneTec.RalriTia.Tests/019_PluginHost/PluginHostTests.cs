@@ -11,6 +11,7 @@ using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Services;
 using JalneTec.RalriTia.Tests.Plugins;
 using Microsoft.Extensions.Logging.Abstractions;
+using TcpListener = System.Net.Sockets.TcpListener;
 
 namespace JalneTec.RalriTia.Tests.PluginHost;
 
