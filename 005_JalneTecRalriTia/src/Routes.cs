@@ -34,6 +34,7 @@ public static class Routes
             new RouteMap("Home", new ViewMap<HomePage, HomeViewModel>()),
             new RouteMap("Menu", new ViewMap<MenuPage, MenuViewModel>()),
             new RouteMap("Menu2", new ViewMap<MenuPage, MenuViewModel>()),
+            new RouteMap("ConfigIssue", new ViewMap<ConfigIssuePage, ConfigIssueViewModel>()),
             new RouteMap("Lock", new ViewMap<LockPage, LockViewModel>()),
             new RouteMap("LicenseNag", new ViewMap<LicenseNagPage, LicenseNagViewModel>()),
             new RouteMap("MigrationPrompt", new ViewMap<MigrationPromptPage, MigrationPromptViewModel>()),

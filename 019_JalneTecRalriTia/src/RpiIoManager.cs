@@ -770,7 +770,7 @@ public class RpiIoManager : BalenaManager, IIoManager
         SetFrontpanelLed(Color.Red);
 
         // The internal controller is disposed before the expander that uses it.
-        this.gpioControllerInt.Dispose();
+        this.gpioControllerInt?.Dispose();
         this.expander?.Dispose();
         this.gpioControllerExp?.Dispose();
     }

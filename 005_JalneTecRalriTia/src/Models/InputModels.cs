@@ -98,3 +98,11 @@ public class PlayDetailsModel
     public int PlayerPositionInt { get; set; }
     public Visibility PlayerPositionVisible { get; set; } = Visibility.Collapsed;
 }
+
+/// <summary>One configuration issue as the issue list shows it.</summary>
+public class ConfigIssueModel(BusinessObject.ConfigIssue issue)
+{
+    public BusinessObject.IssueSeverities Severity => issue.Severity;
+    public string SeverityText => issue.Severity.ToString();
+    public string Description => string.IsNullOrEmpty(issue.ErrorDescription) ? issue.Name : $"{issue.Name}: {issue.ErrorDescription}";
+}

@@ -1,3 +1,4 @@
+using CommunityToolkit.Mvvm.Input;
 using Microsoft.UI.Xaml;
 using QRCoder;
 using Microsoft.UI.Xaml.Media.Imaging;

@@ -6,6 +6,7 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace JalneTec.RalriTia.Tests.UI;
 
+[Collection("sACN port 5568")]
 public class UiTests
 {
     [Fact]
