@@ -1,4 +1,4 @@
-// The program's Uno application: builds the host (App.Host), shows the Shell and starts the host.
+// The program's Uno application: builds the host (App.Host), shows the Shell and starts the host (Program.Main has run Startup.Start).
 using Microsoft.Extensions.Hosting;
 
 namespace JalneTec.RalriTia;
@@ -19,7 +19,6 @@ public partial class App : Application
 
     protected override async void OnLaunched(LaunchActivatedEventArgs args)
     {
-        await Startup.Start(); // single-instance lock, release data for the log enrichers
         Host = HostSetup.CreateHostBuilder(Program.Args).Build();
         var lifetime = Host.Services.GetRequiredService<IHostApplicationLifetime>();
         var dispatcher = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();

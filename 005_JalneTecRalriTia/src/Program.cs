@@ -12,6 +12,8 @@ public static class Program
     {
         Args = args;
         HostSetup.ApplyArguments(args);
+        // Single-instance lock and release data for the log enrichers; a second copy stops here.
+        Startup.Start().GetAwaiter().GetResult();
 
         UnoPlatformHostBuilder.Create().App(() => new App()).UseX11().Build().Run();
     }
