@@ -34,6 +34,11 @@ public partial class App : Application
         shell.DataContext = Host.Services.GetRequiredService<ViewModels.ShellViewModel>();
         ((ViewModels.ShellViewModel)shell.DataContext).WhenStarted = splash.Done;
         MainWindow.Closed += (_, _) => lifetime.StopApplication();
+#if DEBUG
+        // Debug builds join the dev server (UNO_DEVSERVER_HOST/PORT); the MCP bridge attaches to its client.
+        _ = new Uno.UI.App.Mcp.Client.DevServerMCPSupport(this);
+        Uno.UI.RemoteControl.RemoteControlClient.Initialize(typeof(App), MainWindow);
+#endif
         MainWindow.Activate();
 
         // Runs until SIGTERM, Ctrl+C or the window closing stops the host; the app then exits.
