@@ -2,6 +2,7 @@ using System.Reflection;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.DataAccess;
+using JalneTec.WelvaLio.Contract;
 using Microsoft.EntityFrameworkCore;
 using Microsoft.Extensions.Logging.Abstractions;
 
@@ -135,6 +136,41 @@ public class DataManagerTests : IDisposable
 
         Assert.Equal("Precious", (await dataManager.GetCue(cue.CueId)).Name);
         Assert.False(File.Exists(Path.Combine(hostConfig.DatabaseFolder, DatabaseMigrator.RestoreMarkerFilename)));
+    }
+
+    [Fact]
+    public async Task SavedSoundZoneAndUserReadBack()
+    {
+        await Start();
+        var sound = new Sound { Name = "Bell", Code = await dataManager.GetNextSoundCode(), FileFormat = SoundFileFormats.Flac, Bytes = 1234 };
+        var zone = new Zone { Name = "Stage", Code = await dataManager.GetNextZoneCode(), Enabled = false };
+        var role = (await dataManager.ListRoles()).First(x => x.Name == "Operator");
+        var user = new User { Name = "Ann", Pin = "4321", RoleId = role.RoleId };
+
+        await dataManager.SaveSound(sound);
+        await dataManager.SaveZone(zone);
+        await dataManager.SaveUser(user);
+
+        var readSound = await dataManager.GetSoundByCode(sound.Code);
+        Assert.Equal(("Bell", SoundFileFormats.Flac, 1234L), (readSound!.Name, readSound.FileFormat, readSound.Bytes));
+        var readZone = await dataManager.GetZone(zone.ZoneId);
+        Assert.Equal(("Stage", false), (readZone.Name, readZone.Enabled));
+        var readUser = await dataManager.GetUser(user.UserId);
+        Assert.Equal(("Ann", "4321", "Operator"), (readUser.Name, readUser.Pin, readUser.Role?.Name));
+    }
+
+    [Fact]
+    public async Task BackupDatabaseWritesACopyThatOpens()
+    {
+        await Start();
+
+        var backupFile = dataManager.BackupDatabase();
+
+        using var copy = new Microsoft.Data.Sqlite.SqliteConnection($"Data Source={backupFile};Mode=ReadOnly;Pooling=False");
+        copy.Open();
+        using var cmd = copy.CreateCommand();
+        cmd.CommandText = "SELECT COUNT(*) FROM \"Role\"";
+        Assert.Equal(3L, (long)cmd.ExecuteScalar()!);
     }
 
     // Only what DataManager reads from its IConfigManager: the current host settings
