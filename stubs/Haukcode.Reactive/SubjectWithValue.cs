@@ -74,12 +74,3 @@ namespace Haukcode.Reactive.Subjects
         public IDisposable Subscribe(IObserver<T> observer) => subject.Subscribe(observer);
     }
 }
-
-namespace Haukcode.Reactive
-{
-    /// <summary>Shared helpers of the library's namespace root.</summary>
-    public static class SubjectWithValueExtensions
-    {
-        public static T CurrentValue<T>(this Subjects.ISubjectWithValue<T> subject) => subject.Value;
-    }
-}

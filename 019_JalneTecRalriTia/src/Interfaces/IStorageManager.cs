@@ -1,5 +1,4 @@
 // Interface of StorageManager, written from its public members.
-using Haukcode.Reactive;
 using Haukcode.Reactive.Linq;
 using Haukcode.Reactive.Subjects;
 using JalneTec.RalriTia.BusinessLogic;

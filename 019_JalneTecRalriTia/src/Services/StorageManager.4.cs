@@ -8,7 +8,6 @@ using JalneTec.RalriTia.Interfaces;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
 using Timeline = JalneTec.RalriTia.BusinessObject.Timeline;
-using Haukcode.Reactive;
 using Haukcode.Reactive.Subjects;
 using Microsoft.AspNetCore.SpaServices;
 using Microsoft.Extensions.DependencyInjection;
