@@ -46,7 +46,7 @@ internal static class RemoteWire
     }
 }
 
-public class RemoteServerHost(ILogger<RemoteServerHost> log, MessageServer messageServer, IConfiguration configuration) : IRemoteServerHost
+public class RemoteServerHost(ILogger<RemoteServerHost> log, MessageServer messageServer, IConfiguration configuration) : IRemoteServerHost, IDisposable
 {
     private readonly CancellationTokenSource cts = new();
     private System.Net.Sockets.TcpListener? listener;
@@ -78,6 +78,9 @@ public class RemoteServerHost(ILogger<RemoteServerHost> log, MessageServer messa
         listener?.Stop();
         return Task.CompletedTask;
     }
+
+    /// <summary>Disposed with the program's host, which closes the listener.</summary>
+    public void Dispose() => StopServer();
 
     private async Task AcceptLoop()
     {

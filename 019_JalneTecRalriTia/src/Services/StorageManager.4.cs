@@ -256,7 +256,7 @@ namespace JalneTec.RalriTia.Services
         {
             // Releasing a held preset calls FadeToPreset again with toggle set to true, using the
             // fade-out duration.
-            if (action.Mode == TriggerActionMode.Momentary
+            if (action.Mode == TriggerActionMode.Flash
                 && action.Type == TriggerActionTypes.Preset)
             {
                 Preset releasePreset = await serverOperations.GetPresetByCode(action.PlayCode);
