@@ -91,7 +91,7 @@ namespace JalneTec.RalriTia.Controllers
             var model = new PluginCatalogModel
             {
                 FetchedAt = catalog?.FetchedAt, Stale = stale, Feeds = catalog?.Feeds ?? PluginFeedClient.Feeds.ToList(),
-                FeedErrors = catalog?.FeedErrors ?? new(), Error = error,
+                FeedErrors = catalog?.FeedErrors ?? new(), Error = error, Packages = new(),
                 HostSdkVersion = $"{hostSdk.Major}.{hostSdk.Minor}",
                 IncludePrerelease = includePrerelease, UpdatePolicy = config.PluginUpdatePolicy,
                 LastUpdateCheck = PluginUpdateService.LastCheck,
@@ -168,7 +168,7 @@ namespace JalneTec.RalriTia.Controllers
                 {
                 }
                 foreach (var secret in model.Settings.Where(x => x.Secret).Select(x => x.Key))
-                    if (model.SettingsValues.TryGetValue(secret, out var value) && !string.IsNullOrEmpty(value))
+                    if (model.SettingsValues?.TryGetValue(secret, out var value) == true && !string.IsNullOrEmpty(value))
                         model.SettingsValues[secret] = "••••••••";
                 result.Add(model);
             }

@@ -294,6 +294,8 @@ public class PluginManager(ILoggerFactory loggerFactory, IStorageManager storage
         public void Dispose()
         {
             cts.Cancel();
+            // A plug-in that is no longer running reports no connection, as one not started.
+            (status.Connected, status.ConnectionDetail) = (null, null);
             lock (resources) { foreach (var r in resources) r.Dispose(); resources.Clear(); }
         }
     }

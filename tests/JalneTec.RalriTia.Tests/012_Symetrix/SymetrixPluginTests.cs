@@ -1,41 +1,41 @@
+// 012 through the program's host: installed from its package in the feed, it reconnects to a DSP that comes up late,
+// sends a control value's level as CSQ and hands the DSP's push back as the control value's state.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using JalneTec.RalriTia.Tests.Plugins;
-using RalriTia.SymetrixPlugin;
+using JalneTec.RalriTia.BusinessObject;
+using JalneTec.RalriTia.Tests.PluginHost;
 
 namespace JalneTec.RalriTia.Tests.Symetrix;
 
+[Collection("sACN port 5568")]
 public class SymetrixPluginTests
 {
 	[Fact]
-	public async Task Level_goes_out_as_CSQ_and_device_push_comes_back_as_state()
+	public async Task Installed_from_the_feed_it_reconnects_sends_a_level_as_CSQ_and_reports_the_DSPs_push()
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		var host = new PluginTestHost(new() { ["server-address"] = "127.0.0.1", ["server-port"] = ((IPEndPoint)listener.LocalEndpoint).Port.ToString() });
-		var plugin = new SymetrixPlugin();
-		await plugin.InitializeAsync(host, default);
-		using var device = await listener.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(5));
-		var stream = device.GetStream();
-		async Task Send(string s) => await stream.WriteAsync(Encoding.ASCII.GetBytes(s + "\r"));
+		var port = ProgramHost.FreePort(); // the DSP is down when the plug-in first connects
+		await using var program = await ProgramHost.StartAsync();
+		var installed = await program.InstallAsync("RalriTia.SymetrixPlugin", port);
+		Assert.Equal(("symetrix", "1.0.2", "RUNNING"), (installed.Code, installed.Version, installed.State));
+		await program.AddLevelAsync("CV1", "SYMETRIX", "5");
+		Assert.True(await program.StatusAsync("symetrix", s => s.Connected == false && s.ConnectionDetail!.Contains("refused")));
 
-		Assert.Equal("RI", await PluginTestHost.ReadLineAsync(stream));
-		await Send("ACK");
-		await host.Connected.Task.WaitAsync(TimeSpan.FromSeconds(5));
-		await plugin.SetLevelAsync("5", 0.5, default);
-		string line;
-		// Answer every command with ACK (as the DSP does) until the level arrives.
-		while (!(line = await PluginTestHost.ReadLineAsync(stream).WaitAsync(TimeSpan.FromSeconds(5))).StartsWith("CSQ"))
-			await Send("ACK");
-		Assert.Equal("CSQ 5 32768", line);
+		var device = new TcpListener(IPAddress.Loopback, port);
+		device.Start();
+		using var client = await device.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(10));
+		var stream = client.GetStream();
+		Task Ack() => stream.WriteAsync(Encoding.ASCII.GetBytes("ACK\r")).AsTask();
+		Assert.Equal("RI", await ProgramHost.ReadLineAsync(stream));
+		await Ack();
+		Assert.True(await program.StatusAsync("symetrix", s => s.Connected == true));
 
+		await program.ControlValues.ProcessOperation("CV1", ControlValueOperation.Set, "50");
+		Assert.Equal("CSQ 5 32768", await ProgramHost.ReadLineAsync(stream, "CSQ", Ack));
 		await Task.Delay(400); // past the echo suppression window
-		await Send("#5=13107");
-		var (id, data) = await host.Pushed.Task.WaitAsync(TimeSpan.FromSeconds(5));
-		Assert.Equal(("5", 13107d, 0.2), (id, data.Value, data.Position));
-		Assert.Equal(data, plugin.GetControlData("5"));
-		await plugin.ShutdownAsync(default);
-		listener.Stop();
+		var state = program.NextExternalStatus("CV1");
+		await stream.WriteAsync(Encoding.ASCII.GetBytes("#5=13107\r"));
+		Assert.Equal(0.2, (await state).Value);
+		device.Stop();
 	}
 }

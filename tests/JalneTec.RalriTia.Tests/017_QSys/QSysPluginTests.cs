@@ -1,39 +1,43 @@
+// 017 through the program's host: installed from its package in the feed, it sends a control value's level as csp, hands the
+// Core's change back as the control value's state and connects again when the Core drops the connection.
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
-using JalneTec.RalriTia.Tests.Plugins;
-using RalriTia.QSysPlugin;
+using JalneTec.RalriTia.BusinessObject;
+using JalneTec.RalriTia.Tests.PluginHost;
 
 namespace JalneTec.RalriTia.Tests.QSys;
 
+[Collection("sACN port 5568")]
 public class QSysPluginTests
 {
 	[Fact]
-	public async Task Level_goes_out_as_csp_and_device_change_comes_back_as_state()
+	public async Task Installed_from_the_feed_it_sends_a_level_as_csp_reports_the_Cores_change_and_reconnects()
 	{
-		var listener = new TcpListener(IPAddress.Loopback, 0);
-		listener.Start();
-		var host = new PluginTestHost(new() { ["server-address"] = "127.0.0.1", ["server-port"] = ((IPEndPoint)listener.LocalEndpoint).Port.ToString() });
-		var plugin = new QSysPlugin();
-		await plugin.InitializeAsync(host, default);
-		await plugin.RegisterControlIdsAsync(["Main Gain"], default);
-		using var device = await listener.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(5));
-		var stream = device.GetStream();
-
-		Assert.Equal("sg", await PluginTestHost.ReadLineAsync(stream));
+		var device = new TcpListener(IPAddress.Loopback, 0);
+		device.Start();
+		await using var program = await ProgramHost.StartAsync();
+		var installed = await program.InstallAsync("RalriTia.QSysPlugin", ((IPEndPoint)device.LocalEndpoint).Port);
+		Assert.Equal(("qsys", "1.0.2", "RUNNING"), (installed.Code, installed.Version, installed.State));
+		var client = await device.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(10));
+		var stream = client.GetStream();
+		Assert.Equal("sg", await ProgramHost.ReadLineAsync(stream));
 		await stream.WriteAsync(Encoding.ASCII.GetBytes("sr \"Design\" \"Core\" 1 1\n"));
-		await host.Connected.Task.WaitAsync(TimeSpan.FromSeconds(5));
-		await plugin.SetLevelAsync("Main Gain", 0.5, default);
-		var lines = new List<string>();
-		do lines.Add(await PluginTestHost.ReadLineAsync(stream).WaitAsync(TimeSpan.FromSeconds(5)));
-		while (!lines[^1].StartsWith("csp"));
-		Assert.Equal(["cgd 1", "cgc 1", "cga 1 \"Main Gain\"", "cgsna 1 100", "csp \"Main Gain\" 0.500"], lines);
+		Assert.True(await program.StatusAsync("qsys", s => s.Connected == true));
+		await program.AddLevelAsync("CV1", "QSYS", "Main Gain");
+		Assert.Equal("cga 1 \"Main Gain\"", await ProgramHost.ReadLineAsync(stream, "cga"));
 
+		await program.ControlValues.ProcessOperation("CV1", ControlValueOperation.Set, "50");
+		Assert.Equal("csp \"Main Gain\" 0.500", await ProgramHost.ReadLineAsync(stream, "csp"));
 		await Task.Delay(400); // past the echo suppression window
+		var state = program.NextExternalStatus("CV1");
 		await stream.WriteAsync(Encoding.ASCII.GetBytes("cv \"Main Gain\" \"-6.0dB\" -6 0.75\n"));
-		var (id, data) = await host.Pushed.Task.WaitAsync(TimeSpan.FromSeconds(5));
-		Assert.Equal(("Main Gain", -6d, 0.75, "-6.0dB"), (id, data.Value, data.Position, data.StringValue));
-		await plugin.ShutdownAsync(default);
-		listener.Stop();
+		Assert.Equal(0.75, (await state).Value);
+
+		client.Dispose();
+		Assert.True(await program.StatusAsync("qsys", s => s.Connected == false));
+		using var again = await device.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(10));
+		Assert.Equal("sg", await ProgramHost.ReadLineAsync(again.GetStream()));
+		device.Stop();
 	}
 }
