@@ -52,6 +52,8 @@ public class RemoteControlClient : IDisposable
 		var attr = appType.Assembly.GetCustomAttributes(typeof(ServerEndpointAttribute), false).OfType<ServerEndpointAttribute>().FirstOrDefault();
 		var host = Environment.GetEnvironmentVariable("UNO_DEVSERVER_HOST") ?? "127.0.0.1";
 		var port = int.TryParse(Environment.GetEnvironmentVariable("UNO_DEVSERVER_PORT"), out var p) ? p : attr?.Port ?? 0;
+		// The app's generated InitializeComponent already made the client for this dev server: a later call only hands over the window.
+		if (Instance is { } current && current.Host == host && current.Port == port && window is not null) { ClientHotReloadProcessor.SetWindow(window); return current; }
 		ClientHotReloadProcessor.SetWindow(window);
 		var client = new RemoteControlClient(host, port);
 		Action<RemoteControlClient>[] callbacks;
