@@ -451,7 +451,7 @@ namespace JalneTec.WelvaLio
                do
                {
                   frame = await inputReader.GetFrame();
-               } while (frame?.Operation != FrameDataOperations.Rewind && frame is not null && (frame.TimestampMS - lastSourceTimestampMS < Consts.MinimumFadeDuration));
+               } while (frame?.Operation != FrameDataOperations.Rewind && frame is not null && frame.TimestampMS >= lastSourceTimestampMS && (frame.TimestampMS - lastSourceTimestampMS < Consts.MinimumFadeDuration));
                if (endPlaybackEarly || cts.IsCancellationRequested) break;
             }
             // Cancellation means an abort. An early end or a normal end still queues EndOfData.

@@ -169,7 +169,7 @@ public partial class PortOperationManager : IDisposable
 
     private void PlaybackActiveUpdated(ICuePlayer player, PlayerStatuses v)
     {
-        if (v == PlayerStatuses.Stopped || v == PlayerStatuses.Stopping)
+        if (v is PlayerStatuses.Stopped or PlayerStatuses.Stopping or PlayerStatuses.Completed or PlayerStatuses.Cancelled)
         {
             // Removal and EndPlaying happen together under the lock, so GetCurrentOperationStatus
             // never sees a stopped player whose cue is still marked as playing.

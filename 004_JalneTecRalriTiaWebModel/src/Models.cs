@@ -1143,12 +1143,12 @@ public class ScriptRunRequest
     public string? Payload { get; set; }
 }
 
-public class SearchCueModel
+public class SearchCueModel : CueModel
 {
 
 }
 
-public class SearchOutputModel
+public class SearchOutputModel : OutputModel
 {
     public string? Status { get; set; }
 

@@ -47,7 +47,7 @@ namespace JalneTec.WelvaLio.Contract
         Snapshot = Static,
         StaticLighting = Static,
         SNAPSHOT = Static,
-        Fseq = 3,
+        Fseq = File,
         DmxJson = 4,
     }
 

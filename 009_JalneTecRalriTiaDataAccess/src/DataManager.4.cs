@@ -88,7 +88,7 @@ public partial class DataManager
         keyProp.SetValue(value, id);
         SetIf(value, "Created", Get<DateTimeOffset>(item, "Created"));
         SetIf(value, "LastModified", Get<DateTimeOffset?>(item, "LastModified"));
-        return new SaveData { Id = id, Created = Get<DateTimeOffset>(item, "Created"), LastModified = Get<DateTimeOffset?>(item, "LastModified") };
+        return new SaveData { Id = id, Code = Get<string>(item, "Code"), Created = Get<DateTimeOffset>(item, "Created"), LastModified = Get<DateTimeOffset?>(item, "LastModified") };
     }
 
     private async Task SoftDelete<TE>(int id) where TE : class

@@ -71,6 +71,7 @@ public static class ServiceRegistration
         s.AddSingleton<PluginFeedClient>();
         s.AddSingleton<PluginUpdateService>();
         s.AddSingleton<IPluginManager, PluginManager>();
+        s.AddSingleton<IVelopackUpdateService, VelopackUpdateService>();
 
         // Hosted services, in start order
         s.AddHostedService<StartupService>();

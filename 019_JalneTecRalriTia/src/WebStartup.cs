@@ -122,7 +122,7 @@ namespace JalneTec.RalriTia
                 options.MultipartBodyLengthLimit = int.MaxValue;
                 options.MultipartHeadersLengthLimit = int.MaxValue;
             });
-            services.AddControllers(options => { options.Filters.Add(typeof(HttpResponseExceptionFilter)); })
+            services.AddControllers(options => { options.Filters.Add(typeof(HttpResponseExceptionFilter)); options.SuppressImplicitRequiredAttributeForNonNullableReferenceTypes = true; })
                 .AddJsonOptions(o =>
                 {
                     o.JsonSerializerOptions.PropertyNamingPolicy = System.Text.Json.JsonNamingPolicy.CamelCase;

@@ -26,6 +26,12 @@ public abstract class EffectGenerator
         Pulse,
         Chaser,
         SoundReactive,
+        CHASE,
+        CHASER2,
+        CHASE2D,
+        RUNNINGMAN,
+        WAVE,
+        COLORWHEELCYCLER,
     }
 
     /// <summary>

@@ -37,11 +37,10 @@ public class Cue : DataEntity, IHasCode
 
     public string DurationText => FileDurationMS.HasValue ? JalneTec.RalriTia.Common.LanguageHelper.GetDuration(FileDurationMS.Value.Value) : string.Empty;
 
-    /// <summary>Content file name of a cue: recordings keep the capture format, static cues are JSON, sequences FSEQ.</summary>
+    /// <summary>Content file name of a cue: file cues (captures, recordings, FSEQ sequences) share one name, static cues are JSON.</summary>
     public static string GetCueFileName(int cueId, CueTypes cueType) => cueType switch
     {
         CueTypes.Static or CueTypes.DmxJson => $"{cueId}.json",
-        CueTypes.Fseq => $"{cueId}.fseq",
         _ => $"{cueId}.pdrec"
     };
 

@@ -48,7 +48,7 @@ namespace JalneTec.RalriTia.Controllers
 			using var writer = new StreamWriter(memoryStream);
 			// The invariant culture keeps separators and formatting the same regardless of server
 			// locale.
-			using var csv = CsvWriter.Create(writer, new CsvWriterOptions { FormatProvider = CultureInfo.InvariantCulture }, true);
+			using var csv = new CsvWriter(writer, CultureInfo.InvariantCulture, false);
 
 			csv.WriteField("Date");
 			csv.WriteField("Event");
@@ -59,7 +59,7 @@ namespace JalneTec.RalriTia.Controllers
 			csv.WriteField("Details");
 			// The header row is written by hand, so its order must match the field order of each
 			// record below.
-			csv.EndRecord();
+			await csv.NextRecordAsync();
 
 			foreach (var audit in audits)
 			{
@@ -71,12 +71,12 @@ namespace JalneTec.RalriTia.Controllers
 				csv.WriteField(audit.ClientIP ?? string.Empty);
 				csv.WriteField(audit.GetTarget() ?? string.Empty);
 				csv.WriteField(audit.Details ?? string.Empty);
-				csv.EndRecord();
+				await csv.NextRecordAsync();
 			}
 
 			// Flush first so buffered text reaches the memory stream before ToArray copies it.
 			// ToArray reads the whole buffer regardless of Position.
-			csv.Flush(); await writer.FlushAsync();
+			await writer.FlushAsync();
 			memoryStream.Position = 0;
 
 			var fileName = $"AuditLog-{DateTime.UtcNow:yyyyMMdd-HHmmss}.csv";

@@ -408,6 +408,32 @@ public partial class WebsiteController : ControllerBase
             // Audio-reactive generators
             samples = SampleAudio(generator, rate, channels, sampleCount, ref source, ref output);
         }
+        else if (type == BusinessObject.EffectGenerator.GeneratorType.CHASE)
+        {
+            int chaserMode = 1;
+            if (parameters.TryGetValue("mode", out var mv)) chaserMode = (int)mv;
+            // Modes 2 and 3 are sampled aligned to bars. Any other mode value, including a missing
+            // one (default 1), uses per-frame sampling.
+            if (chaserMode == 2 || chaserMode == 3)
+            {
+                samples = SampleBarAligned(generator, rate, channels, sampleCount, 3, 1, ref source, ref output);
+            }
+            else
+            {
+                double pSpeed = parameters.TryGetValue("bpm", out var ps) ? ps : 0.3;
+                double s = 0.005 + pSpeed * 0.025;
+                // The speed and warmup numbers come from the default bpm of 0.3. That gives s =
+                // 0.005 + 0.3 * 0.025 = 0.0125, so warmup = (int)(0.95 / 0.0125) = 76 frames and
+                // tickRate = round(1 / 0.0125) = 80. The warmup frames run before sampling, so the
+                // preview starts from a settled state instead of the first frame.
+                int warmup = (int)(0.95 / s);
+                for (int i = 0; i < warmup; i++) generator.AdvanceToNextFrame();
+                int tickRate = (int)Math.Round(1.0 / s);
+                // The sample rate here is the generator's own tick rate, not the requested rate.
+                // The response still reports the requested rate.
+                samples = SamplePerFrame(generator, tickRate, channels, sampleCount, ref source, ref output);
+            }
+        }
         else if (type == BusinessObject.EffectGenerator.GeneratorType.Chaser &&
                  parameters.TryGetValue("syncMode", out var syncMode) && (int)syncMode > 0)
         {
@@ -465,11 +491,20 @@ public partial class WebsiteController : ControllerBase
         double frameCyclePreview = 1.0 / (speed * sampleRate);
         switch (generator)
         {
+            case BusinessObject.EffectGenerator.GeneratorType.CHASE:
+                // Chase mode 2 gets 4 s; every other mode gets 2 s.
+                return parameters.TryGetValue("mode", out var mv) && (int)mv == 2 ? 4.0 : 2.0;
+            case BusinessObject.EffectGenerator.GeneratorType.CHASER2:
+            case BusinessObject.EffectGenerator.GeneratorType.CHASE2D:
+            case BusinessObject.EffectGenerator.GeneratorType.RUNNINGMAN:
+            case BusinessObject.EffectGenerator.GeneratorType.WAVE:
             case BusinessObject.EffectGenerator.GeneratorType.Rainbow:
             case BusinessObject.EffectGenerator.GeneratorType.Pulse:
                 return 4.0;
             case BusinessObject.EffectGenerator.GeneratorType.Chaser:
                 return parameters.TryGetValue("syncMode", out var sm) && (int)sm > 0 ? 4.0 : Math.Min(frameCyclePreview, 10.0);
+            case BusinessObject.EffectGenerator.GeneratorType.COLORWHEELCYCLER:
+                return Math.Min(frameCyclePreview, 10.0);
             default:
                 return Math.Min(frameCyclePreview * 2, 10.0);
         }

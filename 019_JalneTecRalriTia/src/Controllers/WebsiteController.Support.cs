@@ -34,9 +34,10 @@ namespace JalneTec.RalriTia.Controllers
         private static string FormatCopyTrims(double[]? trims)
             => trims == null ? string.Empty : string.Join(", ", trims.Select(t => (t * 100).ToString("0.#", System.Globalization.CultureInfo.InvariantCulture) + "%"));
 
-        /// <summary>Applies the generator to the full-intensity source: the sample is the resulting intensity, the channels its red, green and blue.</summary>
+        /// <summary>Applies the generator to the full-intensity source: the sample is the resulting intensity (the source's where the generator leaves it), the channels its red, green and blue.</summary>
         private static void CaptureSample(EffectGenerator generator, double[] samples, double[][]? channels, int index, ref FixtureModifier source, ref FixtureModifier output)
         {
+            output.Intensity = source.Intensity;
             generator.ApplyToModifier(source, output, 1.0);
             samples[index] = output.Intensity;
             if (channels != null) channels[index] = [output.Red, output.Green, output.Blue];
@@ -52,6 +53,18 @@ namespace JalneTec.RalriTia.Controllers
             {
                 int beat = (int)(i / (double)rate / beatSeconds) % (bars * 4);
                 if (beat != lastBeat) generator.OnBeat((lastBeat = beat) % 4 + 1, 60 / beatSeconds);
+                generator.AdvanceToNextFrame();
+                CaptureSample(generator, samples, channels, i, ref source, ref output);
+            }
+            return samples;
+        }
+
+        /// <summary>Samples one generator frame per sample: the samples stand at the generator's own tick rate (frames per second), not the requested rate.</summary>
+        private static double[] SamplePerFrame(EffectGenerator generator, int tickRate, double[][]? channels, int sampleCount, ref FixtureModifier source, ref FixtureModifier output)
+        {
+            var samples = new double[sampleCount];
+            for (int i = 0; i < sampleCount; i++)
+            {
                 generator.AdvanceToNextFrame();
                 CaptureSample(generator, samples, channels, i, ref source, ref output);
             }
