@@ -25,6 +25,10 @@ public static class Routes
         services.AddSingleton<INavigator>(sp => sp.GetRequiredService<IMyNavigator>());
         services.AddSingleton<IThemeService>(sp => new ThemeService(App.MainWindow!));
         services.AddSingleton<IWebServerInfo, WebServerInfo>();
+        services.AddTransient<CuePlayerViewModel>();
+        services.AddTransient<SoundPlayerViewModel>();
+        services.AddTransient<PresetPlayerViewModel>();
+        services.AddTransient<Models.SettingsListPopulator>();
         services.AddSingleton(new RouteRegistry(
         [
             new RouteMap("InputChoice", new ViewMap<InputChoicePage, InputChoiceViewModel>()),
@@ -38,6 +42,15 @@ public static class Routes
             new RouteMap("Lock", new ViewMap<LockPage, LockViewModel>()),
             new RouteMap("LicenseNag", new ViewMap<LicenseNagPage, LicenseNagViewModel>()),
             new RouteMap("MigrationPrompt", new ViewMap<MigrationPromptPage, MigrationPromptViewModel>()),
+            new RouteMap("Record", new ViewMap<RecordPage, RecordViewModel>()),
+            new RouteMap("CustomMenuFader", new ViewMap<CustomMenuFaderPage, CustomMenuFaderViewModel>()),
+            new RouteMap("InputText", new ViewMap<InputTextPage, InputTextViewModel>()),
+            new RouteMap("Settings", new ViewMap<SettingsPage, SettingsViewModel>()),
+            new RouteMap("Release", new ViewMap<ReleasePage, ReleaseViewModel>()),
+            new RouteMap("Update", new ViewMap<ReleasePage, UpdateViewModel>()),
+            new RouteMap("Peripheral", new ViewMap<PeripheralPage, PeripheralViewModel>()),
+            new RouteMap("Image", new ViewMap<ImagePage, ImageViewModel>()),
+            new RouteMap("AssociateAppliance", new ViewMap<AssociateAppliancePage, AssociateApplianceViewModel>()),
         ]));
     }
 }

@@ -83,7 +83,6 @@ namespace JalneTec.WelvaLio.Contract
             SOF = 0x2,
             Monitor = 0x4,
             Private = 0x8,
-            OSC = 0x10,
         }
 
         public Milliseconds TimestampMS { get; set; }
@@ -126,6 +125,8 @@ namespace JalneTec.WelvaLio.Contract
             TimestampMS = info.TimestampMS;
             SourceName = info.SourceName;
             SourceIP = info.SourceIP;
+            SubscribeMode = info.SubscribeMode;
+            AddressType = info.AddressType;
         }
 
         public string SourceName { get; set; }
@@ -135,6 +136,8 @@ namespace JalneTec.WelvaLio.Contract
         public byte[] Data { get; set; }
         public Milliseconds TimestampMS { get; set; }
         public long Samples { get; set; }
+        public RawDmxData.SubscribeModes SubscribeMode { get; set; }
+        public IPAddressType AddressType { get; set; }
     }
 
     public class StreamPortInfo

@@ -102,6 +102,8 @@ namespace JalneTec.WelvaLio.Contract
             public int UniverseId { get; set; }
             public byte[] Data { get; set; }
             public Milliseconds TimestampMS { get; set; }
+            public RawDmxData.SubscribeModes SubscribeMode { get; set; }
+            public IPAddressType AddressType { get; set; }
         }
     }
 

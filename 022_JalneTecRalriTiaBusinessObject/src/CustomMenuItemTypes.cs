@@ -18,5 +18,6 @@ public enum CustomMenuItemTypes
     Divider = 10,
     Label = 11,
     Notice = 12,
-    ResetScheduler = 13
+    ResetScheduler = 13,
+    Level = 14
 }

@@ -42,5 +42,10 @@ public enum FixtureFunctions
     Iris = 34,
     Macro = 35,
     Rotation = 36,
-    Frost = 37
+    Frost = 37,
+    // Functions the device UI names (fixture control screen); no importer produces them yet.
+    Apply = 38,
+    Color = 39,
+    Control = 40,
+    Store = 41
 }

@@ -67,6 +67,12 @@ public class ReleaseInfo
     public string? ReleaseNotes { get; set; }
     public string? CurrentVersion { get; set; }
     public IList<Release> Releases { get; set; } = new List<Release>();
+    /// <summary>Set when a portal account manages the device's release (pinned, or following CurrentChannel when AutoUpgrade).</summary>
+    public bool Managed { get; set; }
+    public string? Source { get; set; }
+    public string? TargetVersion { get; set; }
+    public bool AutoUpgrade { get; set; }
+    public string? CurrentChannel { get; set; }
 }
 
 public class Release

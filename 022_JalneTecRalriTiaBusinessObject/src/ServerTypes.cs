@@ -297,6 +297,14 @@ public class CustomMenuItem
     public string? StateControlValueCode { get; set; }
     public string? StateValue { get; set; }
     public int DestinationId { get; set; }
+    /// <summary>A level item's switch: seconds before it switches back (none: it stays).</summary>
+    public int? SwitchTimeoutSeconds { get; set; }
+    /// <summary>Colour of a level item's fader (#RRGGBB).</summary>
+    public string? Background { get; set; }
+
+    /// <summary>The control value and value that light the item, when it has one.</summary>
+    public (string StateCode, string? StateValue)? ResolveStateBinding()
+        => string.IsNullOrEmpty(StateControlValueCode) ? null : (StateControlValueCode, StateValue);
 }
 
 /// <summary>A stored custom menu setting (the menus of one kind, as JSON).</summary>

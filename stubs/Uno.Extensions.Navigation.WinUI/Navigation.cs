@@ -136,13 +136,13 @@ public class Navigator : INavigator
         return Task.FromResult<NavigationResponse?>(new NavigationResponse(canGoBack));
     }
 
-    /// <summary>Creates a view or view model: its widest constructor, fed with the navigator, the data and the host's services.</summary>
+    /// <summary>Creates a view or view model: its widest constructor, fed with the data (first, so an object parameter takes it), the navigator and the host's services.</summary>
     object Create(Type type, Navigator navigator, object? data)
     {
         var ctor = type.GetConstructors().OrderByDescending(c => c.GetParameters().Length).First();
         var args = ctor.GetParameters().Select(p =>
-            p.ParameterType.IsInstanceOfType(navigator) ? navigator
-            : data != null && p.ParameterType.IsInstanceOfType(data) ? data
+            data != null && p.ParameterType.IsInstanceOfType(data) ? data
+            : p.ParameterType.IsInstanceOfType(navigator) ? navigator
             : p.ParameterType == typeof(IServiceProvider) ? Services
             : p.HasDefaultValue && Services.GetService(p.ParameterType) == null ? p.DefaultValue
             : Services.GetRequiredService(p.ParameterType)).ToArray();

@@ -183,7 +183,7 @@ namespace JalneTec.WelvaLio
             dmxData.CosmosId = universeToCosmosMapping.TryGetValue(dmxData.UniverseId, out var cosmosId) ? cosmosId : dmxData.UniverseId;
             var data = dmxData.Data.ToArray();
             lock (lockObject)
-                universes[dmxData.UniverseId] = new IOutputProcessor.UniverseInfo { UniverseId = dmxData.UniverseId, Data = data, TimestampMS = dmxData.TimestampMS, SourceName = dmxData.SourceName, SourceIP = dmxData.Source };
+                universes[dmxData.UniverseId] = new IOutputProcessor.UniverseInfo { UniverseId = dmxData.UniverseId, Data = data, TimestampMS = dmxData.TimestampMS, SourceName = dmxData.SourceName, SourceIP = dmxData.Source, SubscribeMode = dmxData.SubscribeMode, AddressType = dmxData.AddressType };
             receivedData.OnNext(dmxData);
             writer?.Output(new DmxDataOutputPacket
             {

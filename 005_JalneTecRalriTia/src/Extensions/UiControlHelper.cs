@@ -39,3 +39,13 @@ public static class ContentDialogKeyboardExtensions
         return true;
     }
 }
+
+/// <summary>A fixture modifier's red, green and blue levels (0..1) as a colour, for swatches and the colour picker.</summary>
+public static class FixtureModifierColorExtensions
+{
+    public static Windows.UI.Color GetColor(this BusinessObject.FixtureModifier m)
+        => Windows.UI.Color.FromArgb(255, (byte)Math.Round(m.Red * 255), (byte)Math.Round(m.Green * 255), (byte)Math.Round(m.Blue * 255));
+
+    public static void SetFromColor(this BusinessObject.FixtureModifier m, Windows.UI.Color c)
+        => (m.Red, m.Green, m.Blue) = (c.R / 255.0, c.G / 255.0, c.B / 255.0);
+}

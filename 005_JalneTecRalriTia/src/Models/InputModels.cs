@@ -73,10 +73,12 @@ public class Menu
     public bool IsRoot { get; set; }
     public bool NavigateBack { get; set; }
     public IList<MenuItem> Items { get; set; } = [];
+    /// <summary>Makes the control shown above the items (e.g. a player's controls), given the page's navigator.</summary>
+    public Func<Uno.Extensions.Navigation.INavigator, UIElement>? ExpanderControl { get; set; }
 }
 
 /// <summary>One card of a menu page; Action runs when it is chosen.</summary>
-public class MenuItem
+public class MenuItem : CommunityToolkit.Mvvm.ComponentModel.ObservableObject
 {
     public string Name { get; set; } = "";
     public string Description { get; set; } = "";
@@ -86,6 +88,21 @@ public class MenuItem
     public Brush? ForegroundDescription { get; set; }
     public double GlowOpacity { get; set; }
     public Func<Task>? Action { get; set; }
+    /// <summary>Icon file of a custom menu button.</summary>
+    public string? Icon { get; set; }
+    /// <summary>Asks before TappedAction runs.</summary>
+    public bool ConfirmAction { get; set; }
+    public Func<object?, Task>? TappedAction { get; set; }
+    /// <summary>Whether the button shows as on, given the engine's state.</summary>
+    public Func<WelvaLio.Contract.OperationStatus, bool>? GetState { get; set; }
+    public double Width { get; set; } = double.NaN;
+
+    /// <summary>Lights the button (GlowOpacity) when GetState says it is on.</summary>
+    public void GlobalStateChanged(WelvaLio.Contract.OperationStatus status)
+    {
+        GlowOpacity = GetState?.Invoke(status) == true ? 1 : 0;
+        OnPropertyChanged(nameof(GlowOpacity));
+    }
 }
 
 /// <summary>What plays now, for the home page's play details.</summary>
@@ -105,4 +122,28 @@ public class ConfigIssueModel(BusinessObject.ConfigIssue issue)
     public BusinessObject.IssueSeverities Severity => issue.Severity;
     public string SeverityText => issue.Severity.ToString();
     public string Description => string.IsNullOrEmpty(issue.ErrorDescription) ? issue.Name : $"{issue.Name}: {issue.ErrorDescription}";
+}
+
+/// <summary>Text to enter on the on-screen keyboard, in the given key layout.</summary>
+public class InputTextModel
+{
+    public string Title { get; set; } = "";
+    public string? InitialValue { get; set; }
+    public int MaxLength { get; set; }
+    public Views.InputTextPage.KeyboardLayouts Layout { get; set; }
+}
+
+/// <summary>What the fixture control screen drives: one fixture (InstanceId) or all fixtures (none), with its functions and modifier.</summary>
+public class FixtureControlModel
+{
+    public string Title { get; set; } = "";
+    public string SubTitle { get; set; } = "";
+    public int? InstanceId { get; set; }
+    public BusinessObject.FixtureModifier Modifier { get; set; } = new();
+    public bool CanBeDimmed { get; set; }
+    public bool HasColor { get; set; }
+    public IList<BusinessObject.SingleFixtureFunction> SingleFunctions { get; set; } = [];
+    public IList<BusinessObject.MultiFixtureFunction> MultiFunctions { get; set; } = [];
+    /// <summary>Completed when the screen is left.</summary>
+    public TaskCompletionSource? CompletionSource { get; set; }
 }

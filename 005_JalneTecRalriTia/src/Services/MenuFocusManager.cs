@@ -20,9 +20,11 @@ public class MenuFocusManager : IMenuFocusManager
     int focusIndex = -1;
     DateTime pressedAt;
 
-    public MenuFocusManager(ILogger<MenuFocusManager> logger, IIoManager? ioManager = null)
+    readonly IServiceProvider? services;
+
+    public MenuFocusManager(ILogger<MenuFocusManager> logger, IIoManager? ioManager = null, IServiceProvider? services = null)
     {
-        log = logger;
+        (log, this.services) = (logger, services);
         ioManager?.Rotate.Subscribe(steps => OnUi(() => Turn(steps)));
         ioManager?.RotaryPress.Subscribe(down => OnUi(() => Press(down)));
     }
@@ -117,9 +119,13 @@ public class MenuFocusManager : IMenuFocusManager
     {
         var model = new BusyModel(title);
         var status = new TextBlock { HorizontalAlignment = HorizontalAlignment.Center };
-        using var statusSubscription = model.Status.Subscribe(s => OnUi(() => status.Text = s));
+        status.SetBinding(TextBlock.TextProperty, new Binding { Path = new PropertyPath(nameof(ViewModels.BusyViewModel.BusyStatus)) });
+        status.SetBinding(UIElement.VisibilityProperty, new Binding { Path = new PropertyPath(nameof(ViewModels.BusyViewModel.BusyStatusVisibility)) });
+        // The busy view model shows the status and ignores the knob (IItemSelector) while the work runs.
+        using var busy = ActivatorUtilities.CreateInstance<ViewModels.BusyViewModel>(services!, navigator, model);
         var dialog = new ContentDialog
         {
+            DataContext = busy,
             Title = title,
             Content = new StackPanel { Spacing = 12, Children = { new ProgressRing { IsActive = true }, status } },
         };

@@ -26,7 +26,7 @@ namespace JalneTec.RalriTia.ViewModels;
 /// the claim URL from another device. A QR code of <see cref="ClaimUrl"/> is generated
 /// locally for the user to scan.
 /// </summary>
-[Bindable]
+[Microsoft.UI.Xaml.Data.Bindable]
 public class AssociateApplianceViewModel : BaseViewModel, IItemSelector
 {
     public AssociateApplianceViewModel(

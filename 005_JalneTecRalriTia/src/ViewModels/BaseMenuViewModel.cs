@@ -25,6 +25,7 @@ public abstract class BaseMenuViewModel : BaseViewModel, IItemSelector
         : base(logger, scheduler, ioManager, configManager, portOperationManager, sessionManager, storageManager, menuFocusManager, menuManager, outputManager, navigator)
     {
         Menu = menu;
+        ExpanderUserControl = menu.ExpanderControl?.Invoke(navigator);
         this.themeService = themeService;
         LogoImage = ImageSourceCache.Get(IconHelper.GetIconName(log, "home-logo", configManager.CurrentHostConfig.ImageFolder, 0, 40, "jalnetec_logo_large.png"), 0);
     }

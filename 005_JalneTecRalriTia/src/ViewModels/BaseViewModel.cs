@@ -30,6 +30,9 @@ public abstract class BaseViewModel : ObservableObject, IDisposable
     protected readonly IOutputManager outputManager;
     protected readonly IMyNavigator navigator;
     protected readonly List<IDisposable> disposables = [];
+    /// <summary>A tick every 100 ms on the scheduler, for live values.</summary>
+    protected IObservable<long> timer100msSubject => Observable.Interval(TimeSpan.FromMilliseconds(100), scheduler);
+    protected BusinessObject.HostConfig hostConfig => configManager.CurrentHostConfig;
     bool adminOptionVisibleInControl;
 
     protected BaseViewModel(ILogger logger, IScheduler scheduler, IIoManager ioManager, IConfigManager configManager, PortOperationManager portOperationManager,

@@ -191,7 +191,7 @@ public class CustomMenuFaderViewModel : BaseViewModel, IRotaryHandler, IItemSele
 	/// </summary>
 	private static string GetLevelCode(CustomMenuItem item)
 	{
-		return item.Continuous?.Target == ContinuousActionTarget.Level
+		return item.Continuous?.Target == ContinuousActionTarget.ControlValueLevel
 			? item.Continuous.TargetCode
 			: null!;
 	}
@@ -208,7 +208,7 @@ public class CustomMenuFaderViewModel : BaseViewModel, IRotaryHandler, IItemSele
 			Name = item.Name,
 			Description = item.Description,
 			Icon = iconName ?? "custommenu40x40.png",
-			ConfirmAction = item.Confirm ?? false,
+			ConfirmAction = item.Confirm,
 			TappedAction = async _ => await storageManager.ProcessTriggerAction(item.Action),
 		};
 

@@ -9,7 +9,6 @@ using JalneTec.RalriTia.Models;
 using JalneTec.RalriTia.Services;
 using JalneTec.WelvaLio;
 using JalneTec.WelvaLio.Contract;
-using JalneTec.WebModel.Services;
 using Humanizer;
 using Microsoft.Extensions.Logging;
 using Microsoft.UI.Xaml;

@@ -1,6 +1,7 @@
 using Microsoft.UI.Xaml;
 using System.Reactive.Concurrency;
 using Microsoft.Extensions.Logging;
+using CommunityToolkit.Mvvm.Input;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.WelvaLio;

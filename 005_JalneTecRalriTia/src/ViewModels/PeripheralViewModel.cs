@@ -159,7 +159,7 @@ public class PeripheralViewModel : BaseViewModel, IItemSelector
             if (FindDeviceIndex(monitoredDevice.DeviceKey) >= 0) continue;
 
             var header = monitoredDevice.DeviceType.Humanize();
-            var statusText = monitoredDevice.Status == PeripheralDeviceStatuses.Offline
+            var statusText = monitoredDevice.Status == PeripheralDeviceStatuses.Disconnected
                 ? " [OFFLINE]"
                 : " [Unknown]";
             var item = new AboutItem(monitoredDevice.Name, statusText, monitoredDevice.DeviceKey)

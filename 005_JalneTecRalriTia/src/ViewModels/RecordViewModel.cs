@@ -65,7 +65,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
     private TimeSpan? recorderClock;
     private IList<InputMapping>? inputMappings;
     private bool initialized;
-    private readonly List<StreamPortTypes> inputPorts;
+    private readonly List<StreamPortTypes?> inputPorts;
     private StreamPortTypes? portType;
     private int? monitorUniverseId;
     private IDisposable? disableScreenToken;
@@ -110,9 +110,9 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
         {
             try
             {
-                RecorderClock = v.recorderTime?.TimeSpan;
-                SamplesReceived = v.recordDataStats;
-                SequenceErrors = v.recorderSequenceErrors;
+                RecorderClock = v.timestampMS?.TimeSpan;
+                SamplesReceived = v.samplesReceived;
+                SequenceErrors = v.sequenceErrors;
 
                 RecordedBytes = this.recordManager.RecordedBytes;
                 RecorderFreeSpaceBytes = this.recordManager.RecorderFreeSpaceBytes;
@@ -188,7 +188,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
         if (inputTrigger?.HasDmxData == true)
         {
             var inputState = extConnManager.GetInputTriggerState(inputTrigger.InputTriggerId);
-            if (inputState.state is IOutputProcessor.UniverseInfo u)
+            if (inputState.triggerValue is IOutputProcessor.UniverseInfo u)
             {
                 triggerChannelData = new InputUniverseData(u);
 
@@ -202,8 +202,8 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
                     var dataType = inputTrigger.Type switch
                     {
                         TriggerTypes.ArtNet => (StreamPortTypes?)StreamPortTypes.ArtNet,
-                        TriggerTypes.DMX512 => (StreamPortTypes?)StreamPortTypes.DMX512,
-                        TriggerTypes.SACN => (StreamPortTypes?)StreamPortTypes.E131,
+                        TriggerTypes.DmxSerial => (StreamPortTypes?)StreamPortTypes.DMX512,
+                        TriggerTypes.sACN => (StreamPortTypes?)StreamPortTypes.E131,
                         _ => null
                     };
 
@@ -223,7 +223,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
         var hasChanged = false;
         foreach (var kvp in data)
         {
-            if (kvp.Value.SubscribeMode.HasFlag(RawDmxData.SubscribeModes.OSC))
+            if (kvp.Value.SubscribeMode.HasFlag(RawDmxData.SubscribeModes.Input))
             {
                 if (!displayedUniverseData.TryGetValue(kvp.Key, out var value))
                 {
@@ -768,7 +768,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
                 return null;
             }, async _ =>
             {
-                await storageManager.AddAudit(AuditTypes.RecordLightCue, new Recording
+                await storageManager.AddAudit(AuditTypes.RecordSaved, new Recording
                 {
                     CueId = newCue.CueId,
                     CueCode = newCue.Code,
@@ -805,7 +805,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
             var newCue = await storageManager.SaveCueSnapshot(recordManager.GetSnapshotData());
             if (newCue != null)
             {
-                await storageManager.AddAudit(AuditTypes.RecordLightCue, new Recording
+                await storageManager.AddAudit(AuditTypes.RecordSaved, new Recording
                 {
                     CueId = newCue.CueId,
                     CueCode = newCue.Code,

@@ -4,7 +4,7 @@ using JalneTec.RalriTia.BusinessObject.Interfaces;
 using System.Reactive.Concurrency;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
-using JalneTec.RallaraEngine.Contract;
+using JalneTec.WelvaLio.Contract;
 using Microsoft.Extensions.Logging;
 using Uno.Extensions.Navigation;
 

@@ -40,6 +40,13 @@ public sealed partial class MenuPage : PageBase, IFocusableItemsProvider, ICanSe
 		log.LogDebug("MenuPage instance created");
 
 		DataContextChanged += (s,e) => {
+			// The Frame keeps one MenuPage: a menu shown by navigation ("Menu2") gets its view model on the page, the content shows it.
+			if (DataContext is ViewModels.MenuViewModel navigated)
+			{
+				(Content as FrameworkElement)!.DataContext = navigated;
+				if (shownMenu != null) shownMenus.AddOrUpdate(shownMenu, navigated);
+				Bindings?.Update();
+			}
 
 			log.LogTrace("Data context assigned = {DC}, with id {InvocationId}", (Content as FrameworkElement)!.DataContext?.GetType().Name,(((Content as FrameworkElement)!.DataContext as BaseViewModel)?.InvokationId));
 			if (ViewModel?.IsRootMenu == true)
@@ -53,6 +60,18 @@ public sealed partial class MenuPage : PageBase, IFocusableItemsProvider, ICanSe
 		};
 
 		UnoHost.Extensions.ScrollbarTweak.Tweak(this, RepeaterScrollViewer);
+	}
+
+	static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, ViewModels.MenuViewModel> shownMenus = new();
+	object? shownMenu;
+
+	/// <summary>Going back shows again the menu gone back to (the root menu when it had no data).</summary>
+	protected override void OnNavigatedTo(NavigationEventArgs e)
+	{
+		base.OnNavigatedTo(e);
+		shownMenu = e.Parameter;
+		if (e.NavigationMode == NavigationMode.Back)
+			DataContext = e.Parameter != null && shownMenus.TryGetValue(e.Parameter, out var vm) ? vm : InitialViewModel;
 	}
 
 	protected override Size ArrangeOverride(Size finalSize)

@@ -27,6 +27,13 @@ public sealed partial class RecordPage : Page, IFocusableItemsProvider
         Loaded += RecordPage_Loaded;
     }
 
+    /// <summary>Going back leaves record mode: the view model holds the recorder until disposed.</summary>
+    protected override void OnNavigatedFrom(Microsoft.UI.Xaml.Navigation.NavigationEventArgs e)
+    {
+        base.OnNavigatedFrom(e);
+        if (e.NavigationMode == Microsoft.UI.Xaml.Navigation.NavigationMode.Back) ViewModel?.Dispose();
+    }
+
     private void RecordPage_Loaded(object sender, RoutedEventArgs e)
     {
         // Prevent highlight when a button gains focus.

@@ -350,8 +350,8 @@ public interface IStorageManager
     Task DeleteChannelRule(int channelRuleId);
     Task<SaveData> CloneChannelRule(int sourceId);
     Task UpdateCueFadeMask(IDictionary<int, bool[]> usedChannels);
-    Task FadeOutCue(Milliseconds? fadeOutDuration);
-    Task FadeOutSound(Milliseconds? fadeOutDuration);
+    Task FadeOutCue(Milliseconds? fadeOutDuration = null);
+    Task FadeOutSound(Milliseconds? fadeOutDuration = null);
     Task CheckDatabase();
     void UpdateAudioManager();
     Task<string> ActivateWebRecorder(string connectionId);
@@ -361,7 +361,7 @@ public interface IStorageManager
     void ReleaseWebRecorder(string token);
     bool IsWebRecorderActive(string token);
     Task<(Cue? cue, string? filename)> SaveRecorderCue();
-    Task<Cue?> SaveCueSnapshot(IDictionary<int, byte[]> dmxData, string? name, string? externalId, int? channelStart = null, int? channelEnd = null);
+    Task<Cue?> SaveCueSnapshot(IDictionary<int, byte[]> dmxData, string? name = null, string? externalId = null, int? channelStart = null, int? channelEnd = null);
     Task<IList<Audit>> ListAudits(int take);
     Task<int> GetAuditCount();
     Task<int> AddAudit(AuditTypes type, AuditSources source, int? userId = null, string? clientIP = null, string? details = null);

@@ -23,6 +23,8 @@ public interface IDeviceMonitorService
     IReadOnlyList<MonitoredDeviceInfo> MonitoredDevices { get; }
     IReadOnlyList<MonitoredAttributeInfo> MonitoredAttributeRuntime { get; }
     IReadOnlyList<PeripheralDevice> DetectedDevices { get; }
+    /// <summary>Each device a scan finds.</summary>
+    IObservable<PeripheralDevice> DeviceDetected { get; }
     Task ReloadAsync();
     Task CheckDeviceAsync(int monitoredDeviceId);
     Task ForceScanAsync();

@@ -23,6 +23,8 @@ public class DeviceMonitorService(ILogger<DeviceMonitorService> log, IStorageMan
     public IReadOnlyList<MonitoredDeviceInfo> MonitoredDevices => devices;
     public IReadOnlyList<MonitoredAttributeInfo> MonitoredAttributeRuntime => attributes;
     public IReadOnlyList<PeripheralDevice> DetectedDevices => detected;
+    private readonly System.Reactive.Subjects.Subject<PeripheralDevice> deviceDetected = new();
+    public IObservable<PeripheralDevice> DeviceDetected => deviceDetected;
 
     /// <summary>Loads the definitions and starts the check loop (a check every 5 s picks the devices that are due).</summary>
     public async Task StartAsync()
@@ -71,6 +73,7 @@ public class DeviceMonitorService(ILogger<DeviceMonitorService> log, IStorageMan
             try { await storageManager.ListPeripheralDevices(timeout.Token).ForEachAsync(found.Add, timeout.Token); }
             catch (OperationCanceledException) { }
             detected = found.GroupBy(d => d.Code).Select(g => g.First()).ToList();
+            detected.ForEach(deviceDetected.OnNext);
             lastScan = DateTime.UtcNow;
         }
         finally { scanLock.Release(); }

@@ -1,0 +1,88 @@
+using CommunityToolkit.Mvvm.Input;
+using JalneTec.RalriTia.Interfaces;
+using JalneTec.RalriTia.Models;
+using JalneTec.RalriTia.Services;
+using JalneTec.RalriTia.Tests.Client;
+using JalneTec.RalriTia.ViewModels;
+using JalneTec.WelvaLio;
+using JalneTec.WelvaLio.Contract;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.UI.Xaml.Controls;
+using Uno.Extensions;
+using Uno.Extensions.Navigation;
+
+namespace JalneTec.RalriTia.Tests.UI;
+
+[Collection("sACN port 5568")]
+public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<ProgramHostFixture>
+{
+    IServiceProvider Services => program.Host.Services;
+
+    /// <summary>Keeps the data of the last navigation (a menu shown, a dialog's result).</summary>
+    sealed class DataNavigator(IServiceProvider services) : IMyNavigator
+    {
+        public object? Data { get; private set; }
+        public IServiceProvider Services => services;
+        public Task<Option<object>> NavigateAsync(object sender, RouteMap route, string qualifier, object? data, CancellationToken cancellation) { Data = data; return Task.FromResult(Option<object>.None()); }
+        public Task<NavigationResponse?> NavigateBackAsync(object sender, string qualifier, object? data) { Data = data; return Task.FromResult<NavigationResponse?>(new()); }
+        public Task<ContentDialogResult> ShowDialogAsync(ContentDialog dialog) => Task.FromResult(ContentDialogResult.None);
+        public Task NavigateBackOrHomeAsync(object sender, object? data = null) => NavigateBackAsync(sender, "", data);
+    }
+
+    static async Task WaitFor(Func<bool> condition)
+    {
+        for (var i = 0; i < 100 && !condition(); i++) await Task.Delay(50);
+        Assert.True(condition());
+    }
+
+    [Fact]
+    public async Task CueMenuListsTheStoredCuesPlaysOneAndThePlayerStopsIt()
+    {
+        var storage = Services.GetRequiredService<IStorageManager>();
+        await storage.SaveCueSnapshot(new Dictionary<int, byte[]> { [1] = Enumerable.Repeat((byte)255, 512).ToArray() }, "Wash");
+        var cueId = (await storage.ListCues(false)).Single(x => x.Name == "Wash").CueId;
+        var navigator = new DataNavigator(Services);
+        var root = await Services.GetRequiredService<IMenuManager>().GetRootMenuItems(navigator);
+
+        await root.Items.Single(x => x.Name == "Cues").Action!();
+        var cues = (Menu)navigator.Data!;
+        Assert.NotNull(cues.ExpanderControl);
+        await cues.Items.Single(x => x.Name == "Wash").Action!();
+        var status = Services.GetRequiredService<PortOperationManager>().OperationStatus;
+        await WaitFor(() => status.Value.IsPlaying(PlayingDataTypes.Cue, cueId));
+
+        await ((IAsyncRelayCommand)Services.GetRequiredService<CuePlayerViewModel>().StopCommand).ExecuteAsync(null);
+        await WaitFor(() => !status.Value.IsPlaying(PlayingDataTypes.Cue, cueId));
+    }
+
+    [Fact]
+    public async Task RecordPageShowsTheRecorderStateAndLeavingItReleasesTheRecorder()
+    {
+        var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, new DataNavigator(Services)));
+        var recorder = Services.GetRequiredService<IRecordManager>();
+        await WaitFor(() => vm.PreviewCommand.CanExecute(null));
+        Assert.Throws<InvalidOperationException>(() => recorder.Enter(false, FileOutputOptions.OverwriteExisting, Guid.NewGuid(), "test", () => { }));
+
+        vm.PreviewCommand.Execute(null);
+        await WaitFor(() => vm.StopCommand.CanExecute(null) && !vm.PreviewCommand.CanExecute(null));
+        Assert.Equal("Previewing", vm.Status);
+
+        vm.Dispose();
+        recorder.Enter(false, FileOutputOptions.OverwriteExisting, Guid.NewGuid(), "test", () => { }).Dispose();
+    }
+
+    [Fact]
+    public async Task TextEntryKeepsToItsLengthAndReturnsTheTypedText()
+    {
+        var navigator = new DataNavigator(Services);
+        var vm = new InputTextViewModel(navigator, new InputTextModel { InitialValue = "ab", MaxLength = 4 });
+
+        foreach (var key in new[] { "c", "d", "e" }) vm.AlphaCommand.Execute(key);
+        Assert.Equal("abcd", vm.Value);
+        vm.DeleteCommand.Execute(null);
+        await ((IAsyncRelayCommand)vm.EnterCommand).ExecuteAsync(null);
+
+        Assert.True(((Option<string>)navigator.Data!).IsSome(out var text));
+        Assert.Equal("abc", text);
+    }
+}
