@@ -5,6 +5,7 @@ using Uno.UI.HotDesign.Previews;
 
 namespace JalneTec.RalriTia.Tests.Previews;
 
+[Collection("dev-server client")] // the MCP tests' Uno host swaps the UI dispatcher while they run
 public class PreviewsViewModelTests
 {
 	private static PreviewsItem ControlPreview(string type)
