@@ -46,6 +46,7 @@ public static class Routes
             new RouteMap("CustomMenuFader", new ViewMap<CustomMenuFaderPage, CustomMenuFaderViewModel>()),
             new RouteMap("InputText", new ViewMap<InputTextPage, InputTextViewModel>()),
             new RouteMap("Settings", new ViewMap<SettingsPage, SettingsViewModel>()),
+            new RouteMap("FixtureControl", new ViewMap<FixtureControlPage, FixtureControlViewModel>()),
             new RouteMap("Release", new ViewMap<ReleasePage, ReleaseViewModel>()),
             new RouteMap("Update", new ViewMap<ReleasePage, UpdateViewModel>()),
             new RouteMap("Peripheral", new ViewMap<PeripheralPage, PeripheralViewModel>()),

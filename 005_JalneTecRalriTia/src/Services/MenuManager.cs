@@ -7,7 +7,7 @@ using Uno.Extensions.Navigation;
 
 namespace JalneTec.RalriTia.Services;
 
-public class MenuManager(IConfigManager configManager, ISessionManager sessionManager, IOutputManager outputManager, SettingsListPopulator settings, Interfaces.IStorageManager storageManager) : IMenuManager
+public class MenuManager(IConfigManager configManager, ISessionManager sessionManager, IOutputManager outputManager, SettingsListPopulator settings, Interfaces.IStorageManager storageManager, Interfaces.IFixtureManager fixtureManager) : IMenuManager
 {
     public Task<Menu> GetRootMenuItems(IMyNavigator navigator) => Task.FromResult(new Menu
     {
@@ -26,6 +26,8 @@ public class MenuManager(IConfigManager configManager, ISessionManager sessionMa
             new MenuItem { Name = "Record", Description = "Record incoming DMX", Action = () => navigator.NavigateRouteAsync(this, "Record") },
             new MenuItem { Name = "Faders", Description = "Faders and buttons of a custom menu", Action = async () => await navigator.NavigateRouteAsync(this, "Menu2", data: new Menu { Title = "Faders", NavigateBack = true,
                 Items = (await storageManager.GetCustomMenus()).Where(m => m.Type == BusinessObject.CustomMenuTypes.Faders && m.Enabled).Select(m => new MenuItem { Name = m.Name, Description = m.SubTitle ?? "", Action = () => navigator.NavigateRouteAsync(this, "CustomMenuFader", data: m.DestinationCode) }).ToList() }) },
+            new MenuItem { Name = "Fixtures", Description = "Control a fixture directly", Action = () => navigator.NavigateRouteAsync(this, "Menu2", data: new Menu { Title = "Fixtures", NavigateBack = true,
+                Items = fixtureManager.GetAllFixtureControlDataWithInstances().Select(f => new MenuItem { Name = f.Instance.Name, Description = f.Instance.Code, Action = () => ControlFixture(navigator, f.Instance, f.Data) }).ToList() }) },
             new MenuItem { Name = "Settings", Description = "Device settings and information", Action = async () => { await settings.PopulateSettings(navigator); await navigator.NavigateViewModelAsync<SettingsViewModel>(this, data: settings); } },
         ],
     });
@@ -35,6 +37,15 @@ public class MenuManager(IConfigManager configManager, ISessionManager sessionMa
     /// <summary>A menu of stored items, each played when chosen, with the player's controls above them.</summary>
     Task ShowPlayerMenu(IMyNavigator navigator, string title, Func<INavigator, UIElement> player, IEnumerable<MenuItem> items)
         => navigator.NavigateRouteAsync(this, "Menu2", data: new Menu { Title = title, NavigateBack = true, ExpanderControl = player, Items = items.ToList() });
+
+    /// <summary>The fixture control page of one fixture, on a copy of its modifier: the page saves each change back through the storage manager.</summary>
+    Task ControlFixture(IMyNavigator navigator, BusinessObject.FixtureInstance instance, BusinessObject.FixtureControlData data)
+    {
+        var functions = data.Personality.GetSingleFunctions().Where(x => !instance.HiddenFunctions.Contains(x.Id)).ToList();
+        return navigator.NavigateRouteAsync(this, "FixtureControl", data: new FixtureControlModel { Title = instance.Name, SubTitle = data.Profile.Name, InstanceId = instance.FixtureInstanceId,
+            Modifier = new(data.Modifier), CanBeDimmed = data.Personality.CanBeDimmed, HasColor = data.Personality.HasColor, SingleFunctions = functions,
+            MultiFunctions = data.Personality.GetMultiFunctions().Where(x => !instance.HiddenFunctions.Contains(x.Id)).ToList() });
+    }
 
     /// <summary>The input port types the recorder can take DMX from.</summary>
     public Task<Menu> GetRecordConfigMenuItems(IMyNavigator navigator) => Task.FromResult(new Menu

@@ -12,15 +12,25 @@ public class MyNavigator : Navigator, IMyNavigator
 {
     public const string HomeRoute = "Home";
 
+    /// <summary>The page or dialog that takes the knob and taps while this navigator's region shows.</summary>
+    readonly Func<object?> region;
+
     public MyNavigator(IServiceProvider services, Frame frame) : base(services, frame)
     {
+        region = () => frame.Content;
     }
 
     MyNavigator(MyNavigator parent, ContentDialog dialog) : base(parent, dialog)
     {
+        region = () => dialog;
     }
 
-    protected override Navigator CreateDialogNavigator(ContentDialog dialog) => new MyNavigator(this, dialog);
+    protected override Navigator CreateDialogNavigator(ContentDialog dialog)
+    {
+        // A closed dialog hands the knob and taps back to the page or dialog it was opened from.
+        dialog.Closed += (_, _) => Services.GetRequiredService<IMenuFocusManager>().SetCurrentPage(region());
+        return new MyNavigator(this, dialog);
+    }
 
     public async Task NavigateBackOrHomeAsync(object sender, object? data = null)
     {

@@ -170,4 +170,22 @@ public class PageViewModelTests(ProgramHostFixture program) : IClassFixture<Prog
         Assert.Contains("r/claim", vm.ClaimUrl);
         Assert.Contains(Services.GetRequiredService<IConfigManager>().CurrentHardwareId, vm.ClaimUrl);
     }
+
+    [Fact]
+    public async Task FixturesMenuOpensAFixturesControlAndAnEnteredIntensityReachesTheFixture()
+    {
+        var storage = Services.GetRequiredService<IStorageManager>();
+        var saved = await storage.SaveFixtureInstance(new FixtureInstance { Name = "Stage par", Code = await storage.GetNextFixtureInstanceCode(), FixtureProfileId = 1, StartChannel = 1 });
+        var navigator = new RecordingNavigator(Services) { Result = 40 };
+        object? shown = null;
+        navigator.Shown = data => shown = data;
+
+        await (await Services.GetRequiredService<IMenuManager>().GetRootMenuItems(navigator)).Items.Single(x => x.Name == "Fixtures").Action!();
+        await ((Menu)shown!).Items.Single(x => x.Name == "Stage par").Action!();
+        var vm = await Create<FixtureControlViewModel>(navigator, (FixtureControlModel)shown!);
+        await ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)vm.SettingItems.Single(x => x.Key == "Intensity").Command).ExecuteAsync(null);
+
+        Assert.Equal(["Menu2", "FixtureControl", "InputInteger"], navigator.Routes);
+        Assert.Equal(0.4, Services.GetRequiredService<IFixtureManager>().GetFixtureControlData(saved.Id).Modifier.Intensity, 3);
+    }
 }

@@ -39,8 +39,9 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
     public async Task CueMenuListsTheStoredCuesPlaysOneAndThePlayerStopsIt()
     {
         var storage = Services.GetRequiredService<IStorageManager>();
-        await storage.SaveCueSnapshot(new Dictionary<int, byte[]> { [1] = Enumerable.Repeat((byte)255, 512).ToArray() }, "Wash");
+        var saved = await storage.SaveCueSnapshot(new Dictionary<int, byte[]> { [1] = Enumerable.Repeat((byte)255, 512).ToArray() }, "Wash");
         var cueId = (await storage.ListCues(false)).Single(x => x.Name == "Wash").CueId;
+        Assert.False(string.IsNullOrEmpty(saved!.Code));
         var navigator = new DataNavigator(Services);
         var root = await Services.GetRequiredService<IMenuManager>().GetRootMenuItems(navigator);
 
