@@ -10,7 +10,7 @@ namespace JalneTec.WelvaLio.Contract
         Timestamp = 2,
         SyncToTime = Timestamp,
         ReplacePrevious = 3,
-        Player = 4,
+        Player = Timestamp,
         Artnet = 5,
     }
 }

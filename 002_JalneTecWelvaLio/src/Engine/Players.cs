@@ -118,6 +118,9 @@ namespace JalneTec.WelvaLio
                     stager.QueueStagedData();
                     operation = FrameDataOperations.Continuous;
                     framePosition++;
+                    // An empty frame queues nothing, so the fill event stays set: wait one period instead.
+                    if (frame.Count == 0)
+                        token.WaitHandle.WaitOne(TimeSpan.FromMilliseconds(scheduler.PeriodMS.InternalValue));
                     eventWaiter.WaitUntilAnyEvent(token.WaitHandle, stager.FillBuffer);
                 }
             }

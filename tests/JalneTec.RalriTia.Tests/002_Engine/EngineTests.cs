@@ -104,6 +104,24 @@ public sealed class EngineTests : IDisposable
     }
 
     [Fact]
+    public async Task FseqCuePlaysAtItsStepTime()
+    {
+        // An FSEQ v2 file: 32-byte header, 4 channels, 20 frames of 25 ms, so one pass takes 500 ms.
+        var cueFile = Path.Combine(folder, "chase.fseq");
+        var fseq = new byte[32 + 4 * 20];
+        "PSEQ"u8.CopyTo(fseq);
+        fseq[4] = 32; fseq[7] = 2; fseq[8] = 32; fseq[10] = 4; fseq[14] = 20; fseq[18] = 25;
+        File.WriteAllBytes(cueFile, fseq);
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        var player = await engine.PlayCue(cueFile, Milliseconds.FromMS(25), null, 1, 10, "C10", "Chase", CueTypes.File, false, 1.0);
+        var completed = new TaskCompletionSource();
+        player.PlaybackActive.Subscribe(s => { if (s == PlayerStatuses.Completed) completed.TrySetResult(); });
+
+        await completed.Task.WaitAsync(TimeSpan.FromSeconds(10));
+        Assert.InRange(clock.ElapsedMilliseconds, 450, 2000);
+    }
+
+    [Fact]
     public async Task TimelineRunsItsEventAndEnds()
     {
         var timeline = new Timeline(3, "Show", "T3") { DurationMS = 200 };
