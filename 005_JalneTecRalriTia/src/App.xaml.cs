@@ -1,5 +1,11 @@
 // The program's Uno application: builds the host (App.Host), shows the Shell and starts the host (Program.Main has run Startup.Start).
 using Microsoft.Extensions.Hosting;
+using Uno.UI;
+
+#if DEBUG
+// Debug builds name the dev server's Hot Design processor for the designer client, as the Uno SDK does.
+[assembly: Uno.UI.RemoteControl.ServerProcessorPath("Uno.UI.HotDesign.Server.dll")]
+#endif
 
 namespace JalneTec.RalriTia;
 
@@ -38,6 +44,8 @@ public partial class App : Application
         // Debug builds join the dev server (UNO_DEVSERVER_HOST/PORT); the MCP bridge attaches to its client.
         _ = new Uno.UI.App.Mcp.Client.DevServerMCPSupport(this);
         Uno.UI.RemoteControl.RemoteControlClient.Initialize(typeof(App), MainWindow);
+        // The in-app designer (021) attaches to the window on its first activation, as an Uno app does.
+        MainWindow.UseStudio();
 #endif
         MainWindow.Activate();
 

@@ -7,5 +7,6 @@ internal enum AppMode
 {
 	Application,
 	Design,
-	None
+	None,
+	Automation
 }

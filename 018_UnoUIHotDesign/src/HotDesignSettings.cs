@@ -14,4 +14,8 @@ internal sealed record HotDesignSettings(
 	Size? WindowSizeBeforeHotDesign,
 	bool? WindowWasMaximizedBeforeHotDesign,
 	Size? HotDesignWindowSize,
-	bool? HotDesignWindowWasMaximized) : IHotDesignSettings;
+	bool? HotDesignWindowWasMaximized) : IHotDesignSettings
+{
+	// The settings of a client that is not ready yet: nothing chosen.
+	public static HotDesignSettings Default { get; } = new(false, VisualMode.None, default, null, false, null, null, null, null);
+}

@@ -9,4 +9,8 @@ internal enum ScopeType
 	Application,
 	UserControl,
 	DataTemplate,
+	// Spellings the designer client uses: a template scope, the page at the root, and an element that only holds templates.
+	Template = DataTemplate,
+	XamlPage = Application,
+	General,
 }

@@ -38,7 +38,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
 
         // The container path must end in an index sub-selection; that index is where moved
         // elements are inserted.
-        var containerSelection = FrameworkElementExtensions.SelectionFromPath(newContainer, message.NewContainer.Path, this, this._objectDescriptor);
+        var containerSelection = Logic.ObjectProperties.SelectionFromPathExtensions.SelectionFromPath(newContainer, message.NewContainer.Path, this, this._objectDescriptor);
 
         if (containerSelection is not { Element: DependencyObject targetParentElement } || containerSelection.LastSubSelection() is not ElementIndexSubSelection indexSubSelection) {
             return (changesDone, null, null);
@@ -58,7 +58,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
             if (!TryGetElement(elementToMove.Id, out var objectToMove, null)) {
                 continue;
             }
-            var objToMoveSelection = FrameworkElementExtensions.SelectionFromPath(objectToMove, elementToMove.Path, this, this._objectDescriptor);
+            var objToMoveSelection = Logic.ObjectProperties.SelectionFromPathExtensions.SelectionFromPath(objectToMove, elementToMove.Path, this, this._objectDescriptor);
             if (objToMoveSelection is not { Element: DependencyObject originalParentToMoveFrom } || objToMoveSelection.LastSubSelection() is not ElementIndexSubSelection startIndexSubSelection) {
                 continue;
             }

@@ -5,22 +5,17 @@ using System.Linq;
 using System.Collections.Immutable;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
-using Uno.UI.HotDesign.Model.Loader;
 using Uno.UI.HotDesign.Client.Core.XamlProvider;
 using Uno.UI.HotDesign.Client.ApplicationMode;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;
-using Uno.UI.HotDesign.Hotswap.Handler;
-using Uno.UI.HotDesign.Hotswap.IUpdates;
 using Uno.UI.HotDesign.Logic;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.Utils.XamlFacades;
 using Uno.UI.HotDesign.Client.Abstractions;
 using Uno.UI.HotDesign.Client.Logic.ObjectProperties;
 using Uno.UI.HotDesign.Client.XamlUpdates;
 using Uno.UI.HotDesign.Hierarchy;
-using Uno.UI.HotDesign.Toolbox;
 using Uno.UI.RemoteControl;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
@@ -41,17 +36,10 @@ using Microsoft.UI.Xaml.Markup;
 using System.Text.Json.Nodes;
 using System.Text.Json;
 using Microsoft.UI.Xaml.Resources;
-using Uno.UI.HotDesign.Client.ObjectProperties;
-using Uno.UI.HotDesign.Client.Messaging;
-using Uno.UI.HotDesign.Client.Logic.AI.Messages;
 using Windows.Storage;
 using System.Threading;
 using System.Security;
 using System.Drawing;
-using Uno.UI.HotDesign.Utils;
-using Uno.UI.HotDesign.Hotswap.Session;
-using Uno.UI.HotDesign.Client.Logic.AI.Summarization;
-using Uno.UI.HotDesign.Client.Logic.AI.Prompts;
 using Uno.Extensions;
 
 namespace Uno.UI.HotDesign.Client;
@@ -99,9 +87,9 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
         try
         {
             var progressMessage = new GenerateXamlProgressMessage(
-                Type: ChatMessageType.System,
+                MessageType: ChatMessageType.System,
                 NotificationViewType: NotificationViewType.Success,
-                Progress: messageText,
+                Text: messageText,
                 GenerationRequestId: generationRequestId);
 
             _messageBrokerRegistration.SendMessage(progressMessage);

@@ -7,13 +7,11 @@ using System.Linq;
 using System.Threading;
 using System.Threading.Tasks;
 using Uno.UI.HotDesign.Client.Logic.ObjectProperties;
-using Uno.UI.HotDesign.Client.Logic.PropertyGrids;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Logic.Analytics;
 using Uno.UI.HotDesign.Client.Controls;
 using Uno.UI.HotDesign.Client.Logic.Responsive;
 using Uno.UI.HotDesign.Client.Abstractions;
-using Uno.UI.HotDesign.Client.Messages;
 using Uno.UI.HotDesign.Client.Logic;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;
 using Uno.UI.HotDesign.Client.Logic.Types;
@@ -613,7 +611,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 			_appModeManager = new Client.ApplicationMode.AppModeManager(_namedElementsProvider, rootEditorAppItem, rootEditorDesignItem, AppEditorsGrid, DesignEditorsGrid);
 			// Start in App mode. OnAppModeChanged is not yet attached at this point, so no reload
 			// runs for this initial switch.
-			_appModeManager.ChangeAppMode(AppMode.App);
+			_appModeManager.ChangeAppMode(AppMode.Application);
 
 			if (this.Log().IsEnabled(LogLevel.Trace))
 				this.Log().LogTrace("Creating ApplicationLayoutManager");
@@ -939,14 +937,14 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 	{
 		if (ViewModel!.IsDesignMode)
 		{
-			AppUpdater.RefreshTools(reevaluateCurrentState: false, true, true, false);
+			AppUpdater.RefreshTools(updateToolbox: false, true, true, false);
 			if (ViewModel.HotDesignActiveNoTooling)
 			{
 				OverlayManager.EnableOverlay();
 				OverlayManager.OpenOverlay();
 
 				if (PopupManager.ActivePopup is null &&
-					(EditorsManager.OverlayMode & OverlayMode.InPlaceEditor) == OverlayMode.InPlaceEditor)
+					(EditorsManager.OverlayMode & OverlayMode.InPlace) == OverlayMode.InPlace)
 				{
 					var reloadPopup = await EditorsManager.ReloadItem(InPlaceEditor!);
 					if (!reloadPopup)
@@ -962,14 +960,14 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 			OverlayManager.DisableOverlay();
 			OverlayManager.CloseOverlay();
-			if (EditorsManager.OverlayMode == OverlayMode.InAppFlyoutEditor)
+			if (EditorsManager.OverlayMode == OverlayMode.Popup)
 			{
 				await CloseCurrentEditor();
 			}
 		}
 
 		PopupManager.SetEditPopupEnabled(!ViewModel.IsDesignMode);
-		_analytics.TrackEvent(ViewModel.IsDesignMode ? AnalyticsEvent.DesignMode_On : AnalyticsEvent.DesignMode_Off);
+		_analytics.TrackEvent(ViewModel.IsDesignMode ? AnalyticsEvent.ResumeHotDesign : AnalyticsEvent.PauseHotDesign);
 		OnLeftSideToolsChanged();
 		NotifyToolWindowChanges();
 	}
@@ -1037,7 +1035,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 			switch (EditorsManager.OverlayMode)
 			{
-				case OverlayMode.TemplateEditor:
+				case OverlayMode.DataTemplate:
 					if (ActiveTemplateEditor is { } tmp)
 					{
 						// Closing a template editor needs a template redefinition only if its
@@ -1049,11 +1047,11 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 						await EditorsManager.Pop();
 					}
 					break;
-				case OverlayMode.InPlaceEditor | OverlayMode.ReloadTarget:
+				case OverlayMode.InPlace | OverlayMode.UserControl:
 					mustHR = true;
 					await EditorsManager.Pop();
 					break;
-				case OverlayMode.InAppFlyoutEditor:
+				case OverlayMode.Popup:
 					_overlayManager?.ResetOverlay();
 					await EditorsManager.Pop();
 					break;
@@ -1083,7 +1081,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		// ReloadEditorIfNeeded can recurse back here with targetIndex − 1 when that reload fails.
 		newChanges |= await ReloadEditorIfNeeded(targetIndex, verifyDesignTimeData);
 
-		if (EditorsManager.OverlayMode.HasFlag(OverlayMode.InPlaceEditor))
+		if (EditorsManager.OverlayMode.HasFlag(OverlayMode.InPlace))
 		{
 			await ChangeDesignerLayout();
 		}
@@ -1113,7 +1111,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 	{
 		var newChanges = ChangeInfo.Undefined;
 
-		if (EditorsManager.OverlayMode.HasFlag(OverlayMode.InPlaceEditor))
+		if (EditorsManager.OverlayMode.HasFlag(OverlayMode.InPlace))
 		{
 			// Force refresh by closing popup
 			if (!await EditorsManager.ReloadItem(InPlaceEditor!))
@@ -1286,7 +1284,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 	private async void HideTooling()
 	{
-		ViewModel!.SelectedAppMode = (int)AppMode.App;
+		ViewModel!.SelectedAppMode = (int)AppMode.Application;
 
 		OverlayManager.CloseOverlay();
 
@@ -1310,9 +1308,9 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		var isDarkMode = ActualTheme == ElementTheme.Dark;
 
 		// Default to visual mode if no mode is set
-		if (ViewModel.VisualMode == VisualMode.Undefined)
+		if (ViewModel.VisualMode == VisualMode.None)
 		{
-			ViewModel.TrySetVisualMode(VisualMode.Visual);
+			ViewModel.TrySetVisualMode(VisualMode.Design);
 		}
 
 		SendMessage(new ExternalToolingMessage(
@@ -1340,13 +1338,13 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		ContentOverlay!.Hide();
 		ClearSelection();
 
-		ViewModel.OverlayMode = OverlayMode.Undefined;
+		ViewModel.OverlayMode = OverlayMode.None;
 		SendMessage(SelectElementsMessage.ClearSelectionMessage);
 	}
 
 	private Task<ChangeInfo> CloseAnyInAppFlyoutEditorIfExists()
 	{
-		var inAppFlyoutEditor = EditorsManager.FirstOrDefault(e => e.OverlayMode == OverlayMode.InAppFlyoutEditor);
+		var inAppFlyoutEditor = EditorsManager.FirstOrDefault(e => e.OverlayMode == OverlayMode.Popup);
 		if (inAppFlyoutEditor is null)
 		{
 			return Task.FromResult(ChangeInfo.Undefined);
@@ -1383,9 +1381,9 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		if (ViewModel.ShowsToolsInApp)
 		{
 			// Default to visual mode if no mode is set
-			if (ViewModel.VisualMode == VisualMode.Undefined)
+			if (ViewModel.VisualMode == VisualMode.None)
 			{
-				ViewModel.TrySetVisualMode(VisualMode.Visual);
+				ViewModel.TrySetVisualMode(VisualMode.Design);
 			}
 		}
 		else
@@ -1398,7 +1396,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		// Send an empty message to acknowledge the DevServer the presence of the HotDesign host
 		SendMessage(UserInformationMessage.Empty);
 
-		AppUpdater.RefreshTools(reevaluateCurrentState: true, true, true, true);
+		AppUpdater.RefreshTools(updateToolbox: true, true, true, true);
 
 		Responsive.OverrideBreakpoints(ActualContent!);
 
@@ -1682,7 +1680,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 	{
 		popupInfo.DisableLightDismiss();
 
-		if (!ViewModel!.IsDesignMode && ViewModel.VisualMode == VisualMode.Code)
+		if (!ViewModel!.IsDesignMode && ViewModel.VisualMode == VisualMode.Interactive)
 		{
 			ViewModel.VisualMode = VisualMode.Interactive;
 		}
@@ -1723,7 +1721,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		{
 			await ViewModel.ChangeDesignerLayout(EditorsManager.CurrentDesignSettingsKey, EditorsManager.CurrentDesignSize, EditorsManager.OverlayMode);
 
-			var editedParent = EditorsManager.OverlayMode.HasFlag(OverlayMode.InPlaceEditor)
+			var editedParent = EditorsManager.OverlayMode.HasFlag(OverlayMode.InPlace)
 				? InPlaceEditor!.EditingElement
 				: null;
 
@@ -1759,7 +1757,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 		_viewModel.IsInitializingLayout = false;
 
-		_viewModel.SendDesignerMessage(broadcastHierarchy: false);
+		_viewModel.SendDesignerMessage();
 	}
 
 	public string TemplateElementName =>
@@ -1959,7 +1957,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 				// The clear branches therefore have no effect.
 				var panels = VisiblePanel.None;
 				panels = message.ToolboxVisible ? panels | VisiblePanel.Toolbox : panels & ~VisiblePanel.Toolbox;
-				panels = message.ElementsVisible ? panels | VisiblePanel.Hierarchy : panels & ~VisiblePanel.Hierarchy;
+				panels = message.ElementsVisible ? panels | VisiblePanel.Tree : panels & ~VisiblePanel.Tree;
 				panels = message.PropertiesVisible ? panels | VisiblePanel.Properties : panels & ~VisiblePanel.Properties;
 				ViewModel.VisiblePanels = panels;
 			}
@@ -1982,7 +1980,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 			// In Agent mode, switching VisualModes is expected to interrupt and cancel Agent generation
 			if (ViewModel.IsAgentMode || ViewModel.IsDesignMode)
 			{
-				if (ViewModel.IsGenerating && newMode == VisualMode.Code)
+				if (ViewModel.IsGenerating && newMode == VisualMode.Interactive)
 				{
 					var cancelRequest = await ShowConfirmationAsync(ToolWindowViewModel.PromptConfirmDesignModeInterruptAgentGenerationViewModel);
 					if (cancelRequest)
@@ -1996,7 +1994,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 				}
 			}
 
-			if (newMode == VisualMode.Code)
+			if (newMode == VisualMode.Interactive)
 			{
 				// In Code mode there is no VisualTree, so we must clean up edit if any.
 				var shouldProceed = await CheckDesignTimeData(true);
@@ -2047,7 +2045,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 			var selectedElements = CurrentSelection.Select(x => x.ToElementIdentifierWithPath()).ToList();
 
 			ElementIdentifierWithPath? currentScopeId = default;
-			if (ViewModel!.OverlayMode == OverlayMode.TemplateEditor)
+			if (ViewModel!.OverlayMode == OverlayMode.DataTemplate)
 			{
 				currentScopeId = (CurrentEditorsGrid.Children.LastOrDefault() as DataTemplateEditor)?.TemplateIdentifierWithPath;
 			}
@@ -2076,7 +2074,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 			var hierarchyStart = Stopwatch.GetTimestamp();
 			ElementHierarchyItem? elementsRoot;
-			if (ViewModel!.OverlayMode == OverlayMode.TemplateEditor)
+			if (ViewModel!.OverlayMode == OverlayMode.DataTemplate)
 			{
 				elementsRoot = await _hierarchyLogic.CreateTemplateHierarchy(
 						rootElement,
@@ -2215,7 +2213,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 	public async Task<HierarchyItem?> GetCurrentHierarchy()
 	{
-		if (ViewModel!.OverlayMode == OverlayMode.TemplateEditor)
+		if (ViewModel!.OverlayMode == OverlayMode.DataTemplate)
 		{
 			if (_hierarchyLogic is null)
 			{
@@ -2264,8 +2262,8 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		string? overlayMode = ViewModel.OverlayMode switch
 		{
 			OverlayMode.Default => "Page",
-			OverlayMode.TemplateEditor => "DataTemplate",
-			OverlayMode.InPlaceEditor | OverlayMode.ReloadTarget => AppModeManager.GetRootElement() is Page ? "Page" : "UserControl",
+			OverlayMode.DataTemplate => "DataTemplate",
+			OverlayMode.InPlace | OverlayMode.UserControl => AppModeManager.GetRootElement() is Page ? "Page" : "UserControl",
 			_ => null
 		};
 
@@ -2405,7 +2403,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		// The default response carries no XAML. The finally block always sends it, including on
 		// early returns (missing data context) and on cancellation, so the listener always
 		// receives a reply for this request id.
-		var generationResponse = new GenerateXamlResponseMessage(requestId, string.Empty, [], string.Empty, null, [], []);
+		var generationResponse = new GenerateXamlResponseMessage(requestId);
 
 		try
 		{
@@ -2426,24 +2424,8 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 				return;
 			}
 
-			var knownTypes = new Dictionary<string, string>
-			{
-				{ "controls", ViewModel.ImpliedToolboxControlNamespace! },
-				{ "primitives", AppFeaturesProvider.Current.PrimitivesNamespace }
-			};
-
-			effectiveOptions = effectiveOptions with
-			{
-				ApplicationInformation = new ApplicationInformation
-				{
-					IsFluentEnabled = ViewModel.ResourcesInformation.IsFluentEnabled,
-					IsMaterialEnabled = ViewModel.ResourcesInformation.IsMaterialEnabled,
-					IsWinUIEnabled = ViewModel.ResourcesInformation.IsWinUIEnabled,
-					PlatformVersion = AppFeaturesProvider.Current.PlatformVersion
-				}
-			};
-
-			var generatedXaml = await AppUpdater.GenerateXaml(ct, effectiveOptions, agentContextOptions);
+			var generated = await AppUpdater.GenerateXaml(effectiveOptions, requestId, ct);
+			var generatedXaml = generated.GeneratedXaml;
 
 			if (!ct.IsCancellationRequested)
 			{
@@ -2451,13 +2433,13 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 				{
 					// An empty result sends a response with an error text and no XAML. The return
 					// still runs the finally block, which performs the send.
-					generationResponse = new GenerateXamlResponseMessage(requestId, "The response from the AI was invalid", agentContextOptions ?? [], string.Empty, default, knownTypes, []);
+					generationResponse = new GenerateXamlResponseMessage(requestId, ErrorMessage: generated.ErrorMessage ?? "The response from the AI was invalid");
 					return;
 				}
 				// The generating has succeeded. Send a clue to the IDE.
 				this.SendMessage<FlushMessage>();
 
-				generationResponse = new GenerateXamlResponseMessage(requestId, generatedXaml, agentContextOptions ?? [], string.Empty, default, knownTypes, []);
+				generationResponse = generated;
 			}
 		}
 		catch (Exception ex)
@@ -2465,10 +2447,10 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 			var suggestionId = Guid.NewGuid();
 			if (this.Log().IsEnabled(LogLevel.Error))
 			{
-				this.Log().LogError(ex, $"An error occurred while generating XAML. Please retry and if the issue persists leave feedback for us to look into it at {AppUpdater.GetWikiUrl(suggestionId)}");
+				this.Log().LogError(ex, $"An error occurred while generating XAML. Please retry and if the issue persists leave feedback for us to look into it (suggestion {suggestionId}).");
 			}
 
-			generationResponse = new GenerateXamlResponseMessage(requestId, "An error occurred while generating XAML", agentContextOptions ?? [], string.Empty, default, [], SuggestionId: suggestionId.ToString());
+			generationResponse = new GenerateXamlResponseMessage(requestId, ErrorMessage: "An error occurred while generating XAML", ErrorDetails: suggestionId.ToString());
 		}
 		finally
 		{
@@ -2487,7 +2469,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 	{
 		// A "Canceled..." message arrives after every hot reload update, even when it was already
 		// handled, so it is ignored to keep the last real message.
-		if (type == NotificationViewType.Cancel && message == "Canceled...")
+		if (type == NotificationViewType.Error && message == "Canceled...")
 		{
 			// The cancellation message is sent for every generation request after HR update (even if it has already been handled). so we need to prevent the last message from being overwritten.
 			return;
@@ -2497,15 +2479,14 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		ViewModel!.ChatNotificationViewType = type;
 
 		// generation was interrupted, store message in chat persistence
-		if (_currentGenerationRequestId is { } requestId && type == NotificationViewType.Cancel)
+		if (_currentGenerationRequestId is { } requestId && type == NotificationViewType.Error)
 		{
 			var chatMessage = new ChatViewMessage(
-				MessageType: ChatMessageType.Ai,
+				ChatMessageType.Cancel, requestId,
 				GenerationThreadId: requestId,
-				Sender: null,
-				Message: message);
+				message, null, null, null, null, null, null, null);
 
-			_chatManager?.AddMessageAndBroadcast(chatMessage, MessageSender.Server);
+			_chatManager?.AddMessageAndBroadcast(chatMessage, MessageSender.Assistant);
 		}
 	}
 
@@ -2623,15 +2604,15 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 	{
 		if (!ViewModel!.HotDesignActive)
 		{
-			return ToolingOption.HD_Inactive;
+			return ToolingOption.HotDesignInactive;
 		}
 
 		if (!ViewModel!.ShowsToolsInApp)
 		{
-			return ToolingOption.HD_ExternalTooling;
+			return ToolingOption.External;
 		}
 
-		return ToolingOption.HD_Active;
+		return ToolingOption.InApp;
 	}
 
 

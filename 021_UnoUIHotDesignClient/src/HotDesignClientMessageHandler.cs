@@ -553,9 +553,9 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 				message.MessageId,
 				features,
 				settings,
-				isReady: true,
-				allowedInteractivity: allowedInteractivity,
-				visualMode: _settingsManager.VisualMode));
+				IsClientReady: true,
+				AllowedInteractivity: allowedInteractivity,
+				VisualMode: _settingsManager.VisualMode));
 
 			// Startup data is not awaited, so the response above is already sent while the
 			// tool-specific data follows asynchronously.
@@ -566,10 +566,10 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 			_broker.SendMessage(new ClientStateResponseMessage(
 				message.MessageId,
 				ApplicationFeatures.Default,
-				new HotDesignSettings(),
-				isReady: false,
-				allowedInteractivity: _appInfoProvider.GetCurrentInteractivityTarget(),
-				visualMode: Uno.UI.HotDesign.VisualMode.Generation));
+				HotDesignSettings.Default,
+				IsClientReady: false,
+				AllowedInteractivity: _appInfoProvider.GetCurrentInteractivityTarget(),
+				VisualMode: Uno.UI.HotDesign.VisualMode.Agent));
 		}
 	}
 
@@ -656,7 +656,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 
 		if (preview == null)
 		{
-			_broker.SendMessage(new GenerateXamlProgressMessage(ChatMessageType.Error, NotificationViewType.Status, "Can't preview element. The generated xaml is not valid.", generationRequestId));
+			_broker.SendMessage(new GenerateXamlProgressMessage(ChatMessageType.Error, NotificationViewType.Regular, "Can't preview element. The generated xaml is not valid.", generationRequestId));
 		}
 	}
 
@@ -706,7 +706,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 			{
 				this.Log().LogDebug("[ClientMsgHandler] ProcessOpenPreviewMessage: CurrentItem is not IPreviewEditorItem, closing editors to index 0");
 			}
-			await _appInfoProvider.CloseEditorsToIndex(0);
+			await _appInfoProvider.CloseEditorsToIndex(0, verifyDesignTimeData: true);
 		}
 		else if (this.Log().IsEnabled(LogLevel.Debug))
 		{
@@ -796,7 +796,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 
 	private async Task ProcessClosePreviewMessage(ClosePreviewMessage message)
 	{
-		await _appInfoProvider.CloseEditorsToIndex(0, throwIfUnapplied: true);
+		await _appInfoProvider.CloseEditorsToIndex(0, verifyDesignTimeData: true);
 	}
 
 	private async Task ProcessServerAddPreviewResponseMessage(ServerAddPreviewResponseMessage message)
@@ -914,12 +914,12 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 
 			// The generated XAML goes to the root of the designer or control-preview editor, or to
 			// the innermost page in live preview; with neither, nothing is applied.
-			if (_editorsManager.OverlayMode == OverlayMode.DesignerCanvas || _editorsManager.OverlayMode == OverlayMode.ControlPreview)
+			if (_editorsManager.OverlayMode == OverlayMode.DataTemplate || _editorsManager.OverlayMode == OverlayMode.Preview)
 			{
 				element = _editorsManager.CurrentItem.GetRootElement();
 				idWithPath = element.ToElementIdentifier();
 			}
-			else if (_editorsManager.OverlayMode == OverlayMode.LivePreview && await _appInfoProvider.GetMostInnerPage() is Page page)
+			else if (_editorsManager.OverlayMode == OverlayMode.Default && await _appInfoProvider.GetMostInnerPage() is Page page)
 			{
 				element = page;
 
@@ -944,7 +944,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 		var generatedXamlToolboxItemNamespaces = Uno.UI.HotDesign.Xaml.XamlParser.ExtractNamespacesFromDocument(insertMessage.GeneratedXaml);
 		// The generated XAML is wrapped as a toolbox item of the target element's type and applied
 		// as a template to that element.
-		var tbi = ToolboxItem.FromType(element.GetType(), ToolboxCategory.None, xamlContents: insertMessage.GeneratedXaml, namespaces: generatedXamlToolboxItemNamespaces, isWidgetDataContextDependent: true);
+		var tbi = ToolboxItem.FromType(element.GetType(), ToolboxCategory.None, xaml: insertMessage.GeneratedXaml, xamlNamespaces: generatedXamlToolboxItemNamespaces);
 
 		var tbTemplateMessage = new ApplyTemplateMessage(idWithPath.Id, tbi);
 
@@ -968,7 +968,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 
 		// Forced selection is requested only when restoring; the flag is reset in the outer
 		// finally even if the history change throws.
-		_appInfoProvider.UpdateRevertingMessage(changeMessage.IsRevert, forceSelection: !changeMessage.IsRevert);
+		_appInfoProvider.UpdateRevertingMessage(changeMessage.IsRevert, isRestoring: !changeMessage.IsRevert);
 
 		try
 		{
@@ -998,7 +998,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 			if (updatedSelection.Any(id => _appUpdater.TryGetElement(id.Id, out var _)))
 			{
 				// The current selection exists, update it
-				await _appInfoProvider.UpdateSelectedElements(new SelectElementsMessage(keepPreviousSelection: true, updatedSelection.ToArray()));
+				await _appInfoProvider.UpdateSelectedElements(new SelectElementsMessage(ReplaceCurrentSelection: false, updatedSelection.ToArray()));
 			}
 		}
 		finally
@@ -1055,7 +1055,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 		var changes = ApplicationChangeWrapper.Create(_appInfoProvider, _appUpdater);
 		try
 		{
-			var editorChanges = await _appInfoProvider.CloseEditorsToIndex(rptrm.Index, throwIfUnapplied: true);
+			var editorChanges = await _appInfoProvider.CloseEditorsToIndex(rptrm.Index, verifyDesignTimeData: true);
 			changes.AddChange(editorChanges);
 			_broker.SendUserInformationMessage(Messages.PredefinedMessages.ReturnParentTemplate);
 		}
@@ -1498,7 +1498,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 			if (pathNode.ElementIdentifierWithPath is { } templatePathId)
 			{
 				return
-					editor.OverlayMode == OverlayMode.DesignerCanvas &&
+					editor.OverlayMode == OverlayMode.DataTemplate &&
 					editor.ElementIdentifier is not null &&
 					editor.ElementIdentifier.Equals(templatePathId.Id);
 			}
@@ -1511,8 +1511,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 			if (pathNode.ElementIdentifierWithPath?.Id is { } ucId2)
 			{
 				return
-					(editor.OverlayMode.HasFlag(OverlayMode.Preview) ||
-					editor.OverlayMode == OverlayMode.ControlPreview) &&
+					editor.OverlayMode.HasFlag(OverlayMode.Preview) &&
 					editor.ElementIdentifier is not null &&
 					editor.ElementIdentifier.Equals(ucId2);
 			}

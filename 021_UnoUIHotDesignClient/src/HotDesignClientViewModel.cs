@@ -25,7 +25,7 @@ using Size = Windows.Foundation.Size;
 
 namespace Uno.UI.HotDesign.Client
 {
-	[Bindable]
+	[Microsoft.UI.Xaml.Data.Bindable]
 	internal sealed partial class HotDesignClientViewModel : ObservableObject, IDisposable
 	{
 		private const double DefaultLeftSideColumnWidth = 240;
@@ -106,9 +106,9 @@ namespace Uno.UI.HotDesign.Client
 					var saved = _settingsManager.Current.VisualMode;
 					// A saved AIAgent mode is downgraded to InApp when AI XAML generation is off,
 					// so the designer never opens in a mode that TrySetVisualMode would refuse.
-					if (saved == VisualMode.AIAgent && !Features.AIXamlGeneration)
+					if (saved == VisualMode.Agent && !Features.AIXamlGeneration)
 					{
-						saved = VisualMode.InApp;
+						saved = VisualMode.Design;
 					}
 
 					VisualMode = saved;
@@ -319,15 +319,15 @@ namespace Uno.UI.HotDesign.Client
 		{
 			if (EditApplicationMode)
 			{
-				AppModeManager.ChangeAppMode(AppMode.Edit);
+				AppModeManager.ChangeAppMode(AppMode.Application);
 			}
 
 			if (EditDesignMode)
 			{
 				// If the Design Mode is empty, we reset the VisualMode to InApp, this can happen when previews are deleted while in CalmAndEffective mode.
-				if (AppModeManager.PreviewEditor.CurrentPreview is null && VisualMode == VisualMode.CalmAndEffective)
+				if (AppModeManager.PreviewEditor.CurrentPreview is null && VisualMode == VisualMode.Interactive)
 				{
-					VisualMode = VisualMode.InApp;
+					VisualMode = VisualMode.Design;
 				}
 				
 				AppModeManager.ChangeAppMode(AppMode.Design);
@@ -355,9 +355,9 @@ namespace Uno.UI.HotDesign.Client
 		[NotifyPropertyChangedFor(nameof(IsPreviewsSummaryVisible))]
 		[NotifyPropertyChangedFor(nameof(IsPreviewsSummaryCollapsed))]
 		[NotifyPropertyChangedFor(nameof(IsDesignAreaCollapsed))]
-		private OverlayMode _overlayMode = OverlayMode.DEFAULT;
+		private OverlayMode _overlayMode = OverlayMode.Default;
 
-		public bool IsDesignMode => VisualMode == VisualMode.InApp;
+		public bool IsDesignMode => VisualMode == VisualMode.Design;
 
 		public bool IsNotDesignMode => !IsDesignMode;
 
@@ -377,11 +377,11 @@ namespace Uno.UI.HotDesign.Client
 
 		public bool IsInPlaceMode => (OverlayMode & OverlayMode.InPlace) == OverlayMode.InPlace;
 
-		public bool IsTemplateMode => OverlayMode == OverlayMode.TEMPLATE;
+		public bool IsTemplateMode => OverlayMode == OverlayMode.DataTemplate;
 
-		public bool IsDefaultMode => OverlayMode == OverlayMode.DEFAULT;
+		public bool IsDefaultMode => OverlayMode == OverlayMode.Default;
 
-		public bool IsPreviewMode => OverlayMode == OverlayMode.PREVIEW;
+		public bool IsPreviewMode => OverlayMode == OverlayMode.Preview;
 
 		public bool IsAppToolBoxVisible => EditApplicationMode || (EditDesignMode && !IsPreviewMode);
 
@@ -409,7 +409,7 @@ namespace Uno.UI.HotDesign.Client
 		/// </summary>
 		public bool TrySetVisualMode(VisualMode mode)
 		{
-			if (mode == VisualMode.AIAgent && !AppFeaturesProvider.Current.AIXamlGeneration)
+			if (mode == VisualMode.Agent && !AppFeaturesProvider.Current.AIXamlGeneration)
 			{
 				return false;
 			}
@@ -423,7 +423,7 @@ namespace Uno.UI.HotDesign.Client
 			return false;
 		}
 
-		public bool IsAgentMode => VisualMode == VisualMode.AIAgent;
+		public bool IsAgentMode => VisualMode == VisualMode.Agent;
 
 		public bool IsAgentChatInactive => !IsAgentChatActive;
 
@@ -433,13 +433,13 @@ namespace Uno.UI.HotDesign.Client
 
 		public InteractivityTarget CurrentInteractivityTarget { get; set; }
 
-		public bool IsNotificationViewCriticalMessage => ChatNotificationViewType == NotificationViewType.Critical;
+		public bool IsNotificationViewCriticalMessage => ChatNotificationViewType == NotificationViewType.Error;
 
 		public bool IsNotificationViewSuccessMessage => ChatNotificationViewType == NotificationViewType.Success;
 
 		public bool ToolboxVisible => VisiblePanels?.HasFlag(VisiblePanel.Toolbox) ?? false;
 
-		public bool ElementsVisible => VisiblePanels?.HasFlag(VisiblePanel.Elements) ?? false;
+		public bool ElementsVisible => VisiblePanels?.HasFlag(VisiblePanel.Tree) ?? false;
 
 		public bool PropertiesHidden => !(VisiblePanels?.HasFlag(VisiblePanel.Properties) ?? true);
 
@@ -754,7 +754,7 @@ namespace Uno.UI.HotDesign.Client
 			{
 				this.Log().LogDebug("[HotDesignIntro] Initializing: FirstLaunchPromptDismissed={FirstLaunchPromptDismissed}, HotDesignService.Status={Status}", _settingsManager.Current.FirstLaunchPromptDismissed, _hotDesignService.Status);
 			}
-			HotDesignIntroViewModel.UpdateStatus(firstLaunch: !_settingsManager.Current.FirstLaunchPromptDismissed, _hotDesignService.Status, isNestedMode: Features.IsNestedMode);
+			HotDesignIntroViewModel.UpdateStatus(isFirstLaunch: !_settingsManager.Current.FirstLaunchPromptDismissed, _hotDesignService.Status, isNestedMode: Features.IsNestedMode);
 
 			// Keeps the device frame in step with IsDeviceBorderVisible, which is raised from
 			// several sources.
@@ -849,8 +849,8 @@ namespace Uno.UI.HotDesign.Client
 				Width: _layoutManager.ContentSize.Width,
 				Height: _layoutManager.ContentSize.Height,
 				AutoFit: !didUserModifiedZoom && _zoomManager.AutoFit,
-				ShouldShowFormFactor: ShouldShowFormFactor(),
-				IsPreviewMode: IsPreviewIntroVisible,
+				IsFormFactorVisible: ShouldShowFormFactor(),
+				IsPreviewIntroVisible: IsPreviewIntroVisible,
 				Zoom: _zoomManager.ZoomPercentage,
 				MaxZoomLevelPercent: _zoomManager.MaxZoomPercentage,
 				MinZoomLevelPercent: _zoomManager.MinZoomPercentage,
@@ -989,9 +989,9 @@ namespace Uno.UI.HotDesign.Client
 			// AI is disabled. Any other mode, including None, goes to AIAgent or InApp.
 			var newMode = VisualMode switch
 			{
-				VisualMode.AIAgent => VisualMode.InApp,
-				VisualMode.InApp => VisualMode.CalmAndEffective,
-				_ => aiEnabled ? VisualMode.AIAgent : VisualMode.InApp
+				VisualMode.Agent => VisualMode.Design,
+				VisualMode.Design => VisualMode.Interactive,
+				_ => aiEnabled ? VisualMode.Agent : VisualMode.Design
 			};
 
 			TrySetVisualMode(newMode);
@@ -1109,7 +1109,7 @@ namespace Uno.UI.HotDesign.Client
 				double? fallbackHeight = size?.Height;
 				// The mode passed in takes precedence over the current editors manager, because
 				// during navigation the manager may not be updated yet.
-				var isPreview = (mode ?? AppModeManager.CurrentEditorsManager.OverlayMode) == OverlayMode.PREVIEW;
+				var isPreview = (mode ?? AppModeManager.CurrentEditorsManager.OverlayMode) == OverlayMode.Preview;
 				// When navigating to a preview, use the large canvas size for pages and the given size for other controls.
 				bool? previewAutoFit = null;
 				if (isPreview && AppModeManager.PreviewEditor.CurrentPreviewsItem is { } previewItem)
@@ -1207,7 +1207,7 @@ namespace Uno.UI.HotDesign.Client
 		[RelayCommand]
 		private void OpenChatView()
 		{
-			TrySetVisualMode(VisualMode.AIAgent);
+			TrySetVisualMode(VisualMode.Agent);
 			_appInfoProvider.NotifyToolWindowChanges();
 			IsOpenNotificationViewTeachingTip = false;
 		}
@@ -1226,7 +1226,7 @@ namespace Uno.UI.HotDesign.Client
 			{
 				this.Log().LogDebug("[HotDesignIntro] FeaturesChanged fired: Features.Status={Status}", Features.Status);
 			}
-			HotDesignIntroViewModel.UpdateStatus(firstLaunch: HotDesignIntroViewModel.IsFirstLaunch, Features.Status, isNestedMode: Features.IsNestedMode);
+			HotDesignIntroViewModel.UpdateStatus(isFirstLaunch: HotDesignIntroViewModel.IsFirstLaunch, Features.Status, isNestedMode: Features.IsNestedMode);
 		}
 
 		public void StopHotDesign()

@@ -28,7 +28,7 @@ internal interface IAppUpdater : IChangeHistoryService
 	/// Returns both the recorded change and the path of the element it touched, so a caller can
 	/// find that element again after the UI is rebuilt.
 	/// </summary>
-	Task<(ChangeInfo, ElementIdentifierWithPath)> ChangeApplication(BaseRevertibleMessage message);
+	Task<(ChangeInfo ChangeInfo, ElementIdentifierWithPath NewIdentifier)> ChangeApplication(BaseRevertibleMessage message);
 
 	Task ProcessAllXamlUpdateMessagesAndUpdateRunningApp();
 
@@ -112,9 +112,9 @@ internal interface IAppUpdater : IChangeHistoryService
 
 	/// <summary>
 	/// Besides the shadow XAML and the created item, this returns an index that may be null and two
-	/// resize permissions that are each tri-state, where null means the value was not determined.
+	/// content/attached-property flags that are each tri-state, where null means the value was not determined.
 	/// </summary>
-	Task<(string shadowXaml, DependencyObject item, int? index, bool? allowHorizontalResize, bool? allowVerticalResize)> CreateItemAndChildren(
+	Task<(string xaml, DependencyObject? element, int? insertIndex, bool? isContentProperty, bool? isAttachedProperty)> CreateItemAndChildren(
 		DependencyObject parentForChildren,
 		string fileName,
 		int insertIndex,
@@ -133,4 +133,14 @@ internal interface IAppUpdater : IChangeHistoryService
 	Task<GenerateXamlResponseMessage> GenerateXaml(XamlGenerationOptions options, Guid generationRequestId, System.Threading.CancellationToken ct);
 
 	Task<double> RetrieveCreditsUsed(System.Threading.CancellationToken ct);
+
+	// Undo / redo up to the history entry with this identifier.
+	Task<ChangeInfo> RevertToEntry(string identifier, bool throwIfUnapplied = true);
+	Task<ChangeInfo> RestoreToEntry(string identifier);
+
+	// The host's form of generation: the generated XAML text, or null when none came back.
+	Task<string?> GenerateXaml(System.Threading.CancellationToken ct, XamlGenerationOptions options, IReadOnlyList<AgentContext>? agentContexts);
+
+	// Where the user can leave feedback about a failed generation, tagged with its suggestion id.
+	string GetWikiUrl(Guid suggestionId);
 }

@@ -22,7 +22,7 @@ internal static class SerializationHelper
 	/// </summary>
 	/// <param name="obj">The object to get the XAML representation of</param>
 	/// <returns></returns>
-	public static XamlValue? GetXamlRepresentation(object? obj)
+	public static XamlValue? GetXamlRepresentation(this object? obj)
 	{
 		if (obj is null) return XamlValue.NullValue;
 

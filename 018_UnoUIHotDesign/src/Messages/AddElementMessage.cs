@@ -12,6 +12,9 @@ internal sealed record AddElementMessage(
 	int InsertIndex = -1)
 	: BaseRevertibleMessage
 {
+	// The parent and the property the new element goes into.
+	[System.Text.Json.Serialization.JsonIgnore] public ElementIdentifierWithPath? ParentId => ParentElementIdentifier is { } p ? new ElementIdentifierWithPath(p) + new ElementSelectionPath(null, Property) : null;
+
 	/// <summary>
 	/// A missing parent, or a parent without a file name, yields an empty list.
 	/// </summary>

@@ -71,6 +71,12 @@ namespace Uno.UI.HotDesign.Messages
 	{
 		public static DeleteElementMessage Create(ElementIdentifierWithPath elementIdWithPath) => new(elementIdWithPath);
 
+		// Members AppUpdater reads: the element, its XAML location, the index among its siblings (-1 unknown), undo shown after sync.
+		[System.Text.Json.Serialization.JsonIgnore] public ElementIdentifier Element => ElementIdWithPath.Id;
+		[System.Text.Json.Serialization.JsonIgnore] public string Path => ElementIdWithPath.Id.GetFileLocationIdentifier();
+		public int SiblingIndex { get; init; } = -1;
+		public bool ShowUndoWhenSyncComplete { get; init; }
+
 		public override IReadOnlyCollection<string> GetFileNames() => ElementIdWithPath.Id?.FileName is { } fileName ? [fileName] : [];
 
 		public override string GetHistoryDescription() => "Deleting " + ElementIdWithPath.Id?.ElementTypeName;

@@ -15,6 +15,14 @@ namespace Uno.UI.HotDesign.Messages
 	internal sealed record MoveElementsMessage(ElementIdentifierWithPath[] ElementsToMove, ElementIdentifierWithPath NewContainer)
 		: BaseRevertibleMessage
 	{
+		// Where the elements go: the container element, and the index / property named by the last step of its path.
+		[System.Text.Json.Serialization.JsonIgnore] public Models.PlacementIdentifier NewPlacement => new()
+		{
+			Container = NewContainer.Id,
+			Index = NewContainer.Path.LastOrDefault()?.Index ?? -1,
+			PropertyName = NewContainer.Path.LastOrDefault(p => p.Property is not null)?.Property,
+		};
+
 		public override IReadOnlyCollection<string> GetFileNames()
 		{
 			var paths = new List<string>();

@@ -6,7 +6,7 @@ namespace Uno.UI.HotDesign.Messages
 	/// Backed by short: bits 0 to 14 fit, while 1 &lt;&lt; 15 overflows and won't compile.
 	/// </summary>
 	[Flags]
-	internal enum PropertyDetailFlags : short
+	internal enum PropertyDetailFlags
 	{
 		None = 0,
 		IsReadOnly = 1 << 0,
@@ -28,6 +28,8 @@ namespace Uno.UI.HotDesign.Messages
 		IsDesignTimeValue = 1 << 12,
 		IsStringContent = 1 << 13,
 		IsLocalValueSet = 1 << 14,
+		Error = 1 << 15, // the property could not be read or described
+		Object = 1 << 16, // an object-typed property with a sibling {Name}Template: templated content
 		ReadOnly = IsReadOnly,
 		DependencyProperty = IsDependencyProperty,
 		DesignTimeValue = IsDesignTimeValue

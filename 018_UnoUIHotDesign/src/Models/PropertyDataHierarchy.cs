@@ -7,7 +7,7 @@ namespace Uno.UI.HotDesign.Models
 	[System.ComponentModel.Bindable(true)]
 	public sealed class PropertyDataHierarchy
 	{
-		public PropertyDataHierarchy(string name, string displayName, string value, Type type, IReadOnlyList<PropertyDataHierarchy> children, bool isReadonly)
+		public PropertyDataHierarchy(string name, string displayName, string value, Type type, IReadOnlyList<PropertyDataHierarchy> children, bool isReadonly = false)
 		{
 			// Null name, value and children become empty; display name and type are stored as
 			// given.

@@ -20,6 +20,20 @@ internal sealed partial class ApplicationOverlays : Control
 
 	public InPlaceEditor? InPlaceEditor { get; private set; }
 
+	// Connects the popup's overlay and in-place editor to the designer (host = the app info provider).
+	public void Initialize(ApplicationOverlaysViewModel viewModel, IAppUpdater? appUpdater, IAppInfoProvider host)
+	{
+		ApplyTemplate();
+		if (DesignerOverlay is { } overlay)
+		{
+			overlay.DataContext = viewModel.DesignerOverlayViewModel;
+		}
+		if (InPlaceEditor is { } editor)
+		{
+			editor.AppUpdater = appUpdater;
+		}
+	}
+
 	protected override void OnApplyTemplate()
 	{
 		base.OnApplyTemplate();

@@ -49,7 +49,7 @@ internal sealed partial class DataTemplateEditor : ContentControl
 		ParentElement = parent;
 		(DataPropertyName, _data) = parent switch
 		{
-			ItemsControl ic => ((PropertyName?)new PropertyName(nameof(ItemsControl.ItemsSource)), FirstItem(ic.ItemsSource ?? ic.Items)),
+			ItemsControl ic => ((PropertyName?)new PropertyName(nameof(ItemsControl.ItemsSource)), FirstItem(_items = (ic.ItemsSource ?? ic.Items) as IEnumerable)),
 			ContentControl cc => (new PropertyName(nameof(ContentControl.Content)), cc.Content),
 			_ => (null, parent.DataContext),
 		};
@@ -80,6 +80,27 @@ internal sealed partial class DataTemplateEditor : ContentControl
 			_host.Child = null;
 		}
 		return Task.CompletedTask;
+	}
+
+	private IEnumerable? _items;
+
+	public int DataIndex { get; private set; }
+	public int MaxDataIndex => _items is null ? 0 : Math.Max(0, _items.Cast<object?>().Count() - 1);
+	public bool IsEmptyTemplate() => _host.Child is null or Panel { Children.Count: 0 };
+
+	// Shows the template with the item at this index of the owner's items.
+	public void UpdateDataContextIndex(int index)
+	{
+		if (_items is null || index < 0 || index > MaxDataIndex)
+		{
+			return;
+		}
+		DataIndex = index;
+		_data = _items.Cast<object?>().ElementAt(index);
+		if (_host.Child is FrameworkElement content)
+		{
+			content.DataContext = _data;
+		}
 	}
 
 	private static object? FirstItem(object? source)

@@ -13,7 +13,7 @@ namespace Uno.UI.HotDesign.Client.Logic.ObjectProperties
 {
 	internal sealed class DefaultObjectDescriptor(params IPropertiesProvider[] providers) : IObjectDescriptor
 	{
-		public static DefaultObjectDescriptor Default { get; } = new(new DependencyPropertiesProvider(), new ClrPropertiesProvider());
+		public static DefaultObjectDescriptor Default { get; } = new(new DependencyPropertiesProvider(), new ClrPropertiesProvider(), new PropertyProviders.KnownAttachedProperties.KnownAttachedPropertiesProvider());
 
 		public void Clear(Type type = null)
 		{
@@ -87,6 +87,11 @@ namespace Uno.UI.HotDesign.Client.Logic.PropertyProviders.DependencyObjectProper
 				{
 					subject.PushProperty(new DependencyObjectProperty(new Property.PropertyMetadata(dp, clr, clr.Name == content)));
 				}
+				// A content property with no dependency property behind it (Panel.Children, ItemsControl.Items) is still the element's content.
+				if (content is not null && !properties.Any(p => p.Clr.Name == content) && owner.GetType().GetProperty(content, BindingFlags.Public | BindingFlags.Instance) is { } clrContent)
+				{
+					subject.PushProperty(new ClrProperty(clrContent) { IsXamlContent = true });
+				}
 			}
 		}
 	}
@@ -133,6 +138,7 @@ namespace Uno.UI.HotDesign.Client.Logic.PropertyProviders.DependencyObjectProper
 		public string Category { get; set; } = "";
 		public DisplayPriority DisplayPriority { get; set; }
 		public CustomRule[] CustomRules { get; set; } = [];
+		public bool IsXamlContent { get; init; }
 		public object? GetValue(object owner) => clr.GetValue(owner);
 
 		public bool TrySetValue(object owner, object? newValue)

@@ -27,4 +27,20 @@ internal static class FormFactorOptionHelper
 		}
 		return Array.FindIndex(options, o => o.FormFactor == FormFactor.Custom);
 	}
+
+	/// <summary>The form factor of the preset matching the content size, else Custom.</summary>
+	public static FormFactor FormFactorFromDimensions(double? width, double? height)
+		=> DefaultFormFactors[FormFactorIndexFromDimensions(DefaultFormFactors, width ?? double.NaN, height ?? double.NaN)].FormFactor;
+
+	/// <summary>The preset after the given form factor among the sized presets (Custom is skipped), wrapping round.</summary>
+	public static FormFactorOption GetNextFormFactorOption(FormFactor current) => Step(current, 1);
+
+	public static FormFactorOption GetPreviousFormFactorOption(FormFactor current) => Step(current, -1);
+
+	private static FormFactorOption Step(FormFactor current, int step)
+	{
+		var sized = Array.FindAll(DefaultFormFactors, o => o.FormFactor != FormFactor.Custom);
+		var i = Array.FindIndex(sized, o => o.FormFactor == current);
+		return sized[((i < 0 ? (step > 0 ? -1 : 0) : i) + step + sized.Length) % sized.Length];
+	}
 }

@@ -9,7 +9,7 @@ internal interface IApplicationLayoutManager
 	Size WindowSize { get; }
 	Size ApplicationContentSize { get; }
 	bool ResizeApplicationMode { get; }
-	bool IsDarkMode { get; }
+	bool IsDarkMode { get; set; }
 	event EventHandler? ContentSizeChanged;
 	event EventHandler? WindowSizeChanged;
 	Task SetResizeApplicationMode(bool resizeApplicationMode);

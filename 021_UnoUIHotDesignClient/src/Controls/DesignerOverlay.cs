@@ -20,7 +20,6 @@ using Uno.UI.HotDesign.Client.Abstractions;
 using Uno.UI.HotDesign.Client.Placement;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.ToolbarStripMenu;
 using Uno.UI.HotDesign.Xaml;
 
 namespace Uno.UI.HotDesign.Client.Controls;
@@ -133,7 +132,7 @@ internal partial class DesignerOverlay : ContentControl
 		}
 
 		var hit = e.GetPosition(element);
-		FrameworkElementExtensions.TryGetTemplateAtPoint(element, RootElement, position, ViewModel.ObjectDescriptor, out var templateIndex, out var templateProperty, out var styleProperty, out var itemTemplateProperty, out _);
+		PointExtensions.TryGetTemplateAtPoint(element, RootElement, position, ViewModel.ObjectDescriptor, out var templateIndex, out var templateProperty, out var styleProperty, out var itemTemplateProperty, out _);
 		// An editable style menu is offered only when the shortcut key and Shift are both held.
 		var isEditableStyle = VirtualKeyHelper.IsShortcutKeyDown() && VirtualKeyHelper.IsShiftKeyDown();
 		OpenFlyoutFor(element, hit, templateProperty, styleProperty, itemTemplateProperty, templateIndex, isEditableStyle);
@@ -184,7 +183,7 @@ internal partial class DesignerOverlay : ContentControl
 				ViewModel.ElementUnderCursor = element;
 
 				if (element is ItemsControl &&
-					FrameworkElementExtensions.TryGetTemplateAtPoint(element, RootElement, currentPoint, ViewModel.ObjectDescriptor, out _, out _, out _, out _, out var templateElement) &&
+					PointExtensions.TryGetTemplateAtPoint(element, RootElement, currentPoint, ViewModel.ObjectDescriptor, out _, out _, out _, out _, out var templateElement) &&
 					templateElement is { } templateElementUnderCursor)
 				{
 					ViewModel.TemplateElementUnderCursor = templateElementUnderCursor;
@@ -590,7 +589,7 @@ internal partial class DesignerOverlay : ContentControl
 			// The markup is trimmed and then completed by the placement for its target container.
 			var xaml = placement.CompleteXamlIfNeeded(designItem.Xaml.Trim());
 
-			ViewModel.Analytics.TrackEvent(Logic.Abstractions.AnalyticsEvent.DesignerToolboxItem,
+			ViewModel.Analytics.TrackEvent(HotDesign.Logic.Abstractions.AnalyticsEvent.DesignerToolboxItem,
 				("Name", designItem.DisplayName));
 
 			// Template items are applied to the container element instead of being inserted as a
@@ -609,7 +608,7 @@ internal partial class DesignerOverlay : ContentControl
 				ViewModel.Broker.SendMessage(
 					new AddElementMessage(
 						container.ToElementIdentifier(),
-						propertyName: null,
+						Property: null!,
 						xaml,
 						designItem.XamlNamespaces,
 						placement.ToPlacementIdentifier().Index));

@@ -132,7 +132,7 @@ internal sealed partial class DesignerOverlayViewModel : ObservableObject
         {
             if (TargetElement is not null)
             {
-                TargetElement.RemoveChildFromContainer(ObjectDescriptor, PreviewElement);
+                TargetElement.RemoveChildFromContainer(PreviewElement);
             }
 
             PreviewElement = null;

@@ -30,7 +30,7 @@ internal partial class PreviewCardOverlay : Control
 	/// </summary>
 	public static readonly DependencyProperty CardBorderThicknessProperty =
 		DependencyProperty.Register(nameof(CardBorderThickness), typeof(Thickness), typeof(PreviewCardOverlay),
-			new PropertyMetadata(new Thickness(2), (d, _) => ((PreviewCardOverlay)d).UpdatePosition()));
+			new PropertyMetadata(new Thickness(2), new PropertyChangedCallback((d, _) => ((PreviewCardOverlay)d).UpdatePosition())));
 
 	public static readonly DependencyProperty CardCornerRadiusProperty =
 		DependencyProperty.Register(nameof(CardCornerRadius), typeof(CornerRadius), typeof(PreviewCardOverlay),

@@ -289,7 +289,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 				var contentTemplateName = GetTemplateName(item);
 				// Template items always become selectable nodes. The null-forgiving assumes
 				// template items always carry a path.
-				return new ScopeTreeNode(contentTemplateName, ScopeType.Template, item.ElementIdentifierWithPath!, IsSelectable: true);
+				return new ScopeTreeNode(contentTemplateName, ScopeType.Template, item.ElementIdentifierWithPath!, isExpanded: true);
 			}
 
 			if (item.ItemType == HierarchyItemType.Property)
@@ -299,7 +299,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 				{
 					// The node is named after the property when one is known, otherwise after the
 					// item's display name.
-					return new ScopeTreeNode(item.PropertyName?.ToString() ?? item.DisplayName, ScopeType.General, item.ElementIdentifierWithPath!, IsSelectable: true);
+					return new ScopeTreeNode(item.PropertyName?.ToString() ?? item.DisplayName, ScopeType.General, item.ElementIdentifierWithPath!, isExpanded: true);
 				}
 
 				return null;
@@ -318,7 +318,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 					// Elements with an invalid identifier keep the hierarchy's display name
 					// instead of the "name - [Type]" form.
 					var displayName = item.ElementIdentifier?.IsValid == true ? GetElementDisplayName(item, elementType) : item.DisplayName;
-					return new ScopeTreeNode(displayName, ScopeType.UserControl, item.ElementIdentifierWithPath!, IsSelectable: true, elementType);
+					return new ScopeTreeNode(displayName, ScopeType.UserControl, item.ElementIdentifierWithPath!, isExpanded: true, elementType);
 				}
 
 				// Elements hosting templates (directly or through a property) become nodes
@@ -327,7 +327,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 					|| (c.ItemType == HierarchyItemType.Property && c.Children?.Any(pc => pc.ItemType == HierarchyItemType.Template) == true)) == true)
 				{
 					var displayName = item.ElementIdentifier?.IsValid == true ? GetElementDisplayName(item, elementType) : item.DisplayName;
-					return new ScopeTreeNode(displayName, ScopeType.General, item.ElementIdentifierWithPath!, IsSelectable: true, elementType);
+					return new ScopeTreeNode(displayName, ScopeType.General, item.ElementIdentifierWithPath!, isExpanded: true, elementType);
 				}
 			}
 
@@ -343,7 +343,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 				}
 
 				var rootPath = item.ElementIdentifierWithPath ?? ElementIdentifier.Empty;
-				return new ScopeTreeNode(item.DisplayName, ScopeType.XamlPage, rootPath, IsSelectable: true);
+				return new ScopeTreeNode(item.DisplayName, ScopeType.XamlPage, rootPath, isExpanded: true);
 			}
 
 			// An element with a valid identifier that is neither a UserControl nor a template host
@@ -440,7 +440,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 				// elements. A single-value property's path also carries its sole child's
 				// identifier, or null when the property is empty.
 				var propertyIdentifier = childCollectionProperty
-					? selectableIdentifier + new ElementSelectionPath(Element: null, PropertyName: child.property.Metadata.Name, ChildIndex: null)
+					? selectableIdentifier + new ElementSelectionPath(ElementIdentifier: null, Property: child.property.Metadata.Name, Index: null)
 					: selectableIdentifier + new ElementSelectionPath(child.elements.FirstOrDefault()?.ToElementIdentifier(), child.property.Metadata.Name, null);
 
 				var childItems = new List<ElementHierarchyItem>();
@@ -578,7 +578,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 
 			// The template path names only the property, since a template is not itself an
 			// element.
-			var templateSelectablePath = new ElementSelectionPath(Element: null, PropertyName: property.Metadata.Name, ChildIndex: null);
+			var templateSelectablePath = new ElementSelectionPath(ElementIdentifier: null, Property: property.Metadata.Name, Index: null);
 			var templateIdentifier = ownerSelectableIdentifier + templateSelectablePath;
 
 			// Look up the template within the actual instance, and not into the XAML file:
@@ -700,7 +700,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 		{
 			var templateNodes = new List<(IProperty, ElementHierarchyItem)>();
 
-			var selectorSelectablePath = new ElementSelectionPath(Element: null, PropertyName: selectorProperty.Metadata.Name, ChildIndex: null);
+			var selectorSelectablePath = new ElementSelectionPath(ElementIdentifier: null, Property: selectorProperty.Metadata.Name, Index: null);
 			var selectorIdentifier = ownerSelectableIdentifier + selectorSelectablePath;
 
 			// Build the candidate DataTemplate child list without requiring the selector to have
@@ -794,7 +794,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 
 				var childCollectionProperty = child.property.Metadata.IsCollection;
 				var propertyIdentifier = childCollectionProperty
-					? selectableIdentifier + new ElementSelectionPath(Element: null, PropertyName: child.property.Metadata.Name, ChildIndex: null)
+					? selectableIdentifier + new ElementSelectionPath(ElementIdentifier: null, Property: child.property.Metadata.Name, Index: null)
 					: selectableIdentifier + new ElementSelectionPath(child.elements.FirstOrDefault()?.ToElementIdentifier(), child.property.Metadata.Name, null);
 
 				var childItems = new List<ElementHierarchyItem>();

@@ -178,7 +178,7 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 
 				explicitPropertyFromSubSelection = elementPropertySubSelection.Property;
 
-				if (elementSelection.PreviousSubSelection(elementPropertySubSelection) is { Value: { } parentElement })
+				if (elementSelection.PreviousSubSelection(elementPropertySubSelection) is { Value: FrameworkElement parentElement })
 				{
 					currentElement = parentElement;
 				}
@@ -191,7 +191,7 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 			{
 				subSelection = elementIndexSubSelection;
 				explicitPropertyFromSubSelection = property;
-				if (elementSelection.PreviousSubSelection(elementPropertySubSelectionForCollectionProperty) is { Value: { } parentElement })
+				if (elementSelection.PreviousSubSelection(elementPropertySubSelectionForCollectionProperty) is { Value: FrameworkElement parentElement })
 				{
 					currentElement = parentElement;
 				}
@@ -375,9 +375,9 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 					Name = propertyDetail.Name.Name + "Template",
 				};
 
-				templateName.XamlName = propertyDetail.Name.XamlName is { Length: > 0 }
+				templateName = templateName with { XamlName = propertyDetail.Name.XamlName is { Length: > 0 }
 					? $"{propertyDetail.Name.XamlName}Template"
-					: null;
+					: null };
 
 				if (pdsByName.ContainsKey(templateName))
 				{
@@ -514,9 +514,9 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 			// it tries the local name, but only when the class matches the element type.
 			PropertyName? xamlPropertyFullyQualified = xamlPropertyName.HasClassName
 				? xamlPropertyName.XamlClassName == elementType.Name && xamlPropertyName.XamlLocalName is { } localName
-					? new PropertyName($"{localName}", xamlPropertyName.XamlPrefix, XamlNamespace: xamlPropertyName.XamlNamespace)
+					? new PropertyName($"{localName}", xamlPropertyName.XamlPrefix, xamlNamespace: xamlPropertyName.XamlNamespace)
 					: null
-				: new PropertyName($"{elementType.Name}.{xamlPropertyName.Name}", xamlPropertyName.XamlPrefix, XamlNamespace: xamlPropertyName.XamlNamespace);
+				: new PropertyName($"{elementType.Name}.{xamlPropertyName.Name}", xamlPropertyName.XamlPrefix, xamlNamespace: xamlPropertyName.XamlNamespace);
 
 			var index = -1;
 

@@ -5,7 +5,6 @@ using Uno.UI.HotDesign.Client.Logic.PropertyProviders.KnownAttachedProperties;
 using Uno.UI.HotDesign.Logic.Abstractions;
 using Uno.UI.HotDesign.Logic.ComponentModel;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.Xaml.PropertySystem;
 using Microsoft.UI.Xaml.Controls;
 
 namespace Uno.UI.HotDesign.Client.Registrations;

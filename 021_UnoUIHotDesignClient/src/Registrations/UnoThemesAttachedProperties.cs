@@ -2,7 +2,6 @@ using System;
 using Uno.UI.HotDesign.Client.Logic.PropertyProviders.KnownAttachedProperties;
 using Uno.UI.HotDesign.Logic.ComponentModel;
 using Uno.UI.HotDesign.Models;
-using Uno.UI.HotDesign.Xaml.PropertySystem;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;

@@ -5,6 +5,8 @@ using Uno.UI.HotDesign;
 using Uno.UI.HotDesign.Client.AssemblyProviders;
 using Uno.UI.HotDesign.Client.Logic.AppFeatures;
 using Uno.UI.HotDesign.Client.Logic.DevServer;
+using Uno.UI.HotDesign.Client.Logic.Hosting;
+using Uno.UI.HotDesign.Client.Logic.Settings;
 using Uno.UI.HotDesign.Client.ToolboxItemProviders;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
@@ -29,11 +31,14 @@ public class DevServerLicenseTests
 		Environment.SetEnvironmentVariable("UNO_DEVSERVER_PORT", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
 		// The designer starts before the dev-server client connects (it waits for the client to become available).
 		var features = ApplicationFeatures.Default with { ServerProcessorPath = "Uno.UI.HotDesign.Server.dll", AppInstanceId = "test" };
-		var (rcs, hds) = await TestUiThread.Run(() =>
+		var (rcs, hds, hosting) = await TestUiThread.Run(() =>
 		{
 			var rcs = new RemoteControlService(features, new RemoteControlClientProxy(isNested: false));
-			return (rcs, new HotDesignService(new AppFeaturesManager(ExternalAssembliesProvider.Default, LocalAssembliesProvider.Default), rcs));
+			var appFeatures = new AppFeaturesManager(ExternalAssembliesProvider.Default, LocalAssembliesProvider.Default);
+			// UseStudio's start-up launch (launch flag set): it opens the designer only once the licence answer allows it.
+			return (rcs, new HotDesignService(appFeatures, rcs), new HostingService(null!, rcs, appFeatures, new HotDesignSettingsManager(appFeatures), launchHotDesignOnStart: true));
 		});
+		var startupLaunch = hosting.LaunchHotDesignOnStartup();
 		var client = RemoteControlClient.Initialize(typeof(DevServerLicenseTests));
 		try
 		{
@@ -63,6 +68,8 @@ public class DevServerLicenseTests
 			Assert.True(await rcs.WaitForLicenseResponse().WaitAsync(TimeSpan.FromSeconds(5)));
 			for (var i = 0; i < 50 && hds.Status == HotDesignStatus.Initializing; i++) await Task.Delay(100);
 			Assert.False(hds.IsReadyState);
+			await startupLaunch.WaitAsync(TimeSpan.FromSeconds(5)); // no window: a launch would throw here
+			Assert.False(hosting.HotDesignIsActive);
 			return hds.Status;
 		}
 		finally

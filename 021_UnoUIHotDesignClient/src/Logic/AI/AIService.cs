@@ -60,7 +60,7 @@ internal class AIService : IAIService
 		// Check for cancellation before queuing work
 		if (ct.IsCancellationRequested)
 		{
-			return new GenerateXamlResponseMessage(generationRequestId, (Guid?)null, null, null, 0, 0, 0, null, null, IsCancelled: true);
+			return new GenerateXamlResponseMessage(generationRequestId, (Guid?)null, null, null, 0, 0, 0, null, null, Canceled: true);
 		}
 		
 		// Queue work on the main thread
@@ -98,7 +98,7 @@ internal class AIService : IAIService
 					var improveOptions = DesignThreadImproveOptionsBuilder.Create()
 						.WithUserFeedback(options.UserPrompt ?? string.Empty)
 						.WithScreenshot(options.PreviousGenerationImage)
-						.AddImages(options.UserImages?.Select(x => x.Bytes))
+						.AddImages(options.UserImages?.Select(x => x.data))
 						.WithTemperature(1.0)
 						.Build();
 
@@ -134,8 +134,8 @@ internal class AIService : IAIService
 						"Page" => RootElementType.Page,
 						"UserControl" => RootElementType.UserControl,
 						"ContentDialog" => RootElementType.ContentDialog,
-						"DataTemplate" => RootElementType.Template,
-						_ => RootElementType.None
+						"DataTemplate" => RootElementType.DataTemplate,
+						_ => RootElementType.Unspecified
 					};
 
 					var initializeOptions = DesignThreadInitializeOptionsBuilder.Create()
@@ -143,7 +143,7 @@ internal class AIService : IAIService
 						.WithViewName(options.ViewName)
 						.WithUserPrompt(options.UserPrompt)
 						.WithRootElement(rootElementType)
-						.AddImages(options.UserImages?.Select(x => x.Bytes))
+						.AddImages(options.UserImages?.Select(x => x.data))
 						.WithTemperature(1.0);
 
 					if (options.ExistingXaml)
@@ -153,14 +153,14 @@ internal class AIService : IAIService
 
 					var result = await coordinator.CreateThreadAndRunAsync(initializeOptions.Build(), progress, ct);
 					
-					completion.TrySetResult(new GenerateXamlResponseMessage(generationRequestId, result.ThreadId, result.ExtractedXaml, null, 0, 0, 0, null, null, false));
+					completion.TrySetResult(new GenerateXamlResponseMessage(generationRequestId, result.ThreadId, result.GeneratedXaml, null, 0, 0, 0, null, null, false));
 					return;
 				}
 			}
 			catch (OperationCanceledException)
 			{
 				progressReport("Canceled...", generationRequestId);
-				completion.TrySetResult(new GenerateXamlResponseMessage(generationRequestId, (Guid?)null, null, null, 0, 0, 0, null, null, IsCancelled: true));
+				completion.TrySetResult(new GenerateXamlResponseMessage(generationRequestId, (Guid?)null, null, null, 0, 0, 0, null, null, Canceled: true));
 			}
 			catch (Exception e)
 			{
@@ -170,13 +170,13 @@ internal class AIService : IAIService
 				{
 					progressReport("Token Limited", generationRequestId);
 					completion.TrySetResult(new GenerateXamlResponseMessage(generationRequestId, (Guid?)null, null, null, 0, 0, 0, "Token Limited",
-						e.Message + Environment.NewLine + e.StackTrace, IsCancelled: false));
+						e.Message + Environment.NewLine + e.StackTrace, Canceled: false));
 				}
 				else
 				{
 					progressReport("Error", generationRequestId);
 					completion.TrySetResult(new GenerateXamlResponseMessage(generationRequestId, (Guid?)null, null, null, 0, 0, 0, "Error",
-						e.Message + Environment.NewLine + e.StackTrace, IsCancelled: false));
+						e.Message + Environment.NewLine + e.StackTrace, Canceled: false));
 				}
 			}
 			finally
@@ -207,7 +207,7 @@ internal class AIService : IAIService
 		catch (Exception ex)
 		{
 			return new GenerateXamlResponseMessage(generationRequestId, (Guid?)null, null, null, 0, 0, 0, "Error",
-			ex.Message + Environment.NewLine + ex.StackTrace, IsCancelled: false);
+			ex.Message + Environment.NewLine + ex.StackTrace, Canceled: false);
 		}
 	}
 

@@ -16,6 +16,7 @@ using Uno.UI.HotDesign.Client.HotReload;
 using Uno.UI.HotDesign.Client.Logic.Abstractions;
 using Uno.UI.HotDesign.Client.Logic.DevServer;
 using Uno.UI.HotDesign.Client.Logic.PropertyProviders;
+using Uno.UI.HotDesign.Client.Logic.ObjectProperties;
 using Uno.Disposables;
 using Microsoft.Extensions.Logging;
 using Uno.UI.HotDesign.Messages;
@@ -99,7 +100,7 @@ internal sealed partial class HostingService : IHostingService, IDisposable
 			if (content.XamlRoot is { } root)
 			{
 				_overlay = DiagnosticsOverlay.Get(root);
-				_overlay.Style = DiagnosticsOverlayHelper.GetDefaultStyle();
+				_overlay.Style = DiagnosticsOverlayHelper.GetDefaultStyle() ?? _overlay.Style;
 				// Removed before adding so repeated calls never leave two subscriptions on the
 				// same overlay.
 				_overlay.ManipulationDelta -= Overlay_ManipulationDelta;
@@ -114,7 +115,7 @@ internal sealed partial class HostingService : IHostingService, IDisposable
 				{
 					var settings = _settingsManager.Current;
 					//If the user choses muliple display of app and Hot Design, he gets another window instance, so he maybe will need Uno Tools
-					_toolingOption = settings.ShowToolingInApp ? ToolingOption.ShowToolsInApp : ToolingOption.LaunchWindow;
+					_toolingOption = settings.ShowToolingInApp ? ToolingOption.InApp : ToolingOption.External;
 
 					// Create and add the entry button to the main UI
 					//
@@ -127,7 +128,6 @@ internal sealed partial class HostingService : IHostingService, IDisposable
 						"HotDesignId",
 						"Hot Design",
 						_entryButton,
-						findInjectedHost: null,
 						position: default
 					);
 
@@ -549,11 +549,11 @@ internal sealed partial class HostingService : IHostingService, IDisposable
 	/// Statuses that show the entry button; any other status collapses it.
 	/// </summary>
 	private bool IsEnabledHotDesignServiceStatus => HotDesignService.Status is
-		HotDesignStatus.Connected
-		or HotDesignStatus.NotConnected
-		or HotDesignStatus.ConnectionAvailable
-		or HotDesignStatus.RequiresLicenseAcceptance
-		or HotDesignStatus.RequiresLicenseProject;
+		HotDesignStatus.Ready
+		or HotDesignStatus.Initializing
+		or HotDesignStatus.TrialPeriod
+		or HotDesignStatus.Unlicensed or HotDesignStatus.TrialExpired
+		or HotDesignStatus.Registered;
 
 	private bool ShouldHideOverlay(DiagnosticsOverlay ov)
 	{
@@ -610,7 +610,7 @@ internal sealed partial class HostingService : IHostingService, IDisposable
 			if (_toolingOption is { } option)
 			{
 				this.Log().LogTrace("HostingService: Setting tooling option to {Option}", _toolingOption);
-				viewModel.ShowsToolsInApp = option == ToolingOption.ShowToolsInApp;
+				viewModel.ShowsToolsInApp = option == ToolingOption.InApp;
 
 				_toolingOption = null;
 			}

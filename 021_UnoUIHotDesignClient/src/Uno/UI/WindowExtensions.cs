@@ -267,7 +267,7 @@ public static partial class WindowExtensions
 			// Overrides persisted values so a nested instance starts with a neutral layout
 			// regardless of what the user saved.
 			settings.VisualMode = VisualMode.None;
-			settings.VisiblePanels = VisiblePanel.Default;
+			settings.VisiblePanels = VisiblePanel.All;
 		}
 
 		if (typeof(ActivationWrapper).Log().IsEnabled(LogLevel.Trace))
