@@ -102,6 +102,8 @@ public sealed partial class HomePage : PageBase, IFocusableItemsProvider, INotif
                 };
                 content.Children.Add(preWarmClip);
                 preWarmPage.UpdateLayout();
+                // Dropped once loaded: left in the 1x1 clip, its ItemsRepeater (zero-height viewport) re-lays out every frame.
+                preWarmPage.Loaded += (_, _) => content.Children.Remove(preWarmClip);
             }
         }
 	}
