@@ -11,7 +11,7 @@ namespace Uno.UI.HotDesign.Client.Controls
 		// Item template of the preview repeaters: one thumbnail per preview item.
 		private DataTemplate CreateThumbnailTemplate()
 		{
-			return new DataTemplate(() => CreateThumbnailPresenter());
+			return new DataTemplate(null, (_, _) => CreateThumbnailPresenter());
 		}
 
 		private UIElement CreateThumbnailPresenter()

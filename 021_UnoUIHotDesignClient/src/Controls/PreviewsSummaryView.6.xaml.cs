@@ -8,20 +8,23 @@ using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media.Animation;
 using Uno.UI.HotDesign.Client.Core.Helpers;
-using Uno.UI.HotDesign.Client.ViewModels.Previews;
-using Uno.UI.HotDesign.Client.Views.Alerts;
-using Uno.UI.HotDesign.Client.Views.ProjectDesigner.Previews;
 using Uno.UI.HotDesign.Messages;
-using Uno.UI.RemoteControl.Messaging.HotDesign.Previews;
 using Uno.Extensions;
 using Uno.Logging;
 using Windows.Foundation;
 using Size = Windows.Foundation.Size;
-using Uno.UI.HotDesign.Client.Core.Helpers.UI;
 
 namespace Uno.UI.HotDesign.Client.Controls;
 
 internal sealed partial class PreviewsSummaryView : UserControl
 {
-    
+    // Chevron pair of each carousel viewer, found once (UpdateChevronVisibility); weak keys drop with the viewer.
+    private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<ScrollViewer, ChevronPair> _chevronCache = new();
+    private sealed record ChevronPair(Button? Left, Button? Right);
+
+    // Handlers of the code-built carousel card (.7): its two overlay buttons page the visible strip left/right.
+    private void FlatDisplayButton_Click(object sender, RoutedEventArgs e) => CarouselChevronLeft_Click(sender, e);
+    private void GroupedDisplayButton_Click(object sender, RoutedEventArgs e) => CarouselChevronRight_Click(sender, e);
+    private void ScrollPanel_ViewChanged(object? sender, ScrollViewerViewChangedEventArgs e) => CarouselScrollViewer_ViewChanged(sender!, e);
+    private void ScrollPanel_SizeChanged(object sender, SizeChangedEventArgs e) => CarouselScrollViewer_SizeChanged(sender, e);
 }

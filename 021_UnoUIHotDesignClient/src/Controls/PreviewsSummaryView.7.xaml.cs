@@ -12,7 +12,7 @@ internal sealed partial class PreviewsSummaryView : UserControl
     /// </summary>
     private DataTemplate CreatePreviewCardTemplate()
     {
-        return new DataTemplate(() =>
+        return new DataTemplate(null, (_, _) =>
         {
             // The two panels differ only in name and source: VisiblePreviews for the flat list,
             // ChildCards for the grouped list. The Name lets each card's panel be found and shown
@@ -52,7 +52,7 @@ internal sealed partial class PreviewsSummaryView : UserControl
             // The trigger follows the card's HasChildCards, so a card with child entries enters
             // CarouselGroupedState, and otherwise the group has no active state.
             var childCardsTrigger = new StateTrigger();
-            childCardsTrigger.SetBinding(StateTrigger.IsActiveProperty, new Microsoft.UI.Xaml.Data.Binding() { Path = "HasChildCards" });
+            Microsoft.UI.Xaml.Data.BindingOperations.SetBinding(childCardsTrigger, StateTrigger.IsActiveProperty, new Microsoft.UI.Xaml.Data.Binding() { Path = "HasChildCards" });
 
             var groupedState = new VisualState { Name = "CarouselGroupedState" };
             groupedState.StateTriggers.Add(childCardsTrigger);
@@ -90,7 +90,7 @@ internal sealed partial class PreviewsSummaryView : UserControl
         scrollPanel.SizeChanged += ScrollPanel_SizeChanged;
 
         var panel = new Border { Name = name, Child = scrollPanel };
-        ApplyResource(panel, FrameworkElement.BackgroundProperty, "HD_CanvasBackgroundBrush", isThemeResource: true);
+        ApplyResource(panel, Border.BackgroundProperty, "HD_CanvasBackgroundBrush", isThemeResource: true);
         ApplyResource(panel, Border.CornerRadiusProperty, "ChildrenContainerCornerRadius", isThemeResource: false);
         ApplyResource(panel, FrameworkElement.MarginProperty, "ChildrenContainerMargin", isThemeResource: false);
         ApplyResource(panel, Border.PaddingProperty, "ChildrenContainerPadding", isThemeResource: false);
@@ -103,17 +103,8 @@ internal sealed partial class PreviewsSummaryView : UserControl
         ApplyResource(icon, IconElement.ForegroundProperty, "TextFillColorPrimaryBrush", isThemeResource: true);
 
         var button = new Button { Content = icon };
-        ApplyResource(button, FrameworkElement.BackgroundProperty, "HD_BackgroundBrush", isThemeResource: true);
+        ApplyResource(button, Control.BackgroundProperty, "HD_BackgroundBrush", isThemeResource: true);
         ApplyResource(button, Control.BorderBrushProperty, "SurfaceStrokeColorFlyoutBrush", isThemeResource: true);
         return button;
-    }
-
-    /// <summary>
-    /// isThemeResource chooses theme lookup, so brushes follow theme changes while styles and sizes
-    /// resolve once.
-    /// </summary>
-    private static void ApplyResource(DependencyObject target, DependencyProperty property, string key, bool isThemeResource)
-    {
-        global::Uno.UI.ResourceResolverSingleton.Instance.ApplyResource(target, property, key, isThemeResourceExtension: isThemeResource, isHotReloadSupported: false, context: GlobalStaticResources.__ParseContext_);
     }
 }

@@ -10,11 +10,11 @@ internal sealed partial class PreviewsSummaryView
 {
     // Template of one preview group: a title badge above a dashed frame holding the thumbnails.
     internal static DataTemplate CreatePreviewGroupTemplate()
-        => new DataTemplate(BuildPreviewGroup);
+        => new DataTemplate(null, (_, _) => BuildPreviewGroup());
 
     // Template of one thumbnail inside a preview group.
     internal static DataTemplate CreatePreviewThumbnailTemplate()
-        => new DataTemplate(BuildPreviewThumbnail);
+        => new DataTemplate(null, (_, _) => BuildPreviewThumbnail());
 
     private static UIElement BuildPreviewGroup()
     {
@@ -36,7 +36,7 @@ internal sealed partial class PreviewsSummaryView
         };
         // The badge fill uses the same brush as the frame stroke, so title and frame match when
         // the theme changes.
-        ApplyResource(titleBadge, FrameworkElement.BackgroundProperty, "HD_ParentStrokeBrush", isThemeResource: true);
+        ApplyResource(titleBadge, Border.BackgroundProperty, "HD_ParentStrokeBrush", isThemeResource: true);
 
         var frame = new Rectangle
         {

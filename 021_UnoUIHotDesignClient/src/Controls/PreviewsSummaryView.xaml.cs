@@ -4,7 +4,6 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Input;
 using Microsoft.UI.Xaml.Media;
-using Uno.UI.HotDesign.Client.Presentation;
 using Uno.UI.HotDesign.Models;
 using Windows.System;
 using Microsoft.UI.Dispatching;
