@@ -2397,8 +2397,9 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 		// A new request id is issued per call. BroadcastContextOptions and interrupted chat
 		// messages report it, and CancelGenerateXaml clears it.
-		_currentGenerationRequestId = Guid.NewGuid();
+		_currentGenerationRequestId = _chatManager?.CreateNewGeneration() ?? Guid.NewGuid();
 		var requestId = _currentGenerationRequestId.Value;
+		_chatManager?.AddMessageAndBroadcast(new ChatViewMessage(ChatMessageType.User, requestId, null, options?.UserPrompt, null, null, agentContextOptions, options, null, null, null), MessageSender.User);
 
 		// The default response carries no XAML. The finally block always sends it, including on
 		// early returns (missing data context) and on cancellation, so the listener always
@@ -2440,6 +2441,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 				this.SendMessage<FlushMessage>();
 
 				generationResponse = generated;
+				_chatManager?.AddMessageAndBroadcast(new ChatViewMessage(ChatMessageType.AIGeneratedXamlPreview, requestId, generated.GenerationThreadId, null, generatedXaml, null, null, null, null, null, null), MessageSender.Assistant);
 			}
 		}
 		catch (Exception ex)

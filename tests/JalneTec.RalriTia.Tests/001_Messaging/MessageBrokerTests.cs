@@ -26,7 +26,7 @@ public sealed class DevServerPeer : IDisposable
 
 	public RemoteControlClient Client { get; }
 
-	public void Dispose() { Client.Dispose(); Listener.Stop(); }
+	public void Dispose() { MessageBroker.NestedRemoteControlClient = null; Client.Dispose(); Listener.Stop(); }
 }
 
 [Collection("dev-server client")]
