@@ -59,6 +59,8 @@ public sealed class EngineTests : IDisposable
 
         var universe = await ReceiveUniverse(1, [10, 20, 30]);
         Assert.Equal(512, universe.Length);
+        // The status is computed again when the output turns active, which can lag the first packet.
+        for (var i = 0; i < 40 && engine.OperationStatus.Value.Status != OperationStatuses.PlayingCue; i++) await Task.Delay(50);
         Assert.Equal(OperationStatuses.PlayingCue, engine.OperationStatus.Value.Status);
     }
 
