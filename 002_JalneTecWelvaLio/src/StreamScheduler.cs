@@ -510,7 +510,7 @@ namespace JalneTec.WelvaLio
         public long OverwrittenInputFrames => Interlocked.Read(ref overwrittenInputFrames);
         public ManualResetEvent StagersHaveData => stagersHaveData;
         public EndOfDataOperations? EndOfDataOperation { get; set; }
-        public EndOfDataOperations DefaultEndOfDataOperation { get; set; } = EndOfDataOperations.StoppingOutput;
+        public EndOfDataOperations DefaultEndOfDataOperation { get; set; } = EndOfDataOperations.Stop;
         public MergeModes MergeMode { get; set; }
 
         public IMasterClock MasterClock => masterClock;
@@ -623,9 +623,9 @@ namespace JalneTec.WelvaLio
         {
             return input switch
             {
-                EndOfDataOperations.RepeatLast => InternalEndOfDataOperations.RepeatLast,
+                EndOfDataOperations.Repeat => InternalEndOfDataOperations.RepeatLast,
                 EndOfDataOperations.Blackout => InternalEndOfDataOperations.Blackout,
-                EndOfDataOperations.StoppingOutput => InternalEndOfDataOperations.StoppingOutput,
+                EndOfDataOperations.Stop => InternalEndOfDataOperations.StoppingOutput,
                 EndOfDataOperations.BlackoutAndStop => InternalEndOfDataOperations.BlackoutAndStop,
                 _ => throw new ArgumentOutOfRangeException(nameof(input), input, null)
             };

@@ -1306,6 +1306,7 @@ public class RestoreItemModel
     public int? Id { get; set; }
     public string? Code { get; set; }
     public string? Name { get; set; }
+    public string? Folder { get; set; }
 }
 
 /// <summary>A custom menu (Code, Name, Items) or one of its items (Type, Action, ...); a SubMenu item nests a menu.</summary>

@@ -230,7 +230,7 @@ public static class Transform
     public static RestoreInfoModel RestoreInfoToWeb(BackupRestoreInfo info) => new()
     {
         Title = info.Title,
-        Items = info.Items.Select(i => new RestoreItemModel { Type = i.type.ToString().ToUpperInvariant(), Id = i.item?.Id, Code = i.item?.Code, Name = i.item?.Name }).ToList(),
+        Items = info.Items.Select(i => new RestoreItemModel { Type = i.type.ToString().ToUpperInvariant(), Id = i.item?.Id, Code = i.item?.Code, Name = i.item?.Name, Folder = i.item?.Folder }).ToList(),
     };
     public static RoleModel RoleToWeb(TimeZoneInfo? tz, Role role, object? context) => With(Copy(role, new RoleModel()), tz, role);
     public static RoleModel SearchRoleToWeb(Role role, TimeZoneInfo? tz) => Copy(role, new RoleModel());

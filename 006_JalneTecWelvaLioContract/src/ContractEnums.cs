@@ -19,9 +19,7 @@ namespace JalneTec.WelvaLio.Contract
     public enum EndOfDataOperations
     {
         Stop = 0,
-        StoppingOutput = Stop,
         Repeat = 1,
-        RepeatLast = Repeat,
         Hold = 2,
         Blackout = 3,
         BlackoutAndStop = 4,
@@ -38,16 +36,7 @@ namespace JalneTec.WelvaLio.Contract
     {
         Unknown = 0,
         File = 1,
-        Recording = File,
-        TimeSequenced = File,
-        Capture = File,
-        DMXCue = File,
-        COSMOS = File,
         Static = 2,
-        Snapshot = Static,
-        StaticLighting = Static,
-        SNAPSHOT = Static,
-        Fseq = File,
         DmxJson = 4,
     }
 

@@ -41,7 +41,7 @@ public class Cue : DataEntity, IHasCode
     public static string GetCueFileName(int cueId, CueTypes cueType) => cueType switch
     {
         CueTypes.Static or CueTypes.DmxJson => $"{cueId}.json",
-        _ => $"{cueId}.pdrec"
+        _ => $"{cueId}.cap"
     };
 
     public static string GetWaveformFileName(int cueId) => $"{cueId}.peaks";

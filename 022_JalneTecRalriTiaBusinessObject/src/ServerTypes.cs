@@ -172,7 +172,8 @@ public class BackupData
         public string? Folder { get; set; }
 
         public SubItem() { }
-        public SubItem(BackupFile file) { Name = file.ArchiveName; File = Path.GetFileName(file.File); }
+        /// <summary>Name is the item's entry in the archive (under Folder), the one a per-item restore extracts.</summary>
+        public SubItem(BackupFile file) { Name = File = Path.GetFileName(file.File); Folder = file.Folder ?? string.Empty; }
     }
 
     public int SerializationVersion { get; set; } = 1;

@@ -89,7 +89,7 @@ namespace JalneTec.RalriTia.Controllers
                         Bytes = new FileInfo(tempFileName).Length,
                         Name = file.FileName,
                         Code = await this.storageManager.GetNextCueCode(),
-                        CueType =  MagnusEngine.Contract.CueTypes.Fseq,
+                        CueType =  MagnusEngine.Contract.CueTypes.File,
                     };
 
                     // The record is saved before its content, presumably so that the cue exists

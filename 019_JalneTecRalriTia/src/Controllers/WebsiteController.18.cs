@@ -497,7 +497,7 @@ namespace JalneTec.RalriTia.Controllers
 				UsedCosmosIds = metadata.UsedCosmosIds?.ToList() ?? new List<int>(),
 				PeriodMS = new Milliseconds(metadata.PeriodMS.GetValueOrDefault()),
 				ContentHash = metadata.ContentHash,
-				CueType = CueTypes.DMXCue
+				CueType = CueTypes.File
 			};
 			
 			var captureFile = string.Empty;

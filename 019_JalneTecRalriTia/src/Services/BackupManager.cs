@@ -28,9 +28,9 @@ public class BackupManager(ILogger<BackupManager> log, IConfigManager configMana
                 var data = new BackupData
                 {
                     BackupType = backupType, MachineName = info.MachineName, Timestamp = info.Timestamp, Version = info.Version,
-                    Cues = list.Where(x => x.BackupPart == BackupParts.Cue).Select(x => new BackupData.SubItem { Name = x.ArchiveName, File = Path.GetFileName(x.File) }).ToList(),
-                    Sounds = list.Where(x => x.BackupPart == BackupParts.Sound).Select(x => new BackupData.SubItem { Name = x.ArchiveName, File = Path.GetFileName(x.File) }).ToList(),
-                    Timelines = list.Where(x => x.BackupPart == BackupParts.Timeline).Select(x => new BackupData.SubItem { Name = x.ArchiveName, File = Path.GetFileName(x.File) }).ToList(),
+                    Cues = list.Where(x => x.BackupPart == BackupParts.Cue).Select(x => new BackupData.SubItem(x)).ToList(),
+                    Sounds = list.Where(x => x.BackupPart == BackupParts.Sound).Select(x => new BackupData.SubItem(x)).ToList(),
+                    Timelines = list.Where(x => x.BackupPart == BackupParts.Timeline).Select(x => new BackupData.SubItem(x)).ToList(),
                 };
                 using var w = new StreamWriter(zip.CreateEntry(IdEntry).Open());
                 w.Write(JsonConvert.SerializeObject(data));

@@ -284,6 +284,7 @@ public class ConfigManager : IConfigManager
         Directory.CreateDirectory(Path.Combine(hostConfig.ImageFolder));
 
         Directory.CreateDirectory(hostConfig.TransferFolder);
+        Directory.CreateDirectory(hostConfig.BackupFolder);
 
         if (PlatformEnvironment.Current.Deployment == DeploymentEnvironment.Balena &&
             !string.IsNullOrEmpty(hostConfig.OverrideHostName))

@@ -166,7 +166,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
         // The file names below depend on the id the save returned, so this must be set before they
         // are built.
         orig.CueId = ret.Id;
-        if (orig.CueType == CueTypes.TimeSequenced)
+        if (orig.CueType == CueTypes.File)
         {
             var origFilename = GetCueFullFileName(sourceId, orig.CueType);
             var copyFilename = GetCueFullFileName(orig.CueId, orig.CueType);
@@ -188,7 +188,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
             log.LogInformation("Cloned cue {CueId} to file {Filename} with {Bytes:N0} bytes, code {PlayerCode}",
             orig.CueId, copyFilename, orig.Bytes, orig.Code);
         }
-        else if (orig.CueType == CueTypes.StaticLighting)
+        else if (orig.CueType == CueTypes.Static)
         {
             var origWavePath = Path.Combine(CueFolder, Cue.GetWaveformFileName(sourceId));
             if (File.Exists(origWavePath))
@@ -2058,7 +2058,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
                         // applied to the player once the player is loaded.
                         var effectiveLayer = ev.PlaybackLayer ?? cue.PlaybackLayer ?? 0;
 
-                        var cueEvent = cue.CueType == CueTypes.TimeSequenced
+                        var cueEvent = cue.CueType == CueTypes.File
                             ? (DimmableTimelineEvent)new TimelineEventCaptureCue($"Int_{ev.TimelineEventId}", async () =>
                             {
                                 var (inp, outp) = CombineInOutPoints(cue.InPointMS, cue.OutPointMS, ev.InPointMS, ev.OutPointMS);
@@ -2078,7 +2078,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
                             {
                                 ApplyExclusion = (player, faderIn, fade) => portOperationManager.StopConflictingPlayers(player, faderIn, fade)
                             }
-                            : cue.CueType == CueTypes.StaticLighting ? new TimelineEventSnapshotCue($"Int_{ev.TimelineEventId}", async () =>
+                            : cue.CueType == CueTypes.Static ? new TimelineEventSnapshotCue($"Int_{ev.TimelineEventId}", async () =>
                             {
                                 var player = await portOperationManager.LoadPlayer(fullCueFileName, cue.PeriodMS, Milliseconds.FromMS(maxDuration), cue.CueId, cue.CueType);
                                 player.ZoneId = cue.ZoneId;
@@ -2273,7 +2273,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
         var list = await dataManager.ListCues(searchPattern, extraFilter);
 
         // Update missing durations
-        foreach (var item in list.Where(x => x.CueType == CueTypes.TimeSequenced && x.Bytes > 1000 && 
+        foreach (var item in list.Where(x => x.CueType == CueTypes.File && x.Bytes > 1000 && 
             (x.FileDurationMS == Milliseconds.Zero || !x.UsedCosmosIds.Any() || x.PeriodMS == Milliseconds.Zero)))
         {
             log.LogWarning("Updating duration on cue {CueId}", item.CueId);

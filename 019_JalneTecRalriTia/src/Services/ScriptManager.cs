@@ -1,15 +1,23 @@
 // Runs user scripts (JavaScript, Jint) one at a time per script: manual or triggered runs, event handlers (onStartup, onScheduleFired, ...)
-// and value-transform scripts. A script sees `payload`, `source`, `store` (kept between runs), `log(text)` and `run(actionType, code)`.
+// and value-transform scripts. A script sees `payload`, `source`, `store` (kept between runs), `log(text)`, `run(actionType, code)`,
+// `ctx` (trigger source, time) and `dmx`, the API the new-script template shows (cues, presets, master dimmer, fixtures, control values).
 using System.Collections.Concurrent;
+using System.Globalization;
+using System.Reflection;
 using Jint;
 using Jint.Native;
+using Jint.Native.Object;
+using Jint.Runtime.Interop;
 using JalneTec.RalriTia.BusinessObject;
 using JalneTec.RalriTia.Interfaces;
+using JalneTec.WelvaLio;
+using JalneTec.WelvaLio.Contract;
 using Microsoft.Extensions.Logging;
 
 namespace JalneTec.RalriTia.Services;
 
-public class ScriptManager(ILogger<ScriptManager> log, IStorageManager storageManager) : IScriptManager
+public class ScriptManager(ILogger<ScriptManager> log, IStorageManager storageManager, IFixtureManager fixtureManager,
+    IControlValueManager controlValueManager, PortOperationManager portOperationManager) : IScriptManager
 {
     private static readonly TimeSpan RunTimeout = TimeSpan.FromSeconds(30);
     private readonly ConcurrentDictionary<int, (ScriptRunStatus Status, CancellationTokenSource Cts)> runs = new();
@@ -24,17 +32,21 @@ public class ScriptManager(ILogger<ScriptManager> log, IStorageManager storageMa
 
     private Engine CreateEngine(Script script, ScriptInvocation invocation, CancellationToken ct, string? storeJson)
     {
-        var engine = new Engine(o => o.TimeoutInterval(RunTimeout).LimitMemory(64_000_000).CancellationToken(ct));
+        var engine = new Engine(o => o.TimeoutInterval(RunTimeout).LimitMemory(64_000_000).CancellationToken(ct)
+            .SetTypeResolver(new TypeResolver { MemberNameComparer = StringComparer.OrdinalIgnoreCase }));
+        var logText = new Action<object>(text => log.LogInformation("Script {Code}: {Text}", script.Code, text));
         engine.SetValue("payload", invocation.Payload);
         engine.SetValue("source", invocation.Source);
         engine.SetValue("triggerCode", invocation.TriggerCode);
-        engine.SetValue("log", new Action<object>(text => log.LogInformation("Script {Code}: {Text}", script.Code, text)));
+        engine.SetValue("log", logText);
+        engine.SetValue("dmx", new ScriptDmxApi(storageManager, fixtureManager, controlValueManager, portOperationManager, logText, ct));
         engine.SetValue("run", new Action<string, string>((type, code) =>
         {
             if (!Enum.TryParse<TriggerActionTypes>(type, true, out var actionType)) throw new ArgumentException($"Unknown action type {type}");
             storageManager.ProcessTriggerAction(new TriggerActionBase { Type = actionType, PlayCode = code }).GetAwaiter().GetResult();
         }));
         engine.Execute($"var store = {(string.IsNullOrWhiteSpace(storeJson) ? "{}" : storeJson)};");
+        engine.Execute("var ctx = { trigger: { source: source }, now: { iso: new Date().toISOString() } };");
         return engine;
     }
 
@@ -129,4 +141,59 @@ public class ScriptManager(ILogger<ScriptManager> log, IStorageManager storageMa
             return null;
         }
     }
+}
+
+/// <summary>The scripts' `dmx` object (members are matched without regard to case, so `dmx.playCue` calls PlayCue); each member calls the program's managers.</summary>
+public class ScriptDmxApi(IStorageManager storageManager, IFixtureManager fixtureManager, IControlValueManager controlValueManager,
+    PortOperationManager portOperationManager, Action<object> log, CancellationToken ct)
+{
+    public ScriptControlValueApi ControlValue { get; } = new(controlValueManager);
+
+    /// <summary>playCue(code, { fadeIn, loop }): fadeIn in ms, loop as the cue's loop count.</summary>
+    public void PlayCue(string code, JsValue? options = null)
+    {
+        var cue = storageManager.GetCueByCode(code).GetAwaiter().GetResult() ?? throw new ArgumentException($"Cue {code} not found");
+        storageManager.PlayCue(cue.CueId, (int?)Option(options, "loop"), Milliseconds.FromMS(Option(options, "fadeIn"))).GetAwaiter().GetResult();
+    }
+
+    public void FadeToPreset(string code, double ms = 0)
+    {
+        var preset = storageManager.GetPresetByCode(code).GetAwaiter().GetResult() ?? throw new ArgumentException($"Preset {code} not found");
+        storageManager.FadeToPreset(preset.PresetId, Milliseconds.FromMS(ms)).GetAwaiter().GetResult();
+    }
+
+    public void MasterDimmer(double level, double ms = 0) => storageManager.FadeMasterDimmer(Milliseconds.FromMS(ms), level).GetAwaiter().GetResult();
+
+    /// <summary>setFixture(code, { red, intensity, ... }): the named modifier values (0-1) of the fixture, as the fixture-control page sets them.</summary>
+    public void SetFixture(string code, JsValue values)
+    {
+        var instance = storageManager.GetFixtureInstanceFromCode(code) ?? throw new ArgumentException($"Fixture {code} not found");
+        var modifier = new FixtureModifier(fixtureManager.GetFixtureControlData(instance.FixtureInstanceId)?.Modifier ?? new FixtureModifier());
+        foreach (var (key, value) in values.AsObject().GetOwnProperties())
+            (typeof(FixtureModifier).GetProperty(key.ToString(), BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase)
+                ?? throw new ArgumentException($"Unknown fixture value {key}")).SetValue(modifier, value.Value.AsNumber());
+        storageManager.UpdateFixtureControl(instance.FixtureInstanceId, modifier, nameof(ScriptManager));
+    }
+
+    public bool IsPlaying(string code) => portOperationManager.OperationStatus.Value.IsPlaying(PlayingDataTypes.Cue, code);
+
+    /// <summary>Fades out the playing sound and cue, as a stop-output trigger does.</summary>
+    public void FadeOut(double ms = 0)
+    {
+        storageManager.FadeOutSound(Milliseconds.FromMS(ms)).GetAwaiter().GetResult();
+        storageManager.FadeOutCue(Milliseconds.FromMS(ms)).GetAwaiter().GetResult();
+    }
+
+    /// <summary>Waits, ending early when the run is cancelled.</summary>
+    public void Sleep(double ms) => ct.WaitHandle.WaitOne(TimeSpan.FromMilliseconds(ms));
+
+    public void Log(object text) => log(text);
+
+    static double? Option(JsValue? options, string name) => options is ObjectInstance o && o.Get(name).IsNumber() ? o.Get(name).AsNumber() : null;
+}
+
+public class ScriptControlValueApi(IControlValueManager controlValueManager)
+{
+    public void Set(string code, object value) =>
+        controlValueManager.ProcessOperation(code, ControlValueOperation.Set, Convert.ToString(value, CultureInfo.InvariantCulture)).GetAwaiter().GetResult();
 }

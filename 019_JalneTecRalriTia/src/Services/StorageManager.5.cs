@@ -309,7 +309,7 @@ namespace JalneTec.RalriTia.Services
                 return null;
             }
 
-            if (cue.CueType != CueTypes.Snapshot && cue.CueType != CueTypes.Recording)
+            if (cue.CueType != CueTypes.Static && cue.CueType != CueTypes.File)
             {
                 return null;
             }
@@ -326,7 +326,7 @@ namespace JalneTec.RalriTia.Services
                     return waveformFilename;
                 }
 
-                if (cue.CueType == CueTypes.Snapshot)
+                if (cue.CueType == CueTypes.Static)
                 {
                     return WriteCueWaveformPeaks(cueId, BuildSnapshotWaveformPeaks(cueFilename)) ? waveformFilename : null;
                 }
@@ -535,7 +535,7 @@ namespace JalneTec.RalriTia.Services
         {
             log.LogDebug("Saving cue content from file {File}", tempFilename);
 
-            if (cue.CueType == CueTypes.Recording)
+            if (cue.CueType == CueTypes.File)
             {
                 // Compressed captures get inflated to a plain file here, before the probe/analyze/index pipeline below.
                 string knownContentHash = null;
@@ -592,7 +592,7 @@ namespace JalneTec.RalriTia.Services
                 // logged and not thrown.
                 WriteCueWaveformPeaks(cue.CueId, profileBuilder.Build());
             }
-            else if (cue.CueType == CueTypes.Snapshot)
+            else if (cue.CueType == CueTypes.Static)
             {
                 var targetFile = Path.Combine(CueFolder, Cue.GetCueFileName(cue.CueId, cue.CueType));
                 if (moveContentFile)

@@ -30,7 +30,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
             FileDurationMS = Milliseconds.FromMS(cueData.DurationMS),
             UsedCosmosIds = cueData.UsedCosmosIds,
             PeriodMS = Milliseconds.FromMS(cueData.PeriodMS),
-            CueType = CueTypes.Unknown,
+            CueType = cueData.CueType,
             ContentHash = cueData.ContentHash,
             SoundLoop = cueData.SoundLoop,
             ChannelStart = cueData.ChannelStart,
@@ -75,7 +75,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
             FileDurationMS = cueData.Item1,
             UsedCosmosIds = cueData.Item2,
             PeriodMS = cueData.Item3 ?? 0,
-            CueType = CueTypes.Unknown,
+            CueType = CueTypes.File,
             ExternalId = externalId,
             ChannelStart = channelStart,
             ChannelEnd = channelEnd

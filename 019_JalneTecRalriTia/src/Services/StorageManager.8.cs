@@ -72,7 +72,7 @@ namespace JalneTec.RalriTia.Services
             }
 
             var filename = GetCueFullFileName(cue.CueId, cue.CueType);
-            if (cue.CueType == CueTypes.Capture)
+            if (cue.CueType == CueTypes.File)
             {
                 // Probe the file by content to choose a reader; a null result means no known
                 // capture format, so processing stops before any temporary file is created.

@@ -514,7 +514,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
                 Name = "Cue " + timeText,
                 Code = await GetNextCueCode(),
                 Bytes = new FileInfo(recordManager.RecordedFilename).Length,
-                CueType = CueTypes.COSMOS,
+                CueType = CueTypes.File,
                 UsedCosmosIds = new List<int>(),
             };
 
@@ -548,7 +548,7 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
             Name = name ?? $"Snapshot {timeText}",
             Code = externalId ?? await GetNextCueCode(),
             Bytes = new FileInfo(tempFilename).Length,
-            CueType = CueTypes.SNAPSHOT,
+            CueType = CueTypes.Static,
             UsedCosmosIds = [.. dmxData.Keys],
             ExternalId = externalId,
             ChannelStart = channelStart,
