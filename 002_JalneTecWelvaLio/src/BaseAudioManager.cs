@@ -84,54 +84,54 @@ namespace JalneTec.WelvaLio
         {
             get
             {
-                // Speakers.None is always offered first. A speaker count of 0 or less yields only
+                // Speakers.Default is always offered first. A speaker count of 0 or less yields only
                 // that entry.
-                var l = new List<Speakers>() { Speakers.None };
+                var l = new List<Speakers>() { Speakers.Default };
                 if (SpeakerCount == 1)
                 {
-                    l.Add(Speakers.Mono);
+                    l.Add(Speakers.Mono_Channel1);
                     return l;
                 }
 
                 if (SpeakerCount >= 2)
                 {
-                    l.Add(Speakers.Left);
-                    l.Add(Speakers.Right);
-                    l.Add(Speakers.Left | Speakers.Right);
+                    l.Add(Speakers.FrontLeft_Channel1);
+                    l.Add(Speakers.FrontRight_Channel2);
+                    l.Add(Speakers.FrontLeft_Channel1 | Speakers.FrontRight_Channel2);
                 }
 
                 // Three speakers add a Mono|Center choice on top of the stereo pair, but no
                 // separate center entry.
                 if (SpeakerCount == 3)
                 {
-                    l.Add(Speakers.Mono | Speakers.Center);
+                    l.Add(Speakers.Mono_Channel1 | Speakers.Center_Channel5);
                 }
 
                 if (SpeakerCount >= 4)
                 {
-                    l.Add(Speakers.Center);
-                    l.Add(Speakers.SubWoofer);
-                    l.Add(Speakers.Center | Speakers.SubWoofer);
+                    l.Add(Speakers.Center_Channel5);
+                    l.Add(Speakers.LFE_Channel6);
+                    l.Add(Speakers.Center_Channel5 | Speakers.LFE_Channel6);
                 }
 
                 // Five speakers add only SurroundLeft. Six or more add the full surround pair.
                 if (SpeakerCount == 5)
                 {
-                    l.Add(Speakers.SurroundLeft);
+                    l.Add(Speakers.RearLeft_Channel3);
                 }
 
                 if (SpeakerCount >= 6)
                 {
-                    l.Add(Speakers.SurroundLeft);
-                    l.Add(Speakers.SurroundRight);
-                    l.Add(Speakers.SurroundLeft | Speakers.SurroundRight);
+                    l.Add(Speakers.RearLeft_Channel3);
+                    l.Add(Speakers.RearRight_Channel4);
+                    l.Add(Speakers.RearLeft_Channel3 | Speakers.RearRight_Channel4);
                 }
 
                 if (SpeakerCount >= 8)
                 {
-                    l.Add(Speakers.SurroundSideLeft);
-                    l.Add(Speakers.SurroundSideRight);
-                    l.Add(Speakers.SurroundSideLeft | Speakers.SurroundSideRight);
+                    l.Add(Speakers.RearCenterLeft_Channel7);
+                    l.Add(Speakers.RearCenterRight_Channel8);
+                    l.Add(Speakers.RearCenterLeft_Channel7 | Speakers.RearCenterRight_Channel8);
                 }
 
 
@@ -270,7 +270,7 @@ namespace JalneTec.WelvaLio
         /// <param name="restartAtNewInstance">Flag indicating if sound shall be restarted (<c>true</c>) or skipped (<c>false</c>) at new instance.</param>
         /// <returns>Sound player instance if succeeded; otherwise <c>null</c>.</returns>
         /// <seealso cref="ISoundPlayer"/>
-        public abstract ISoundPlayer LoadSound(string fullSoundFilename, int? internalSoundId, string code, string name, double initialVolume, Milliseconds syncItemOffset, double volumeAdjustment = 1.0, Speakers speakers = Speakers.None, int? syncItemLoop = null, Milliseconds? inPoint = null, Milliseconds? outPoint = null, Milliseconds? maxDuration = null, bool restartAtNewInstance = false);
+        public abstract ISoundPlayer LoadSound(string fullSoundFilename, int? internalSoundId, string code, string name, double initialVolume, Milliseconds syncItemOffset, double volumeAdjustment = 1.0, Speakers speakers = Speakers.Default, int? syncItemLoop = null, Milliseconds? inPoint = null, Milliseconds? outPoint = null, Milliseconds? maxDuration = null, bool restartAtNewInstance = false);
 
         /// <summary>
         /// Gets a list of available audio devices.
@@ -427,10 +427,10 @@ namespace JalneTec.WelvaLio
                     continue;
                 }
 
-                // A player with no speaker assignment, or a filter of Speakers.None, always
+                // A player with no speaker assignment, or a filter of Speakers.Default, always
                 // matches. The speaker comparison is exact equality, so a player on Left|Right is
                 // skipped when the filter is Left.
-                if (onlyForSpeakers != null && soundPlayer.Speakers != Speakers.None && soundPlayer.Speakers != onlyForSpeakers && onlyForSpeakers != Speakers.None)
+                if (onlyForSpeakers != null && soundPlayer.Speakers != Speakers.Default && soundPlayer.Speakers != onlyForSpeakers && onlyForSpeakers != Speakers.Default)
                 {
                     continue;
                 }
@@ -490,11 +490,11 @@ namespace JalneTec.WelvaLio
         {
             lock (lockObject)
             {
-                // When speakers are given, a player with Speakers.None counts as playing on any
+                // When speakers are given, a player with Speakers.Default counts as playing on any
                 // speaker. This does not check IsActive, so any player still in the list counts as
                 // playing.
                 return speakers.HasValue
-                    ? soundPlayers.Any(p => p.InternalSoundId == internalSoundId && (p.Speakers == speakers.Value || p.Speakers == Speakers.None))
+                    ? soundPlayers.Any(p => p.InternalSoundId == internalSoundId && (p.Speakers == speakers.Value || p.Speakers == Speakers.Default))
                     : soundPlayers.Any(p => p.InternalSoundId == internalSoundId);
             }
         }

@@ -27,7 +27,7 @@ namespace JalneTec.WelvaLio
         /// <summary>
         /// The observer that you can subscribe to to get the player status.
         /// </summary>
-        protected readonly ISubjectWithValue<PlayerStatuses> playingSubject = new SubjectWithValue<PlayerStatuses>(PlayerStatuses.Ready, false);
+        protected readonly ISubjectWithValue<PlayerStatuses> playingSubject = new SubjectWithValue<PlayerStatuses>(PlayerStatuses.NotStarted, false);
 
         /// <summary>
         /// Base sound player class.

@@ -105,7 +105,7 @@ namespace JalneTec.WelvaLio {
             Bass.Free();
         }
 
-        public override ISoundPlayer LoadSound(string fullSoundFilename, int? internalSoundId, string code, string name, double initialVolume, Milliseconds syncItemOffset, double volumeAdjustment = 1, Speakers speakers = Speakers.Front, int? syncItemLoop = null, Milliseconds? inPoint = null, Milliseconds? outPoint = null, Milliseconds? maxDuration = null, bool restartAtNewInstance = false) {
+        public override ISoundPlayer LoadSound(string fullSoundFilename, int? internalSoundId, string code, string name, double initialVolume, Milliseconds syncItemOffset, double volumeAdjustment = 1, Speakers speakers = Speakers.Front_Channel1and2, int? syncItemLoop = null, Milliseconds? inPoint = null, Milliseconds? outPoint = null, Milliseconds? maxDuration = null, bool restartAtNewInstance = false) {
             return InternalLoadSound(playerId => new BassSoundPlayer(this, loggerFactory, fullSoundFilename, playerId, internalSoundId, code, name, volumeAdjustment, initialVolume, syncItemLoop, syncItemOffset, speakers, inPoint, outPoint, maxDuration, restartAtNewInstance));
         }
 

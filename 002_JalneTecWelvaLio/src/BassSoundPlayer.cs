@@ -147,33 +147,33 @@ namespace JalneTec.WelvaLio
             {
                 // Mono and RearMono map to the left speaker of the pair, which is what BASS uses
                 // for a single-channel speaker assignment.
-                case Speakers.Mono:
+                case Speakers.Mono_Channel1:
                     return ManagedBass.BassFlags.SpeakerFrontLeft;
                 case Speakers.RearMono:
                     return ManagedBass.BassFlags.SpeakerRearLeft;
-                case Speakers.FrontLeft:
+                case Speakers.FrontLeft_Channel1:
                     return ManagedBass.BassFlags.SpeakerFrontLeft;
-                case Speakers.FrontRight:
+                case Speakers.FrontRight_Channel2:
                     return ManagedBass.BassFlags.SpeakerFrontRight;
-                case Speakers.RearLeft:
+                case Speakers.RearLeft_Channel3:
                     return ManagedBass.BassFlags.SpeakerRearLeft;
-                case Speakers.RearRight:
+                case Speakers.RearRight_Channel4:
                     return ManagedBass.BassFlags.SpeakerRearRight;
-                case Speakers.FrontCenter:
+                case Speakers.Center_Channel5:
                     return ManagedBass.BassFlags.SpeakerCenter;
-                case Speakers.Subwoofer:
+                case Speakers.LFE_Channel6:
                     return ManagedBass.BassFlags.SpeakerLFE;
-                case Speakers.RearLeftCenter:
+                case Speakers.RearCenterLeft_Channel7:
                     return ManagedBass.BassFlags.SpeakerRearCenterLeft;
-                case Speakers.RearRightCenter:
+                case Speakers.RearCenterRight_Channel8:
                     return ManagedBass.BassFlags.SpeakerRearCenterRight;
-                case Speakers.FrontLeftAndRight:
+                case Speakers.Front_Channel1and2:
                     return ManagedBass.BassFlags.SpeakerFront;
-                case Speakers.RearLeftAndRight:
+                case Speakers.Rear_Channel3and4:
                     return ManagedBass.BassFlags.SpeakerRear;
-                case Speakers.FrontCenterAndSubwoofer:
+                case Speakers.CenterLFE_Channel5and6:
                     return ManagedBass.BassFlags.SpeakerCenterLFE;
-                case Speakers.RearLeftAndRightCenter:
+                case Speakers.RearCenter_Channel7and8:
                     return ManagedBass.BassFlags.SpeakerRearCenter;
                 // No speaker flag lets BASS use its default speaker assignment.
                 default:
@@ -189,16 +189,16 @@ namespace JalneTec.WelvaLio
         {
             switch (speakers)
             {
-                case Speakers.Mono:
-                case Speakers.FrontLeft:
-                case Speakers.FrontRight:
+                case Speakers.Mono_Channel1:
+                case Speakers.FrontLeft_Channel1:
+                case Speakers.FrontRight_Channel2:
                 case Speakers.RearMono:
-                case Speakers.RearLeft:
-                case Speakers.RearRight:
-                case Speakers.FrontCenter:
-                case Speakers.Subwoofer:
-                case Speakers.RearLeftCenter:
-                case Speakers.RearRightCenter:
+                case Speakers.RearLeft_Channel3:
+                case Speakers.RearRight_Channel4:
+                case Speakers.Center_Channel5:
+                case Speakers.LFE_Channel6:
+                case Speakers.RearCenterLeft_Channel7:
+                case Speakers.RearCenterRight_Channel8:
                     return true;
                 default:
                     return false;

@@ -74,7 +74,7 @@ namespace JalneTec.WelvaLio
          });
          // Every status other than Playing is forwarded to the sync item. Playing is reported
          // through the stager's data operations instead.
-         playbackActive.Where(x => x != PlayerStatuses.Playing).Subscribe(x =>
+         playbackActive.Where(x => x != PlayerStatuses.Active).Subscribe(x =>
          {
             syncItemHelper.TriggerSyncItem(log, this.SyncItem, x);
          });
@@ -266,7 +266,7 @@ namespace JalneTec.WelvaLio
          playedFrames = 0;
          // Files with their own sync frames are paced by Art-Net sync. Otherwise the player paces
          // itself.
-         var sync = inputReader.HasSyncFrames ? SyncModes.Artnet : SyncModes.Player;
+         var sync = inputReader.HasSyncFrames ? SyncModes.Artnet : SyncModes.Timestamp;
          var eventWaiter = stager.GetEventWaiter(Id);
          try
          {
@@ -274,7 +274,7 @@ namespace JalneTec.WelvaLio
 
             // Wait for the worker to become the master player, to avoid jitters
             eventWaiter.WaitUntilAnyEvent(startSignal, cts.Token.WaitHandle);
-            playbackActive.OnNext(PlayerStatuses.Playing);
+            playbackActive.OnNext(PlayerStatuses.Active);
 
             InputFrame frame = null;
             lastTimestampMS = default;
@@ -487,7 +487,7 @@ namespace JalneTec.WelvaLio
                {
                   try
                   {
-                     playbackActive.OnNext(endedBeforeComplete ? PlayerStatuses.Cancelled : PlayerStatuses.Completed);
+                     playbackActive.OnNext(endedBeforeComplete ? PlayerStatuses.StoppedBeforeComplete : PlayerStatuses.RanToCompletion);
                   }
                   catch (Exception ex)
                   {
@@ -703,7 +703,7 @@ namespace JalneTec.WelvaLio
       public void Resume()
       {
          stager.PlayerPaused = false;
-         playbackActive.OnNext(PlayerStatuses.Playing);
+         playbackActive.OnNext(PlayerStatuses.Active);
          SyncItem?.Resume();
       }
 

@@ -19,7 +19,7 @@ public class NullAudioManager : BaseAudioManager, IAudioManager
         this.loggerFactory = loggerFactory;
     }
 
-    public override ISoundPlayer LoadSound(string fullSoundFilename, int? internalSoundId, string code, string name, double initialVolume, Milliseconds syncItemOffset, double volumeAdjustment = 1d, Speakers speakers = Speakers.None, int? syncItemLoop = null, Milliseconds? inPoint = null, Milliseconds? outPoint = null, Milliseconds? maxDuration = null, bool restartAtNewInstance = false)
+    public override ISoundPlayer LoadSound(string fullSoundFilename, int? internalSoundId, string code, string name, double initialVolume, Milliseconds syncItemOffset, double volumeAdjustment = 1d, Speakers speakers = Speakers.Default, int? syncItemLoop = null, Milliseconds? inPoint = null, Milliseconds? outPoint = null, Milliseconds? maxDuration = null, bool restartAtNewInstance = false)
     {
         // Callers get null despite the non-nullable return type, so they must check before use.
         return null!;

@@ -553,8 +553,8 @@ namespace JalneTec.WelvaLio
             }
 
             // Frames flagged with OptimizeSkipping (and termination frames) bypass the frame-identical skip
-            if (outputFrameType != OutputFrameTypes.Termination
-                && (outputFrameType & OutputFrameTypes.OptimizeSkipping) == 0
+            if (outputFrameType != OutputFrameTypes.Terminate
+                && (outputFrameType & OutputFrameTypes.Important) == 0
                 && SkipSending(zoneId, cosmosId, data))
                 return SendResultTypes.Skipped;
 
@@ -590,7 +590,7 @@ namespace JalneTec.WelvaLio
                     }
 
                     // Mark the sync address as needing a sync after this frame
-                    if (outputFrameType != OutputFrameTypes.Termination
+                    if (outputFrameType != OutputFrameTypes.Terminate
                         && (output.SendSync || (outputStream is IDmxCommunicationSync syncOwn && syncOwn.AlwaysSendSync)))
                         syncAddressesNeedSync.TryAdd(output.SyncAddress, false);
 
@@ -603,7 +603,7 @@ namespace JalneTec.WelvaLio
             // The caller's data is stored here, not the demo blackout buffer. SendLast and the
             // identical-frame check therefore see the real frame. The copy needs data to be no
             // longer than the rented buffer, which holds at least 512 bytes.
-            if (outputFrameType != OutputFrameTypes.Termination)
+            if (outputFrameType != OutputFrameTypes.Terminate)
             {
                 // Termination frames are not tracked
                 var outputData = UpdateOutputData(zoneId, cosmosId, priority);
@@ -615,7 +615,7 @@ namespace JalneTec.WelvaLio
         public ValueTask<SendResultTypes> SendDmx(Milliseconds timestampMS, int cosmosId, ReadOnlyMemory<byte> data, byte? priority = default,
             Func<StreamPortTypes, int, bool>? predicate = null, DmxDebugData? debugData = null, int? zoneId = null)
         {
-            return InternalSendDmx(timestampMS, cosmosId, data, priority, OutputFrameTypes.Regular, predicate, debugData, zoneId);
+            return InternalSendDmx(timestampMS, cosmosId, data, priority, OutputFrameTypes.Normal, predicate, debugData, zoneId);
         }
 
         /// <summary>
@@ -637,7 +637,7 @@ namespace JalneTec.WelvaLio
             if (!repeat)
             {
                 // First blackout bypasses the frame-identical optimization so it is always delivered
-                frameType |= OutputFrameTypes.OptimizeSkipping;
+                frameType |= OutputFrameTypes.Important;
             }
             await InternalSendDmx(timestampMS, cosmosId, emptyUniverse, priority, frameType, predicate: null, zoneId: zoneId);
         }
@@ -652,9 +652,9 @@ namespace JalneTec.WelvaLio
                 return;
 
             // Termination frames bypass the frame-identical optimization
-            var frameType = terminate ? OutputFrameTypes.Termination : OutputFrameTypes.Regular;
+            var frameType = terminate ? OutputFrameTypes.Terminate : OutputFrameTypes.Normal;
             if (terminate)
-                frameType |= OutputFrameTypes.OptimizeSkipping;
+                frameType |= OutputFrameTypes.Important;
 
             await InternalSendDmx(timestampMS, cosmosId, outputData.SendData.Memory, outputData.LastPriority, frameType, predicate: null, zoneId: zoneId);
         }

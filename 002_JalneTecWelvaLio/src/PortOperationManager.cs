@@ -169,7 +169,7 @@ public partial class PortOperationManager : IDisposable
 
     private void PlaybackActiveUpdated(ICuePlayer player, PlayerStatuses v)
     {
-        if (v is PlayerStatuses.Stopped or PlayerStatuses.Stopping or PlayerStatuses.Completed or PlayerStatuses.Cancelled)
+        if (v is PlayerStatuses.Stopped or PlayerStatuses.Stopping or PlayerStatuses.RanToCompletion or PlayerStatuses.StoppedBeforeComplete)
         {
             // Removal and EndPlaying happen together under the lock, so GetCurrentOperationStatus
             // never sees a stopped player whose cue is still marked as playing.
@@ -266,7 +266,7 @@ public partial class PortOperationManager : IDisposable
     {
         lock (lockObject)
         {
-            if (cuePlayers.Any(x => x.PlaybackActive.Value == PlayerStatuses.Playing || x.PlaybackActive.Value == PlayerStatuses.Looping || x.PlaybackActive.Value == PlayerStatuses.Paused))
+            if (cuePlayers.Any(x => x.PlaybackActive.Value == PlayerStatuses.Active || x.PlaybackActive.Value == PlayerStatuses.Looping || x.PlaybackActive.Value == PlayerStatuses.Paused))
             {
                 return OperationStatuses.PlayingCue;
             }
@@ -278,7 +278,7 @@ public partial class PortOperationManager : IDisposable
             // writer later.
             if (outputProcessor?.DataWriter == null)
             {
-                return OperationStatuses.Preview;
+                return OperationStatuses.Previewing;
             }
 
             return OperationStatuses.Recording;
@@ -286,12 +286,12 @@ public partial class PortOperationManager : IDisposable
 
         if (isRecorderActiveAndLocal != null)
         {
-            return OperationStatuses.PlayingWithRecorder;
+            return OperationStatuses.RecorderActive;
         }
 
         if (!scheduler.OutputActive.Value)
         {
-            return OperationStatuses.NoSignal;
+            return OperationStatuses.Stopped;
         }
 
         return OperationStatuses.Playing;
@@ -481,7 +481,7 @@ public partial class PortOperationManager : IDisposable
             {
                 ISoundPlayer sound = audioManager.GetSoundPlayer(internalId);
 
-                return (sound?.PositionMS, sound?.SeekId, sound?.PlaybackActive.Value ?? PlayerStatuses.None);
+                return (sound?.PositionMS, sound?.SeekId, sound?.PlaybackActive.Value ?? PlayerStatuses.Unknown);
             }
 
             case PlayingDataTypes.Cue:
@@ -491,7 +491,7 @@ public partial class PortOperationManager : IDisposable
                 // A cue position is reported only while it is playing or paused. Other states fall
                 // through to None.
                 if (primaryOutputFilePlayer != null
-                    && (primaryOutputFilePlayer.PlaybackActive.Value == PlayerStatuses.Playing
+                    && (primaryOutputFilePlayer.PlaybackActive.Value == PlayerStatuses.Active
                         || primaryOutputFilePlayer.PlaybackActive.Value == PlayerStatuses.Paused))
                 {
                     return (primaryOutputFilePlayer.NonLoopPositionMS,
@@ -508,7 +508,7 @@ public partial class PortOperationManager : IDisposable
             }
         }
 
-        return (null, null, PlayerStatuses.None);
+        return (null, null, PlayerStatuses.Unknown);
     }
 
     private ILinkedFader FadeInFixture(IFader fader)
@@ -786,7 +786,7 @@ public partial class PortOperationManager : IDisposable
             // player.
             foreach (ICuePlayer player in cuePlayers.Where(x => x != newPlayer && x != null && x.ChannelOffset == newPlayer.ChannelOffset && x.ZoneId == newPlayer.ZoneId && x.PlaybackLayer == newPlayer.PlaybackLayer))
             {
-                if (player.PlaybackActive.Value == PlayerStatuses.Playing
+                if (player.PlaybackActive.Value == PlayerStatuses.Active
                     || player.PlaybackActive.Value == PlayerStatuses.Paused)
                 {
                     // Conflicting players fade down on the incoming cue's fader, which gives a
@@ -1352,7 +1352,7 @@ public partial class PortOperationManager : IDisposable
     {
         try
         {
-            return timelinePlayer.PauseByTimelineId(internalId, PauseModes.Hold);
+            return timelinePlayer.PauseByTimelineId(internalId, PauseModes.SustainLoops);
         }
         finally
         {
@@ -1374,7 +1374,7 @@ public partial class PortOperationManager : IDisposable
 
     public bool IsTimelineHolding(int internalId)
     {
-        return timelinePlayer.GetPositionMSFromInternalId(internalId).Status == PlayerStatuses.Hold;
+        return timelinePlayer.GetPositionMSFromInternalId(internalId).Status == PlayerStatuses.Holding;
     }
 
     public IObservable<(int timelineInstanceId, int? internalId, PlayerStatuses newStatus)> TimelinePlaybackActive

@@ -151,7 +151,7 @@ namespace JalneTec.WelvaLio
             {
                 if (fadeMasking == null)
                 {
-                    if (tieBreak == MergeModes.HtpMerge)
+                    if (tieBreak == MergeModes.Htp)
                     {
                         Htp(destData, sourceDataA, sourceDataB);
                     }
@@ -172,7 +172,7 @@ namespace JalneTec.WelvaLio
                         var B = (ushort)(fastPath || i < sourceDataB.Length ? sourceDataB[i] : 0);
                         // The && binds before the ||, so HtpMerge forces the higher value even on
                         // unmasked channels. Only the non-HTP mode adds values.
-                        if ((fastPath || i < fadeMasking.Length) && fadeMasking[i] || tieBreak == MergeModes.HtpMerge)
+                        if ((fastPath || i < fadeMasking.Length) && fadeMasking[i] || tieBreak == MergeModes.Htp)
                         {
                             destData[i] = (byte)(A > B ? A : B);
                         }

@@ -431,7 +431,7 @@ namespace JalneTec.WelvaLio
         /// Frames arriving close together are grouped into one staged frame, which is queued when a
         /// frame from a new time or a repeated cosmos arrives.
         /// </summary>
-        public void StageData(Milliseconds timestampMS, int cosmosId, IMemoryOwner<byte> dmxData, FrameDataOperations operation, DmxDebugData debugData, SyncModes syncMode = SyncModes.SyncToTime, byte? priority = null, int loopCount = 0, int? zoneId = null, byte? mergePriority = null, bool[]? channelMask = null)
+        public void StageData(Milliseconds timestampMS, int cosmosId, IMemoryOwner<byte> dmxData, FrameDataOperations operation, DmxDebugData debugData, SyncModes syncMode = SyncModes.Timestamp, byte? priority = null, int loopCount = 0, int? zoneId = null, byte? mergePriority = null, bool[]? channelMask = null)
         {
             lock (this.lockObject)
             {
@@ -445,7 +445,7 @@ namespace JalneTec.WelvaLio
                             this.QueueStagedData();
                         }
                         break;
-                    case SyncModes.SyncToTime:
+                    case SyncModes.Timestamp:
                         // Example: a 25 ms period gives a grouping window of about 8.3 ms around
                         // the first timestamp staged.
                         if (this.stageTimestampMS != Milliseconds.Invalid &&
@@ -1047,7 +1047,7 @@ namespace JalneTec.WelvaLio
                         this.log.LogDebug("Completed fade {FadeId} - {FadeKey}", fade.FadeId, fade.FadeKey);
 
                         // Trigger Fade Finished event before stopping files, so that file starts are scheduled before stops
-                        TriggerDataOperator(timestampMS, TriggerDataOperations.FadeFinished,
+                        TriggerDataOperator(timestampMS, TriggerDataOperations.FadeEnd,
                             new FadeData { Id = fade.FadeId, Key = fade.FadeKey });
                     }
                 }
@@ -1130,7 +1130,7 @@ namespace JalneTec.WelvaLio
                     foreach (var trigger in this.markTriggers.Where(x =>
                                  x.loopCount == this.LoopCount && x.position <= timestampMS).ToList())
                     {
-                        this.dataOperatorSubject.OnNext((trigger.position, TriggerDataOperations.MarkPosition, default));
+                        this.dataOperatorSubject.OnNext((trigger.position, TriggerDataOperations.Mark, default));
                         this.markTriggers.Remove(trigger);
                     }
                 }

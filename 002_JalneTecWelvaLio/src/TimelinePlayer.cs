@@ -309,7 +309,7 @@ public partial class TimelinePlayer : IDisposable
                     if (timelineInstance.IsPaused)
                     {
                         timelineInstance.SetPausedMasterClockOffset(now);
-                        if (timelineInstance.PlayerStatus.Value == PlayerStatuses.Playing)
+                        if (timelineInstance.PlayerStatus.Value == PlayerStatuses.Active)
                         {
                             timelineInstance.SetPlayerStatus(PlayerStatuses.Paused);
                         }
@@ -320,7 +320,7 @@ public partial class TimelinePlayer : IDisposable
                         {
                             case PlayerStatuses.Loading:
                             case PlayerStatuses.Paused:
-                                timelineInstance.SetPlayerStatus(PlayerStatuses.Playing);
+                                timelineInstance.SetPlayerStatus(PlayerStatuses.Active);
                                 break;
                         }
                     }
@@ -775,7 +775,7 @@ public partial class TimelinePlayer : IDisposable
         return anyStopped;
     }
 
-    public bool PauseByTimelineId(int timelineId, PauseModes mode = PauseModes.Default)
+    public bool PauseByTimelineId(int timelineId, PauseModes mode = PauseModes.Normal)
     {
         var anyPaused = false;
         foreach (var (instanceId, timelineInstance) in timelineInstances)

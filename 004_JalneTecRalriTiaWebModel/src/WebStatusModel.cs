@@ -119,7 +119,7 @@ namespace JalneTec.RalriTia.WebModel
 
             switch (v.Status)
             {
-                case OperationStatuses.PLAYINGBACK:
+                case OperationStatuses.PlayingCue:
                     // If playback has no non-fixture data, this falls through to the empty result.
                     PlayingData? thisData = v.GetLastNonFixturePlayingData();
                     if (thisData is not null)
@@ -127,13 +127,13 @@ namespace JalneTec.RalriTia.WebModel
                         return (configManager.CurrentHostConfig.DisplayNameInsteadOfCode ? thisData.Name : thisData.Code, false);
                     }
                     break;
-                case OperationStatuses.RECORDING:
+                case OperationStatuses.Recording:
                     return ("Recording", false);
-                case OperationStatuses.RECORDERACTIVE:
+                case OperationStatuses.RecorderActive:
                     return ("Recorder active", false);
-                case OperationStatuses.PREVIEWING:
+                case OperationStatuses.Previewing:
                     return ("Previewing", false);
-                case OperationStatuses.STOPPED:
+                case OperationStatuses.Stopped:
                     return ("Stopped", true);
             }
 
@@ -330,11 +330,11 @@ namespace JalneTec.RalriTia.WebModel
                 get
                 {
                     string thisPos = LanguageHelper.GetDuration(PosMS is not null ? Convert.ToDouble(PosMS) : null);
-                    if (playingStatus == PlayerStatuses.PAUSED)
+                    if (playingStatus == PlayerStatuses.Paused)
                     {
                         thisPos += " (paused)";
                     }
-                    else if (playingStatus == PlayerStatuses.HOLDING)
+                    else if (playingStatus == PlayerStatuses.Holding)
                     {
                         thisPos += " (holding)";
                     }
@@ -359,10 +359,10 @@ namespace JalneTec.RalriTia.WebModel
                     // FINISHING is reported as PLAYING, and any unlisted state as STOPPED.
                     return playingStatus switch
                     {
-                        PlayerStatuses.PAUSED => "PAUSED",
-                        PlayerStatuses.HOLDING => "HOLDING",
-                        PlayerStatuses.PLAYING => "PLAYING",
-                        PlayerStatuses.FINISHING => "PLAYING",
+                        PlayerStatuses.Paused => "PAUSED",
+                        PlayerStatuses.Holding => "HOLDING",
+                        PlayerStatuses.Active => "PLAYING",
+                        PlayerStatuses.Stopping => "PLAYING",
                         _ => "STOPPED",
                     };
                 }
@@ -397,9 +397,9 @@ namespace JalneTec.RalriTia.WebModel
                 // stopped or finishing player is ignored and changes nothing.
                 if (SeekId != playerDetails.Seek
                     && playerDetails.Duration == null
-                    && (playerDetails.Status == PlayerStatuses.INACTIVE
-                        || playerDetails.Status == PlayerStatuses.STOPPED
-                        || playerDetails.Status == PlayerStatuses.FINISHING))
+                    && (playerDetails.Status == PlayerStatuses.NotStarted
+                        || playerDetails.Status == PlayerStatuses.Stopped
+                        || playerDetails.Status == PlayerStatuses.Stopping))
                 {
                     return false;
                 }
@@ -446,8 +446,8 @@ namespace JalneTec.RalriTia.WebModel
             /// The upper-case enum name. Enabled is true for every state except DISABLED.
             /// </summary>
             public string State => state.ToString().ToUpper();
-            public bool Enabled => state != ScheduleStates.DISABLED;
-            public bool Running => state == ScheduleStates.RUNNING;
+            public bool Enabled => state != ScheduleStates.Disabled;
+            public bool Running => state == ScheduleStates.Running;
             public string Status { get; set; } = string.Empty;
 
             public ScheduleStatus(ScheduleData input)

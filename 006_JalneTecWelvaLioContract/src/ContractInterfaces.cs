@@ -212,7 +212,7 @@ namespace JalneTec.WelvaLio.Contract
         void Initialize(bool disableAudio, string deviceId, int frequency, bool hasAudioBoard);
         ISoundPlayer GetLastActiveSoundPlayer();
         ISoundPlayer GetSoundPlayer(int internalId);
-        ISoundPlayer LoadSound(string fullSoundFilename, int? internalSoundId, string code, string name, double initialVolume, Milliseconds syncItemOffset, double volumeAdjustment = 1.0, Speakers speakers = Speakers.None, int? syncItemLoop = null, Milliseconds? inPoint = null, Milliseconds? outPoint = null, Milliseconds? maxDuration = null, bool restartAtNewInstance = false);
+        ISoundPlayer LoadSound(string fullSoundFilename, int? internalSoundId, string code, string name, double initialVolume, Milliseconds syncItemOffset, double volumeAdjustment = 1.0, Speakers speakers = Speakers.Default, int? syncItemLoop = null, Milliseconds? inPoint = null, Milliseconds? outPoint = null, Milliseconds? maxDuration = null, bool restartAtNewInstance = false);
         IList<AudioDevice> GetAudioDevices(bool includeDefault);
         IList<AudioDevice> GetRecordDevices();
         void StopConflictingPlayers(ISoundPlayer newPlayer, Milliseconds? fadeOutDuration);

@@ -7,7 +7,6 @@ namespace JalneTec.WelvaLio.Contract
     {
         Blend = 0,
         [System.ComponentModel.Description("HTP")]
-        Htp = 1,
-        HtpMerge = Htp,
+        Htp = 1
     }
 }

@@ -13,14 +13,5 @@ namespace JalneTec.WelvaLio.Contract
         Recording,    // recording a recording
         RecorderActive, // in UI this means Recorder Button is pushed in
         PlayingCue = 7,
-        Preview = Previewing,
-        PlayingWithRecorder = RecorderActive,
-        NoSignal = Stopped,
-        Armed = RecorderActive,
-        PLAYINGBACK = PlayingCue,
-        RECORDING = Recording,
-        RECORDERACTIVE = RecorderActive,
-        PREVIEWING = Previewing,
-        STOPPED = Stopped,
     }
 }

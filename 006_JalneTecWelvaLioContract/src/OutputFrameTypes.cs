@@ -15,11 +15,7 @@ namespace JalneTec.WelvaLio.Contract
         Terminate,
         TypeMask  = 0x3FFFFFFF,
         Important = 0x40000000,
-        Regular = Normal,
-        Termination = Terminate,
-        OptimizeSkipping = Important,
         Preview = unchecked((int)0x80000000),
         RDM = 6,
-        FrameTypeMask = TypeMask,
     }
 }

@@ -9,8 +9,6 @@ namespace JalneTec.WelvaLio.Contract
         [System.ComponentModel.Description("KiNet V1 (DMXOUT)")]
         KiNetV1DmxOut = 1,
         [System.ComponentModel.Description("KiNet V2 (PORTOUT)")]
-        KiNetV2PortOut = 2,
-        KINETV1DMXOUT = KiNetV1DmxOut,
-        KINETV2PORTOUT = KiNetV2PortOut,
+        KiNetV2PortOut = 2
     }
 }

@@ -9,7 +9,6 @@ namespace JalneTec.WelvaLio.Contract
         Light = 1,      // UI only
         Sound = 2,      // UI only
         [System.ComponentModel.Description("Light and Sound")]
-        LightSound = 3, // UI only,
-        IDLE = None,
+        LightSound = 3, // UI only
     }
 }

@@ -7,8 +7,6 @@ namespace JalneTec.WelvaLio.Contract
     {
         Normal,
         SustainLoops,
-        Default = Normal,
-        Hold = SustainLoops,
         Pause = 2,
     }
 }

@@ -14,8 +14,6 @@ namespace JalneTec.WelvaLio.Contract
         Error,              // show was halted because of an error
         Disabled,           // scheduler has been turned off by the user
         Expired,            // the license has expired
-        Snoozed,            // input doesn't matter for given situation (Editor has ownership)
-        DISABLED = Disabled,
-        RUNNING = Running,
+        Snoozed             // input doesn't matter for given situation (Editor has ownership)
     }
 }

@@ -10,8 +10,6 @@ namespace JalneTec.WelvaLio.Contract
         None,
         FromAToB,
         FromBToA,
-        OutputA = FromAToB,
-        OutputB = FromBToA,
         Bidirectional = 3,
         InputOnly = 4,
     }

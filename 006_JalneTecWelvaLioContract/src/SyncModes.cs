@@ -8,9 +8,7 @@ namespace JalneTec.WelvaLio.Contract
         Manual = 0,
         RepeatUniverseId = 1,
         Timestamp = 2,
-        SyncToTime = Timestamp,
         ReplacePrevious = 3,
-        Player = Timestamp,
         Artnet = 5,
     }
 }

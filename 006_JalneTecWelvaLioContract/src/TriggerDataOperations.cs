@@ -22,11 +22,9 @@ namespace JalneTec.WelvaLio.Contract
         Fade = 9,
         UpdateTransform = 10,
         UpdateContent = 11,
-        FadeFinished = FadeEnd,
         FirstDataBuffered = 12,
         FirstDataBufferedAfterSeek = 13,
         LoopToFirstDataBuffered = 14,
-        MarkPosition = Mark,
         Rewind = 15,
     }
 }

@@ -570,7 +570,7 @@ public class StartupService : IHostedService
                     magnus.DemoLicense = configManager.HasDemoLicense;
 
                     // Set managed hardware tags
-                    var outputs = magnus.GetOutputs(StreamPortTypes.DmxCommunication);
+                    var outputs = magnus.GetOutputs(StreamPortTypes.DmxSerial);
 
                     await ioManager.SetHardwareTags(outputs.Select(x => (x.PortId, x.Manufacturer, x.Model)));
                 }

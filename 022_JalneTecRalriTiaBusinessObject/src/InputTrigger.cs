@@ -65,7 +65,7 @@ public class InputTrigger : DataEntity, IHasCode
         TriggerTypes.OSC => "OSC at " + this.Address,
         TriggerTypes.HTTP => "HTTP at " + this.Address,
         TriggerTypes.MQTT => "MQTT at " + this.Address,
-        TriggerTypes.ArtNet => $"Art-Net {DataFormatting.GetUniverseDisplay(this.UniverseId, StreamPortTypes.ArtNetDirect)}, chn {this.Channel}",
+        TriggerTypes.ArtNet => $"Art-Net {DataFormatting.GetUniverseDisplay(this.UniverseId, StreamPortTypes.ArtNet)}, chn {this.Channel}",
         TriggerTypes.sACN => $"sACN {this.UniverseId}, chn {this.Channel}",
         TriggerTypes.DmxSerial => $"DmxSerial port {this.UniverseId}, chn {this.Channel}",
         TriggerTypes.TcpClient => $"TCP client at {this.Address}:{this.Port}",

@@ -151,9 +151,7 @@ namespace JalneTec.RalriTia.BusinessObject
         /// <summary>
         /// For these three types the description uses SubPort instead of a universe range.
         /// </summary>
-        public bool SingleUniverse => OutputType == StreamPortTypes.DMXSerial ||
-                   OutputType == StreamPortTypes.DMXOPT ||
-                   OutputType == StreamPortTypes.DMXUsbPro;
+        public bool SingleUniverse => OutputType == StreamPortTypes.DmxSerial;
         /// <summary>
         /// Defaults to 1, which the description shows as the letter A.
         /// </summary>

@@ -704,13 +704,13 @@ namespace JalneTec.WelvaLio.DeviceIO
                         break;
                     }
 
-                case SerialPassthruFunctions.OutputA:
+                case SerialPassthruFunctions.FromAToB:
                     {
                         SendSerialCommand(161, new byte[1] { 1 });
                         break;
                     }
 
-                case SerialPassthruFunctions.OutputB:
+                case SerialPassthruFunctions.FromBToA:
                     {
                         SendSerialCommand(161, new byte[1] { 2 });
                         break;

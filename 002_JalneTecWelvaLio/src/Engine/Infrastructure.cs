@@ -181,7 +181,7 @@ namespace JalneTec.WelvaLio
                     break;
                 case PlayerStatuses.Stopped:
                 case PlayerStatuses.Stopping:
-                case PlayerStatuses.Cancelled:
+                case PlayerStatuses.StoppedBeforeComplete:
                     log.LogTrace("Stopping sync item, player {Status}", status);
                     started = false;
                     syncItem.DataOperation(Milliseconds.Zero, TriggerDataOperations.Fade);

@@ -45,7 +45,7 @@ namespace JalneTec.WelvaLio
         protected readonly IStreamStager stager;
         protected readonly object lockObject = new();
         protected readonly MemoryPool<byte> memoryPool = FixedSizeMemoryPool.DmxBuffers;
-        protected readonly SubjectWithValue<PlayerStatuses> playbackActive = new(PlayerStatuses.Ready, true);
+        protected readonly SubjectWithValue<PlayerStatuses> playbackActive = new(PlayerStatuses.NotStarted, true);
         protected readonly Dictionary<int, bool[]> dmxFadeMasking = new();
         private CancellationTokenSource cts;
         private Task runnerTask;
@@ -94,7 +94,7 @@ namespace JalneTec.WelvaLio
         private void Worker(CancellationToken token)
         {
             using var eventWaiter = stager.GetEventWaiter(Id);
-            playbackActive.OnNext(PlayerStatuses.Playing);
+            playbackActive.OnNext(PlayerStatuses.Active);
             bool completed = false;
             try
             {
@@ -113,7 +113,7 @@ namespace JalneTec.WelvaLio
                         var copy = memoryPool.Rent(512);
                         copy.Memory.Span.Clear();
                         data.AsSpan(0, Math.Min(512, data.Length)).CopyTo(copy.Memory.Span);
-                        stager.StageData(timestampMS, cosmosId, copy, operation, null, SyncModes.Player, PriorityValue, 0, ZoneIdValue, MergePriorityValue, channelMask);
+                        stager.StageData(timestampMS, cosmosId, copy, operation, null, SyncModes.Timestamp, PriorityValue, 0, ZoneIdValue, MergePriorityValue, channelMask);
                     }
                     stager.QueueStagedData();
                     operation = FrameDataOperations.Continuous;
@@ -137,7 +137,7 @@ namespace JalneTec.WelvaLio
             {
                 stager.ClearSendQueue(eventWaiter);
             }
-            playbackActive.OnNext(completed ? PlayerStatuses.Completed : PlayerStatuses.Stopped);
+            playbackActive.OnNext(completed ? PlayerStatuses.RanToCompletion : PlayerStatuses.Stopped);
         }
 
         protected void StopWorker()
@@ -162,7 +162,7 @@ namespace JalneTec.WelvaLio
         public void Resume()
         {
             stager.PlayerPaused = false;
-            playbackActive.OnNext(PlayerStatuses.Playing);
+            playbackActive.OnNext(PlayerStatuses.Active);
         }
 
         public void SetCueFadeMask(Dictionary<int, bool[]> cueFadeMasks)

@@ -131,7 +131,7 @@ namespace JalneTec.WelvaLio.StreamIO
             var now = clock.Elapsed.TotalMilliseconds;
             foreach (var target in targets)
             {
-                bool important = (outputFrameType & OutputFrameTypes.FrameTypeMask) is OutputFrameTypes.Blackout or OutputFrameTypes.Termination;
+                bool important = (outputFrameType & OutputFrameTypes.TypeMask) is OutputFrameTypes.Blackout or OutputFrameTypes.Terminate;
                 if (!important && now - target.LastSentMS < target.MinIntervalMS)
                     continue;
                 if (target.ChannelOffset >= dmxData.Length)

@@ -107,7 +107,7 @@ namespace JalneTec.WelvaLio
         private readonly Dictionary<(ITimelineEventHasPreload, int), ITimelinePreloadInstance> preloadInstances = new();
         private readonly List<ITimelineEventBackground> backgrounds = new();
         private readonly List<IDisposable> disposables = new();
-        private readonly SubjectWithValue<PlayerStatuses> playerStatus = new(PlayerStatuses.Ready, true);
+        private readonly SubjectWithValue<PlayerStatuses> playerStatus = new(PlayerStatuses.NotStarted, true);
         private readonly SubjectWithValue<bool> isPlaying = new(false, true);
         private readonly Subject<(Milliseconds TimestampMS, TriggerDataOperations Operation, object Data)> dataOperator = new();
         private readonly ManualResetEventSlim completed = new(false);
@@ -258,11 +258,11 @@ namespace JalneTec.WelvaLio
             pausedAtMS ??= masterClock.GetClockMS(Milliseconds.One);
             foreach (var background in Backgrounds())
             {
-                if (mode != PauseModes.Hold || !background.SustainsThroughHold)
+                if (mode != PauseModes.SustainLoops || !background.SustainsThroughHold)
                     background.Pause();
             }
-            if (mode == PauseModes.Hold)
-                SetPlayerStatus(PlayerStatuses.Hold);
+            if (mode == PauseModes.SustainLoops)
+                SetPlayerStatus(PlayerStatuses.Holding);
         }
 
         public void Resume(IMasterClock masterClock)

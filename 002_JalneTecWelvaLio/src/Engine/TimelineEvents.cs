@@ -56,7 +56,7 @@ namespace JalneTec.WelvaLio
             else
                 player.PlaybackActive.Subscribe(s =>
                 {
-                    if (s is PlayerStatuses.Stopped or PlayerStatuses.Stopping or PlayerStatuses.Completed or PlayerStatuses.Cancelled)
+                    if (s is PlayerStatuses.Stopped or PlayerStatuses.Stopping or PlayerStatuses.RanToCompletion or PlayerStatuses.StoppedBeforeComplete)
                         Finished.Set();
                 });
             preloaded.Set();

@@ -486,7 +486,7 @@ namespace JalneTec.WelvaLio.StreamIO
 
             try
             {
-                return this.acnClient.SendDmxData(destination, (ushort)universeIdOrSubPort, dmxData, priority ?? DefaultSendPriority, (ushort)syncAddress, 0, outputFrameType.HasFlag(OutputFrameTypes.Preview), (outputFrameType & OutputFrameTypes.FrameTypeMask) == OutputFrameTypes.RDM);
+                return this.acnClient.SendDmxData(destination, (ushort)universeIdOrSubPort, dmxData, priority ?? DefaultSendPriority, (ushort)syncAddress, 0, outputFrameType.HasFlag(OutputFrameTypes.Preview), (outputFrameType & OutputFrameTypes.TypeMask) == OutputFrameTypes.RDM);
             }
             catch (SocketException ex)
             {

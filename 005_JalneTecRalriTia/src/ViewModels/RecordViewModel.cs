@@ -152,10 +152,10 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
         inputPorts = [];
 
         // Input ports are chosen from the currently operational output managers.
-        if (this.outputManager.IsOutputTypeOperational(StreamPortTypes.DMX512)) inputPorts.Add(StreamPortTypes.DMX512);
+        if (this.outputManager.IsOutputTypeOperational(StreamPortTypes.DmxSerial)) inputPorts.Add(StreamPortTypes.DmxSerial);
         if (this.outputManager.IsOutputTypeOperational(StreamPortTypes.ArtNet)) inputPorts.Add(StreamPortTypes.ArtNet);
-        if (this.outputManager.IsOutputTypeOperational(StreamPortTypes.KiNET)) inputPorts.Add(StreamPortTypes.KiNET);
-        if (this.outputManager.IsOutputTypeOperational(StreamPortTypes.E131)) inputPorts.Add(StreamPortTypes.E131);
+        if (this.outputManager.IsOutputTypeOperational(StreamPortTypes.KiNet)) inputPorts.Add(StreamPortTypes.KiNet);
+        if (this.outputManager.IsOutputTypeOperational(StreamPortTypes.sACN)) inputPorts.Add(StreamPortTypes.sACN);
         // If the stored input type is not among the operational ports, FirstOrDefault yields null
         // for this nullable enum, and the screen shows "None".
         portType = inputPorts.FirstOrDefault(x => x == this.storageManager.RecordInputType);
@@ -202,8 +202,8 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
                     var dataType = inputTrigger.Type switch
                     {
                         TriggerTypes.ArtNet => (StreamPortTypes?)StreamPortTypes.ArtNet,
-                        TriggerTypes.DmxSerial => (StreamPortTypes?)StreamPortTypes.DMX512,
-                        TriggerTypes.sACN => (StreamPortTypes?)StreamPortTypes.E131,
+                        TriggerTypes.DmxSerial => (StreamPortTypes?)StreamPortTypes.DmxSerial,
+                        TriggerTypes.sACN => (StreamPortTypes?)StreamPortTypes.sACN,
                         _ => null
                     };
 

@@ -46,7 +46,7 @@ namespace JalneTec.RalriTia.Controllers
         {
             var r = new OutputStatus()
             {
-                Active = portOperationManager.OutputType.Value != OutputTypes.IDLE
+                Active = portOperationManager.OutputType.Value != OutputTypes.None
             };
             return r;
         }

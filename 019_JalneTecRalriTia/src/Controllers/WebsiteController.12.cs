@@ -120,7 +120,7 @@ public partial class WebsiteController : ControllerBase
             output.DeviceId = selectedInstance.DeviceId;
             // PluginPortType is set only for plugin ports, where PortId carries the plugin port
             // type. For any other port type it is cleared to null.
-            output.PluginPortType = selectedInstance.PortType == StreamPortTypes.PLUGINPORT ? selectedInstance.PortId : null;
+            output.PluginPortType = selectedInstance.PortType == StreamPortTypes.PluginPort ? selectedInstance.PortId : null;
         }
 
         // Save
@@ -161,9 +161,9 @@ public partial class WebsiteController : ControllerBase
                 SubPortCount = outputManager.GetOutputSubPortCount(x.Key) ?? 0,
                 MaxUniverseCount = 1000,
                 MaxUniverseId = StreamPortOutput.GetMaxUniverseId(x.Value.PortType),
-                OutputType = x.Value.PortType == StreamPortTypes.PLUGINPORT ? x.Value.PortId.ToUpper() : x.Value.PortType.ToString().ToUpper(),
+                OutputType = x.Value.PortType == StreamPortTypes.PluginPort ? x.Value.PortId.ToUpper() : x.Value.PortType.ToString().ToUpper(),
                 SupportsUniverseId = outputManager.SupportsUniverseId(x.Key),
-                IsVirtual = x.Value.PortType == StreamPortTypes.VIRTUAL || x.Value.PortType == StreamPortTypes.PLUGINPORT,
+                IsVirtual = x.Value.PortType == StreamPortTypes.Virtual || x.Value.PortType == StreamPortTypes.PluginPort,
             }).ToList();
 
         return new ListResponse(outputTypes, outputTypes.Count);
@@ -179,15 +179,15 @@ public partial class WebsiteController : ControllerBase
         {
             new()
             {
-                Value = OutputProtocols.KINETV1DMXOUT.ToString(),
+                Value = OutputProtocols.KiNetV1DmxOut.ToString().ToUpper(),
                 Name = "KiNet V1 (DMXOUT)",
-                OutputTypes = [StreamPortTypes.KINET.ToString().ToUpper()],
+                OutputTypes = [StreamPortTypes.KiNet.ToString().ToUpper()],
             },
             new()
             {
-                Value = OutputProtocols.KINETV2PORTOUT.ToString(),
+                Value = OutputProtocols.KiNetV2PortOut.ToString().ToUpper(),
                 Name = "KiNet V2 (PORTOUT)",
-                OutputTypes = [StreamPortTypes.KINET.ToString().ToUpper()],
+                OutputTypes = [StreamPortTypes.KiNet.ToString().ToUpper()],
             },
         };
 

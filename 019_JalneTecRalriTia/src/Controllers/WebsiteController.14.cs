@@ -77,9 +77,9 @@ namespace JalneTec.RalriTia.Controllers
             // Describe the simple port types
             var portTypeText = storageManager.RecordInputType switch
             {
-                StreamPortTypes.Artnet => "Art-Net",
-                StreamPortTypes.Streaming_ACN => "sACN / E1.31",
-                StreamPortTypes.Serial => "DMX Serial",
+                StreamPortTypes.ArtNet => "Art-Net",
+                StreamPortTypes.sACN => "sACN / E1.31",
+                StreamPortTypes.DmxSerial => "DMX Serial",
                 StreamPortTypes.KiNet => "KiNet",
                 _ => "Unknown"
             };

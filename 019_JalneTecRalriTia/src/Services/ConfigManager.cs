@@ -523,10 +523,10 @@ public class ConfigManager : IConfigManager
         // outputs are expected, so none count as failing.
         if (bindIpAddress == null || CurrentHostConfig.IsRemote || !HasLightingLicense) return false;
 
-        return !outputManager.IsOutputTypeOperational(StreamPortTypes.Acn) ||
+        return !outputManager.IsOutputTypeOperational(StreamPortTypes.sACN) ||
                !outputManager.IsOutputTypeOperational(StreamPortTypes.ArtNet) ||
                !outputManager.IsOutputTypeOperational(StreamPortTypes.KiNet) ||
-               !outputManager.IsOutputTypeOperational(StreamPortTypes.Tpm2Net);
+               !outputManager.IsOutputTypeOperational(StreamPortTypes.TPM2net);
     }
 
     private static string GetBindAddressFingerprint((IPAddress ipAddress, IPAddress subnetMask, byte[] macAddressBytes) bindAddress)
@@ -642,7 +642,7 @@ public class ConfigManager : IConfigManager
                              .Distinct(StringComparer.OrdinalIgnoreCase))
                 {
                     log.LogDebug("Creating Virtual output for plugin port type {PortTypeName}", portTypeName);
-                    outputManager.SetOutput(new VirtualStream(loggerFactory, StreamPortTypes.CircularBufferVirtual,
+                    outputManager.SetOutput(new VirtualStream(loggerFactory, StreamPortTypes.Virtual,
                         portTypeName));
                 }
             }

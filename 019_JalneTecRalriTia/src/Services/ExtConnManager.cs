@@ -649,17 +649,17 @@ public class ExtConnManager(
                         }
                         case TriggerTypes.DmxSerial:
                         {
-                            outputManager.AddTrigger(StreamPortTypes.DMX, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
+                            outputManager.AddTrigger(StreamPortTypes.DmxSerial, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
                             break;
                         }
                         case TriggerTypes.ArtNet:
                         {
-                            outputManager.AddTrigger(StreamPortTypes.ARTNET, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
+                            outputManager.AddTrigger(StreamPortTypes.ArtNet, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
                             break;
                         }
                         case TriggerTypes.sACN:
                         {
-                            outputManager.AddTrigger(StreamPortTypes.SACN, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
+                            outputManager.AddTrigger(StreamPortTypes.sACN, instance, trigger.UniverseId, trigger.Channel, trigger.Threshold, trigger.DmxTriggerMode);
                             break;
                         }
                         case TriggerTypes.DigitalInput:

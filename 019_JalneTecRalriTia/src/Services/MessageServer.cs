@@ -1366,7 +1366,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
                         0,
                         new(cue.SoundOffsetMS),
                         sound.Volume * cue.SoundVolume,
-                        Speakers.Both,
+                        Speakers.Front_Channel1and2,
                         cue.SoundLoop ? 0 : null,
                         Milliseconds.FromMS(sound.InPointMS),
                         Milliseconds.FromMS(sound.OutPointMS),
@@ -1428,7 +1428,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
         Milliseconds? startPos,
         bool isToggle)
     {
-        var actualSpeakers = speakers ?? Speakers.Both;
+        var actualSpeakers = speakers ?? Speakers.Front_Channel1and2;
 
         // Toggle fades out all sound players, not only this sound.
         if (isToggle && audioManager.IsPlaying(soundId, actualSpeakers))
@@ -2014,7 +2014,7 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
                             return audioManager.LoadSound(fullSoundFileName, sound.SoundId, sound.Code, sound.Name, 1,
                                 Milliseconds.Zero,
                                 sound.Volume,
-                                Speakers.Both, 
+                                Speakers.Front_Channel1and2, 
                                 inPoint: inPoint,
                                 outPoint: outPoint,
                                 maxDuration: maxDuration);

@@ -95,7 +95,7 @@ namespace JalneTec.RalriTia.Services
                             {
                                 OperationStatuses.Playing => $"Playing '{pd?.Code}'",
                                 OperationStatuses.Recording => $"Recording",
-                                OperationStatuses.Armed => $"Recorder active",
+                                OperationStatuses.RecorderActive => $"Recorder active",
                                 OperationStatuses.Previewing => $"Previewing",
                                 OperationStatuses.Stopped => $"Stopped",
                                 _ => string.Empty,

@@ -293,7 +293,7 @@ namespace JalneTec.RalriTia.Services
             }
 
             log.LogInformation("Migrating legacy sACN send priority {SendPriority} to per-output settings", outputConfig.SendPriority);
-            foreach (var output in outputs.Where(x => x.OutputType == StreamPortTypes.SACN))
+            foreach (var output in outputs.Where(x => x.OutputType == StreamPortTypes.sACN))
             {
                 // Per-output priority is capped at 200. For example, a legacy value of 250 becomes
                 // 200.
@@ -476,7 +476,7 @@ namespace JalneTec.RalriTia.Services
                         output.OutputId,
                         output.ZoneId,
                         output.SendSync,
-                        type == StreamPortTypes.SACN ? output.SendPriority : null,
+                        type == StreamPortTypes.sACN ? output.SendPriority : null,
                         output.PluginProtocol,
                         output.Options);
                 }

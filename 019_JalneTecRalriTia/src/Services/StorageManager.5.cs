@@ -223,7 +223,7 @@ namespace JalneTec.RalriTia.Services
                     initialVolume: 1.0,
                     syncItemOffset: Milliseconds.Zero,
                     volumeAdjustment: sound.Volume * volume,
-                    speakers: Speakers.None,
+                    speakers: Speakers.Default,
                     syncItemLoop: null,
                     inPoint: sound.InPointMS == null ? null : Milliseconds.FromMS(sound.InPointMS),
                     outPoint: sound.OutPointMS == null ? null : Milliseconds.FromMS(sound.OutPointMS));

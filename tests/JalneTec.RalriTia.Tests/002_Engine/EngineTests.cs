@@ -117,7 +117,7 @@ public sealed class EngineTests : IDisposable
         var clock = System.Diagnostics.Stopwatch.StartNew();
         var player = await engine.PlayCue(cueFile, Milliseconds.FromMS(25), null, 1, 10, "C10", "Chase", CueTypes.File, false, 1.0);
         var completed = new TaskCompletionSource();
-        player.PlaybackActive.Subscribe(s => { if (s == PlayerStatuses.Completed) completed.TrySetResult(); });
+        player.PlaybackActive.Subscribe(s => { if (s == PlayerStatuses.RanToCompletion) completed.TrySetResult(); });
 
         await completed.Task.WaitAsync(TimeSpan.FromSeconds(10));
         Assert.InRange(clock.ElapsedMilliseconds, 450, 2000);
