@@ -258,7 +258,7 @@ internal sealed class HierarchyView : BaseToolWindowControl
 				return;
 			}
 			
-			if (dragOverVm.DropTargetType == DropTargetType.ContentTarget && insertPosition == NodeViewModel.AdornerPosition.InsertAsChild)
+			if (dragOverVm.DropTargetType == DropTargetType.Single && insertPosition == NodeViewModel.AdornerPosition.InsertAsChild)
 			{
 				// A content target holds one child, so only a toolbox item or a single dragged
 				// element is accepted.
@@ -271,7 +271,7 @@ internal sealed class HierarchyView : BaseToolWindowControl
 					// Do nothing. Reordering in a content target is not yet supported. (and cannot move multiple items at once)
 				}
 			}
-			else if (dragOverVm.DropTargetType == DropTargetType.Collection && insertPosition == NodeViewModel.AdornerPosition.InsertAsChild)
+			else if (dragOverVm.DropTargetType == DropTargetType.Multiple && insertPosition == NodeViewModel.AdornerPosition.InsertAsChild)
 			{
 				if (isToolboxItem || containsSelectedElement() && isSequence())
 				{
@@ -280,8 +280,8 @@ internal sealed class HierarchyView : BaseToolWindowControl
 			}
 			else // positions other than the combo of Collection + InsertAsChild
 			{
-				if (dragOverVm.DropTargetType == DropTargetType.CollectionOrCount ||
-					(parentVm.DropTargetType == DropTargetType.Collection && (insertPosition == NodeViewModel.AdornerPosition.InsertBefore || insertPosition == NodeViewModel.AdornerPosition.InsertAfter)))
+				if (dragOverVm.DropTargetType == DropTargetType.Parent ||
+					(parentVm.DropTargetType == DropTargetType.Multiple && (insertPosition == NodeViewModel.AdornerPosition.InsertBefore || insertPosition == NodeViewModel.AdornerPosition.InsertAfter)))
 				{
 					if (!IsValidSupportedTypesWhenDrop(dragOverVm.Parent))
 					{
@@ -357,11 +357,11 @@ internal sealed class HierarchyView : BaseToolWindowControl
 		switch (dropZone)
 		{
 			case DropZone.Previous:
-				if (parent?.DropTargetType == DropTargetType.Collection)
+				if (parent?.DropTargetType == DropTargetType.Multiple)
 				{
 					return NodeViewModel.AdornerPosition.InsertBefore;
 				}
-				else if (originalDropNode.DropTargetType is DropTargetType.ContentTarget or DropTargetType.Collection)
+				else if (originalDropNode.DropTargetType is DropTargetType.Single or DropTargetType.Multiple)
 				{
 					return NodeViewModel.AdornerPosition.InsertAsChild;
 				}
@@ -371,11 +371,11 @@ internal sealed class HierarchyView : BaseToolWindowControl
 				}
 
 			case DropZone.Current:
-				if (originalDropNode.DropTargetType is DropTargetType.CollectionOrCount)
+				if (originalDropNode.DropTargetType is DropTargetType.Parent)
 				{
 					return NodeViewModel.AdornerPosition.InsertAfter;
 				}
-				else if (originalDropNode.DropTargetType is DropTargetType.ContentTarget or DropTargetType.Collection)
+				else if (originalDropNode.DropTargetType is DropTargetType.Single or DropTargetType.Multiple)
 				{
 					return NodeViewModel.AdornerPosition.InsertAsChild;
 				}
@@ -385,12 +385,12 @@ internal sealed class HierarchyView : BaseToolWindowControl
 				}
 					
 			case DropZone.Next:
-				if (parent?.DropTargetType == DropTargetType.Collection &&
+				if (parent?.DropTargetType == DropTargetType.Multiple &&
 					!originalDropNode.Children.Any())
 				{
 					return NodeViewModel.AdornerPosition.InsertAfter;
 				}
-				else if (originalDropNode.DropTargetType is DropTargetType.ContentTarget or DropTargetType.Collection)
+				else if (originalDropNode.DropTargetType is DropTargetType.Single or DropTargetType.Multiple)
 				{
 					return NodeViewModel.AdornerPosition.InsertAsChild;
 				}

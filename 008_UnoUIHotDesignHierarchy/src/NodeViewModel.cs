@@ -176,8 +176,8 @@ internal abstract partial class NodeViewModel : ObservableObject, IEquatable<Nod
 	private ObservableCollection<NodeViewModel> ChildrenInternal =>
 		_childrenInternal ??=
 		(from child in HierarchyItem.Children ?? Array.Empty<HierarchyItem>()
-		where child.ItemType is HierarchyItemType.ProjectableElement or HierarchyItemType.ProjectableProperty
-		select child.ItemType == HierarchyItemType.ProjectableProperty
+		where child.ItemType is HierarchyItemType.Element or HierarchyItemType.Property
+		select child.ItemType == HierarchyItemType.Property
 			? (NodeViewModel)new PropertyNodeViewModel(Hierarchy, child, this)
 			: new ElementNodeViewModel(Hierarchy, child, this)).ToObservableCollection();
 

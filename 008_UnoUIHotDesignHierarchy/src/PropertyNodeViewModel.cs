@@ -28,7 +28,7 @@ internal class PropertyNodeViewModel(
     /// <summary>
     /// Adding needs an end-of-children drop target and at least one supported type.
     /// </summary>
-    public override bool IsAddEnabled => HierarchyItem.DropTargetType == DropTargetType.EndOfChildren && HierarchyItem.SupportedTypes?.Any() == true;
+    public override bool IsAddEnabled => HierarchyItem.DropTargetType == DropTargetType.Multiple && HierarchyItem.SupportedTypes?.Any() == true;
 
     public PropertyName PropertyName => HierarchyItem.PropertyName;
 

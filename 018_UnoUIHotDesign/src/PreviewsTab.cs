@@ -8,7 +8,5 @@ public enum PreviewsTab
 	Controls,
 	App,
 	Styling,
-	Preview_Controls,
-	AppPreviews = App,
-	ControlPreviews = Controls
+	Preview_Controls
 }

@@ -9,8 +9,6 @@ internal enum ScopeType
 	Application,
 	UserControl,
 	DataTemplate,
-	// Spellings the designer client uses: a template scope, the page at the root, and an element that only holds templates.
-	Template = DataTemplate,
-	XamlPage = Application,
+	// The designer client's scope for an element that only holds templates.
 	General,
 }

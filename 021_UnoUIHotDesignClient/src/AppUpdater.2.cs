@@ -255,7 +255,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
 			var property = objectDescriptor.GetPropertyByName(
 				element,
 				propertyValue.Key,
-				DisplayPriority.Design,
+				DisplayPriority.Hidden,
 				null,
 				null);
 
@@ -278,7 +278,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
 		DependencyObject element,
 		int insertIndex)
 	{
-		var parentProperty = objectDescriptor.GetPropertyByName(parentForChildren, propertyName, DisplayPriority.Design, null, null);
+		var parentProperty = objectDescriptor.GetPropertyByName(parentForChildren, propertyName, DisplayPriority.Hidden, null, null);
 
 		if (parentProperty is { })
 		{
@@ -351,7 +351,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
 	{
 		insertIndex = null;
 
-		var parentProperty = objectDescriptor.GetPropertyByName(parentForChildren, propertyName, DisplayPriority.Design, null, null);
+		var parentProperty = objectDescriptor.GetPropertyByName(parentForChildren, propertyName, DisplayPriority.Hidden, null, null);
 
 		if (parentProperty is { })
 		{
@@ -394,7 +394,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
 		PropertyName propertyName,
 		DependencyObject element)
 	{
-		var parentProperty = objectDescriptor.GetPropertyByName(parentForChildren, propertyName, DisplayPriority.Design, null, null);
+		var parentProperty = objectDescriptor.GetPropertyByName(parentForChildren, propertyName, DisplayPriority.Hidden, null, null);
 
 		if (parentProperty is { })
 		{

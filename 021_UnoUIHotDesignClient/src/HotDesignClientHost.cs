@@ -841,7 +841,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 	{
 		InPlaceEditor.Close();
 
-		await using (var wrapper = ApplicationChangeWrapper.Create(this, AppUpdater, ChangeInfo.Undefined))
+		await using (var wrapper = ApplicationChangeWrapper.Create(this, AppUpdater, ChangeInfo.None))
 		{
 			// The new mode's topmost editor is reloaded if it is an in-place editor. The
 			// hierarchy, selection and named elements are then always marked as changed.
@@ -1000,7 +1000,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 	public async Task<ChangeInfo> CloseEditorsToIndex(int targetIndex, bool verifyDesignTimeData)
 	{
-		var newChanges = ChangeInfo.Undefined;
+		var newChanges = ChangeInfo.None;
 
 		// toRemove is the number of editors above targetIndex. For example, with 4 editors and
 		// targetIndex 1, it is 4 − 1 − 1 = 2 pops. If it is zero or negative, nothing is popped,
@@ -1109,7 +1109,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 
 	private async Task<ChangeInfo> ReloadEditorIfNeeded(int targetIndex, bool verifyDesignTimeData)
 	{
-		var newChanges = ChangeInfo.Undefined;
+		var newChanges = ChangeInfo.None;
 
 		if (EditorsManager.OverlayMode.HasFlag(OverlayMode.InPlace))
 		{
@@ -1347,7 +1347,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		var inAppFlyoutEditor = EditorsManager.FirstOrDefault(e => e.OverlayMode == OverlayMode.Popup);
 		if (inAppFlyoutEditor is null)
 		{
-			return Task.FromResult(ChangeInfo.Undefined);
+			return Task.FromResult(ChangeInfo.None);
 		}
 
 		return CloseEditorsToIndex(EditorsManager.IndexOf(inAppFlyoutEditor), verifyDesignTimeData: false);
@@ -1459,7 +1459,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		if (_brokerRegistration is null)
 		{
 			// We don't have a communication channel with the cache.
-			return ChangeInfo.Undefined;
+			return ChangeInfo.None;
 		}
 
 		ContentOverlay!.ClearTarget();
@@ -1491,7 +1491,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		if (_brokerRegistration is null)
 		{
 			// We don't have a communication channel with the cache.
-			return ChangeInfo.Undefined;
+			return ChangeInfo.None;
 		}
 
 		// Elements smaller than 10 on either side are refused. An element that does not resolve
@@ -1509,7 +1509,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 					Math.Round(fe.ActualHeight),
 					minSize);
 
-				return ChangeInfo.Undefined;
+				return ChangeInfo.None;
 			}
 		}
 
@@ -1808,7 +1808,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		ViewModel!.CurrentInteractivityTarget = message.AllowedInteractivity;
 
 		// Derive IsCanvasInteractivityDisabled from the interactivity target for backward compatibility
-		ViewModel.IsCanvasInteractivityDisabled = !message.AllowedInteractivity.HasFlag(InteractivityTarget.CanvasApp);
+		ViewModel.IsCanvasInteractivityDisabled = !message.AllowedInteractivity.HasFlag(InteractivityTarget.Canvas);
 	}
 
 	public void UpdateInteractivityMapping(InteractivityMappingOverrideMessage message)

@@ -496,7 +496,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 				try
 				{
 					// Case 1: Enclosing DataTemplate/ControlTemplate scope node
-					if (pathNode.ScopeType == ScopeType.Template &&
+					if (pathNode.ScopeType == ScopeType.DataTemplate &&
 						pathNode.ElementIdentifierWithPath is { } dataTemplateId)
 					{
 						var message = new EditTemplateMessage(dataTemplateId);
@@ -1493,7 +1493,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 
 		// For a Template scope, match the editor whose OverlayMode is a template
 		// (DesignerCanvas) bound to the same template element as the path node.
-		if (pathNode.ScopeType == ScopeType.Template)
+		if (pathNode.ScopeType == ScopeType.DataTemplate)
 		{
 			if (pathNode.ElementIdentifierWithPath is { } templatePathId)
 			{

@@ -20,11 +20,4 @@ internal enum PreviewInteractionMode
 	/// Allows for toggling back to the preview.
 	/// </summary>
 	BackToPreview = 2,
-
-	/// <summary>
-	/// The client's names of the modes: no preview open, a preview shown (its component can be edited), the app in development (back to the preview).
-	/// </summary>
-	Closed = None,
-	AppPreview = EditComponent,
-	DevelopmentMode = BackToPreview,
 }

@@ -17,7 +17,6 @@ internal enum InteractivityTarget
 	/// All must include every target bit; update it when adding one.
 	/// </summary>
 	All = Toolbox | Elements | Properties | TopToolbar | Canvas | Chat | Previews,
-	CanvasApp = Canvas,
 	Inspector = 1 << 7,
 	ApplicationTree = 1 << 8,
 	ApplicationResources = 1 << 9,

@@ -42,29 +42,9 @@ namespace Uno.UI.HotDesign.Models
 		/// Unused properties are sorted to the bottom, if ShowUnusedProperties is set in the HotDesignConfiguration.xml settings.
 		/// </summary>
 		Unused = 1 << 5,
-		None = Unset,
 		Low = 1 << 6,
 		Advanced = 1 << 7,
 		Rare = 1 << 8,
 		Hidden = 1 << 9,
-
-		// The designer client's spellings of the same levels (the lower the value, the more prominent; thresholds compare with <=).
-		Mandatory = Identity,
-		Favorite = Identity,
-		Primary = Important,
-		High = Important,
-		FirstSection = Important,
-		Default = Common,
-		Normal = Common,
-		Auto = Common,
-		CommonProperty = Common,
-		Less = Uncommon,
-		SortingOnly = Unused,
-		OnlyOnChange = Low,
-		CollapsedSection = Advanced,
-		RareProperty = Rare,
-		AllProperties = Rare,
-		HiddenProperties = Hidden,
-		Design = Hidden,
 	}
 }

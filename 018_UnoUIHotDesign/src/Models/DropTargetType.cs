@@ -8,10 +8,5 @@ internal enum DropTargetType
 	None,
 	Single,
 	Multiple,
-	Parent,
-	Collection = Multiple,
-	CollectionProperty = Multiple,
-	EndOfChildren = Multiple,
-	ContentTarget = Single,
-	CollectionOrCount = Parent
+	Parent
 }

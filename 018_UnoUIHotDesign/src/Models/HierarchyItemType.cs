@@ -7,10 +7,6 @@ namespace Uno.UI.HotDesign.Models
 		/// </summary>
 		Element,
 		Property,
-		TemplateRoot,
-		ProjectableElement = Element,
-		ProjectableProperty = Property,
-		XamlElement = Element,
-		Template = TemplateRoot
+		TemplateRoot
 	}
 }

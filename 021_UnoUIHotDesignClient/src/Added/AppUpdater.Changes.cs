@@ -75,7 +75,7 @@ internal sealed partial class AppUpdater
 		{
 			return false;
 		}
-		if (_objectDescriptor.GetPropertyByName(target, propertyName, DisplayPriority.Design, null, null) is not { } property || target is not DependencyObject owner)
+		if (_objectDescriptor.GetPropertyByName(target, propertyName, DisplayPriority.Hidden, null, null) is not { } property || target is not DependencyObject owner)
 		{
 			return false;
 		}
@@ -97,7 +97,7 @@ internal sealed partial class AppUpdater
 		value = null;
 		var match = Regex.Match(templatePropertyName.Name ?? string.Empty, TemplateNameRegexPattern);
 		var start = match.Success ? match.Groups[TemplateNameRegexGroupName].Value : null;
-		if (string.IsNullOrEmpty(start) || start == "Item" || _objectDescriptor.GetPropertyByName(element, start, DisplayPriority.Design, null, null) is not { } property)
+		if (string.IsNullOrEmpty(start) || start == "Item" || _objectDescriptor.GetPropertyByName(element, start, DisplayPriority.Hidden, null, null) is not { } property)
 		{
 			return false;
 		}
@@ -159,8 +159,8 @@ internal sealed partial class AppUpdater
 		{
 			targetParent = new ElementTarget(container);
 			targetProperty = placement.PropertyName is { } p
-				? _objectDescriptor.GetPropertyByName(container, p, DisplayPriority.Design, null, null)
-				: _objectDescriptor.GetPropertyByName(container, GetContentPropertyName(container), DisplayPriority.Design, null, null);
+				? _objectDescriptor.GetPropertyByName(container, p, DisplayPriority.Hidden, null, null)
+				: _objectDescriptor.GetPropertyByName(container, GetContentPropertyName(container), DisplayPriority.Hidden, null, null);
 		}
 		if (!TryGetObjectFromPath(elementToMove, out var moved))
 		{
@@ -170,7 +170,7 @@ internal sealed partial class AppUpdater
 		originalParent = (moved as FrameworkElement)?.Parent;
 		if (originalParent is not null)
 		{
-			originalProperty = _objectDescriptor.GetPropertyByName(originalParent, GetContentPropertyName(originalParent), DisplayPriority.Design, null, null);
+			originalProperty = _objectDescriptor.GetPropertyByName(originalParent, GetContentPropertyName(originalParent), DisplayPriority.Hidden, null, null);
 		}
 		return true;
 	}

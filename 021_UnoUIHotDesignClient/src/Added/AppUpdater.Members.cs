@@ -64,7 +64,7 @@ internal sealed partial class AppUpdater
 		{
 			return null;
 		}
-		var name = _objectDescriptor.GetPropertyByName(parent, templatePropertyName, DisplayPriority.Design, null, null) is { } ? templatePropertyName : selectorTemplatePropertyName;
+		var name = _objectDescriptor.GetPropertyByName(parent, templatePropertyName, DisplayPriority.Hidden, null, null) is { } ? templatePropertyName : selectorTemplatePropertyName;
 		var result = await ChangeXamlAndSendXamlUpdatedMessage(XamlChange.AddXaml(parentIdentifier.GetFileLocationIdentifier(), DefaultDataTemplateXaml, -1, name, false, false), null!);
 		return result == ChangeInfo.None ? DefaultDataTemplateXaml : null;
 	}

@@ -53,7 +53,7 @@ internal sealed partial class DataTemplateEditor : ContentControl
 			ContentControl cc => (new PropertyName(nameof(ContentControl.Content)), cc.Content),
 			_ => (null, parent.DataContext),
 		};
-		var template = _objectDescriptor.GetPropertyByName(parent, TemplatePropertyName, DisplayPriority.AllProperties)?.GetValue(parent);
+		var template = _objectDescriptor.GetPropertyByName(parent, TemplatePropertyName, DisplayPriority.Rare)?.GetValue(parent);
 		if (template is DataTemplateSelector selector)
 		{
 			IsTemplateSelector = true;

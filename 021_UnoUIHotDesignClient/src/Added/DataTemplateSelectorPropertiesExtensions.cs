@@ -8,5 +8,5 @@ namespace Uno.UI.HotDesign;
 internal static class DataTemplateSelectorPropertiesExtensions
 {
 	public static IEnumerable<IProperty> GetDataTemplateProperties(this Microsoft.UI.Xaml.Controls.DataTemplateSelector selector, IObjectDescriptor objectDescriptor)
-		=> objectDescriptor.GetAllProperties(selector, DisplayPriority.AllProperties).Where(p => p.Metadata.IsDataTemplate);
+		=> objectDescriptor.GetAllProperties(selector, DisplayPriority.Rare).Where(p => p.Metadata.IsDataTemplate);
 }

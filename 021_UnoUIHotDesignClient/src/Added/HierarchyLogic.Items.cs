@@ -52,7 +52,7 @@ internal sealed partial class HierarchyLogic
 		var identifier = new ElementIdentifierWithPath(element.ToElementIdentifier());
 		return new ElementHierarchyItem(
 			DependencyObject: element,
-			ItemType: HierarchyItemType.Template,
+			ItemType: HierarchyItemType.TemplateRoot,
 			IsTemplateRoot: true,
 			IsSelected: false,
 			IsSelectable: false,
@@ -73,7 +73,7 @@ internal sealed partial class HierarchyLogic
 		var elementIdentifier = element.ToElementIdentifier();
 		return new ElementHierarchyItem(
 			DependencyObject: element,
-			ItemType: HierarchyItemType.XamlElement,
+			ItemType: HierarchyItemType.Element,
 			IsTemplateRoot: !elementIdentifier.IsValid,
 			IsSelected: selectedElements.Contains(selectable),
 			IsSelectable: selectable.Id.IsValid,

@@ -65,7 +65,7 @@ internal static class HierarchyTreeExtensions
 	public static ElementIdentifierWithAssignedName[] ToElementIdentifierWithAssignedNames(this IReadOnlyList<ElementSelection> selection, IObjectDescriptor descriptor, ITypesDiscovery typesDiscovery)
 		=> selection.Select(s => s.LastSubSelection() is ElementPropertySubSelection { Property: { } property }
 				? new ElementIdentifierWithAssignedName(s.ToElementIdentifierWithPath(), property.Metadata.Name.Name,
-					property.Metadata.IsCollection && typesDiscovery.GetXamlCreatableTypes(property).Any() ? DropTargetType.CollectionProperty : DropTargetType.None)
+					property.Metadata.IsCollection && typesDiscovery.GetXamlCreatableTypes(property).Any() ? DropTargetType.Multiple : DropTargetType.None)
 				: new ElementIdentifierWithAssignedName(s.ToElementIdentifierWithPath(), s.Element.Name, DropTargetType.None))
 			.ToArray();
 }

@@ -106,7 +106,7 @@ namespace Uno.UI.HotDesign.Client.Logic.PropertyProviders.KnownAttachedPropertie
 			=> ownerType is null ? this : RegisterAttachedProperty(ownerType.AssemblyQualifiedName!, propertyName, category, priority);
 
 		// A property declared by the type named ownerTypeName; skipped when that type or property is absent.
-		public KnownAttachedPropertiesDescriptorBuilder RegisterAttachedProperty(string ownerTypeName, string propertyName, string category, DisplayPriority priority = DisplayPriority.Default, bool canBeNull = false, bool isBindable = true, bool isReadOnly = false)
+		public KnownAttachedPropertiesDescriptorBuilder RegisterAttachedProperty(string ownerTypeName, string propertyName, string category, DisplayPriority priority = DisplayPriority.Common, bool canBeNull = false, bool isBindable = true, bool isReadOnly = false)
 		{
 			var owner = Type.GetType(ownerTypeName, throwOnError: false);
 			var dp = owner?.GetProperty(propertyName + "Property", BindingFlags.Public | BindingFlags.Static)?.GetValue(null) as DependencyProperty

@@ -14,7 +14,7 @@ internal sealed class VisualModeInteractivityMapping
 		{
 			VisualMode.Design => InteractivityTarget.All,
 			VisualMode.Agent => InteractivityTarget.TopToolbar | InteractivityTarget.Chat | InteractivityTarget.Previews,
-			VisualMode.Interactive => InteractivityTarget.TopToolbar | InteractivityTarget.CanvasApp | InteractivityTarget.Previews,
+			VisualMode.Interactive => InteractivityTarget.TopToolbar | InteractivityTarget.Canvas | InteractivityTarget.Previews,
 			_ => InteractivityTarget.None,
 		};
 

@@ -397,7 +397,7 @@ internal partial class DesignerOverlay : ContentControl
 
 						// Users are told about the move only when the change actually produced
 						// something.
-						if (changeInfo != ChangeInfo.Unspecified)
+						if (changeInfo != ChangeInfo.None)
 						{
 							ViewModel.Broker.SendUserInformationMessage(Messages.PredefinedMessages.ElementMoved, moveMessage.ElementToMove.ElementTypeName);
 						}

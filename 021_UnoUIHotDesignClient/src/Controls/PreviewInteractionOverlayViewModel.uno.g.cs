@@ -14,11 +14,11 @@ namespace Uno.UI.HotDesign.Client.Controls
 		private global::Uno.UI.HotDesign.PreviewInteractionMode _interactionMode;
 
 
-		public bool IsEditComponentVisible => InteractionMode == global::Uno.UI.HotDesign.PreviewInteractionMode.AppPreview;
+		public bool IsEditComponentVisible => InteractionMode == global::Uno.UI.HotDesign.PreviewInteractionMode.EditComponent;
 
-		public bool IsBackToPreviewVisible => InteractionMode == global::Uno.UI.HotDesign.PreviewInteractionMode.DevelopmentMode;
+		public bool IsBackToPreviewVisible => InteractionMode == global::Uno.UI.HotDesign.PreviewInteractionMode.BackToPreview;
 
-		public bool IsOverlayVisible => InteractionMode != global::Uno.UI.HotDesign.PreviewInteractionMode.DevelopmentMode;
+		public bool IsOverlayVisible => InteractionMode != global::Uno.UI.HotDesign.PreviewInteractionMode.BackToPreview;
 
 		[global::CommunityToolkit.Mvvm.ComponentModel.ObservablePropertyAttribute]
 		[global::CommunityToolkit.Mvvm.ComponentModel.NotifyPropertyChangedForAttribute("IsEditComponentVisible", "IsBackToPreviewVisible")]
@@ -48,8 +48,8 @@ namespace Uno.UI.HotDesign.Client.Controls
 			var hideMode = CurrentPreview == null && isPreviewMode;
 
 			InteractionMode = hideMode
-				? PreviewInteractionMode.Closed
-				: isPreviewMode ? PreviewInteractionMode.AppPreview : PreviewInteractionMode.DevelopmentMode;
+				? PreviewInteractionMode.None
+				: isPreviewMode ? PreviewInteractionMode.EditComponent : PreviewInteractionMode.BackToPreview;
 		}
 
 		[global::CommunityToolkit.Mvvm.Input.RelayCommand]

@@ -279,23 +279,23 @@ namespace Uno.UI.HotDesign.Client.Logic
 		/// <summary>
 		/// Converts a <see cref="HierarchyItem"/> into a <see cref="ScopeTreeNode"/>, or returns <c>null</c> when the item
 		/// is structural or the element should be flattened.
-		/// Template nodes are converted to ScopeType.Template so that downstream <c>ScopeTreeBuilder</c>
+		/// Template nodes are converted to ScopeType.DataTemplate so that downstream <c>ScopeTreeBuilder</c>
 		/// sees them as breakpoints. The page root (isRoot=true) is always preserved.
 		/// </summary>
 		internal static ScopeTreeNode? CreateNodeForHierarchyItem(HierarchyItem item, bool isRoot = false)
 		{
-			if (item.ItemType == HierarchyItemType.Template)
+			if (item.ItemType == HierarchyItemType.TemplateRoot)
 			{
 				var contentTemplateName = GetTemplateName(item);
 				// Template items always become selectable nodes. The null-forgiving assumes
 				// template items always carry a path.
-				return new ScopeTreeNode(contentTemplateName, ScopeType.Template, item.ElementIdentifierWithPath!, isExpanded: true);
+				return new ScopeTreeNode(contentTemplateName, ScopeType.DataTemplate, item.ElementIdentifierWithPath!, isExpanded: true);
 			}
 
 			if (item.ItemType == HierarchyItemType.Property)
 			{
 				// Property node containing templates — keep it as a node (templates keep their own names)
-				if (item.Children?.Any(c => c.ItemType == HierarchyItemType.Template) == true)
+				if (item.Children?.Any(c => c.ItemType == HierarchyItemType.TemplateRoot) == true)
 				{
 					// The node is named after the property when one is known, otherwise after the
 					// item's display name.
@@ -305,7 +305,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 				return null;
 			}
 
-			if (item.ItemType != HierarchyItemType.XamlElement)
+			if (item.ItemType != HierarchyItemType.Element)
 			{
 				return null;
 			}
@@ -323,8 +323,8 @@ namespace Uno.UI.HotDesign.Client.Logic
 
 				// Elements hosting templates (directly or through a property) become nodes
 				if (item.Children?.Any(c =>
-					c.ItemType == HierarchyItemType.Template
-					|| (c.ItemType == HierarchyItemType.Property && c.Children?.Any(pc => pc.ItemType == HierarchyItemType.Template) == true)) == true)
+					c.ItemType == HierarchyItemType.TemplateRoot
+					|| (c.ItemType == HierarchyItemType.Property && c.Children?.Any(pc => pc.ItemType == HierarchyItemType.TemplateRoot) == true)) == true)
 				{
 					var displayName = item.ElementIdentifier?.IsValid == true ? GetElementDisplayName(item, elementType) : item.DisplayName;
 					return new ScopeTreeNode(displayName, ScopeType.General, item.ElementIdentifierWithPath!, isExpanded: true, elementType);
@@ -343,7 +343,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 				}
 
 				var rootPath = item.ElementIdentifierWithPath ?? ElementIdentifier.Empty;
-				return new ScopeTreeNode(item.DisplayName, ScopeType.XamlPage, rootPath, isExpanded: true);
+				return new ScopeTreeNode(item.DisplayName, ScopeType.Application, rootPath, isExpanded: true);
 			}
 
 			// An element with a valid identifier that is neither a UserControl nor a template host
@@ -411,7 +411,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 			var availableTypes = _typesDiscovery.GetXamlCreatableTypes(property);
 			// A collection for which no XAML-creatable type is found is not a drop target, but the
 			// (empty) type list is still returned.
-			return (availableTypes.Any() ? DropTargetType.CollectionProperty : DropTargetType.None, availableTypes);
+			return (availableTypes.Any() ? DropTargetType.Multiple : DropTargetType.None, availableTypes);
 		}
 
 		private async Task<(IReadOnlyCollection<(IProperty, ElementHierarchyItem)> children, bool hasUnloaded)> CreateHierarchyChildren(
@@ -671,7 +671,7 @@ namespace Uno.UI.HotDesign.Client.Logic
 
 			var templateDisplayItem = new ElementHierarchyItem(
 				DependencyObject: element, // Template belongs to the parent element
-				ItemType: HierarchyItemType.Template,
+				ItemType: HierarchyItemType.TemplateRoot,
 				IsTemplateRoot: false,
 				IsSelected: selectedElements.Contains(templateIdentifier),
 				IsSelectable: true,

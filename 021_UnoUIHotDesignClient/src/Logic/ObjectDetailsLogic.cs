@@ -202,7 +202,7 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 			{
 				extendedPropertyDetails = explicitPropertyFromSubSelection.ToExtendedPropertyDetails(currentElement,
 								[.. _typesDiscovery.GetXamlCreatableTypes(explicitPropertyFromSubSelection).Select(t => TypeOnlyPropertyValue.Create(t, null))],
-								DisplayPriority.High);
+								DisplayPriority.Important);
 			}
 
 			// When the sub-selection holds a value, the markup value becomes just its runtime
@@ -306,7 +306,7 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 			return propertyDetails;
 		}
 
-		var properties = _objectDescriptor.GetPropertyGridProperties(elementOrSubSelection, DisplayPriority.High);
+		var properties = _objectDescriptor.GetPropertyGridProperties(elementOrSubSelection, DisplayPriority.Important);
 		foreach (var property in properties)
 		{
 			try
@@ -334,7 +334,7 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 					continue;
 				}
 
-				propertyDetails.Add(property.ToPropertyDetails(elementOrSubSelection, DisplayPriority.High));
+				propertyDetails.Add(property.ToPropertyDetails(elementOrSubSelection, DisplayPriority.Important));
 			}
 			catch (TargetInvocationException e)
 			{
@@ -392,7 +392,7 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 				propertyDetail = propertyDetail with
 				{
 					Flags = propertyDetail.Flags | PropertyDetailFlags.DesignTimeValue,
-					Priority = DisplayPriority.Mandatory,
+					Priority = DisplayPriority.Identity,
 				};
 			}
 
@@ -463,7 +463,7 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 		var extendedPropertyDetails = subSelectedProperty.ToExtendedPropertyDetails(
 			owner,
 			_typesDiscovery.GetXamlCreatableTypes(subSelectedProperty).Select(t => TypeOnlyPropertyValue.Create(t, null)).ToArray(),
-			DisplayPriority.High);
+			DisplayPriority.Important);
 
 		itemsResponseMessage = new SelectedElementPropertyItemsResponseMessage(extendedPropertyDetails, [.. items]);
 
@@ -683,7 +683,7 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 
 		if (obj is UIElement)
 		{
-			var property = _objectDescriptor?.GetPropertyByName(element, info.Name, DisplayPriority.High);
+			var property = _objectDescriptor?.GetPropertyByName(element, info.Name, DisplayPriority.Important);
 			if (property is not null)
 			{
 				try

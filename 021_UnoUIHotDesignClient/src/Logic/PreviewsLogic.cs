@@ -95,7 +95,7 @@ internal sealed class PreviewsLogic : IPreviewsLogic
 
 		var list = new List<(PreviewsItem item, int typesOrder, int typeItemOrder)>();
 
-		var assemblyItems = AssemblyPreviews(types, PreviewsTab.AppPreviews);
+		var assemblyItems = AssemblyPreviews(types, PreviewsTab.App);
 		list.AddRange(assemblyItems);
 
 		var controlTypes = GetPreviewsForControlTypes(types);
@@ -134,7 +134,7 @@ internal sealed class PreviewsLogic : IPreviewsLogic
 				externalTypes.Count, _previewsAssemblyProvider.GetAssemblies().Count);
 		}
 
-		var assemblyItems = AssemblyPreviews(externalTypes, PreviewsTab.ControlPreviews);
+		var assemblyItems = AssemblyPreviews(externalTypes, PreviewsTab.Controls);
 		list.AddRange(assemblyItems);
 
 		var toolboxItems = GetToolboxPreviews();

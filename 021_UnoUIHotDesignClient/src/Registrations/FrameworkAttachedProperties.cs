@@ -38,29 +38,29 @@ internal static class FrameworkAttachedProperties
 		// group; a method that returned the builder instead would break that chain.
 		registry
 			.ForKnownElementType<DependencyObject>()
-			.RegisterAttachedProperty(Automation.AcceleratorKeyProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.AccessibilityViewProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.AccessKeyProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.AutomationControlTypeProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.AutomationIdProperty, "Automation", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(Automation.CultureProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.FullDescriptionProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.HeadingLevelProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.HelpTextProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.IsDataValidForFormProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.IsDialogProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.IsPeripheralProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.IsRequiredForFormProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.ItemStatusProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.ItemTypeProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.LabeledByProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.LandmarkTypeProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.LevelProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.LiveSettingProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.LocalizedControlTypeProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.LocalizedLandmarkTypeProperty, "Automation", DisplayPriority.CollapsedSection)
-			.RegisterAttachedProperty(Automation.NameProperty, "Automation", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(Automation.PositionInSetProperty, "Automation", DisplayPriority.CollapsedSection);
+			.RegisterAttachedProperty(Automation.AcceleratorKeyProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.AccessibilityViewProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.AccessKeyProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.AutomationControlTypeProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.AutomationIdProperty, "Automation", DisplayPriority.Important)
+			.RegisterAttachedProperty(Automation.CultureProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.FullDescriptionProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.HeadingLevelProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.HelpTextProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.IsDataValidForFormProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.IsDialogProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.IsPeripheralProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.IsRequiredForFormProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.ItemStatusProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.ItemTypeProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.LabeledByProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.LandmarkTypeProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.LevelProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.LiveSettingProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.LocalizedControlTypeProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.LocalizedLandmarkTypeProperty, "Automation", DisplayPriority.Advanced)
+			.RegisterAttachedProperty(Automation.NameProperty, "Automation", DisplayPriority.Important)
+			.RegisterAttachedProperty(Automation.PositionInSetProperty, "Automation", DisplayPriority.Advanced);
 
 		return registry;
 	}
@@ -72,9 +72,9 @@ internal static class FrameworkAttachedProperties
 		// type; Canvas.Left and Canvas.Top are therefore not shown for children of other panels.
 		registry
 			.FromKnownParentType<Canvas, UIElement>()
-			.RegisterAttachedProperty(Canvas.LeftProperty, "Layout", DisplayPriority.Primary)
-			.RegisterAttachedProperty(Canvas.TopProperty, "Layout", DisplayPriority.Primary)
-			.RegisterAttachedProperty(Canvas.ZIndexProperty, "Layout", DisplayPriority.FirstSection);
+			.RegisterAttachedProperty(Canvas.LeftProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(Canvas.TopProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(Canvas.ZIndexProperty, "Layout", DisplayPriority.Important);
 
 		return registry;
 	}
@@ -83,10 +83,10 @@ internal static class FrameworkAttachedProperties
 	{
 		registry
 			.FromKnownParentType<Grid, UIElement>()
-			.RegisterAttachedProperty(Grid.RowProperty, "Layout", DisplayPriority.Primary)
-			.RegisterAttachedProperty(Grid.ColumnProperty, "Layout", DisplayPriority.Primary)
-			.RegisterAttachedProperty(Grid.RowSpanProperty, "Layout", DisplayPriority.Default)
-			.RegisterAttachedProperty(Grid.ColumnSpanProperty, "Layout", DisplayPriority.Default);
+			.RegisterAttachedProperty(Grid.RowProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(Grid.ColumnProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(Grid.RowSpanProperty, "Layout", DisplayPriority.Common)
+			.RegisterAttachedProperty(Grid.ColumnSpanProperty, "Layout", DisplayPriority.Common);
 
 		return registry;
 	}
@@ -95,7 +95,7 @@ internal static class FrameworkAttachedProperties
 	{
 		registry
 			.ForKnownElementType<UIElement>()
-			.RegisterAttachedProperty(ToolTipService.ToolTipProperty, "Interactions", DisplayPriority.FirstSection);
+			.RegisterAttachedProperty(ToolTipService.ToolTipProperty, "Interactions", DisplayPriority.Important);
 
 		return registry;
 	}
@@ -104,22 +104,22 @@ internal static class FrameworkAttachedProperties
 	{
 		registry
 			.FromKnownParentType<RelativePanel, UIElement>()
-			.RegisterAttachedProperty(RelativePanel.AboveProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignBottomWithProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignBottomWithPanelProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignHorizontalCenterWithProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignHorizontalCenterWithPanelProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignLeftWithProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignLeftWithPanelProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignRightWithProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignRightWithPanelProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignTopWithProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignTopWithPanelProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignVerticalCenterWithProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.AlignVerticalCenterWithPanelProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.BelowProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.LeftOfProperty, "Layout", DisplayPriority.FirstSection)
-			.RegisterAttachedProperty(RelativePanel.RightOfProperty, "Layout", DisplayPriority.FirstSection);
+			.RegisterAttachedProperty(RelativePanel.AboveProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignBottomWithProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignBottomWithPanelProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignHorizontalCenterWithProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignHorizontalCenterWithPanelProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignLeftWithProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignLeftWithPanelProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignRightWithProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignRightWithPanelProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignTopWithProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignTopWithPanelProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignVerticalCenterWithProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.AlignVerticalCenterWithPanelProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.BelowProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.LeftOfProperty, "Layout", DisplayPriority.Important)
+			.RegisterAttachedProperty(RelativePanel.RightOfProperty, "Layout", DisplayPriority.Important);
 
 		return registry;
 	}
@@ -130,12 +130,12 @@ internal static class FrameworkAttachedProperties
 		// attached properties are offered on the viewer and not on content inside it.
 		registry
 			.ForKnownElementType<ScrollViewer>()
-			.RegisterAttachedProperty(ScrollViewer.HorizontalScrollBarVisibilityProperty, "Layout", DisplayPriority.Default)
-			.RegisterAttachedProperty(ScrollViewer.VerticalScrollBarVisibilityProperty, "Layout", DisplayPriority.Default)
-			.RegisterAttachedProperty(ScrollViewer.HorizontalScrollModeProperty, "Layout", DisplayPriority.Default)
-			.RegisterAttachedProperty(ScrollViewer.VerticalScrollModeProperty, "Layout", DisplayPriority.Default)
-			.RegisterAttachedProperty(ScrollViewer.BringIntoViewOnFocusChangeProperty, "Interactions", DisplayPriority.Default)
-			.RegisterAttachedProperty(ScrollViewer.ZoomModeProperty, "Layout", DisplayPriority.Default);
+			.RegisterAttachedProperty(ScrollViewer.HorizontalScrollBarVisibilityProperty, "Layout", DisplayPriority.Common)
+			.RegisterAttachedProperty(ScrollViewer.VerticalScrollBarVisibilityProperty, "Layout", DisplayPriority.Common)
+			.RegisterAttachedProperty(ScrollViewer.HorizontalScrollModeProperty, "Layout", DisplayPriority.Common)
+			.RegisterAttachedProperty(ScrollViewer.VerticalScrollModeProperty, "Layout", DisplayPriority.Common)
+			.RegisterAttachedProperty(ScrollViewer.BringIntoViewOnFocusChangeProperty, "Interactions", DisplayPriority.Common)
+			.RegisterAttachedProperty(ScrollViewer.ZoomModeProperty, "Layout", DisplayPriority.Common);
 
 		return registry;
 	}
@@ -147,8 +147,8 @@ internal static class FrameworkAttachedProperties
 		// offered.
 		registry
 			.FromKnownParentType<VariableSizedWrapGrid, UIElement>()
-			.RegisterAttachedProperty(VariableSizedWrapGrid.ColumnSpanProperty, "Layout", DisplayPriority.Default)
-			.RegisterAttachedProperty(VariableSizedWrapGrid.RowSpanProperty, "Layout", DisplayPriority.Default);
+			.RegisterAttachedProperty(VariableSizedWrapGrid.ColumnSpanProperty, "Layout", DisplayPriority.Common)
+			.RegisterAttachedProperty(VariableSizedWrapGrid.RowSpanProperty, "Layout", DisplayPriority.Common);
 
 		return registry;
 	}
@@ -159,7 +159,7 @@ internal static class FrameworkAttachedProperties
 		// UIElements that are not FrameworkElements do not show it.
 		registry
 			.ForKnownElementType<FrameworkElement>()
-			.RegisterAttachedProperty(VisualStateManager.VisualStateGroupsProperty, "Interactions", DisplayPriority.CollapsedSection);
+			.RegisterAttachedProperty(VisualStateManager.VisualStateGroupsProperty, "Interactions", DisplayPriority.Advanced);
 
 		return registry;
 	}

@@ -49,11 +49,11 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty("PrimaryAlignment", "Layout", DisplayPriority.Auto)
-				.RegisterAttachedProperty("CounterAlignment", "Layout", DisplayPriority.Auto)
-				.RegisterAttachedProperty("IsIndependentLayout", "Layout", DisplayPriority.Normal)
-				.RegisterAttachedProperty("PrimaryLength", "Layout", DisplayPriority.OnlyOnChange)
-				.RegisterAttachedProperty("CounterLength", "Layout", DisplayPriority.OnlyOnChange);
+				.RegisterAttachedProperty("PrimaryAlignment", "Layout", DisplayPriority.Common)
+				.RegisterAttachedProperty("CounterAlignment", "Layout", DisplayPriority.Common)
+				.RegisterAttachedProperty("IsIndependentLayout", "Layout", DisplayPriority.Common)
+				.RegisterAttachedProperty("PrimaryLength", "Layout", DisplayPriority.Low)
+				.RegisterAttachedProperty("CounterLength", "Layout", DisplayPriority.Low);
 		}
 
 		return registry;
@@ -79,8 +79,8 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(CommandExtensionsType, "Command", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(CommandExtensionsType, "CommandParameter", "Interactions", DisplayPriority.High);
+				.RegisterAttachedProperty(CommandExtensionsType, "Command", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(CommandExtensionsType, "CommandParameter", "Interactions", DisplayPriority.Important);
 		}
 
 		return registry;
@@ -119,13 +119,13 @@ internal static class UnoToolkitAttachedProperties
 			if (descriptorBuilder != null)
 			{
 				descriptorBuilder
-					.RegisterAttachedProperty(DrawerControlBehaviorType, "DrawerBackground", "Appearance", DisplayPriority.High)
-					.RegisterAttachedProperty(DrawerControlBehaviorType, "OpenDirection", "Appearance", DisplayPriority.High)
-					.RegisterAttachedProperty(DrawerControlBehaviorType, "LightDismissOverlayBackground", "Appearance", DisplayPriority.High)
-					.RegisterAttachedProperty(DrawerControlBehaviorType, "EdgeSwipeDetectionLength", "Appearance", DisplayPriority.High)
-					.RegisterAttachedProperty(DrawerControlBehaviorType, "IsGestureEnabled", "Appearance", DisplayPriority.High)
-					.RegisterAttachedProperty(DrawerControlBehaviorType, "IsLightDismissEnabled", "Appearance", DisplayPriority.High)
-					.RegisterAttachedProperty(DrawerControlBehaviorType, "FitToDrawerContent", "Appearance", DisplayPriority.High, false, true, false);
+					.RegisterAttachedProperty(DrawerControlBehaviorType, "DrawerBackground", "Appearance", DisplayPriority.Important)
+					.RegisterAttachedProperty(DrawerControlBehaviorType, "OpenDirection", "Appearance", DisplayPriority.Important)
+					.RegisterAttachedProperty(DrawerControlBehaviorType, "LightDismissOverlayBackground", "Appearance", DisplayPriority.Important)
+					.RegisterAttachedProperty(DrawerControlBehaviorType, "EdgeSwipeDetectionLength", "Appearance", DisplayPriority.Important)
+					.RegisterAttachedProperty(DrawerControlBehaviorType, "IsGestureEnabled", "Appearance", DisplayPriority.Important)
+					.RegisterAttachedProperty(DrawerControlBehaviorType, "IsLightDismissEnabled", "Appearance", DisplayPriority.Important)
+					.RegisterAttachedProperty(DrawerControlBehaviorType, "FitToDrawerContent", "Appearance", DisplayPriority.Important, false, true, false);
 			}
 		}
 
@@ -151,8 +151,8 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(FlipViewExtensionsType, "Next", "Interactions", DisplayPriority.Normal)
-				.RegisterAttachedProperty(FlipViewExtensionsType, "Previous", "Interactions", DisplayPriority.Normal);
+				.RegisterAttachedProperty(FlipViewExtensionsType, "Next", "Interactions", DisplayPriority.Common)
+				.RegisterAttachedProperty(FlipViewExtensionsType, "Previous", "Interactions", DisplayPriority.Common);
 		}
 
 		return registry;
@@ -174,11 +174,11 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(InputExtensionsType, "AutoDismiss", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(InputExtensionsType, "AutoFocusElement", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(InputExtensionsType, "AutoFocusNext", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(InputExtensionsType, "EnterCommand", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(InputExtensionsType, "ReturnType", "Interactions", DisplayPriority.High);
+				.RegisterAttachedProperty(InputExtensionsType, "AutoDismiss", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(InputExtensionsType, "AutoFocusElement", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(InputExtensionsType, "AutoFocusNext", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(InputExtensionsType, "EnterCommand", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(InputExtensionsType, "ReturnType", "Interactions", DisplayPriority.Important);
 		}
 
 		return registry;
@@ -201,15 +201,15 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectedItem", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectedItems", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectedIndex", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectedIndexes", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectionMode", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SupportsIncrementalLoading", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "IsLoading", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "DataFetchSize", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "IncrementalLoadingThreshold", "Interactions", DisplayPriority.High);
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectedItem", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectedItems", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectedIndex", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectedIndexes", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SelectionMode", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "SupportsIncrementalLoading", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "IsLoading", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "DataFetchSize", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(ItemsRepeaterExtensionsType, "IncrementalLoadingThreshold", "Interactions", DisplayPriority.Important);
 		}
 
 		return registry;
@@ -230,7 +230,7 @@ internal static class UnoToolkitAttachedProperties
 
 		if (descriptorBuilder != null)
 		{
-			descriptorBuilder.RegisterAttachedProperty(ResourceExtensionsType, "Resources", "Miscellaneous", DisplayPriority.High);
+			descriptorBuilder.RegisterAttachedProperty(ResourceExtensionsType, "Resources", "Miscellaneous", DisplayPriority.Important);
 		}
 
 		return registry;
@@ -251,7 +251,7 @@ internal static class UnoToolkitAttachedProperties
 
 		if (descriptorBuilder != null)
 		{
-			descriptorBuilder.RegisterAttachedProperty(ProgressExtensionsType, "IsActive", "Miscellaneous", DisplayPriority.High);
+			descriptorBuilder.RegisterAttachedProperty(ProgressExtensionsType, "IsActive", "Miscellaneous", DisplayPriority.Important);
 		}
 
 		return registry;
@@ -275,8 +275,8 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(SafeAreaType, "Insets", "Layout", DisplayPriority.Normal)
-				.RegisterAttachedProperty(SafeAreaType, "Mode", "Layout", DisplayPriority.Normal);
+				.RegisterAttachedProperty(SafeAreaType, "Insets", "Layout", DisplayPriority.Common)
+				.RegisterAttachedProperty(SafeAreaType, "Mode", "Layout", DisplayPriority.Common);
 		}
 
 		return registry;
@@ -299,7 +299,7 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(SelectorExtensionsType, "PipsPager", "Interactions", DisplayPriority.OnlyOnChange);
+				.RegisterAttachedProperty(SelectorExtensionsType, "PipsPager", "Interactions", DisplayPriority.Low);
 		}
 
 		return registry;
@@ -321,7 +321,7 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(ShadowContainerType, "Shadows", "Appearance", DisplayPriority.High);
+				.RegisterAttachedProperty(ShadowContainerType, "Shadows", "Appearance", DisplayPriority.Important);
 		}
 
 		return registry;
@@ -344,8 +344,8 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(StatusBarType, "Foreground", "Appearance", DisplayPriority.Normal)
-				.RegisterAttachedProperty(StatusBarType, "Background", "Appearance", DisplayPriority.Normal);
+				.RegisterAttachedProperty(StatusBarType, "Foreground", "Appearance", DisplayPriority.Common)
+				.RegisterAttachedProperty(StatusBarType, "Background", "Appearance", DisplayPriority.Common);
 		}
 
 		return registry;
@@ -369,8 +369,8 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(TabBarItemExtensionsType, "OnClickBehaviors", "Interactions", DisplayPriority.High)
-				.RegisterAttachedProperty(TabBarItemExtensionsType, "OnClickBehaviorsTarget", "Interactions", DisplayPriority.High);
+				.RegisterAttachedProperty(TabBarItemExtensionsType, "OnClickBehaviors", "Interactions", DisplayPriority.Important)
+				.RegisterAttachedProperty(TabBarItemExtensionsType, "OnClickBehaviorsTarget", "Interactions", DisplayPriority.Important);
 		}
 
 		return registry;
@@ -396,7 +396,7 @@ internal static class UnoToolkitAttachedProperties
 		if (descriptorBuilder != null)
 		{
 			descriptorBuilder
-				.RegisterAttachedProperty(VisualStateManagerExtensionsType, "States", "Interactions", DisplayPriority.High);
+				.RegisterAttachedProperty(VisualStateManagerExtensionsType, "States", "Interactions", DisplayPriority.Important);
 		}
 
 		return registry;

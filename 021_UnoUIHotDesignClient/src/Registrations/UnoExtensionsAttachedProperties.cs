@@ -40,24 +40,24 @@ internal static class UnoExtensionsAttachedProperties
 			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Navigator", Category.Navigation, DisplayPriority.Important);
 
 		registry.ForKnownElementType<Button>()
-			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Navigation" + UnoExtensionsNavigationAssemblyName, "Request", Category.Navigation, DisplayPriority.Favorite)
-			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Navigation" + UnoExtensionsNavigationAssemblyName, "Data", Category.Navigation, DisplayPriority.Favorite);
+			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Navigation" + UnoExtensionsNavigationAssemblyName, "Request", Category.Navigation, DisplayPriority.Identity)
+			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Navigation" + UnoExtensionsNavigationAssemblyName, "Data", Category.Navigation, DisplayPriority.Identity);
 
 		registry.ForKnownElementType<Panel>()
-			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Attached", Category.Navigation, DisplayPriority.Favorite)
-			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Name", Category.Navigation, DisplayPriority.Favorite)
-			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Navigator", Category.Navigation, DisplayPriority.Favorite);
+			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Attached", Category.Navigation, DisplayPriority.Identity)
+			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Name", Category.Navigation, DisplayPriority.Identity)
+			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Navigator", Category.Navigation, DisplayPriority.Identity);
 
 		registry.ForKnownElementType<NavigationView>()
-			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Attached", Category.Navigation, DisplayPriority.Favorite);
+			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Attached", Category.Navigation, DisplayPriority.Identity);
 
 		// TabBar and TabBarItem come from Uno Toolkit; TabBar gets Region.Attached and each item
 		// gets Region.Name.
 		registry.ForKnownElementType<TabBar>()
-			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Attached", Category.Navigation, DisplayPriority.Favorite);
+			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Attached", Category.Navigation, DisplayPriority.Identity);
 
 		registry.ForKnownElementType<TabBarItem>()
-			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Name", Category.Navigation, DisplayPriority.Favorite);
+			?.RegisterAttachedProperty("Uno.Extensions.Navigation.UI.Region" + UnoExtensionsNavigationAssemblyName, "Name", Category.Navigation, DisplayPriority.Identity);
 
 
 		return registry;

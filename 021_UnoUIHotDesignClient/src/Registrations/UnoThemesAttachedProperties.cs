@@ -49,9 +49,9 @@ internal static class UnoThemesAttachedProperties
 
 			registry.ForKnownStyles<ToggleButton>(["IconToggleButtonStyle"])
 			?.RegisterAttachedProperty("Uno.Themes.ControlExtensions" + UnoThemesAssemblyName, "AlternateContent", Category.Appearance, canBeNull: true)
-			?.RegisterAttachedProperty("Uno.Themes.ControlExtensions" + UnoThemesAssemblyName, "IconHeight", Category.Appearance, DisplayPriority.Normal)
-			?.RegisterAttachedProperty("Uno.Themes.ControlExtensions" + UnoThemesAssemblyName, "IconWidth", Category.Appearance, DisplayPriority.Normal)
-			?.RegisterAttachedProperty("Uno.Themes.ControlExtensions" + UnoThemesAssemblyName, "Elevation", Category.Appearance, DisplayPriority.Normal);
+			?.RegisterAttachedProperty("Uno.Themes.ControlExtensions" + UnoThemesAssemblyName, "IconHeight", Category.Appearance, DisplayPriority.Common)
+			?.RegisterAttachedProperty("Uno.Themes.ControlExtensions" + UnoThemesAssemblyName, "IconWidth", Category.Appearance, DisplayPriority.Common)
+			?.RegisterAttachedProperty("Uno.Themes.ControlExtensions" + UnoThemesAssemblyName, "Elevation", Category.Appearance, DisplayPriority.Common);
 
 			// One list of style names shared by different control types, registered under the
 			// common base type Control.

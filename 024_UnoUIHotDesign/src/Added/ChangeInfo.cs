@@ -5,8 +5,6 @@ namespace Uno.UI.HotDesign;
 internal enum ChangeInfo
 {
 	None = 0,
-	Undefined = None,
-	Unspecified = None,
 	AppChange = 1 << 0,
 	Selection = 1 << 1,
 	Overlay = 1 << 2,

@@ -30,9 +30,9 @@ public class HierarchyLogicTests
 		Assert.Equal(["TextBlock", "Button"], children.Children!.Select(c => c.ElementName)); // built in code: no XAML source, so shown by type
 		Assert.Equal([text, button], new HierarchyLogic(descriptor).FindHierarchyDependences(root));
 
-		var gridRow = Assert.Single(((IObjectDescriptor)descriptor).GetAllProperties(text, DisplayPriority.AllProperties), p => p.Metadata.DisplayName == "Grid.Row");
+		var gridRow = Assert.Single(((IObjectDescriptor)descriptor).GetAllProperties(text, DisplayPriority.Rare), p => p.Metadata.DisplayName == "Grid.Row");
 		Assert.True(gridRow.Metadata.IsAttachedProperty);
-		Assert.Contains(((IObjectDescriptor)descriptor).GetAllProperties(root, DisplayPriority.AllProperties), p => p.Metadata.DisplayName == "AutomationProperties.AutomationId");
-		Assert.DoesNotContain(((IObjectDescriptor)descriptor).GetAllProperties(root, DisplayPriority.AllProperties), p => p.Metadata.DisplayName == "Grid.Row");
+		Assert.Contains(((IObjectDescriptor)descriptor).GetAllProperties(root, DisplayPriority.Rare), p => p.Metadata.DisplayName == "AutomationProperties.AutomationId");
+		Assert.DoesNotContain(((IObjectDescriptor)descriptor).GetAllProperties(root, DisplayPriority.Rare), p => p.Metadata.DisplayName == "Grid.Row");
 	}
 }

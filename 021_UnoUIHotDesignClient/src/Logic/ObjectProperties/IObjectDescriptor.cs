@@ -43,11 +43,11 @@ internal interface IObjectDescriptor
 		}
 
 		// The fallback searches every priority, so rare properties are also found here.
-		var allProperties = GetAllProperties(forObject, DisplayPriority.AllProperties);
+		var allProperties = GetAllProperties(forObject, DisplayPriority.Rare);
 		return allProperties.FirstOrDefault(p => p.Metadata.Name == propertyName);
 	}
 
-	IReadOnlyCollection<IProperty> GetAllProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.RareProperty, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
+	IReadOnlyCollection<IProperty> GetAllProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.Rare, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
 	{
 		// Null classifier and metadata updater arguments fall back to the shared default
 		// registries.
@@ -58,7 +58,7 @@ internal interface IObjectDescriptor
 		return subject.Properties;
 	}
 
-	IReadOnlyCollection<IProperty> GetPropertyGridProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.RareProperty, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
+	IReadOnlyCollection<IProperty> GetPropertyGridProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.Rare, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
 	{
 		var subject = new SubjectForPropertyGrid(minimalPriority, classifier ?? PropertyClassifierRegistry.Default, metadataUpdater ?? PropertyMetadataRegistry.Default);
 
@@ -67,7 +67,7 @@ internal interface IObjectDescriptor
 		return subject.Properties;
 	}
 
-	IReadOnlyCollection<IProperty> GetPropertiesOfType<T>(FrameworkElement element, DisplayPriority minimalPriority = DisplayPriority.RareProperty, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
+	IReadOnlyCollection<IProperty> GetPropertiesOfType<T>(FrameworkElement element, DisplayPriority minimalPriority = DisplayPriority.Rare, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
 	{
 		var subject = new SubjectForType<T>(minimalPriority, classifier ?? PropertyClassifierRegistry.Default, metadataUpdater ?? PropertyMetadataRegistry.Default);
 
@@ -175,7 +175,7 @@ internal interface IObjectDescriptor
 	{
 		// Uses tree properties at CommonProperty priority. The first one marked as XAML content
 		// wins.
-		var treeProperties = GetTreeProperties(owner, DisplayPriority.CommonProperty);
+		var treeProperties = GetTreeProperties(owner, DisplayPriority.Common);
 
 		return treeProperties.FirstOrDefault(x => x.Metadata.IsXamlContent);
 	}
@@ -188,7 +188,7 @@ internal interface IObjectDescriptor
 	{
 		// Only properties at CommonProperty priority or above are found here, so rarer properties
 		// yield a null property.
-		var property = GetPropertyByName(owner, propertyName, DisplayPriority.CommonProperty);
+		var property = GetPropertyByName(owner, propertyName, DisplayPriority.Common);
 
 		var attachedOwner = property?.GetValue(owner);
 
@@ -457,7 +457,7 @@ internal interface IObjectDescriptor
 		return selectionShadowId?.Length > 0;
 	}
 
-	IProperty? GetPropertyByName(object forObject, PropertyName propertyName, DisplayPriority minimalPriority = DisplayPriority.CommonProperty, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
+	IProperty? GetPropertyByName(object forObject, PropertyName propertyName, DisplayPriority minimalPriority = DisplayPriority.Common, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
 	{
 		var subject = new SubjectForName(propertyName, minimalPriority, classifier ?? PropertyClassifierRegistry.Default, metadataUpdater ?? PropertyMetadataRegistry.Default);
 
@@ -466,12 +466,12 @@ internal interface IObjectDescriptor
 		return subject.Properties.FirstOrDefault();
 	}
 
-	IReadOnlyCollection<IProperty> GetTreeProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.CommonProperty, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
+	IReadOnlyCollection<IProperty> GetTreeProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.Common, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
 	{
 		// The cache is used only when all arguments are defaults. It is keyed by descriptor and
 		// runtime type, so the first instance seen for a type fixes the tree-property list for
 		// every later instance of that type.
-		if (classifier == null && metadataUpdater == null && minimalPriority == DisplayPriority.CommonProperty)
+		if (classifier == null && metadataUpdater == null && minimalPriority == DisplayPriority.Common)
 		{
 			var type = forObject.GetType();
 
@@ -485,7 +485,7 @@ internal interface IObjectDescriptor
 				type,
 				() =>
 				{
-					var subject = new SubjectForTree(DisplayPriority.CommonProperty, PropertyClassifierRegistry.Default, PropertyMetadataRegistry.Default);
+					var subject = new SubjectForTree(DisplayPriority.Common, PropertyClassifierRegistry.Default, PropertyMetadataRegistry.Default);
 
 					GetAllProperties(forObject, subject);
 
@@ -519,7 +519,7 @@ internal interface IObjectDescriptor
 		ObjectDescriptorPropertyCache.Clear(descriptor, type);
 	}
 
-	IReadOnlyCollection<IProperty> GetTemplateCandidateProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.RareProperty, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
+	IReadOnlyCollection<IProperty> GetTemplateCandidateProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.Rare, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
 	{
 		var subject = new SubjectForTemplateCandidate(minimalPriority, classifier ?? PropertyClassifierRegistry.Default, metadataUpdater ?? PropertyMetadataRegistry.Default);
 
@@ -528,7 +528,7 @@ internal interface IObjectDescriptor
 		return subject.Properties;
 	}
 
-	IReadOnlyCollection<IProperty> GetTemplateProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.RareProperty, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
+	IReadOnlyCollection<IProperty> GetTemplateProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.Rare, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
 	{
 		var subject = new SubjectForTemplate(minimalPriority, classifier ?? PropertyClassifierRegistry.Default, metadataUpdater ?? PropertyMetadataRegistry.Default);
 
@@ -537,7 +537,7 @@ internal interface IObjectDescriptor
 		return subject.Properties;
 	}
 
-	IReadOnlyCollection<IProperty> GetTemplateSelectorProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.RareProperty, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
+	IReadOnlyCollection<IProperty> GetTemplateSelectorProperties(object forObject, DisplayPriority minimalPriority = DisplayPriority.Rare, IPropertyClassifier? classifier = default, IPropertyMetadataUpdater? metadataUpdater = default)
 	{
 		var subject = new SubjectForTemplateSelector(minimalPriority, classifier ?? PropertyClassifierRegistry.Default, metadataUpdater ?? PropertyMetadataRegistry.Default);
 
@@ -578,7 +578,7 @@ internal interface IObjectDescriptor
 			if (IsMatch(property))
 			{
 				_metadataUpdater.UpdateMetadata(property);
-				_classifier.ClassifyProperty(property, "Miscellaneous", DisplayPriority.CommonProperty);
+				_classifier.ClassifyProperty(property, "Miscellaneous", DisplayPriority.Common);
 				// Duplicates are decided by the full name, so the first descriptor to push a name
 				// wins and later ones are dropped. The metadata update and classification above
 				// still run on the dropped copies.
@@ -592,7 +592,7 @@ internal interface IObjectDescriptor
 					{
 						// We found an property that is a simple Property equivalent to an Attached Property that we already have, they are too similar
 						// Let's artificially move the Attached Property to a Common one.
-						property.Metadata.DisplayPriority = DisplayPriority.CommonProperty;
+						property.Metadata.DisplayPriority = DisplayPriority.Common;
 					}
 
 					_properties.Add(property);

@@ -38,7 +38,7 @@ internal static class ObjectDescriptorPropertyCache
 		var cache = _caches.GetOrCreateValue(descriptor);
 		return cache.ContentProperties.GetOrAdd(
 			type,
-			static (_, args) => ComputeContentProperty(args.Item1.GetTreeProperties(args.Item2, DisplayPriority.Less)),
+			static (_, args) => ComputeContentProperty(args.Item1.GetTreeProperties(args.Item2, DisplayPriority.Uncommon)),
 			(descriptor, element));
 	}
 

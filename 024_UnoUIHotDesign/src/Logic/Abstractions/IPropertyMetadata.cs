@@ -88,7 +88,7 @@ internal interface IPropertyMetadata
 	/// <summary>
 	/// The priority to display this property in the "Common" section.
 	/// </summary>
-	/// <remarks>If <see cref="DisplayPriority.None"/> or lower, the property won't be displayed in the common section.</remarks>
+	/// <remarks>If <see cref="DisplayPriority.Unset"/> or lower, the property won't be displayed in the common section.</remarks>
 	DisplayPriority DisplayPriority { get; set; }
 
 	CustomRule[] CustomRules { get; }

@@ -32,7 +32,7 @@ internal static class DataTemplateSelectorExtensions
 	{
 		// Hidden properties are included so template properties not shown in the editor can still
 		// be matched by name.
-		var allProperties = objectDescriptor.GetAllProperties(selector, DisplayPriority.SortingOnly | DisplayPriority.HiddenProperties);
+		var allProperties = objectDescriptor.GetAllProperties(selector, DisplayPriority.Unused | DisplayPriority.Hidden);
 		var dataTypeDataTemplateProperty = allProperties.FirstOrDefault(e => e.Metadata.Name == propertyName);
 		// Returns null both when no property has that name and when its value is not a
 		// DataTemplate.

@@ -40,7 +40,7 @@ internal static class PropertyExtensions
 		var metadata = property.Metadata;
 
 		// A property with no priority of its own falls back to the caller's default.
-		var propertyPriority = metadata.DisplayPriority is DisplayPriority.None
+		var propertyPriority = metadata.DisplayPriority is DisplayPriority.Unset
 			? defaultDisplayPriority
 			: metadata.DisplayPriority;
 
