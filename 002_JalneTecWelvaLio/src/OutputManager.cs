@@ -556,7 +556,7 @@ namespace JalneTec.WelvaLio
             if (outputFrameType != OutputFrameTypes.Terminate
                 && (outputFrameType & OutputFrameTypes.Important) == 0
                 && SkipSending(zoneId, cosmosId, data))
-                return SendResultTypes.Skipped;
+                return SendResultTypes.NotSentOptimized;
 
             foreach (var output in outputConfigs)
             {
@@ -609,7 +609,7 @@ namespace JalneTec.WelvaLio
                 var outputData = UpdateOutputData(zoneId, cosmosId, priority);
                 data.CopyTo(outputData.SendData.Memory);
             }
-            return SendResultTypes.OK;
+            return SendResultTypes.Sent;
         }
 
         public ValueTask<SendResultTypes> SendDmx(Milliseconds timestampMS, int cosmosId, ReadOnlyMemory<byte> data, byte? priority = default,

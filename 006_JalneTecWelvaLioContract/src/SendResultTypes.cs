@@ -10,9 +10,7 @@ namespace JalneTec.WelvaLio.Contract
         Sent,
         NotMapped,
         NotSentOptimized,
-        OK = Sent,
         DataSent = 4,
-        Skipped = NotSentOptimized,
         NoneSent = 5,
     }
 }
