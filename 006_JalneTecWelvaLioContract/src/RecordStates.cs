@@ -13,12 +13,14 @@ namespace JalneTec.WelvaLio.Contract
         Recording,          // in record mode
         Saving,             // saving recorded sample to disk
         TriggerFinished,    // trigger ended recording or playback,
+        // Names the callers use: Waiting/Active for a preview before/after input arrives,
+        // Playing/Finished for a recording being written, which can then be finished and saved.
         Ready = Idle,
         ENABLED = Idle,
         Waiting = Preview,
-        Playing = PreviewWithData,
+        Playing = Saving,
         Active = Recording,
-        Finished = TriggerFinished,
+        Finished = Saving,
         Stopped = Inactive,
     }
 }

@@ -30,6 +30,20 @@ namespace JalneTec.WelvaLio
             {
                 SamplesReceived = p.dataCount;
                 SequenceErrors = p.sequenceErrors;
+                // A preview waits for input; once input arrives it is active and can be recorded.
+                if (p.dataCount > 0 && currentState.Value == RecordStates.Waiting)
+                    currentState.OnNext(RecordStates.Active);
+            });
+            // The recorder's input trigger starts a recording from the preview and ends it; the ended recording is then saved (RecorderFinished).
+            portOperationManager.RecordTrigger.Subscribe(on =>
+            {
+                if (on && currentState.Value is RecordStates.Waiting or RecordStates.Active)
+                    RecordFromPreview();
+                else if (!on && currentState.Value == RecordStates.Saving)
+                {
+                    currentState.OnNext(RecordStates.TriggerFinished);
+                    recorderFinished.OnNext(true);
+                }
             });
         }
 
@@ -59,6 +73,14 @@ namespace JalneTec.WelvaLio
 
         private IDmxRecorder FindRecorder() => outputManager.GetOutputs(RecordPortType ?? StreamPortTypes.sACN).OfType<IDmxRecorder>().FirstOrDefault();
 
+        /// <summary>Records from the input of RecordPortType (sACN when none is set), as chosen when record mode or a preview starts.</summary>
+        private void UseRecorder()
+        {
+            var recorder = FindRecorder() ?? throw new InvalidOperationException($"No {RecordPortType ?? StreamPortTypes.sACN} input available for recording");
+            outputManager.SetRecordInputType(recorder.PortType);
+            portOperationManager.SetDmxRecorder(recorder);
+        }
+
         /// <summary>Only one user can hold the recorder; a second Enter is refused until the first handle is disposed.</summary>
         public IDisposable Enter(bool isLocal, FileOutputOptions fileOutputOption, Guid acnSourceId, string acnSourceName, Action releaseAction)
         {
@@ -66,10 +88,8 @@ namespace JalneTec.WelvaLio
             {
                 if (session != null)
                     throw new InvalidOperationException("The recorder is already in use");
-                var recorder = FindRecorder() ?? throw new InvalidOperationException($"No {RecordPortType ?? StreamPortTypes.sACN} input available for recording");
+                UseRecorder();
                 session = (fileOutputOption, acnSourceId, acnSourceName);
-                outputManager.SetRecordInputType(recorder.PortType);
-                portOperationManager.SetDmxRecorder(recorder);
                 portOperationManager.SetRecorderActive(true, isLocal);
             }
             log.LogInformation("Entered record mode (local {IsLocal})", isLocal);
@@ -89,9 +109,11 @@ namespace JalneTec.WelvaLio
         {
             if (session == null)
                 throw new InvalidOperationException("Not in record mode");
+            portOperationManager.StopRecord();
+            UseRecorder();
             outputManager.SetRecordInputUniverseIds(universeToCosmosMapping.Keys);
             portOperationManager.StartPreview(universeToCosmosMapping, MonitorInputTriggerId);
-            currentState.OnNext(RecordedFilename != null ? RecordStates.PreviewWithData : RecordStates.Preview);
+            currentState.OnNext(RecordStates.Waiting);
         }
 
         public void RecordFromPreview()
@@ -99,18 +121,18 @@ namespace JalneTec.WelvaLio
             if (session is not var (option, acnSourceId, acnSourceName) || portOperationManager.OutputProcessor == null)
                 throw new InvalidOperationException("Record needs a running preview");
             portOperationManager.RecordFromPreview(option, acnSourceId, acnSourceName);
-            currentState.OnNext(RecordStates.Recording);
+            // Saving: the input is being written to the recording until it is finished.
+            currentState.OnNext(RecordStates.Saving);
         }
 
+        /// <summary>Ends the recording (state Saving, or TriggerFinished when its trigger ended it) and the preview; RecordedFilename is the file recorded, null when nothing was.</summary>
         public void FinishRecord()
         {
-            currentState.OnNext(RecordStates.Saving);
             portOperationManager.FinishRecord(out var filename, out var durationMS);
             RecordedFilename = filename;
             RecordedDurationMS = filename != null ? durationMS : null;
             log.LogInformation("Recording finished: {Filename} ({DurationMS} ms)", filename, durationMS?.InternalValue);
-            currentState.OnNext(filename != null ? RecordStates.TriggerFinished : RecordStates.Idle);
-            recorderFinished.OnNext(filename != null);
+            currentState.OnNext(RecordStates.Idle);
         }
 
         public void Stop()

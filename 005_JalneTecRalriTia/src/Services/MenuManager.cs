@@ -47,11 +47,12 @@ public class MenuManager(IConfigManager configManager, ISessionManager sessionMa
             MultiFunctions = data.Personality.GetMultiFunctions().Where(x => !instance.HiddenFunctions.Contains(x.Id)).ToList() });
     }
 
-    /// <summary>The input port types the recorder can take DMX from.</summary>
+    /// <summary>The input port types the recorder can take DMX from; choosing one records from it and goes back to the Record page.</summary>
     public Task<Menu> GetRecordConfigMenuItems(IMyNavigator navigator) => Task.FromResult(new Menu
     {
         Title = "Input configuration",
-        Items = outputManager.ListPortTypes().Select(x => new MenuItem { Name = x.Key.ToString(), Description = $"Universes up to {x.Value.MaxUniverseId}" }).ToList(),
+        Items = outputManager.ListPortTypes().Where(x => outputManager.GetOutputs(x.Key).OfType<IDmxRecorder>().Any()).Select(x => new MenuItem { Name = x.Key.ToString(), Description = $"Universes up to {x.Value.MaxUniverseId}",
+            Action = async () => { storageManager.RecordInputType = x.Key; await storageManager.SaveSystemState(); await navigator.NavigateBackAsync(this); } }).ToList(),
     });
 
     public async Task NavigateToStart(object sender, IMyNavigator navigator)

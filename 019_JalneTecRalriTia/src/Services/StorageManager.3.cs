@@ -592,6 +592,11 @@ namespace JalneTec.RalriTia.Services
                     ?? new List<OscConnectedClient>();
             }
 
+            // A fresh database holds no record input type: the first port that can record, in the Record page's order.
+            if (this.RecordInputType == StreamPortTypes.Unknown)
+                this.RecordInputType = new[] { StreamPortTypes.DMX512, StreamPortTypes.ArtNet, StreamPortTypes.KiNET, StreamPortTypes.E131 }
+                    .FirstOrDefault(x => this.outputManager.GetOutputs(x).OfType<IDmxRecorder>().Any(o => o.Operational));
+
             // The cloud backup runs in the background and is not awaited, so a slow or failing
             // backup does not hold up start-up, and an exception it throws is not seen here.
             _ = Task.Run(this.messageServer.BackupSettingsToCloud);

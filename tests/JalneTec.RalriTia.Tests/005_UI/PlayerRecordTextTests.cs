@@ -1,4 +1,7 @@
+using System.Net;
+using System.Net.Sockets;
 using CommunityToolkit.Mvvm.Input;
+using Haukcode.sACN.Model;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.RalriTia.Services;
@@ -70,6 +73,28 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
 
         vm.Dispose();
         recorder.Enter(false, FileOutputOptions.OverwriteExisting, Guid.NewGuid(), "test", () => { }).Dispose();
+    }
+
+    [Fact]
+    public async Task RecordPageRecordsTheIncomingSacnAndSavesItAsACue()
+    {
+        var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, new DataNavigator(Services)));
+        using var source = new UdpClient();
+        async Task SendInput(int count) { for (var i = 0; i < count; i++) { await source.SendAsync(SACNPacket.CreateDataPacket(Guid.NewGuid(), "source", 4, (byte)i, 100, 0, 0, false, [9, 8, 7]), new IPEndPoint(IPAddress.Loopback, 5568)); await Task.Delay(25); } }
+        await WaitFor(() => vm.PreviewCommand.CanExecute(null));
+        Assert.Equal("sACN", vm.InputPortType);
+
+        vm.PreviewCommand.Execute(null);
+        await SendInput(5);
+        await WaitFor(() => vm.RecordCommand.CanExecute(null) && vm.UniverseItems.Any(u => u.UniverseId == 4));
+        vm.RecordCommand.Execute(null);
+        await SendInput(20);
+        await WaitFor(() => vm.SaveCueCommand.CanExecute(null));
+        await await TestUiThread.Run(() => ((IAsyncRelayCommand)vm.SaveCueCommand).ExecuteAsync(null));
+
+        Assert.StartsWith("Saved dynamic cue", vm.SavedResult);
+        Assert.True(vm.PreviewCommand.CanExecute(null));
+        vm.Dispose();
     }
 
     [Fact]
