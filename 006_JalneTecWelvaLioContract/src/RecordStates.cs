@@ -12,15 +12,8 @@ namespace JalneTec.WelvaLio.Contract
         PreviewWithData,    // same as previewing but already have recorded data
         Recording,          // in record mode
         Saving,             // saving recorded sample to disk
-        TriggerFinished,    // trigger ended recording or playback,
-        // Names the callers use: Waiting/Active for a preview before/after input arrives,
-        // Playing/Finished for a recording being written, which can then be finished and saved.
-        Ready = Idle,
-        ENABLED = Idle,
-        Waiting = Preview,
-        Playing = Saving,
-        Active = Recording,
-        Finished = Saving,
-        Stopped = Inactive,
+        TriggerFinished,    // trigger ended recording or playback
+        // The recorder (RecordManager) previews in Preview until input arrives, then in Recording (Record enabled);
+        // a recording being written is Saving until it is finished and saved.
     }
 }

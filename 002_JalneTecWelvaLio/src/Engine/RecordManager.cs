@@ -31,13 +31,13 @@ namespace JalneTec.WelvaLio
                 SamplesReceived = p.dataCount;
                 SequenceErrors = p.sequenceErrors;
                 // A preview waits for input; once input arrives it is active and can be recorded.
-                if (p.dataCount > 0 && currentState.Value == RecordStates.Waiting)
-                    currentState.OnNext(RecordStates.Active);
+                if (p.dataCount > 0 && currentState.Value == RecordStates.Preview)
+                    currentState.OnNext(RecordStates.Recording);
             });
             // The recorder's input trigger starts a recording from the preview and ends it; the ended recording is then saved (RecorderFinished).
             portOperationManager.RecordTrigger.Subscribe(on =>
             {
-                if (on && currentState.Value is RecordStates.Waiting or RecordStates.Active)
+                if (on && currentState.Value is RecordStates.Preview or RecordStates.Recording)
                     RecordFromPreview();
                 else if (!on && currentState.Value == RecordStates.Saving)
                 {
@@ -113,7 +113,7 @@ namespace JalneTec.WelvaLio
             UseRecorder();
             outputManager.SetRecordInputUniverseIds(universeToCosmosMapping.Keys);
             portOperationManager.StartPreview(universeToCosmosMapping, MonitorInputTriggerId);
-            currentState.OnNext(RecordStates.Waiting);
+            currentState.OnNext(RecordStates.Preview);
         }
 
         public void RecordFromPreview()

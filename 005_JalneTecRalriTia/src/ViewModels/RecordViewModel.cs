@@ -96,13 +96,13 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
         this.extConnManager = extConnManager;
 
         BackCommand = new AsyncRelayCommand(() => this.navigator.NavigateBackOrHomeAsync(this));
-        ConfigInputCommand = new AsyncRelayCommand(DisplayInputConfig, () => this.recordManager.CurrentState.Value == RecordStates.Ready);
-        PreviewCommand = new RelayCommand(OnPreview, () => this.recordManager.CurrentState.Value == RecordStates.Ready);
-        ChangeTrigger = new AsyncRelayCommand(OnChangeTrigger, () => this.recordManager.CurrentState.Value == RecordStates.Ready);
-        StopCommand = new RelayCommand(OnStop, () => this.recordManager.CurrentState.Value is RecordStates.Waiting or RecordStates.Active or RecordStates.Saving);
-        RecordCommand = new RelayCommand(OnRecord, () => this.recordManager.CurrentState.Value == RecordStates.Active);
+        ConfigInputCommand = new AsyncRelayCommand(DisplayInputConfig, () => this.recordManager.CurrentState.Value == RecordStates.Idle);
+        PreviewCommand = new RelayCommand(OnPreview, () => this.recordManager.CurrentState.Value == RecordStates.Idle);
+        ChangeTrigger = new AsyncRelayCommand(OnChangeTrigger, () => this.recordManager.CurrentState.Value == RecordStates.Idle);
+        StopCommand = new RelayCommand(OnStop, () => this.recordManager.CurrentState.Value is RecordStates.Preview or RecordStates.Recording or RecordStates.Saving);
+        RecordCommand = new RelayCommand(OnRecord, () => this.recordManager.CurrentState.Value == RecordStates.Recording);
         SaveCueCommand = new AsyncRelayCommand(OnSaveCue, () => this.recordManager.CurrentState.Value == RecordStates.Saving);
-        SaveSnapshotCommand = new AsyncRelayCommand(OnSaveSnapshot, () => this.recordManager.CurrentState.Value == RecordStates.Active);
+        SaveSnapshotCommand = new AsyncRelayCommand(OnSaveSnapshot, () => this.recordManager.CurrentState.Value == RecordStates.Recording);
 
         var joinableTaskFactory = new JoinableTaskFactory(new JoinableTaskContext());
 
@@ -422,7 +422,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
 
         // Visibility
         SaveCueVisible = newState == RecordStates.Saving ? Visibility.Visible : Visibility.Collapsed;
-        SaveSnapshotVisible = newState is RecordStates.Active or RecordStates.Waiting ? Visibility.Visible : Visibility.Collapsed;
+        SaveSnapshotVisible = newState is RecordStates.Recording or RecordStates.Preview ? Visibility.Visible : Visibility.Collapsed;
 
         OnPropertyChanged(nameof(SaveCueVisible));
         OnPropertyChanged(nameof(SaveSnapshotVisible));
@@ -431,13 +431,13 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
         // at a time. In Ready none is held.
         disableScreenToken?.Dispose();
         disableScreenToken = null;
-        if (recordManager.CurrentState.Value != RecordStates.Ready)
+        if (recordManager.CurrentState.Value != RecordStates.Idle)
         {
             // block screen saver etc while not in READY
             disableScreenToken = ioManager.GetDisableDisplaySleepToken();
         }
 
-        UniverseDataVisibility = newState is RecordStates.Waiting or RecordStates.Active ? Visibility.Visible : Visibility.Collapsed;
+        UniverseDataVisibility = newState is RecordStates.Preview or RecordStates.Recording ? Visibility.Visible : Visibility.Collapsed;
 
         OnPropertyChanged(nameof(RecorderClockText));
         OnPropertyChanged(nameof(StorageText));
@@ -531,7 +531,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
 
     public Task SelectorPressedShort(DependencyObject? focusItem)
     {
-        if (focusItem is FrameworkElement fe && fe.Name == "InputMappingContainer" && recordManager.CurrentState.Value == RecordStates.Ready)
+        if (focusItem is FrameworkElement fe && fe.Name == "InputMappingContainer" && recordManager.CurrentState.Value == RecordStates.Idle)
         {
             ConfigInputCommand.Execute(null);
         }
@@ -570,7 +570,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
         }
     }
 
-    public string SamplesReceivedText => recordManager.CurrentState.Value is RecordStates.Waiting or RecordStates.Active or RecordStates.Saving
+    public string SamplesReceivedText => recordManager.CurrentState.Value is RecordStates.Preview or RecordStates.Recording or RecordStates.Saving
         ? $"{SamplesReceived:N0} samples received, {SequenceErrors} seq. skips"
         : string.Empty;
 
@@ -598,7 +598,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
     {
         get
         {
-            if (recordManager.CurrentState.Value is not RecordStates.Waiting and not RecordStates.Active and not RecordStates.Saving)
+            if (recordManager.CurrentState.Value is not RecordStates.Preview and not RecordStates.Recording and not RecordStates.Saving)
             {
                 return string.Empty;
             }
@@ -682,7 +682,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
 
     private void OnPreview()
     {
-        if (recordManager.CurrentState.Value != RecordStates.Ready)
+        if (recordManager.CurrentState.Value != RecordStates.Idle)
         {
             return;
         }
@@ -722,7 +722,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
 
     private void OnStop()
     {
-        if (recordManager.CurrentState.Value is not RecordStates.Waiting and not RecordStates.Saving and not RecordStates.Active)
+        if (recordManager.CurrentState.Value is not RecordStates.Preview and not RecordStates.Saving and not RecordStates.Recording)
         {
             return;
         }
@@ -735,7 +735,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
 
     private void OnRecord()
     {
-        if (recordManager.CurrentState.Value is not RecordStates.Waiting and not RecordStates.Active)
+        if (recordManager.CurrentState.Value is not RecordStates.Preview and not RecordStates.Recording)
         {
             return;
         }
@@ -793,7 +793,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
     /// </summary>
     private async Task OnSaveSnapshot()
     {
-        if (recordManager.CurrentState.Value is not RecordStates.Waiting and not RecordStates.Active)
+        if (recordManager.CurrentState.Value is not RecordStates.Preview and not RecordStates.Recording)
         {
             return;
         }

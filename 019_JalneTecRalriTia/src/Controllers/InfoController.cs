@@ -125,7 +125,7 @@ public class InfoController : ControllerBase
     static string GetRecorderStateString(RecordStates state)
     {
         // Hardcode ACTIVE while ENABLED
-        if(state == RecordStates.ENABLED) return "ACTIVE";
+        if(state == RecordStates.Idle) return "ACTIVE";
         return state.ToString().ToUpper();
     }
 

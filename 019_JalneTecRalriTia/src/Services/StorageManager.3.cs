@@ -594,7 +594,7 @@ namespace JalneTec.RalriTia.Services
 
             // A fresh database holds no record input type: the first port that can record, in the Record page's order.
             if (this.RecordInputType == StreamPortTypes.Unknown)
-                this.RecordInputType = new[] { StreamPortTypes.DMX512, StreamPortTypes.ArtNet, StreamPortTypes.KiNET, StreamPortTypes.E131 }
+                this.RecordInputType = new[] { StreamPortTypes.DmxSerial, StreamPortTypes.ArtNet, StreamPortTypes.KiNet, StreamPortTypes.sACN }
                     .FirstOrDefault(x => this.outputManager.GetOutputs(x).OfType<IDmxRecorder>().Any(o => o.Operational));
 
             // The cloud backup runs in the background and is not awaited, so a slow or failing

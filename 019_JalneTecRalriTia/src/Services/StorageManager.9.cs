@@ -490,12 +490,12 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
     }
 
     /// <summary>
-    /// Returns (null, null) unless the recording is Finished or TriggerFinished, or when no
+    /// Returns (null, null) unless the recording is Saving or TriggerFinished, or when no
     /// recorded file exists. FinishRecord runs before the file is checked and measured.
     /// </summary>
     public async Task<(Cue? cue, string? filename)> SaveRecorderCue()
     {
-        if (recordManager.CurrentState.Value != RecordStates.Finished &&
+        if (recordManager.CurrentState.Value != RecordStates.Saving &&
             recordManager.CurrentState.Value != RecordStates.TriggerFinished)
         {
             return (null, null);

@@ -292,7 +292,7 @@ namespace JalneTec.RalriTia.Services
                                              {
                                                  State = rm.CurrentState.Value.ToString().ToUpper(),
                                                  TimestampMS = recordingDuration?.InternalValue,
-                                                 RecorderClockText = rm.CurrentState.Value == MagnusEngine.Contract.RecordStates.Playing ? recordingDuration != null ? $"Duration: {recordingDuration.Value.TimeSpan:h\\:mm\\:ss\\.fff}" : "Waiting for data" : string.Empty,
+                                                 RecorderClockText = rm.CurrentState.Value == MagnusEngine.Contract.RecordStates.Saving ? recordingDuration != null ? $"Duration: {recordingDuration.Value.TimeSpan:h\\:mm\\:ss\\.fff}" : "Waiting for data" : string.Empty,
                                                  SequenceErrors = rm.SequenceErrors,
                                                  SamplesReceived = rm.SamplesReceived,
                                                  UniverseCount = rm.UniverseCount,
@@ -344,7 +344,7 @@ namespace JalneTec.RalriTia.Services
                         // A recorder expires after 15 minutes once it is stopped, and always after
                         // 60 minutes whatever its state. For example, a session that has been
                         // recording for 61 minutes is released too.
-                        if ((rm.CurrentState.Value == MagnusEngine.Contract.RecordStates.Stopped && recorder.Age.TotalMinutes > 15) ||
+                        if ((rm.CurrentState.Value == MagnusEngine.Contract.RecordStates.Inactive && recorder.Age.TotalMinutes > 15) ||
                             recorder.Age.TotalMinutes > 60)
                         {
                             log.LogInformation("Timeout web recorder for token {WebRecorderToken}",[recorder.Token]);
