@@ -432,11 +432,11 @@ public partial class DataManager
         return user == null ? null : UserToBo(user);
     }
 
-    // The users offered on a login screen: enabled ones, without their credentials
+    // The users offered on a login screen: enabled ones with their PINs, which the device checks (the web route's model drops them), without password hashes
     public async Task<IList<User>> ListLoginUsers()
     {
         var users = (await ListUsers()).Where(x => x.Enabled).ToList();
-        users.ForEach(x => { x.Pin = null; x.PasswordHash = null; });
+        users.ForEach(x => x.PasswordHash = null);
         return users;
     }
 

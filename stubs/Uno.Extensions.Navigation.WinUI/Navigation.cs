@@ -1,6 +1,7 @@
 // Stand-in for Uno.Extensions.Navigation(.WinUI): routes to pages in a Frame and to ContentDialogs, view models made from
-// the host's services with the navigator and the route's data, results returned as Option<T>.
+// the host's services with the navigator and the route's data, results returned as Option<T>; each navigation runs on the frame's UI thread.
 using Microsoft.Extensions.DependencyInjection;
+using Microsoft.UI.Dispatching;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 
@@ -62,12 +63,14 @@ public class Navigator : INavigator
     readonly Frame? frame;
     readonly ContentDialog? dialog;
     readonly Navigator? parent;
+    readonly DispatcherQueue dispatcher;
     readonly TaskCompletionSource<Option<object>> dialogResult = new(TaskCreationOptions.RunContinuationsAsynchronously);
 
     public Navigator(IServiceProvider services, Frame frame)
     {
         Services = services;
         this.frame = frame;
+        dispatcher = frame.DispatcherQueue;
         SetNavigator(frame, this);
     }
 
@@ -76,6 +79,7 @@ public class Navigator : INavigator
         Services = parent.Services;
         this.parent = parent;
         this.dialog = dialog;
+        dispatcher = parent.dispatcher;
     }
 
     public IServiceProvider Services { get; }
@@ -85,7 +89,20 @@ public class Navigator : INavigator
     /// <summary>Makes the navigator of a dialog; a derived navigator returns its own kind.</summary>
     protected virtual Navigator CreateDialogNavigator(ContentDialog dialog) => new(this, dialog);
 
-    public async Task<Option<object>> NavigateAsync(object sender, RouteMap route, string qualifier, object? data, CancellationToken cancellation)
+    /// <summary>Runs a navigation on the frame's UI thread, whatever thread asks for it.</summary>
+    Task<T> OnUi<T>(Func<Task<T>> navigation)
+    {
+        if (dispatcher.HasThreadAccess) return navigation();
+        var done = new TaskCompletionSource<T>(TaskCreationOptions.RunContinuationsAsynchronously);
+        if (!dispatcher.TryEnqueue(async () => { try { done.SetResult(await navigation()); } catch (Exception e) { done.SetException(e); } }))
+            done.SetException(new InvalidOperationException("The frame's dispatcher has shut down"));
+        return done.Task;
+    }
+
+    public Task<Option<object>> NavigateAsync(object sender, RouteMap route, string qualifier, object? data, CancellationToken cancellation)
+        => OnUi(() => Navigate(route, qualifier, data, cancellation));
+
+    async Task<Option<object>> Navigate(RouteMap route, string qualifier, object? data, CancellationToken cancellation)
     {
         var viewType = route.View.View ?? throw new InvalidOperationException($"Route '{route.Path}' has no view");
         if (qualifier == Qualifiers.Dialog || typeof(ContentDialog).IsAssignableFrom(viewType))
@@ -112,13 +129,15 @@ public class Navigator : INavigator
         return await child.dialogResult.Task;
     }
 
-    public async Task<ContentDialogResult> ShowDialogAsync(ContentDialog dialog)
+    public Task<ContentDialogResult> ShowDialogAsync(ContentDialog dialog) => OnUi(async () =>
     {
         dialog.XamlRoot = Root.frame!.XamlRoot;
         return await dialog.ShowAsync();
-    }
+    });
 
-    public Task<NavigationResponse?> NavigateBackAsync(object sender, string qualifier, object? data)
+    public Task<NavigationResponse?> NavigateBackAsync(object sender, string qualifier, object? data) => OnUi(() => GoBack(data));
+
+    Task<NavigationResponse?> GoBack(object? data)
     {
         if (dialog != null)
         {

@@ -7,8 +7,12 @@ using JalneTec.RalriTia.Tests.Client;
 using JalneTec.RalriTia.ViewModels;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.Hosting.Internal;
+using Microsoft.Extensions.Logging.Abstractions;
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Microsoft.UI.Xaml.Media;
+using JalneTec.RalriTia.Views;
 using Uno.Extensions;
 using Uno.Extensions.Navigation;
 
@@ -18,10 +22,11 @@ namespace JalneTec.RalriTia.Tests.UI;
 public sealed class ProgramHostFixture : IAsyncLifetime
 {
     public IHost Host { get; private set; } = null!;
+    public string DataFolder { get; private set; } = null!;
 
     public async Task InitializeAsync()
     {
-        var dir = Path.Combine(Path.GetTempPath(), "ralritia-pages-" + Guid.NewGuid().ToString("N"));
+        var dir = DataFolder = Path.Combine(Path.GetTempPath(), "ralritia-pages-" + Guid.NewGuid().ToString("N"));
         int FreePort() { var l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0); l.Start(); var p = ((System.Net.IPEndPoint)l.LocalEndpoint).Port; l.Stop(); return p; }
         Directory.CreateDirectory(Path.Combine(dir, "settings"));
         File.WriteAllText(Path.Combine(dir, "settings", "host-config.json"), $"{{\"LocalHttpPort\":{FreePort()},\"LocalHttpsPort\":{FreePort()},\"OscPort\":{FreePort()}}}");
@@ -153,6 +158,23 @@ public class PageViewModelTests(ProgramHostFixture program) : IClassFixture<Prog
     }
 
     [Fact]
+    public async Task AdminPinUnlocksTheLockPageAndAWrongPinIsRefused()
+    {
+        var host = Services.GetRequiredService<IConfigManager>().CurrentHostConfig;
+        var navigator = new RecordingNavigator(Services) { Result = "9999" };
+        var vm = await Create<LockViewModel>(navigator);
+        host.ScreenUnlockPin = "2468"; // a host PIN makes the page ask for a PIN
+        try
+        {
+            await ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)vm.UnlockCommand).ExecuteAsync(null);
+            navigator.Result = "1111"; // the admin's PIN on a fresh database
+            await ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)vm.UnlockCommand).ExecuteAsync(null);
+        }
+        finally { host.ScreenUnlockPin = ""; }
+        Assert.Equal(["InputPin", "InputPin", "back"], navigator.Routes);
+    }
+
+    [Fact]
     public async Task ImagePageGoesBackOnAnyPress()
     {
         var navigator = new RecordingNavigator(Services);
@@ -187,5 +209,36 @@ public class PageViewModelTests(ProgramHostFixture program) : IClassFixture<Prog
 
         Assert.Equal(["Menu2", "FixtureControl", "InputInteger"], navigator.Routes);
         Assert.Equal(0.4, Services.GetRequiredService<IFixtureManager>().GetFixtureControlData(saved.Id).Modifier.Intensity, 3);
+    }
+}
+
+/// <summary>The Shell's popups in a real window: asked for from a thread that is not the UI thread, they open on it.</summary>
+[Collection("dev-server client")]
+public class ShellPopupTests(Mcp.McpAppHost app, ProgramHostFixture program) : IClassFixture<Mcp.McpAppHost>, IClassFixture<ProgramHostFixture>
+{
+    [Fact]
+    public async Task LicenseNagRequestedOffTheUiThreadOpensTheNagPage()
+    {
+        var services = program.Host.Services;
+        var notRunning = new LifetimeControl(NullLogger<LifetimeControl>.Instance, new ApplicationLifetime(NullLogger<ApplicationLifetime>.Instance)); // no start page
+        var frame = await app.OnUi(() => (Frame)(app.Window.Content = new Frame()));
+        await app.OnUi(() => ActivatorUtilities.CreateInstance<ShellViewModel>(services, new MyNavigator(services, frame), notRunning));
+        var config = services.GetRequiredService<IConfigManager>();
+        var before = Environment.GetEnvironmentVariable("RALRITIA_DATA_FOLDER");
+        Environment.SetEnvironmentVariable("RALRITIA_DATA_FOLDER", program.DataFolder); // the startup count lives in the program's data folder
+        try
+        {
+            for (var i = 0; i < 2; i++) config.IncrementStartupCount(); // the third start of an unlicensed device
+            await Task.Run(config.EvaluateLicenseNag); // raised off the UI thread, as the start-up does
+        }
+        finally { Environment.SetEnvironmentVariable("RALRITIA_DATA_FOLDER", before); }
+        LicenseNagPage? nag = null;
+        for (var i = 0; i < 100 && nag == null; i++)
+        {
+            await Task.Delay(50);
+            nag = await app.OnUi(() => VisualTreeHelper.GetOpenPopupsForXamlRoot(frame.XamlRoot).Select(p => p.Child).OfType<LicenseNagPage>().FirstOrDefault());
+        }
+        var viewModel = await app.OnUi(() => { nag?.Hide(); return nag?.DataContext; }); // the window is shared with later tests
+        Assert.IsType<LicenseNagViewModel>(viewModel);
     }
 }
