@@ -39,11 +39,24 @@ public class RemoteControlClient : IDisposable
 	/// <summary>Runs <paramref name="action"/> now if a client exists, else when <see cref="Initialize"/> creates one.</summary>
 	public static void OnRemoteControlClientAvailable(Action<RemoteControlClient> action)
 	{
+		RemoteControlClient? client;
 		lock (_available)
 		{
-			if (Instance is null) { _available.Add(action); return; }
+			if ((client = Instance) is null) { _available.Add(action); return; }
 		}
-		action(Instance);
+		var before = client.StatusChanged?.GetInvocationList() ?? [];
+		action(client);
+		// The client already runs (it may be connected): the status handlers the caller attached hear its current status once,
+		// after the caller's present work (queued on its UI thread when it has one), as they would have on connecting.
+		var added = (client.StatusChanged?.GetInvocationList() ?? []).Except(before).Cast<EventHandler<RemoteControlStatus>>().ToArray();
+		if (added.Length == 0) return;
+		void Tell()
+		{
+			foreach (var handler in added)
+				if (client.StatusChanged?.GetInvocationList().Contains(handler) == true) handler(client, client.Status);
+		}
+		if (Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread() is { } queue) queue.TryEnqueue(Tell);
+		else _ = Task.Run(Tell);
 	}
 
 	/// <summary>Creates the client for the app: host UNO_DEVSERVER_HOST (default 127.0.0.1), port UNO_DEVSERVER_PORT or the app's [ServerEndpoint].</summary>

@@ -29,22 +29,23 @@ public class DevServerLicenseTests
 		listener.Start();
 		Environment.SetEnvironmentVariable("UNO_DEVSERVER_HOST", "127.0.0.1");
 		Environment.SetEnvironmentVariable("UNO_DEVSERVER_PORT", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
-		// The designer starts before the dev-server client connects (it waits for the client to become available).
-		var features = ApplicationFeatures.Default with { ServerProcessorPath = "Uno.UI.HotDesign.Server.dll", AppInstanceId = "test" };
-		var (rcs, hds, hosting) = await TestUiThread.Run(() =>
-		{
-			var rcs = new RemoteControlService(features, new RemoteControlClientProxy(isNested: false));
-			var appFeatures = new AppFeaturesManager(ExternalAssembliesProvider.Default, LocalAssembliesProvider.Default);
-			// UseStudio's start-up launch (launch flag set): it opens the designer only once the licence answer allows it.
-			return (rcs, new HotDesignService(appFeatures, rcs), new HostingService(null!, rcs, appFeatures, new HotDesignSettingsManager(appFeatures), launchHotDesignOnStart: true));
-		});
-		var startupLaunch = hosting.LaunchHotDesignOnStartup();
+		// As App does: the dev-server client exists and has connected when the window's first activation starts the designer (UseStudio).
 		var client = RemoteControlClient.Initialize(typeof(DevServerLicenseTests));
 		try
 		{
+			using var peer = await listener.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(5));
+			for (var i = 0; i < 100 && client.Status.State != RemoteControlStatus.ConnectionState.Connected; i++) await Task.Delay(20);
+			var features = ApplicationFeatures.Default with { ServerProcessorPath = "Uno.UI.HotDesign.Server.dll", AppInstanceId = "test" };
+			var (rcs, hds, hosting) = await TestUiThread.Run(() =>
+			{
+				var rcs = new RemoteControlService(features, new RemoteControlClientProxy(isNested: false));
+				var appFeatures = new AppFeaturesManager(ExternalAssembliesProvider.Default, LocalAssembliesProvider.Default);
+				// UseStudio's start-up launch (launch flag set): it opens the designer only once the licence answer allows it.
+				return (rcs, new HotDesignService(appFeatures, rcs), new HostingService(null!, rcs, appFeatures, new HotDesignSettingsManager(appFeatures), launchHotDesignOnStart: true));
+			});
+			var startupLaunch = hosting.LaunchHotDesignOnStartup();
 			using var _ = rcs;
 
-			using var peer = await listener.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(5));
 			var stream = peer.GetStream();
 			var reader = new StreamReader(stream);
 			var writer = new StreamWriter(stream) { AutoFlush = true };
