@@ -408,13 +408,20 @@ public partial class DataManager
 
     private IQueryable<DM.User> LiveUsers(DM.MainDbContext db) => Live(db.User).Include(x => x.Role);
 
+    // A live, enabled user, or null
     public async Task<User> GetUser(int userId)
+    {
+        using var db = GetDbContext(true);
+        var user = await LiveUsers(db).FirstOrDefaultAsync(x => x.UserId == userId && x.Enabled);
+        return user == null ? null! : UserToBo(user);
+    }
+
+    // Any stored user, for user management
+    public async Task<User> GetFullUser(int userId)
     {
         using var db = GetDbContext(true);
         return UserToBo(await db.User.Include(x => x.Role).SingleAsync(x => x.UserId == userId));
     }
-
-    public Task<User> GetFullUser(int userId) => GetUser(userId);
 
     public async Task<User?> GetUserFromToken(string token)
     {
@@ -501,7 +508,12 @@ public partial class DataManager
 
     public Task<IList<Api>> ListApis(bool? remoteControl) => ListLive<DM.Api, Api>(x => remoteControl == null || x.RemoteControl == remoteControl);
     public Task<Api> GetApi(int apiId) => GetById<DM.Api, Api>(apiId);
-    public Task<SaveData> SaveApi(Api value) => SaveBo<DM.Api>(value);
+    // A new account gets its key here
+    public Task<SaveData> SaveApi(Api value)
+    {
+        if (value.ApiId == 0 && string.IsNullOrEmpty(value.ApiKey)) value.ApiKey = Convert.ToHexString(RandomNumberGenerator.GetBytes(32));
+        return SaveBo<DM.Api>(value);
+    }
     public Task DeleteApi(int apiId) => SoftDelete<DM.Api>(apiId);
 
     public async Task<Api?> AuthenticateApi(string apiKey)

@@ -146,6 +146,7 @@ public class HostConfig
     /// Culture such as en-GB that formats date/time for calendar event time
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     [NotLogged]
     public CultureInfo CultureInfo { get; set; } = new CultureInfo("en-US");
     
@@ -206,10 +207,12 @@ public class HostConfig
     /// Whether there is audio dac on the host
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public bool HasAudioBoard { get; set; }
     /// <summary>
     /// Data folder
     /// </summary>
+    // Left in the web document: the constructor takes it back when a posted document is read
     [JsonIgnore]
     public string DataFolder { get; }
 
@@ -217,46 +220,55 @@ public class HostConfig
     /// Foder of the latest auto backup file before a update
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string RestoreFolder => Path.Combine(DataFolder, "restore");
     /// <summary>
     /// Config folder
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string ConfigFolder => Path.Combine(DataFolder, "settings");
     /// <summary>
     /// Cue folder
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string CueFolder => Path.Combine(DataFolder, "cues");
     /// <summary>
     /// Sound folder
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string SoundFolder => Path.Combine(DataFolder, "sounds");
     /// <summary>
     /// Database folder
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string DatabaseFolder => Path.Combine(DataFolder, "db");
     /// <summary>
     /// Backup folder
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string BackupFolder => Path.Combine(DataFolder, "backup");
     /// <summary>
     /// Image folder
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string ImageFolder => Path.Combine(DataFolder, "images");
     /// <summary>
     /// Administration transfer folder
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string TransferFolder => Path.Combine(DataFolder, "transfer");
     /// <summary>
     /// Temporary record folder
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public string RecordTempFolder => Path.Combine(DataFolder, "record-temp");
 
     /// <summary>
@@ -532,6 +544,7 @@ public class HostConfig
     /// Parsed numeric coordinates of the Location, if the Location string holds a valid latitude,longitude pair
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     [NotLogged]
     public (double Latitude, double Longitude)? LocationCoordinates { get; private set; }
 
@@ -567,12 +580,14 @@ public class HostConfig
     /// This is null when DisplayTimeZone could not be resolved.
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     [NotLogged]
     public TimeZoneInfo? DisplayTimeZoneInfo { get; private set; }
     /// <summary>
     /// Current time at the normalized timezone
     /// </summary>
     [JsonIgnore]
+    [System.Text.Json.Serialization.JsonIgnore]
     public DateTime CurrentTime => DisplayTimeZoneInfo != null ? TimeZoneInfo.ConvertTimeFromUtc(DateTime.UtcNow, DisplayTimeZoneInfo) : DateTime.UtcNow;
     /// <summary>
     /// ConvertTimeFromUtc throws if input.Kind is Local, so pass UTC or Unspecified times. With no

@@ -75,6 +75,7 @@ namespace JalneTec.RalriTia.Controllers
 
         }
 
+        [AllowAnonymous]
         [HttpPost]
         public async Task<IActionResult> Authenticate(LoginApiRequest login)
         {

@@ -57,7 +57,7 @@ namespace JalneTec.RalriTia.Controllers
                 var user = await storageManager.GetUser(userId);
 
                 // validate we can accept the credentials
-                if (!HttpContext.User.HasValidCredentialTimestamp(user?.CredentialsChanged))
+                if (user == null || !HttpContext.User.HasValidCredentialTimestamp(user.CredentialsChanged))
                 {
                     throw new UnauthorizedAccessException();
                 }

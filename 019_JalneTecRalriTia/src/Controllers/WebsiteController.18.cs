@@ -281,7 +281,7 @@ namespace JalneTec.RalriTia.Controllers
 			var dir = Path.Combine(Path.GetTempPath(), "RalriTiaLogs");
 			foreach (var file in Directory.GetFiles(dir, "RalriTia-*.log"))
 			{
-				var dateText = Path.GetFileNameWithoutExtension(file).Substring(11);
+				var dateText = Path.GetFileNameWithoutExtension(file).Substring("RalriTia-".Length);
 				if(DateTime.TryParseExact(dateText, "yyyyMMdd", null, System.Globalization.DateTimeStyles.None, out var date))
 				{
 					if (date != DateTime.Today) continue;

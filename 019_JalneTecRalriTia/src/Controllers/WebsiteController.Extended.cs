@@ -233,7 +233,7 @@ namespace JalneTec.RalriTia.Controllers
             {
                 int userId = int.Parse(userName.Substring(3));
                 var user = await storageManager.GetUser(userId);
-                if (!HttpContext.User.HasValidCredentialTimestamp(user?.CredentialsChanged))
+                if (user == null || !HttpContext.User.HasValidCredentialTimestamp(user.CredentialsChanged))
                 {
                     if (guestIsOk) return null;
                     throw new System.UnauthorizedAccessException();

@@ -343,6 +343,8 @@ public class ConfigManager : IConfigManager
 
     public void UpdateHostConfig(HostConfig value)
     {
+        // A document without the signing key keeps the current one, so issued tokens stay valid
+        if (string.IsNullOrEmpty(value.JwtKey)) value.JwtKey = hostConfig.JwtKey;
         value.Validate(log);
 
         // Copying through a JSON round trip keeps the existing hostConfig instance, which other
