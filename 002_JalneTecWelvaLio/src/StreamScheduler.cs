@@ -572,13 +572,14 @@ namespace JalneTec.WelvaLio
         public void StopOutput()
         {
             log.LogInformation("Stop output requested");
-            // Written without the lock. The worker reads it on every tick, and a new stager clears
-            // it again.
+            // Written without the lock. The worker reads it on every tick; a new stager clears it
+            // again, and so does the end of this stop, so players started again are served.
             stopRequested = true;
             stagersHaveData.Set();
 
             if (!endOfOutputEvent.WaitOne(5_000))
                 log.LogWarning("endOfOutputEvent Wait timed out");
+            stopRequested = false;
 
             outputManager.LogStatistics((Milliseconds)progressClock.Elapsed, true, false);
         }

@@ -25,7 +25,8 @@ namespace JalneTec.WelvaLio.Contract
         Hold = 2,
         Blackout = 3,
         BlackoutAndStop = 4,
-        LoseSource = 5,
+        // The hosts' default: the streams end, as the scheduler's own default does.
+        LoseSource = StoppingOutput,
     }
 
     public enum DmxTriggerModes

@@ -11,7 +11,7 @@ namespace JalneTec.WelvaLio.Contract
         NotMapped,
         NotSentOptimized,
         OK = Sent,
-        DataSent = 4,
+        DataSent = Sent,
         Skipped = NotSentOptimized,
         NoneSent = 5,
     }

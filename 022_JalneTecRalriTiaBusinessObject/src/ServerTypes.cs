@@ -13,7 +13,7 @@ public class CurrentServerState
     public string? Code { get; set; }
     public bool SendToServer { get; private set; }
 
-    public double MasterDimmer { get => masterDimmer; set => Set(ref masterDimmer, value); }
+    public double MasterDimmer { get => masterDimmer; set { Set(ref masterDimmer, value); masterDimmerSubject.OnNext(value); } }
     public double MasterVolume { get => masterVolume; set => Set(ref masterVolume, value); }
     public bool MasterMute { get => masterMute; set { Set(ref masterMute, value); masterMuteSubject.OnNext(value); } }
     public bool OutputMute { get => outputMute; set { Set(ref outputMute, value); outputMuteSubject.OnNext(value); } }
@@ -31,10 +31,12 @@ public class CurrentServerState
     public void ResetSendFlag() => SendToServer = false;
 
     private readonly System.Reactive.Subjects.BehaviorSubject<bool> masterMuteSubject = new(false), outputMuteSubject = new(false);
+    private readonly System.Reactive.Subjects.BehaviorSubject<double> masterDimmerSubject = new(1.0);
 
     /// <summary>Current mute state first, then every change.</summary>
     public IObservable<bool> MasterMuteObservable => System.Reactive.Linq.Observable.DistinctUntilChanged(masterMuteSubject);
     public IObservable<bool> OutputMuteObservable => System.Reactive.Linq.Observable.DistinctUntilChanged(outputMuteSubject);
+    public IObservable<double> MasterDimmerObservable => System.Reactive.Linq.Observable.DistinctUntilChanged(masterDimmerSubject);
 
     public bool TryGetZoneDimmer(int zoneId, out double value)
     {

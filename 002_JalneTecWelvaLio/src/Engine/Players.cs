@@ -108,6 +108,8 @@ namespace JalneTec.WelvaLio
                         break;
                     }
                     var timestampMS = scheduler.PeriodMS * (double)framePosition;
+                    // A stager with nothing to send is disabled, so its faders still run (when the player asks for that).
+                    stager.Disabled = frame.Count == 0;
                     foreach (var (cosmosId, (data, channelMask)) in frame)
                     {
                         var copy = memoryPool.Rent(512);
@@ -137,7 +139,10 @@ namespace JalneTec.WelvaLio
             {
                 stager.ClearSendQueue(eventWaiter);
             }
-            playbackActive.OnNext(completed ? PlayerStatuses.Completed : PlayerStatuses.Stopped);
+            stager.Disabled = true;
+            // The status goes out off this thread, as the file player does: a subscriber that waits for
+            // the caller stopping this worker (the engine's lock) must not hold the worker up.
+            ThreadPool.QueueUserWorkItem(_ => playbackActive.OnNext(completed ? PlayerStatuses.Completed : PlayerStatuses.Stopped));
         }
 
         protected void StopWorker()

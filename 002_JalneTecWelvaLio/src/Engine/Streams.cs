@@ -40,7 +40,8 @@ namespace JalneTec.WelvaLio.StreamIO
     {
         /// <summary>
         /// Level triggers fire when the channel rises to the threshold; edge triggers fire on every
-        /// crossing of the threshold, up or down. The received universe becomes the trigger's state.
+        /// crossing of the threshold, up or down. The received universe becomes the trigger's state;
+        /// the action gets true on the way up and false on the way down, as the host's triggers expect.
         /// </summary>
         public static async Task CheckTriggers(RawDmxData dmxData, List<DmxTriggerData> triggers)
         {
@@ -59,7 +60,7 @@ namespace JalneTec.WelvaLio.StreamIO
                 bool fire = trigger.Mode == DmxTriggerModes.Edge ? above != wasAbove : above && !wasAbove;
                 instance.IsTriggered = above;
                 if (fire && instance.Action != null)
-                    await instance.Action(instance.Id, state);
+                    await instance.Action(instance.Id, above);
             }
         }
     }

@@ -80,6 +80,15 @@ public partial class StorageManager
         currentServerState = new CurrentServerState();
         currentStateChangedSubject = new SubjectWithValue<CurrentServerState>(currentServerState);
         stateChanged = new ManualResetEvent(false);
+        // The master dimmer dims the engine's fixture output (and its cues when the output config applies it to them),
+        // and every change goes out to the clients.
+        currentServerState.MasterDimmerObservable.Subscribe(v =>
+        {
+            portOperationManager.FixturePlayerMasterDimmer = v;
+            if (configManager.CurrentOutputConfig?.MasterDimmerAppliedToCues == true)
+                portOperationManager.FilePlayerMasterDimmer = v;
+            stateChanged.Set();
+        });
         modifierChanged = new ManualResetEvent(false);
         playerStatusForcedUpdate = new AutoResetEvent(false);
         modifiedFixtures = new Dictionary<int, FixtureModifier>();

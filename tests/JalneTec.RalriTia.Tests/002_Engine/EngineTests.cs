@@ -21,11 +21,11 @@ public sealed class SacnPortCollection;
 [Collection("sACN port 5568")]
 public sealed class EngineTests : IDisposable
 {
-    private static readonly IPAddress Peer = IPAddress.Parse("127.0.0.2");
+    internal static readonly IPAddress Peer = IPAddress.Parse("127.0.0.2");
     private readonly NullLoggerFactory loggerFactory = NullLoggerFactory.Instance;
     private readonly OutputManager outputManager = new(NullLogger<OutputManager>.Instance);
     private readonly PortOperationManager engine;
-    private readonly UdpClient peer = new(new IPEndPoint(Peer, 5568));
+    private readonly UdpClient peer = SacnPeer();
     private readonly string folder = Directory.CreateTempSubdirectory("engine-test").FullName;
 
     public EngineTests()
@@ -36,8 +36,19 @@ public sealed class EngineTests : IDisposable
         engine = new PortOperationManager(loggerFactory, outputManager, new NullAudioManager(loggerFactory), timers, new MasterClock());
     }
 
+    /// <summary>The reading peer; it shares the port with engines bound to the wildcard address, and unicast to 127.0.0.2 reaches it alone.</summary>
+    internal static UdpClient SacnPeer()
+    {
+        var peer = new UdpClient();
+        peer.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+        peer.Client.Bind(new IPEndPoint(Peer, 5568));
+        return peer;
+    }
+
+    private Task<byte[]> ReceiveUniverse(int universeId, byte[] expected, int offset = 0) => ReceiveUniverse(peer, universeId, expected, offset);
+
     /// <summary>Waits for a packet of the universe at the peer whose bytes from the offset are the expected ones.</summary>
-    private async Task<byte[]> ReceiveUniverse(int universeId, byte[] expected, int offset = 0)
+    internal static async Task<byte[]> ReceiveUniverse(UdpClient peer, int universeId, byte[] expected, int offset = 0)
     {
         using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(10));
         while (true)
@@ -137,6 +148,40 @@ public sealed class EngineTests : IDisposable
         await fired.Task.WaitAsync(TimeSpan.FromSeconds(5));
         await ended.Task.WaitAsync(TimeSpan.FromSeconds(5));
         Assert.False(engine.OperationStatus.Value.IsPlaying(PlayingDataTypes.Timeline, 3));
+    }
+
+    [Fact]
+    public async Task BlackoutStopSendsZerosAndRestartedFixtureOutputComesBack()
+    {
+        engine.PlayFixture((_, _) => new byte[] { 10, 20, 30 }.CopyTo(engine.FixturePlayer.GetWriteBuffer(1), 0));
+        await ReceiveUniverse(1, [10, 20, 30]);
+
+        engine.StopOutput(true);
+        await ReceiveUniverse(1, [0, 0, 0]);
+
+        // FixtureManager restarts the fixture output when fixtures are enabled again.
+        engine.FixturePlayer.RestartOutput();
+        await ReceiveUniverse(1, [10, 20, 30]);
+    }
+
+    [Fact]
+    public async Task StoppingACueBesideFixtureOutputReturnsAtOnce()
+    {
+        engine.FixturePlayer.HasAnyEnabledFixtures = true;
+        engine.PlayFixture((_, _) => engine.FixturePlayer.GetWriteBuffer(1)[0] = 10);
+        var cueFile = Path.Combine(folder, "static.json");
+        File.WriteAllText(cueFile, Newtonsoft.Json.JsonConvert.SerializeObject(new Dictionary<int, byte[]> { [1] = [0, 50] }));
+        await engine.PlayCue(cueFile, null, null, 0, 7, "C7", "Static", CueTypes.Static, false, 1.0);
+        await ReceiveUniverse(1, [50], 1);
+        // The output turning active calls into the engine's status from the send loop; a user's stop comes later.
+        for (var i = 0; i < 40 && engine.OutputType.Value == OutputTypes.IDLE; i++) await Task.Delay(50);
+        await Task.Delay(100);
+
+        // The stop the device UI and cuecontrol/stop make: the cue stops and fixture output restarts.
+        var clock = System.Diagnostics.Stopwatch.StartNew();
+        engine.StopFilePlayer(false);
+        Assert.InRange(clock.ElapsedMilliseconds, 0, 500);
+        await ReceiveUniverse(1, [10, 0]);
     }
 
     public void Dispose()
