@@ -670,7 +670,7 @@ namespace JalneTec.RalriTia.Services
             }
 
             // Set duration and cosmos ids
-            if (cue.FileDurationMS == Milliseconds.Zero)
+            if (cue.FileDurationMS.GetValueOrDefault() == Milliseconds.Zero)
             {
                 cue.FileDurationMS = analyzer.Length;
                 // Uses the adjusted interval first, then the shortest one, and falls back to the
