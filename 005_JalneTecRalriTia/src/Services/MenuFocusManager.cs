@@ -136,7 +136,8 @@ public class MenuFocusManager : IMenuFocusManager
         var shown = navigator.ShowDialogAsync(dialog);
         try
         {
-            var result = await work(model);
+            // The work runs off the UI thread, so the busy screen shows and turns while it runs.
+            var result = await Task.Run(() => work(model));
             model.Status.Dispose();
             dialog.Hide();
             await shown;

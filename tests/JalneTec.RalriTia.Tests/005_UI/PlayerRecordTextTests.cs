@@ -28,7 +28,8 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
         public IServiceProvider Services => services;
         public Task<Option<object>> NavigateAsync(object sender, RouteMap route, string qualifier, object? data, CancellationToken cancellation) { Data = data; return Task.FromResult(Option<object>.None()); }
         public Task<NavigationResponse?> NavigateBackAsync(object sender, string qualifier, object? data) { Data = data; return Task.FromResult<NavigationResponse?>(new()); }
-        public Task<ContentDialogResult> ShowDialogAsync(ContentDialog dialog) => Task.FromResult(ContentDialogResult.None);
+        public string? DialogTitle { get; private set; }
+        public Task<ContentDialogResult> ShowDialogAsync(ContentDialog dialog) { DialogTitle = dialog.Title as string; return Task.FromResult(ContentDialogResult.None); }
         public Task NavigateBackOrHomeAsync(object sender, object? data = null) => NavigateBackAsync(sender, "", data);
     }
 
@@ -78,7 +79,8 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
     [Fact]
     public async Task RecordPageRecordsTheIncomingSacnAndSavesItAsACue()
     {
-        var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, new DataNavigator(Services)));
+        var navigator = new DataNavigator(Services);
+        var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, navigator));
         using var source = new UdpClient();
         async Task SendInput(int count) { for (var i = 0; i < count; i++) { await source.SendAsync(SACNPacket.CreateDataPacket(Guid.NewGuid(), "source", 4, (byte)i, 100, 0, 0, false, [9, 8, 7]), new IPEndPoint(IPAddress.Loopback, 5568)); await Task.Delay(25); } }
         await WaitFor(() => vm.PreviewCommand.CanExecute(null));
@@ -92,6 +94,7 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
         await WaitFor(() => vm.SaveCueCommand.CanExecute(null));
         await await TestUiThread.Run(() => ((IAsyncRelayCommand)vm.SaveCueCommand).ExecuteAsync(null));
 
+        Assert.Equal("Saving cue...", navigator.DialogTitle);
         Assert.StartsWith("Saved dynamic cue", vm.SavedResult);
         Assert.True(vm.PreviewCommand.CanExecute(null));
         vm.Dispose();
