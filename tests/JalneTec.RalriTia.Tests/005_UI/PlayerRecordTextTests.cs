@@ -101,6 +101,19 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
     }
 
     [Fact]
+    public async Task RecordInputMenuChoosesTheInputAndGoesBackToTheRecordPage()
+    {
+        var storage = Services.GetRequiredService<IStorageManager>();
+        storage.RecordInputType = StreamPortTypes.Unknown;
+        var navigator = new RecordingNavigator(Services);
+        var menu = await Services.GetRequiredService<IMenuManager>().GetRecordConfigMenuItems(navigator);
+
+        await menu.Items.Single(x => x.Name == "sACN").Action!();
+        Assert.Equal(StreamPortTypes.sACN, storage.RecordInputType);
+        Assert.Equal(["back"], navigator.Routes);
+    }
+
+    [Fact]
     public async Task TextEntryKeepsToItsLengthAndReturnsTheTypedText()
     {
         var navigator = new DataNavigator(Services);
