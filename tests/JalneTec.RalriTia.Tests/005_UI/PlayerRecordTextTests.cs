@@ -80,7 +80,7 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
     public async Task RecordPageRecordsTheIncomingSacnAndSavesItAsACue()
     {
         var navigator = new DataNavigator(Services);
-        var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, navigator));
+        using var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, navigator));
         using var source = new UdpClient();
         async Task SendInput(int count) { for (var i = 0; i < count; i++) { await source.SendAsync(SACNPacket.CreateDataPacket(Guid.NewGuid(), "source", 4, (byte)i, 100, 0, 0, false, [9, 8, 7]), new IPEndPoint(IPAddress.Loopback, 5568)); await Task.Delay(25); } }
         await WaitFor(() => vm.PreviewCommand.CanExecute(null));
@@ -97,7 +97,6 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
         Assert.Equal("Saving cue...", navigator.DialogTitle);
         Assert.StartsWith("Saved dynamic cue", vm.SavedResult);
         Assert.True(vm.PreviewCommand.CanExecute(null));
-        vm.Dispose();
     }
 
     [Fact]
