@@ -1,4 +1,7 @@
+using System.Net;
+using System.Net.Sockets;
 using CommunityToolkit.Mvvm.Input;
+using Haukcode.sACN.Model;
 using JalneTec.RalriTia.Interfaces;
 using JalneTec.RalriTia.Models;
 using JalneTec.RalriTia.Services;
@@ -25,7 +28,8 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
         public IServiceProvider Services => services;
         public Task<Option<object>> NavigateAsync(object sender, RouteMap route, string qualifier, object? data, CancellationToken cancellation) { Data = data; return Task.FromResult(Option<object>.None()); }
         public Task<NavigationResponse?> NavigateBackAsync(object sender, string qualifier, object? data) { Data = data; return Task.FromResult<NavigationResponse?>(new()); }
-        public Task<ContentDialogResult> ShowDialogAsync(ContentDialog dialog) => Task.FromResult(ContentDialogResult.None);
+        public string? DialogTitle { get; private set; }
+        public Task<ContentDialogResult> ShowDialogAsync(ContentDialog dialog) { DialogTitle = dialog.Title as string; return Task.FromResult(ContentDialogResult.None); }
         public Task NavigateBackOrHomeAsync(object sender, object? data = null) => NavigateBackAsync(sender, "", data);
     }
 
@@ -70,6 +74,42 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
 
         vm.Dispose();
         recorder.Enter(false, FileOutputOptions.OverwriteExisting, Guid.NewGuid(), "test", () => { }).Dispose();
+    }
+
+    [Fact]
+    public async Task RecordPageRecordsTheIncomingSacnAndSavesItAsACue()
+    {
+        var navigator = new DataNavigator(Services);
+        using var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, navigator));
+        using var source = new UdpClient();
+        async Task SendInput(int count) { for (var i = 0; i < count; i++) { await source.SendAsync(SACNPacket.CreateDataPacket(Guid.NewGuid(), "source", 4, (byte)i, 100, 0, 0, false, [9, 8, 7]), new IPEndPoint(IPAddress.Loopback, 5568)); await Task.Delay(25); } }
+        await WaitFor(() => vm.PreviewCommand.CanExecute(null));
+        Assert.Equal("sACN", vm.InputPortType);
+
+        vm.PreviewCommand.Execute(null);
+        await SendInput(5);
+        await WaitFor(() => vm.RecordCommand.CanExecute(null) && vm.UniverseItems.Any(u => u.UniverseId == 4));
+        vm.RecordCommand.Execute(null);
+        await SendInput(20);
+        await WaitFor(() => vm.SaveCueCommand.CanExecute(null));
+        await await TestUiThread.Run(() => ((IAsyncRelayCommand)vm.SaveCueCommand).ExecuteAsync(null));
+
+        Assert.Equal("Saving cue...", navigator.DialogTitle);
+        Assert.StartsWith("Saved dynamic cue", vm.SavedResult);
+        Assert.True(vm.PreviewCommand.CanExecute(null));
+    }
+
+    [Fact]
+    public async Task RecordInputMenuChoosesTheInputAndGoesBackToTheRecordPage()
+    {
+        var storage = Services.GetRequiredService<IStorageManager>();
+        storage.RecordInputType = StreamPortTypes.Unknown;
+        var navigator = new RecordingNavigator(Services);
+        var menu = await Services.GetRequiredService<IMenuManager>().GetRecordConfigMenuItems(navigator);
+
+        await menu.Items.Single(x => x.Name == "sACN").Action!();
+        Assert.Equal(StreamPortTypes.sACN, storage.RecordInputType);
+        Assert.Equal(["back"], navigator.Routes);
     }
 
     [Fact]
