@@ -10,7 +10,6 @@ namespace JalneTec.WelvaLio.Contract
         Sent,
         NotMapped,
         NotSentOptimized,
-        DataSent = 4,
         NoneSent = 5,
     }
 }
