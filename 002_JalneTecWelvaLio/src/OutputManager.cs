@@ -12,7 +12,7 @@ using System.Reactive.Linq;
 
 namespace JalneTec.WelvaLio
 {
-    public class OutputManager : IOutputManager, ISchedulerOutputManager
+    public class OutputManager : IOutputManager, ISchedulerOutputManager, IDisposable
     {
         private const int NetworkHealthWindowSize = 10;
         private readonly Lock lockObject = new();
@@ -319,6 +319,9 @@ namespace JalneTec.WelvaLio
             }
             outputDataPerCosmosId.Clear();
         }
+
+        /// <summary>The host disposes the outputs with its services, which closes their sockets.</summary>
+        public void Dispose() => DisposeAllOutputs();
 
         /// <summary>
         /// Collects per-output statistics into one NetworkHealth report and publishes it. The lock
