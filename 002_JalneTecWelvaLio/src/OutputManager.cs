@@ -865,7 +865,7 @@ namespace JalneTec.WelvaLio
         public IDictionary<StreamPortTypes, (bool SupportUniverseId, int MaxUniverseId)> ListPortTypes()
         {
             var result = new Dictionary<StreamPortTypes, (bool, int)>();
-            foreach (var portType in Enum.GetValues<StreamPortTypes>().Distinct())
+            foreach (var portType in Enum.GetValues<StreamPortTypes>())
             {
                 var output = outputs.Values.FirstOrDefault(x => x.PortType == portType);
                 if (output != null)

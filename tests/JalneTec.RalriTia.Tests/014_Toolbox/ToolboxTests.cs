@@ -5,8 +5,13 @@ using Uno.UI.HotDesign.Toolbox;
 
 namespace JalneTec.RalriTia.Tests.Toolbox;
 
-public class ToolboxTests
+public class ToolboxTests : IDisposable
 {
+	private readonly Client client = new();
+
+	// The test client leaves the process-wide broker, so a designer host opened by a later test gets its own toolbox items.
+	public void Dispose() => client.Registration?.Dispose();
+
 	/// <summary>Stands for the designer client: answers the state request and the toolbox-items request.</summary>
 	private sealed class Client : IHotDesignMessageHandler
 	{
@@ -31,10 +36,9 @@ public class ToolboxTests
 	private static ToolboxItem Item(string name, ToolboxTab tab)
 		=> new() { RawDisplayName = name, Tab = tab, Category = ToolboxCategory.Common, Xaml = "<Button />", SerializableType = TypeOnlyPropertyValue.Create<string>() };
 
-	private static async Task<ToolboxViewModel> OpenToolboxAsync()
+	private async Task<ToolboxViewModel> OpenToolboxAsync()
 	{
 		MessageBroker.RemoteControlInitialized = true;
-		var client = new Client();
 		client.Registration = MessageBrokerRegistrar.Default.Register(client);
 		var toolbox = new ToolboxViewModel(isExternalWindow: false, isHostedTool: false) { IsActive = true };
 		for (var i = 0; i < 200 && toolbox.ControlItems.Count == 0; i++) await Task.Delay(20);
