@@ -37,12 +37,8 @@ public class Cue : DataEntity, IHasCode
 
     public string DurationText => FileDurationMS.HasValue ? JalneTec.RalriTia.Common.LanguageHelper.GetDuration(FileDurationMS.Value.Value) : string.Empty;
 
-    /// <summary>Content file name of a cue: file cues (captures, recordings, FSEQ sequences) share one name, static cues are JSON.</summary>
-    public static string GetCueFileName(int cueId, CueTypes cueType) => cueType switch
-    {
-        CueTypes.Static or CueTypes.DmxJson => $"{cueId}.json",
-        _ => $"{cueId}.cap"
-    };
+    /// <summary>Content file name of a cue, whatever its type (a static cue's JSON too), as the backup restore and the cue-file cleanup read it.</summary>
+    public static string GetCueFileName(int cueId, CueTypes cueType) => $"{cueId}.cap";
 
     public static string GetWaveformFileName(int cueId) => $"{cueId}.peaks";
 }

@@ -188,7 +188,7 @@ namespace JalneTec.WelvaLio
             writer?.Output(new DmxDataOutputPacket
             {
                 TimestampMS = dmxData.TimestampMS,
-                Content = new DmxDataFrame { UniverseId = dmxData.UniverseId, Data = data, Destination = dmxData.Destination, Priority = dmxData.Priority, SyncAddress = dmxData.SyncAddress, Sequence = dmxData.SequenceId },
+                Content = new DmxDataFrame { UniverseId = dmxData.CosmosId, Data = data, Destination = dmxData.Destination, Priority = dmxData.Priority, SyncAddress = dmxData.SyncAddress, Sequence = dmxData.SequenceId },
             });
             progress.OnNext(Interlocked.Increment(ref dataCount));
         }

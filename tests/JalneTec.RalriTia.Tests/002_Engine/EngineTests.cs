@@ -86,7 +86,7 @@ public sealed class EngineTests : IDisposable
     }
 
     [Fact]
-    public async Task RecordedSacnInputPlaysBack()
+    public async Task RecordedSacnInputPlaysBackOnItsMappedCosmos()
     {
         var recorder = new RecordManager(NullLogger<RecordManager>.Instance, engine, outputManager);
         using (recorder.Enter(true, FileOutputOptions.Pcap, Guid.NewGuid(), "test", null))
@@ -108,11 +108,10 @@ public sealed class EngineTests : IDisposable
         // The capture is zstd-compressed as recorded; the host decompresses it into the cue file.
         var cueFile = Path.Combine(folder, "recorded.cap");
         CaptureCompression.DecompressToFile(recorder.RecordedFilename, cueFile);
-        // The recorded universe 5 plays on cosmos id 5, sent out as sACN universe 2.
-        outputManager.AddMapping(5, StreamPortTypes.sACN, null, null, Peer, 2, 0, null, 0, null);
+        // The recorded universe 5 plays on cosmos id 1, the one it is mapped to, sent out as sACN universe 1.
         await engine.PlayCue(cueFile, Milliseconds.FromMS(25), null, 1, 9, "C9", "Recorded", CueTypes.File, false, 1.0);
 
-        await ReceiveUniverse(2, [42, 43], 1);
+        await ReceiveUniverse(1, [42, 43], 1);
         Assert.True(File.Exists(Path.ChangeExtension(cueFile, ".idx")));
     }
 
