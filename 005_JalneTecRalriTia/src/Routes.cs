@@ -25,6 +25,9 @@ public static class Routes
         services.AddSingleton<INavigator>(sp => sp.GetRequiredService<IMyNavigator>());
         services.AddSingleton<IThemeService>(sp => new ThemeService(App.MainWindow!));
         services.AddSingleton<IWebServerInfo, WebServerInfo>();
+        services.AddSingleton<DeviceUi>();
+        services.AddSingleton<Interfaces.IScreenshotProvider>(sp => sp.GetRequiredService<DeviceUi>());
+        services.AddSingleton<Interfaces.IDeviceUiAutomation>(sp => sp.GetRequiredService<DeviceUi>());
         services.AddTransient<CuePlayerViewModel>();
         services.AddTransient<SoundPlayerViewModel>();
         services.AddTransient<PresetPlayerViewModel>();
