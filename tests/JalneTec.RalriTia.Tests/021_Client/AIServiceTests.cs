@@ -97,7 +97,9 @@ public class AIServiceTests(McpAppHost app) : IClassFixture<McpAppHost>
 		features.LicenseToken = "test-licence";
 		var answer = await SendAsync("Welcome");
 		Assert.Contains("Text=\"Welcome\"", answer.GeneratedXaml);
-		for (var i = 0; i < 50 && await app.OnUi(() => chat.IsGenerating); i++) await Task.Delay(50);
+		// The preview reaches the chat panel through the broker on its own, and may come after the answer.
+		bool HasPreview() => chat.ChatMessages.Any(m => m.ChatViewMessage.Type == ChatMessageType.AIGeneratedXamlPreview);
+		for (var i = 0; i < 100 && await app.OnUi(() => chat.IsGenerating || !HasPreview()); i++) await Task.Delay(50);
 		Assert.False(await app.OnUi(() => chat.IsGenerating));
 		var preview = Assert.Single(await app.OnUi(() => chat.ChatMessages.ToList()), m => m.ChatViewMessage.Type == ChatMessageType.AIGeneratedXamlPreview);
 		Assert.Equal((answer.GenerationThreadId, answer.GeneratedXaml), (preview.ChatViewMessage.GenerationThreadId, preview.ChatViewMessage.XAML));
