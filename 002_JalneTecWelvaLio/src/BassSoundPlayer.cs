@@ -29,6 +29,10 @@ namespace JalneTec.WelvaLio
         /// pool threads.
         /// </summary>
         private IList<System.Threading.Timer> offsetTimers = new List<System.Threading.Timer>();
+        /// <summary>
+        /// Sync handles set by Play and its end handling; removed when Play starts again.
+        /// </summary>
+        private readonly List<int> playSyncs = new List<int>();
 
         /// <summary>
         /// The handle of the decoding source stream that feeds the downmix mixer.
@@ -306,7 +310,9 @@ namespace JalneTec.WelvaLio
                 parent.DeviceDisconnected();
             });
 
-            var streamLength = Bass.ChannelGetLength(StreamId);
+            var streamLength = sourceStreamId != 0
+                ? Bass.ChannelSeconds2Bytes(StreamId, Bass.ChannelBytes2Seconds(sourceStreamId, Bass.ChannelGetLength(sourceStreamId)))
+                : Bass.ChannelGetLength(StreamId);
             var streamLengthMS =  Milliseconds.FromS(Bass.ChannelBytes2Seconds(StreamId, streamLength));
 
             startPos = 0;
@@ -419,7 +425,21 @@ namespace JalneTec.WelvaLio
                     pos = Bass.ChannelSeconds2Bytes(StreamId, (inPointMS + tempStartPos.Value).ToSeconds());
                 }
 
+                // Removed outside the lock: a mixtime sync adding its own handle must not wait on
+                // a BASS call made under it.
+                int[] oldSyncs;
+                lock (playSyncs)
+                {
+                    oldSyncs = playSyncs.ToArray();
+                    playSyncs.Clear();
+                }
+                foreach (var s in oldSyncs)
+                    Bass.ChannelRemoveSync(StreamId, s);
+                fadingOut = false;
+
                 log.LogDebug("Playing sound stream {Code} at volume {OutVolume:P0} on speakers {Speakers}", Code, Volume, Speakers);
+                if (sourceStreamId != 0)
+                    Bass.ChannelSetPosition(sourceStreamId, Bass.ChannelSeconds2Bytes(sourceStreamId, Bass.ChannelBytes2Seconds(StreamId, pos)));
                 Bass.ChannelSetPosition(StreamId, pos);
                 // Fade-ins at or below the minimum duration are skipped and playback starts at
                 // full volume.
@@ -428,7 +448,7 @@ namespace JalneTec.WelvaLio
                     // Volume is dropped to zero first so the slide rises from silence rather than
                     // from the current level.
                     Bass.ChannelSetAttribute(StreamId, ManagedBass.ChannelAttribute.Volume, 0);
-                    FadeTo(fadeInDuration.Value, setVolume * VolumeAdjustment);
+                    FadeTo(fadeInDuration.Value, setVolume);
                 }
 
                 // loop 0 repeats forever; loop N greater than 1 rewinds at endPos until N passes
@@ -436,7 +456,7 @@ namespace JalneTec.WelvaLio
                 if (loop == 1)
                     SetFadeOutAndEndEvent(fadeOutDuration ?? Milliseconds.Zero);
                 else
-                    Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.Position | ManagedBass.SyncFlags.Mixtime,
+                    AddPlaySync(Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.Position | ManagedBass.SyncFlags.Mixtime,
                         endPos, (handle, channel, data, user) =>
                     {
                         if (loop == 0 || (loop > 1 && loopCount < loop))
@@ -460,7 +480,7 @@ namespace JalneTec.WelvaLio
                                     log.LogWarning("Failed to restart sound: {Error}", Bass.LastError);
                             }
                         }
-                    });
+                    }));
 
                 // Reset after the sync is set, before playback starts, so every Play counts passes
                 // from one.
@@ -476,6 +496,12 @@ namespace JalneTec.WelvaLio
                 log.LogDebug("Can't play since no stream is loaded");
         }
 
+        private void AddPlaySync(int syncHandle)
+        {
+            lock (playSyncs)
+                playSyncs.Add(syncHandle);
+        }
+
         private void SetFadeOutAndEndEvent(Milliseconds fadeOutDuration)
         {
             if (fadeOutDuration > Consts.MinimumFadeDuration)
@@ -489,24 +515,24 @@ namespace JalneTec.WelvaLio
                 {
                     log.LogTrace("Set fade out position to {FadeOutPos:N0} ms", fadeOutStartMS.InternalValue);
                     var p = Bass.ChannelSeconds2Bytes(StreamId, fadeOutStartMS.ToSeconds());
-                    Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.Position | ManagedBass.SyncFlags.Mixtime,
+                    AddPlaySync(Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.Position | ManagedBass.SyncFlags.Mixtime,
                         p, (handle, channel, data, user) =>
                     {
                         // Skips a second fade when a fade out is already running.
                         if (fadingOut) return;
                         log.LogDebug("Stream is at the fade out position");
                         FadeOut(fadeOutDuration);
-                    });
+                    }));
                     return;
                 }
             }
-            Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.Position,
+            AddPlaySync(Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.Position,
                 endPos, (handle, channel, data, user) =>
             {
                 Bass.ChannelStop(StreamId);
                 log.LogDebug("Stream has finished playing");
                 subjectDonePlaying.OnNext(true);
-            });
+            }));
         }
 
         public void Dispose()
@@ -559,6 +585,8 @@ namespace JalneTec.WelvaLio
             if (StreamId != 0)
             {
                 var pos = Bass.ChannelSeconds2Bytes(StreamId, (positionMS + inPointMS).ToSeconds());
+                if (sourceStreamId != 0)
+                    Bass.ChannelSetPosition(sourceStreamId, Bass.ChannelSeconds2Bytes(sourceStreamId, Bass.ChannelBytes2Seconds(StreamId, pos)));
                 if (!Bass.ChannelSetPosition(StreamId, pos))
                     log.LogWarning("Failed to jump to position: {Error}", Bass.LastError);
                 Resume();

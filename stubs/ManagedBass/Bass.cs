@@ -258,6 +258,7 @@ namespace ManagedBass
         public static bool ChannelSetAttribute(int handle, ChannelAttribute attribute, double value) => Fail(Errors.Handle);
         public static bool ChannelSlideAttribute(int handle, ChannelAttribute attribute, float value, int time, bool logarithmic = false) => Fail(Errors.Handle);
         public static int ChannelSetSync(int handle, SyncFlags type, long parameter, SyncProcedure procedure, IntPtr user = default) => FailInt(Errors.Handle);
+        public static bool ChannelRemoveSync(int handle, int sync) => Fail(Errors.Handle);
         public static bool ChannelPlay(int handle, bool restart = false) => Fail(Errors.Handle);
         public static bool ChannelPause(int handle) => Fail(Errors.Handle);
         public static bool ChannelStop(int handle) => Fail(Errors.Handle);
