@@ -125,6 +125,8 @@ namespace JalneTec.WelvaLio.DeviceIO
         /// </summary>
         private readonly byte[] sendBuffer = new byte[650];
 
+        private readonly object serialWriteLock = new object();
+
         private void Sender()
         {
             while (!shutdownCTS.IsCancellationRequested)
@@ -570,14 +572,17 @@ namespace JalneTec.WelvaLio.DeviceIO
 
                 byte[] footer = [231];
 
-                serialPort.Write(header, 0, header.Length);
-
-                if (data.Length > 0)
+                lock (serialWriteLock)
                 {
-                    serialPort.Write(data, 0, data.Length);
-                }
+                    serialPort.Write(header, 0, header.Length);
 
-                serialPort.Write(footer, 0, footer.Length);
+                    if (data.Length > 0)
+                    {
+                        serialPort.Write(data, 0, data.Length);
+                    }
+
+                    serialPort.Write(footer, 0, footer.Length);
+                }
             }
             catch (Exception ex)
             {
@@ -620,7 +625,10 @@ namespace JalneTec.WelvaLio.DeviceIO
                 // maximum buffer size
                 int sendLength = len + 5;
 
-                serialPort.Write(sendBuffer, 0, sendLength);
+                lock (serialWriteLock)
+                {
+                    serialPort.Write(sendBuffer, 0, sendLength);
+                }
             }
             catch (Exception ex)
             {
