@@ -706,6 +706,7 @@ namespace JalneTec.WelvaLio
         {
             // Send each sync address once per output instance and destination, using the plan
             // rebuilt on mapping changes.
+            var consumedSyncAddresses = new HashSet<int>();
             foreach (var syncGroup in syncDispatchPlan)
             {
                 if (!outputs.TryGetValue(syncGroup.OutputInstanceId, out var output))
@@ -729,11 +730,13 @@ namespace JalneTec.WelvaLio
                         // Only send ArtSync if DMX data was transmitted since the last sync, and mark it as sent.
                         if (!syncAddressesNeedSync.ContainsKey(syncAddress))
                             continue;
-                        syncAddressesNeedSync.TryRemove(syncAddress, out _);
+                        consumedSyncAddresses.Add(syncAddress);
                     }
                     await syncOutput.SendSync(timestampMS, syncGroup.Destination, syncAddress);
                 }
             }
+            foreach (var syncAddress in consumedSyncAddresses)
+                syncAddressesNeedSync.TryRemove(syncAddress, out _);
         }
 
 
@@ -745,14 +748,13 @@ namespace JalneTec.WelvaLio
         /// </summary>
         public void SetOutput(IDmxCommunication output)
         {
-            // Remove the output if it already exists -- matched by instance, not port type:
+            // Keep the output under its current id if it already exists -- matched by instance, not port type:
             // two same-protocol outputs must coexist
             foreach (var kvp in outputs.ToList())
             {
                 if (kvp.Value == output)
                 {
-                    kvp.Value.Dispose();
-                    outputs.TryRemove(kvp.Key, out _);
+                    return;
                 }
             }
 
