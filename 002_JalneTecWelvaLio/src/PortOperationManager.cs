@@ -201,6 +201,10 @@ public partial class PortOperationManager : IDisposable
                 }
             });
         }
+
+        // Off this thread: the player's worker reports Active itself, and a caller stopping that
+        // worker holds the lock that the status computation takes.
+        ThreadPool.QueueUserWorkItem((object _) => UpdateCurrentOperationStatus());
     }
 
     public void UpdateCueFadeMasks(IDictionary<int, bool[]> input)
