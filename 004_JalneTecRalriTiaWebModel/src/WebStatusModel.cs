@@ -237,9 +237,9 @@ namespace JalneTec.RalriTia.WebModel
                 // The text uses one decimal, so 12.345 shows as "12.3 %".
                 if (SetData(SysCpuUsage, deviceStatus.SysCpuUsage, 100.0, $"{deviceStatus.SysCpuUsage:N1} %")) { dirty = true; }
                 if (SetData(AppCpuUsage, deviceStatus.AppCpuUsage, 100.0, $"{deviceStatus.AppCpuUsage:N1} %")) { dirty = true; }
-                if (SetData(SysMemoryUsage, deviceStatus.SysMemoryUsage, deviceStatus.SysMemoryTotalMB, $"{deviceStatus.SysMemoryUsage:N1} % ({deviceStatus.SysMemoryUsageMB:N0} MB)")) { dirty = true; }
+                if (SetData(SysMemoryUsage, deviceStatus.SysMemoryUsage, 100.0, $"{deviceStatus.SysMemoryUsage:N1} % ({deviceStatus.SysMemoryUsageMB:N0} MB)")) { dirty = true; }
                 if (SetData(AppMemoryUsage, deviceStatus.AppMemoryUsageMB, $"{deviceStatus.AppMemoryUsageMB:N0} MB")) { dirty = true; }
-                if (SetData(StorageUsage, deviceStatus.StorageUsage, deviceStatus.StorageTotalMB, $"{deviceStatus.StorageUsage:N1} % ({deviceStatus.StorageUsageMB:N0} MB)")) { dirty = true; }
+                if (SetData(StorageUsage, deviceStatus.StorageUsage, 100.0, $"{deviceStatus.StorageUsage:N1} % ({deviceStatus.StorageUsageMB:N0} MB)")) { dirty = true; }
 
                 // Precision 1 keeps only the largest unit, between weeks and minutes. For example,
                 // 3 days 5 hours shows as "3 days".
