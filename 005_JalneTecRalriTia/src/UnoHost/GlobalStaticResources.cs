@@ -325,6 +325,7 @@ namespace JalneTec.RalriTia.UnoHost
 				global::Uno.UI.RemoteControl.GlobalStaticResources.RegisterResourceDictionariesBySource();
 				global::Uno.UI.Toolkit.GlobalStaticResources.RegisterResourceDictionariesBySource();
 				global::Uno.WinUI.Graphics2DSK.GlobalStaticResources.RegisterResourceDictionariesBySource();
+				RegisterResourceDictionariesBySourceLocal();
 			}
 		}
 
