@@ -454,6 +454,9 @@ public class FixtureControlViewModel : BaseViewModel
                     // fixture that was just released.
                     suppressModifierUpdates = true;
                     model.Modifier.Reset();
+                    storageManager.FixtureControlRed = model.Modifier.Red;
+                    storageManager.FixtureControlGreen = model.Modifier.Green;
+                    storageManager.FixtureControlBlue = model.Modifier.Blue;
                     suppressModifierUpdates = false;
                     // Refresh after the flag is cleared so the controls and colour swatch show the
                     // reset state.
