@@ -110,6 +110,7 @@ public class MenuFaderViewModel : ObservableObject
     private TimeSpan? switchTimeout;
     private LevelInfo? switchLevelInfo;
     private readonly Timer switchBackTimer;
+    private readonly Microsoft.UI.Dispatching.DispatcherQueue? dispatcherQueue;
     private readonly List<LevelInfo> levelControls = new List<LevelInfo>();
 
     public string SectionTitle { get; set; } = string.Empty;
@@ -145,14 +146,20 @@ public class MenuFaderViewModel : ObservableObject
         });
 
         // Created stopped; only a switch or a knob turn starts it.
+        dispatcherQueue = Microsoft.UI.Dispatching.DispatcherQueue.GetForCurrentThread();
         switchBackTimer = new Timer(SwitchBackTimerCallback, null, Timeout.Infinite, Timeout.Infinite);
     }
 
     /// <summary>
-    /// Runs on a timer thread, so the property-changed events come from that thread.
+    /// Runs on a timer thread, so the work is passed to the thread that created the view model.
     /// </summary>
     void SwitchBackTimerCallback(object? state)
     {
+        if (dispatcherQueue != null && !dispatcherQueue.HasThreadAccess)
+        {
+            dispatcherQueue.TryEnqueue(() => SwitchBackTimerCallback(state));
+            return;
+        }
         if (switchLevelInfo != null && !ReferenceEquals(currentLevelInfo, switchLevelInfo))
         {
             currentLevelInfo = switchLevelInfo;
