@@ -62,6 +62,7 @@ public class ReleaseViewModel : BaseViewModel, IItemSelector
                     ? $"Currently running {result.CurrentVersion}. Tap a release below to open download page."
                     : $"Currently running {result.CurrentVersion}.";
                 OnPropertyChanged(nameof(SubTitle));
+                OnPropertyChanged(nameof(SubTitleVisibility));
             }
             ReleaseItems = result.Releases
                 .Select(x=>new ReleaseModel(x))
@@ -84,6 +85,7 @@ public class ReleaseViewModel : BaseViewModel, IItemSelector
             log.LogWarning(inner, "Failed to get list of releases: {Message}", inner.Message);
             SubTitle = "Unable to get list of releases, make sure you're connected to the internet.";
             OnPropertyChanged(nameof(SubTitle));
+            OnPropertyChanged(nameof(SubTitleVisibility));
         }
     }
 
