@@ -15,6 +15,7 @@ public sealed partial class MenuPage : PageBase, IFocusableItemsProvider, ICanSe
 {
 	private readonly ILogger log;
 	private readonly IMenuFocusManager menuFocusManager;
+	private bool initialFocusSet;
 
 	static public ViewModels.MenuViewModel? InitialViewModel;
 
@@ -69,6 +70,7 @@ public sealed partial class MenuPage : PageBase, IFocusableItemsProvider, ICanSe
 	protected override void OnNavigatedTo(NavigationEventArgs e)
 	{
 		base.OnNavigatedTo(e);
+		initialFocusSet = false;
 		shownMenu = e.Parameter;
 		if (e.NavigationMode == NavigationMode.Back)
 			DataContext = e.Parameter != null && shownMenus.TryGetValue(e.Parameter, out var vm) ? vm : InitialViewModel;
@@ -76,9 +78,13 @@ public sealed partial class MenuPage : PageBase, IFocusableItemsProvider, ICanSe
 
 	protected override Size ArrangeOverride(Size finalSize)
 	{
-		// Runs on every arrange pass and is not awaited, so the back button gets keyboard focus
-		// again after each layout, whatever held focus before.
-		_ = FocusManager.TryFocusAsync(Footer.BackButton, FocusState.Keyboard);
+		// Runs on the first arrange pass after each navigation to the page and is not awaited, so
+		// the back button gets initial keyboard focus without taking it back on later layouts.
+		if (!initialFocusSet)
+		{
+			initialFocusSet = true;
+			_ = FocusManager.TryFocusAsync(Footer.BackButton, FocusState.Keyboard);
+		}
 
 		return base.ArrangeOverride(finalSize);
 	}
