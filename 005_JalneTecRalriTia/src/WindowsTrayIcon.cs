@@ -86,8 +86,7 @@ internal sealed class WindowsTrayIcon : IDisposable
             // Clicking the icon opens the window, as does "Open".
             icon.MessageWindow.MouseEventReceived += (_, args) =>
             {
-                if (args.MouseEvent == MouseEvent.IconLeftMouseDown ||
-                    args.MouseEvent == MouseEvent.IconRightMouseUp)
+                if (args.MouseEvent == MouseEvent.IconLeftMouseDown)
                 {
                     this.onOpen();
                 }
