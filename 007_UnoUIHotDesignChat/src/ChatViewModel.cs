@@ -920,11 +920,12 @@ internal sealed partial class ChatViewModel : BaseToolWindowViewModel
 
 		if (item is ChipViewModel chip)
 		{
-			// For a generated-XAML chip only the preview is cleared here. Any other option is
+			// A generated-XAML chip is removed and its preview cleared. Any other option is
 			// removed by option type, so every chip of that type goes.
 			if (chip.AgentContext.Option == AgentContextOptions.XAMLFromGeneration)
 			{
 				CleanPreviewGeneratedXaml();
+				GenerationContext.Remove(chip);
 			}
 			else
 			{
