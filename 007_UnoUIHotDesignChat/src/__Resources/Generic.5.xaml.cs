@@ -36,8 +36,8 @@ namespace Uno.UI.HotDesign.Chat.__Resources
 			}
 
 			/// <summary>
-			/// States are added in the order Normal, EnterAnimation, BeingRemoved. The triggers of
-			/// both later states bind to IsBeingRemoved.
+			/// States are added in the order Normal, EnterAnimation, BeingRemoved. EnterAnimation's
+			/// trigger binds to IsReadyForAnimation, BeingRemoved's to IsBeingRemoved.
 			/// </summary>
 			private void InitializeStatesHost(Grid host)
 			{
@@ -72,7 +72,7 @@ namespace Uno.UI.HotDesign.Chat.__Resources
 					StateTrigger.IsActiveProperty,
 					new Binding
 					{
-						Path = new PropertyPath("IsBeingRemoved"),
+						Path = new PropertyPath("IsReadyForAnimation"),
 						RelativeSource = new RelativeSource(RelativeSourceMode.TemplatedParent),
 					});
 			}
