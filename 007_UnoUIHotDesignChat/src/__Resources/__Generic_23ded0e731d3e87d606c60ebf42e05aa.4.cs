@@ -207,9 +207,8 @@ namespace Uno.UI.HotDesign.Chat.__Resources
 				var _button_5=new global::Microsoft.UI.Xaml.Controls.Button();
 				_button_5.IsParsing=true;
 				_button_5.Name="ApplyButton";
-				// The Apply button goes into the default row 0 of the outer grid, the same row as
-				// the card, since no row is set on it; the row spacing only applies if it is moved
-				// to row 1.
+				// The Apply button goes into row 1 of the outer grid, below the card, so the row
+				// spacing separates them.
 				_button_5.Margin=new global::Microsoft.UI.Xaml.Thickness(0d, 3d, 0d, 0d);
 				_button_5.CornerRadius=new global::Microsoft.UI.Xaml.CornerRadius(4d, 4d, 4d, 4d);
 				_button_5.Content="Apply";
@@ -219,6 +218,7 @@ namespace Uno.UI.HotDesign.Chat.__Resources
 					// ApplyButton is published through its name subject in the same way, so it can
 					// be found by name from outside this method.
 					__that.ApplyButton=__p1;
+					global::Microsoft.UI.Xaml.Controls.Grid.SetRow(__p1, 1);
 				}
 				)));
 
