@@ -89,8 +89,9 @@ internal sealed class HierarchyView : BaseToolWindowControl
 		// needs IsExternalWindow and IsHostedTool, which are read at that point.
 		var viewModel = new HierarchyViewModel(IsExternalWindow, IsHostedTool);
 
-		// SelectionChanged is subscribed on later loads and unsubscribed on every unload, so a
+		// SelectionChanged is subscribed on every load and unsubscribed on every unload, so a
 		// reloaded view receives events only while loaded.
+		viewModel.SelectionChanged += OnSelectionChanged;
 		Loaded += (_, _) =>
 		{
 			viewModel.SelectionChanged += OnSelectionChanged;
@@ -265,6 +266,7 @@ internal sealed class HierarchyView : BaseToolWindowControl
 				if (isToolboxItem || _draggedHierarchyItems?.Length == 1)
 				{
 					acceptInsert(insertPosition);
+					return;
 				}
 				else
 				{
@@ -276,6 +278,7 @@ internal sealed class HierarchyView : BaseToolWindowControl
 				if (isToolboxItem || containsSelectedElement() && isSequence())
 				{
 					acceptInsert(insertPosition);
+					return;
 				}
 			}
 			else // positions other than the combo of Collection + InsertAsChild
@@ -302,6 +305,7 @@ internal sealed class HierarchyView : BaseToolWindowControl
 					if (isToolboxItem || (!wouldMoveSelectionDownByOne() && isSequenceSkipSelection() && containsSelectedElement()))
 					{
 						acceptInsert(insertPosition);
+						return;
 					}
 				}
 			}
