@@ -412,7 +412,7 @@ internal sealed partial class HierarchyViewModel : BaseToolWindowViewModel
 			// Get the data model associated with this element
 			if (treeViewItem.Content is NodeViewModel node)
 			{
-				// The node is not selectable, request focus on its item again.
+				// The node is not selectable, move focus on in the last navigation direction.
 				if (node.IsNotSelectable)
 				{
 					var options = new FindNextElementOptions()
@@ -420,7 +420,9 @@ internal sealed partial class HierarchyViewModel : BaseToolWindowViewModel
 						SearchRoot = Window.Current?.Content
 					};
 
-					var result = await FocusManager.TryFocusAsync(treeViewItem, FocusState.Unfocused);
+					var result = _lastNavigationDirection is FocusNavigationDirection.Previous
+						? await FocusManager.TryMoveFocusAsync(_lastNavigationDirection)
+						: await FocusManager.TryMoveFocusAsync(_lastNavigationDirection, options);
 				}
 			}
 		}
@@ -857,7 +859,7 @@ internal sealed partial class HierarchyViewModel : BaseToolWindowViewModel
 			{
 				// If the items come before in the hierarchy, remove their entry from the index
 				// So we don't have off-by-one errors
-				if (draggedUiItemIndex <= uiDropIndex)
+				if (draggedUiItemIndex < uiDropIndex)
 				{
 					// Example: moving the child at index 1 of the drop parent to drop index 4
 					// sends index 3. Each such item lowers the index once, never below 0.
