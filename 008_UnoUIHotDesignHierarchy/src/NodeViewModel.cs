@@ -339,8 +339,13 @@ internal abstract partial class NodeViewModel : ObservableObject, IEquatable<Nod
 		else
 		{
 			// The children were never materialized here, so the newer instance's collection is
-			// adopted as is instead of being diffed.
+			// adopted instead of being diffed, and its nodes are re-parented to this instance.
 			_childrenInternal = newerInstance.Children;
+			foreach (var child in _childrenInternal)
+			{
+				child.Parent = this;
+			}
+			OnPropertyChanged(nameof(Children));
 		}
 	}
 
