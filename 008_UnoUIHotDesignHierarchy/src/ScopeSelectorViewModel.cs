@@ -79,6 +79,7 @@ internal partial class ScopeSelectorViewModel : ObservableObject
     {
         _isUserAction = isUserAction;
         SelectedNode = Root?.FindElementNodeViewModelByIdWithPath(identifierWithPath);
+        _isUserAction = true;
     }
 
     partial void OnSelectedNodeChanged(ScopeNodeViewModel? value)
