@@ -99,6 +99,7 @@ namespace Uno.UI.HotDesign.Hierarchy.__Resources
 											// The base URI is set before CreationComplete, so
 											// relative resource paths resolve when the element
 											// finishes its setup.
+											global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 1);
 											global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_Generic_d0ef3d83cb2ba38400925c98d2bcb12d);
 											__p1.CreationComplete();
 										})))
