@@ -96,7 +96,7 @@ public class DatabaseMigrator
                     }
 
                     // Otherwise, allowed to recreate?
-                    if (!allowRecreate)
+                    if (!allowRecreate || recreatedDatabase)
                     {
                         return MigrationResults.Failed;
                     }
