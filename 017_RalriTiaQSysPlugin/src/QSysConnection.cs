@@ -151,6 +151,10 @@ public sealed class QSysConnection : IAsyncDisposable
 
                 // Drop anything queued while no connection was present
                 while (sendQueue.Reader.TryRead(out _)) { }
+                lock (lockObject)
+                {
+                    lastSendLevels.Clear();
+                }
 
                 establishedSignal = new(TaskCreationOptions.RunContinuationsAsynchronously);
                 // This must come after the signal is created and before SubscribeControls, because
@@ -314,6 +318,11 @@ public sealed class QSysConnection : IAsyncDisposable
             log.LogTrace("We sent a command for control {ControlId} {Elapsed:N0} ms ago, ignoring this update",
                 controlId, sendStopwatch.ElapsedMilliseconds);
             return;
+        }
+
+        lock (lockObject)
+        {
+            lastSendLevels.Remove(controlId);
         }
 
         controlDataReceived(controlId, data);
