@@ -25,6 +25,7 @@ internal abstract class AsyncQueueProcessor<T> : IDisposable
 	private long _itemsProcessed;
 	private long _itemsEnqueued;
 	private long _batchesProcessed;
+	private volatile bool _stopped;
 
 	protected abstract Task ProcessItem(T item);
 	/// <summary>
@@ -121,6 +122,7 @@ internal abstract class AsyncQueueProcessor<T> : IDisposable
 		{
 			// Waiters left at shutdown get false when items were never processed, so callers can
 			// tell a full drain from an abandoned one.
+			_stopped = true;
 			var isEmpty = _queue.IsEmpty;
 			while (_emptyWaiters.TryDequeue(out var waiter))
 			{
@@ -155,6 +157,12 @@ internal abstract class AsyncQueueProcessor<T> : IDisposable
 		// so the awaiter's continuation does not run inline on the processor.
 		var tcs = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
 		_emptyWaiters.Enqueue(tcs);
+
+		// The loop has ended for good, so nothing would complete this waiter.
+		if (_stopped)
+		{
+			tcs.TrySetResult(_queue.IsEmpty);
+		}
 
 		// Wake the processor in case it is waiting.
 		WakeProcessor();
