@@ -24,8 +24,8 @@ internal sealed record AddElementMessage(
 			: [];
 
 	/// <summary>
-	/// Requires ParentElementIdentifier to be set; with a null parent this throws.
+	/// With a null ParentElementIdentifier, the element type name is left empty.
 	/// </summary>
 	public override string GetHistoryDescription()
-		=> $"Adding new element to {this.ParentElementIdentifier!.ElementTypeName}";
+		=> $"Adding new element to {this.ParentElementIdentifier?.ElementTypeName}";
 }
