@@ -78,7 +78,7 @@ internal record PropertyDetails(PropertyName Name,
 	public bool IsDataTemplateSelector => Flags.HasFlag(PropertyDetailFlags.IsDataTemplateSelector);
 
 	[JsonIgnore]
-	public bool IsDataTemplateOrSelector => Flags.HasFlag(PropertyDetailFlags.IsDataTemplateOrSelector);
+	public bool IsDataTemplateOrSelector => (Flags & PropertyDetailFlags.IsDataTemplateOrSelector) != 0;
 
 	[JsonIgnore]
 	public bool IsComplexType => Flags.HasFlag(PropertyDetailFlags.IsComplexType);
