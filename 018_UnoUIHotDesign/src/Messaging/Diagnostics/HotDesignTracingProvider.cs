@@ -69,7 +69,7 @@ internal sealed class HotDesignTracingProvider : EventSource
 	public void UiUpdateCompleted(int numberOfTypes, bool isUiUpdated) => WriteEvent(
 		7,
 		numberOfTypes,
-		isUiUpdated ? "UI_UPDATED" : "UI_SKIPPED");
+		isUiUpdated);
 
 	/// <summary>
 	/// Hot reload updated the application
