@@ -140,7 +140,7 @@ internal sealed class PropertyValueBaseConverter : JsonConverter<PropertyValueBa
 			}
 			else
 			{
-				return JsonSerializer.Deserialize<PropertyValueBase>(ref reader, options);
+				throw new JsonException("The 'BindingType' property was not found in the BindingExpressionValue JSON object");
 			}
 		}
 
