@@ -72,11 +72,10 @@ namespace Uno.UI.HotDesign.Models
 
 			var type = xamlValue?.GetType();
 
-			// Only the runtime type's Name is kept, not the full serialized name that
-			// TypeOnlyPropertyValue.Create would store.
+			// TypeOnlyPropertyValue.Create stores the full serialized name of the runtime type.
 			if (!v.IsPropertyValue && type != null)
 			{
-				return new TypeOnlyPropertyValue(type.Name);
+				return TypeOnlyPropertyValue.Create(type);
 			}
 
 			// Typed with the requested valueType, not the converted value's runtime type.
