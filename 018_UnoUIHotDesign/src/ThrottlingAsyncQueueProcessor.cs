@@ -107,7 +107,14 @@ internal abstract class ThrottlingAsyncQueueProcessor<T> : AsyncQueueProcessor<T
 			localCts.Dispose();
 
 			// Safe to cancel outside the lock
-			ctsToCancel?.Cancel();
+			try
+			{
+				ctsToCancel?.Cancel();
+			}
+			catch (ObjectDisposedException)
+			{
+				// The timer for the replaced entry already completed and disposed it.
+			}
 			ctsToCancel?.Dispose();
 
 			Interlocked.Increment(ref _itemsDropped);
