@@ -105,6 +105,7 @@ namespace JalneTec.RalriTia.Controllers
                 catch (Exception ex)
                 {
                     this.log.LogError(ex, "Failed to save cue {CueFileName} at {Length} bytes", file.FileName, file.Length);
+                    throw;
                 }
             }
             return Ok();
