@@ -72,9 +72,9 @@ public partial class WebsiteController : ControllerBase
         }
 
         var model = output.OutputToWeb();
-        // SupportsUniverseId is looked up with the output id here, while GetOutputTypes passes an
-        // instance id. For a new output the id is 0.
-        model.SupportsUniverseId = outputManager.SupportsUniverseId(id);
+        // SupportsUniverseId is looked up with the resolved instance id, as GetOutputTypes does.
+        // For a new output the id is 0.
+        model.SupportsUniverseId = outputManager.SupportsUniverseId(output.OutputInstanceId);
 
         return new ItemResponse(model);
     }
