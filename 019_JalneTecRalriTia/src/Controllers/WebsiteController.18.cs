@@ -529,6 +529,10 @@ namespace JalneTec.RalriTia.Controllers
 		public async Task<EmptyResponse> SetSystemClock([FromBody] SetSystemClockRequest request)
 		{
 			var user = await ValidateUser(false);
+			if (!user.HasPermission(UserPermissions.ChangeSystemSettings))
+			{
+				throw new UnauthorizedAccessException();
+			}
 
 			var rtcStatus = await ioManager.GetNtpStatus();
 			if (rtcStatus.GetValueOrDefault())
