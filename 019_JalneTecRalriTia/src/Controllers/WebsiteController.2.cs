@@ -378,6 +378,16 @@ namespace JalneTec.RalriTia.Controllers
 			// IsSaved = false makes the import always a new surface.
 			var surface = new BusinessObject.ControlSurface { IsSaved = false };
 			JalneTec.RalriTia.WebModel.Transform.ControlSurface(request.Surface, surface);
+			var existingSurfaces = await storageManager.ListControlSurfaces();
+			if (surface.Enabled && surface.Transport == ControlSurfaceTransport.RtpMidi && surface.RtpMidiMode == ControlSurfaceRtpMidiMode.Listener && !surface.RtpMidiPort.HasValue)
+			{
+				surface.RtpMidiPort = JalneTec.RalriTia.Services.UdpPortReservations.SuggestNextRtpMidiPort(configManager.CurrentHostConfig.OscPort, existingSurfaces, surface.ControlSurfaceId);
+			}
+			if (surface.Enabled && surface.Transport == ControlSurfaceTransport.NetworkMidi2 && surface.NetworkMidi2Mode == ControlSurfaceNetworkMidi2Mode.Listener && !surface.NetworkMidi2Port.HasValue)
+			{
+				surface.NetworkMidi2Port = JalneTec.RalriTia.Services.UdpPortReservations.SuggestNextNetworkMidi2Port(configManager.CurrentHostConfig.OscPort, existingSurfaces, surface.ControlSurfaceId);
+			}
+			JalneTec.RalriTia.Services.UdpPortReservations.ValidateControlSurface(surface, configManager.CurrentHostConfig.OscPort, existingSurfaces);
 			var result = await storageManager.SaveControlSurface(surface);
 			var csm = HttpContext.RequestServices.GetRequiredService<JalneTec.RalriTia.Interfaces.IControlSurfaceManager>();
 			await csm.ScanDevices();
