@@ -133,7 +133,8 @@ namespace JalneTec.RalriTia.Controllers
             }
             catch (Exception e)
             {
-                result.ErrorMessage = e.ToString();
+                log.LogWarning(e, "Failed to resolve custom menu item status for menu {MenuId}", request.MenuId);
+                result.ErrorMessage = "Unable to retrieve menu item status.";
             }
 
             return new ItemResponse(result);
