@@ -288,8 +288,14 @@ public partial class WebsiteController : ControllerBase
     }
 
     [HttpPut("/api/[controller]/fixture/{id}/intensitytrims/preview")]
-    public EmptyResponse PreviewFixtureIntensityTrims([FromRoute] int id, [FromBody] FixtureIntensityTrimsRequest request)
+    public async Task<EmptyResponse> PreviewFixtureIntensityTrims([FromRoute] int id, [FromBody] FixtureIntensityTrimsRequest request)
     {
+        var user = await ValidateUser(false);
+        if (!user.HasPermission(UserPermissions.EditFixtures))
+        {
+            throw new UnauthorizedAccessException();
+        }
+
         fixtureManager.SetIntensityTrimOverlay(id, request.Trims, IntensityTrimPreviewTtl);
         return new EmptyResponse();
     }
