@@ -508,9 +508,14 @@ dmx.log(""Hello from "" + ctx.trigger.source + "" at "" + ctx.now.iso);";
         /// Returns the current VNC password.
         /// </summary>
         [HttpGet("/api/[controller]/vncpassword")]
-        public Task<ItemResponse> GetVncPassword()
+        public async Task<ItemResponse> GetVncPassword()
         {
-            return Task.FromResult(new ItemResponse(storageManager.VncPassword));
+            var user = await this.ValidateUser();
+            if (!user.HasPermission(UserPermissions.ChangeSystemSettings))
+            {
+                throw new UnauthorizedAccessException();
+            }
+            return new ItemResponse(storageManager.VncPassword);
         }
 
         /// <summary>
