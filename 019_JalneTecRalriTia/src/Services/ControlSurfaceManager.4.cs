@@ -77,10 +77,10 @@ namespace JalneTec.RalriTia.Services
                             // that is no longer in activeSurfaces.
                             try { stale.MidiSubscription?.Dispose(); } catch { }
                             var oldInput = stale.Input;
-                            // Input and output disposal runs on the thread pool and is not
-                            // awaited, so a slow or hung driver cannot stall the scan; any
-                            // exception is swallowed because nothing observes these tasks.
-                            _ = Task.Run(() =>
+                            // Input and output disposal runs on the thread pool and is
+                            // awaited, so the port is released before it is reopened below;
+                            // any exception is swallowed.
+                            await Task.Run(() =>
                             {
                                 try { oldInput.Dispose(); } catch { }
                             });
@@ -89,7 +89,7 @@ namespace JalneTec.RalriTia.Services
                         if (stale.Output != null)
                         {
                             var oldOutput = stale.Output;
-                            _ = Task.Run(() =>
+                            await Task.Run(() =>
                             {
                                 try { oldOutput.Dispose(); } catch { }
                             });
