@@ -492,8 +492,8 @@ public partial class ControlSurfaceManager : IControlSurfaceManager, IAsyncDispo
                         }
                     case 0xC0:  // Program Change: single value byte
                         {
-                            // Only the low 7 bits of the second word become the program number.
-                            var progNum = (byte)(w1 & 0x7F);
+                            // The top byte of the second word, masked to 7 bits, becomes the program number.
+                            var progNum = (byte)((w1 >> 24) & 0x7F);
                             // Sender just picks a program; the dispatcher
                             // fires when d2 (velocity) > 0, so synthesise
                             // one.
