@@ -358,9 +358,12 @@ namespace JalneTec.RalriTia.Services
             var instances = await storageManager.ListFixtureInstances();
             foreach (var fixture in instances)
             {
-                if (profiles.ContainsKey(fixture.FixtureProfileId))
+                lock (lockObject)
                 {
-                    continue;
+                    if (profiles.ContainsKey(fixture.FixtureProfileId))
+                    {
+                        continue;
+                    }
                 }
                 // Negative profile ids belong to plugin profiles. A missing plugin is logged once
                 // per update and its fixtures are skipped when rendering.
@@ -369,7 +372,10 @@ namespace JalneTec.RalriTia.Services
                     // A plugin profile has no persistent row: resolve it through the plugin catalog.
                     if (PluginProfileCatalog.TryGetById(fixture.FixtureProfileId, out var pluginProfile))
                     {
-                        profiles.Add(pluginProfile.FixtureProfileId, pluginProfile);
+                        lock (lockObject)
+                        {
+                            profiles[pluginProfile.FixtureProfileId] = pluginProfile;
+                        }
                     }
                     else
                     {
@@ -378,7 +384,10 @@ namespace JalneTec.RalriTia.Services
                     continue;
                 }
                 var profile = await storageManager.GetFixtureProfile(fixture.FixtureProfileId);
-                profiles.Add(profile.FixtureProfileId, profile);
+                lock (lockObject)
+                {
+                    profiles[profile.FixtureProfileId] = profile;
+                }
             }
 
             lock (lockObject)
@@ -449,6 +458,8 @@ namespace JalneTec.RalriTia.Services
             // out.
             var codeById = storageManager.GetFixtureInstanceIdToCode();
 
+            lock (lockObject)
+            {
             var intensityModifiers = new Dictionary<string, LightIntensityModifier>();
             var colorModifiers = new Dictionary<string, ColorModifier>();
             var customModifiers = new Dictionary<string, CustomModifier>();
@@ -604,6 +615,7 @@ namespace JalneTec.RalriTia.Services
                 EffectControlledBy = effectCBy.Count > 0 ? effectCBy : null,
                 EffectPresetCodes = effectPCodes.Count > 0 ? effectPCodes : null,
             };
+            }
         }
 
         /// <summary>
@@ -2763,9 +2775,12 @@ namespace JalneTec.RalriTia.Services
                 if (fixtureInstanceId.HasValue)
                 {
                     log.LogTrace("Modifier ControlledBy changed to Direct for fixture {FixtureInstanceId} from {Source}", fixtureInstanceId.Value, source);
-                    modifierControlledBy[fixtureInstanceId.Value] = ControlledBy.Direct;
-                    modifierPresetCodes[fixtureInstanceId.Value] = null;
-                    SetAllCategoryControl(fixtureInstanceId.Value, ControlledBy.Direct, null);
+                    lock (lockObject)
+                    {
+                        modifierControlledBy[fixtureInstanceId.Value] = ControlledBy.Direct;
+                        modifierPresetCodes[fixtureInstanceId.Value] = null;
+                        SetAllCategoryControl(fixtureInstanceId.Value, ControlledBy.Direct, null);
+                    }
                     // Preset codes are published only for a single fixture. The all-fixtures
                     // branch does not publish them.
                     NotifyActiveTempPresetCodes();
@@ -2773,11 +2788,14 @@ namespace JalneTec.RalriTia.Services
                 else
                 {
                     log.LogTrace("Modifier ControlledBy changed to Direct for all fixtures from {Source}", source);
-                    foreach (var id in modifiers.Keys)
+                    lock (lockObject)
                     {
-                        modifierControlledBy[id] = ControlledBy.Direct;
-                        modifierPresetCodes[id] = null;
-                        SetAllCategoryControl(id, ControlledBy.Direct, null);
+                        foreach (var id in modifiers.Keys)
+                        {
+                            modifierControlledBy[id] = ControlledBy.Direct;
+                            modifierPresetCodes[id] = null;
+                            SetAllCategoryControl(id, ControlledBy.Direct, null);
+                        }
                     }
                 }
             }
