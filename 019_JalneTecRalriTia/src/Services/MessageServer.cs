@@ -170,13 +170,14 @@ public class MessageServer : IMessageServer, IServerOperations, ILocalOperations
         {
             var origFilename = GetCueFullFileName(sourceId, orig.CueType);
             var copyFilename = GetCueFullFileName(orig.CueId, orig.CueType);
-            // Time-sequenced cues also have an index file. That copy fails if the source index
-            // file is missing.
+            // Time-sequenced cues also have an index file. It is copied only when the source
+            // index file exists.
             File.Copy(origFilename, copyFilename, true);
 
             var origIdxpath = IndexBuilder.GetIndexFilename(origFilename);
             var copyIdxpath = IndexBuilder.GetIndexFilename(copyFilename);
-            File.Copy(origIdxpath, copyIdxpath, true);
+            if (File.Exists(origIdxpath))
+                File.Copy(origIdxpath, copyIdxpath, true);
 
             var origWavePath = Path.Combine(CueFolder, Cue.GetWaveformFileName(sourceId));
             if (File.Exists(origWavePath))
