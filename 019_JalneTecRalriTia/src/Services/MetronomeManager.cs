@@ -71,6 +71,10 @@ public class MetronomeManager : IMetronomeManager, IAsyncDisposable
 
         lock (tapLock)
         {
+            // A gap longer than the slowest allowed beat starts a new tap sequence
+            if (tapTimestamps.Count > 0 && now - tapTimestamps[^1] > BpmToTicks(MinBpm))
+                tapTimestamps.Clear();
+
             tapTimestamps.Add(now);
 
             // Trim excess taps
