@@ -332,7 +332,9 @@ namespace JalneTec.RalriTia.Services
         {
             if (this.specificStatusClients.ContainsKey(endPoint.Address.ToString()))
             {
-                return false;
+                return this.clients.Any(c => !c.Key.Equals(endPoint)
+                    && c.Key.Address.Equals(endPoint.Address)
+                    && c.Value.LastMessage > client.LastMessage);
             }
 
             return client.StatusEligible
