@@ -132,9 +132,10 @@ namespace JalneTec.RalriTia.Services
                 }
                 catch (Exception e)
                 {
-                    // Errors are logged and the loop carries on. The wait is skipped on this path,
-                    // so a failure that keeps repeating retries with no delay.
+                    // Errors are logged and the loop carries on. On this path the loop waits up to
+                    // 500 ms or until cancelled before retrying.
                     this.log.LogError(e, "Error in PlayerStatusSenderCallback: {Message}", e.Message);
+                    this.cts.Token.WaitHandle.WaitOne(500);
                 }
             }
         }
