@@ -334,11 +334,14 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
             await ZipFile.ExtractToDirectoryAsync(backupFilename, backupTempFolder);
 
             // Delete all folders on current config
-            Directory.Delete(configManager.CurrentHostConfig.ImageFolder, true);
-            // The media folders are deleted before any backup type is checked, so even a database,
-            // cue or sound restore starts with empty image, cue and sound folders.
-            Directory.Delete(configManager.CurrentHostConfig.CueFolder, true);
-            Directory.Delete(configManager.CurrentHostConfig.SoundFolder, true);
+            if (backupData.BackupType == BackupTypes.FullDevice)
+            {
+                Directory.Delete(configManager.CurrentHostConfig.ImageFolder, true);
+                // The media folders are deleted only for full backups, so a database, cue or sound
+                // restore keeps the existing image, cue and sound files.
+                Directory.Delete(configManager.CurrentHostConfig.CueFolder, true);
+                Directory.Delete(configManager.CurrentHostConfig.SoundFolder, true);
+            }
 
             // Recreate folders just in case
             Directory.CreateDirectory(Path.GetDirectoryName(configManager.HostConfigFilename)!);
@@ -509,10 +512,12 @@ public partial class StorageManager : IStorageManager, IAsyncDisposable
     {
         foreach (var file in Directory.GetFiles(sourceFolder, "*.*", SearchOption.AllDirectories))
         {
-            var subFolder = Path.GetDirectoryName(file)!.Substring(sourceFolder.Length);
+            var subFolder = Path.GetDirectoryName(file)!.Substring(sourceFolder.Length)
+                .TrimStart(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
 
             var destFile = Path.Combine(destFolder, subFolder, Path.GetFileName(file));
             log.LogInformation("Restoring {Filename} in folder {SubFolder}", Path.GetFileName(file), subFolder);
+            Directory.CreateDirectory(Path.GetDirectoryName(destFile)!);
             File.Move(file, destFile, overwrite: true);
         }
     }
