@@ -155,17 +155,19 @@ namespace JalneTec.RalriTia.Services
                     // is pushing sets the event again and causes one more pass instead of being
                     // lost.
                     stateChanged.Reset();
+                    // The send flag is read and cleared before the awaits, so a send request made
+                    // while this pass is pushing stays set for the next pass.
+                    var sendToServer = currentServerState.SendToServer;
+                    currentServerState.ResetSendFlag();
                     currentStateChangedSubject.OnNext(currentServerState);
                     // The state goes to the remote server only on a remote host and only when
                     // SendToServer is set. Web clients always get the broadcast.
-                    if (configManager.CurrentHostConfig.IsRemote && currentServerState.SendToServer)
+                    if (configManager.CurrentHostConfig.IsRemote && sendToServer)
                     {
                         await connectionTransport.PushClientState(currentServerState);
                     }
                     await hubContext.Clients.All.SendAsync("CurrentServerState", currentServerState);
-                    // Clears the send flag only after both the remote push and the hub broadcast.
-                    // If either throws, the flag stays set and the next pass sends again.
-                    currentServerState.ResetSendFlag();
+
                     // Waits 100 ms after each push so that a burst of state changes is sent in at
                     // most about ten pushes per second. Cancellation cuts the wait short.
                     cts.Token.WaitHandle.WaitOne(100);
