@@ -526,7 +526,9 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
     private void ApplyOperationStatus(JalneTec.WelvaLio.Contract.OperationStatus s)
     {
         // With no assignments in the active bank, no key state is touched.
-        if (!bankSlots.TryGetValue(activeBank, out var slots)) return;
+        Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>? slots;
+        lock (lockObject) { slots = bankSlots.TryGetValue(activeBank, out var bank) ? new Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>(bank) : null; }
+        if (slots is null) return;
         foreach (var (slotIndex, assignment) in slots)
         {
             var action = assignment.Action;
@@ -585,6 +587,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
             // which flashes to stop.
             bool isFlash = assignment.Action.Mode == JalneTec.RalriTia.BusinessObject.TriggerActionMode.Flash;
             if (isFlash) lock (lockObject) { pendingFlashes[slotIndex] = assignment.Action; }
+            if (IsHoldRepeatable(assignment.Action)) lock (lockObject) { repeatCancellers.TryAdd(slotIndex, null); }
 
             await storageManager.ProcessTriggerAction(assignment.Action).ConfigureAwait(false);
 
@@ -636,11 +639,14 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         {
             // Pressing again while a loop is running cancels and replaces the old loop. At most
             // one repeat loop runs per slot.
-            if (repeatCancellers.Remove(slotIndex, out var prev))
+            if (!repeatCancellers.Remove(slotIndex, out var prev))
             {
-                prev?.Cancel();
-                prev?.Dispose();
+                // The key was released before the press finished applying; no loop starts.
+                cts.Dispose();
+                return;
             }
+            prev?.Cancel();
+            prev?.Dispose();
             repeatCancellers[slotIndex] = cts;
         }
         _ = HoldRepeatLoopAsync(slotIndex, action, cts.Token);
@@ -827,7 +833,7 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         List<CancellationTokenSource> cancellers;
         lock (lockObject)
         {
-            cancellers = repeatCancellers.Values.ToList();
+            cancellers = repeatCancellers.Values.OfType<CancellationTokenSource>().ToList();
             repeatCancellers.Clear();
         }
         foreach (var c in cancellers)
@@ -949,7 +955,9 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
 
     private void OnMasterMuteChanged(bool mute)
     {
-        if (!bankSlots.TryGetValue(activeBank, out var slots)) return;
+        Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>? slots;
+        lock (lockObject) { slots = bankSlots.TryGetValue(activeBank, out var bank) ? new Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>(bank) : null; }
+        if (slots is null) return;
         foreach (var (slotIndex, assignment) in slots)
         {
             // Only ToggleMute keys follow master mute. Output mute is handled separately below.
@@ -960,7 +968,9 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
 
     private void OnOutputMuteChanged(bool mute)
     {
-        if (!bankSlots.TryGetValue(activeBank, out var slots)) return;
+        Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>? slots;
+        lock (lockObject) { slots = bankSlots.TryGetValue(activeBank, out var bank) ? new Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>(bank) : null; }
+        if (slots is null) return;
         foreach (var (slotIndex, assignment) in slots)
         {
             if (assignment.Action?.Type == JalneTec.RalriTia.BusinessObject.TriggerActionTypes.OutputToggle)
