@@ -659,6 +659,12 @@ namespace JalneTec.RalriTia.Services
                     existing.Cancel();
                     existing.Dispose();
                 }
+                // A key already released while the press action ran gets no repeat loop.
+                if (lastButtonStates is null || slotIndex >= lastButtonStates.Length || !lastButtonStates[slotIndex])
+                {
+                    cts.Dispose();
+                    return;
+                }
                 repeatCancellers[slotIndex] = cts;
             }
             _ = HoldRepeatLoopAsync(slotIndex, action, cts.Token);
