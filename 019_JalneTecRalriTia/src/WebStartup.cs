@@ -86,7 +86,7 @@ namespace JalneTec.RalriTia
             services.AddRouting();
             services.AddSignalR(config =>
                 {
-                    config.EnableDetailedErrors = true;
+                    config.EnableDetailedErrors = HostEnvironment.IsDevelopment();
                     // Hub method parameters are bound from services only when marked explicitly,
                     // never by guessing from registered types.
                     config.DisableImplicitFromServicesParameters = true;
