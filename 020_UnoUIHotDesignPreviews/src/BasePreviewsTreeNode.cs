@@ -107,7 +107,7 @@ internal partial class BasePreviewsTreeNode : BaseNode, IEquatable<BasePreviewsT
 
 	public virtual Task UpdateAsync(CancellationToken ct, BasePreviewsTreeNode newerInstance)
 	{
-		return base.UpdateAsync(ct, newerInstance);
+		return UpdateAsync(ct, (BaseNode)newerInstance);
 	}
 
 	public void ResetNodeSelection()
