@@ -91,10 +91,10 @@ internal static class TypeExtensions
 	{
 		var xaml = controlType.GetElementXaml(null!, out var namespaces);
 		// When a data template key is set, the entry is treated as a data template and its style
-		// key slot holds the preview name.
+		// key slot holds the data template key.
 		bool isDataTemplate = previewAttribute.DataTemplateKey != null;
 		AppPreviewsCategory category = isDataTemplate ? AppPreviewsCategory.DataTemplates : controlType.GetAppPreviewCategoryFromType();
-		var item = new PreviewsItem(type.AssemblyQualifiedName ?? string.Empty, previewAttribute.Name, controlType.AssemblyQualifiedName ?? string.Empty, xaml, isDataTemplate ? previewAttribute.Name : previewAttribute.StyleKey, namespaces, previewsTab, category.GetDescription(), null, isDataTemplate, false, null, false, false, true);
+		var item = new PreviewsItem(type.AssemblyQualifiedName ?? string.Empty, previewAttribute.Name, controlType.AssemblyQualifiedName ?? string.Empty, xaml, isDataTemplate ? previewAttribute.DataTemplateKey : previewAttribute.StyleKey, namespaces, previewsTab, category.GetDescription(), null, isDataTemplate, false, null, false, false, true);
 
 		return (item, (int)category, 0);
 	}
