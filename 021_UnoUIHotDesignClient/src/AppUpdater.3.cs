@@ -182,8 +182,8 @@ namespace Uno.UI.HotDesign.Client
 		private void EnqueueUpdateOperation(FileUpdateOperation operation)
 		{
 			// One unparsable .xaml item blocks the whole operation: nothing is queued and its
-			// completion source is never set. A caller awaiting it in RunUpdateOperation then
-			// waits until something else completes it.
+			// completion source is set at once, so a caller awaiting it in RunUpdateOperation
+			// is released.
 			if (operation.OperationItems.All(CheckValidXamlSource))
 			{
 				// Operations are keyed by the sorted, distinct set of their file paths. A new
@@ -199,6 +199,10 @@ namespace Uno.UI.HotDesign.Client
 				// completion source before it drains the queue, a signal sent during draining is
 				// still seen on the next pass.
 				_messageQueueEvent.TrySetResult();
+			}
+			else
+			{
+				operation.TaskCompletion.TrySetResult();
 			}
 		}
 
@@ -269,7 +273,10 @@ namespace Uno.UI.HotDesign.Client
 										// undo, so no queued write lands on top of the content the
 										// undo restores. Only operations with a revert identifier
 										// do this; a failed write without one is left as it is.
-										Uno.Extensions.EnumerableExtensions.Empty(_messageQueue);
+										foreach (var discarded in Interlocked.Exchange(ref _messageQueue, ImmutableQueue<FileUpdateOperation>.Empty))
+										{
+											discarded.TaskCompletion.TrySetResult();
+										}
 
 										_messageBrokerRegistration.SendMessage(new UndoChangeRequestMessage(operation.RevertIdentifier));
 									}
