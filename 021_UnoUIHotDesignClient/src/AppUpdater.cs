@@ -269,8 +269,8 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
                                 foreach (var propertyValue in propertyXamlValue.GetValuesAsArray())
                                 {
                                     // A BitmapImage Source pointing at a placeholder gets a
-                                    // generated type file instead of a literal value. The File!
-                                    // dereference assumes the model type carries file information.
+                                    // generated type file instead of a literal value. Without file
+                                    // information the model type name is used.
                                     if (message.PropertyName == "Source"
                                         && message.PropertyName.OwnerType == "BitmapImage"
                                         && checkIfPlaceHolder(message.ElementAsObjectOrContainer.Element, message.PropertyName?.Name, message.Value as XamlLiteralValue))
@@ -281,7 +281,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
                                                             XamlProperties.FromFileInfo(message.ModelAsType.File, _shadowDom);
                                         using var ms = new MemoryStream();
 
-                                        var xamlObject2 = new XamlObject(message.ModelAsType.File!.StaticTypeName, properties);
+                                        var xamlObject2 = new XamlObject(message.ModelAsType.File?.StaticTypeName ?? message.ModelAsType.TypeName, properties);
                                         if (DynamicAssemblyCreator.CreateStreamForObject(ms, xamlObject2, out var streamErrorMessage))
                                         {
                                             var contentsBytes = ms.ToArray();
@@ -398,7 +398,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
                         }
 
                         var itemType = Uno.UI.Helpers.XamlHelper.FindCollectionContentType(containerType);
-                        var itemTypeName = itemType.ToString();
+                        var itemTypeName = itemType.Name;
 
                         var contentAddthrough = "";
                         // Content controls wrap the sample item in a Content element, and headered
@@ -409,10 +409,11 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
                             contentAddthrough = "<local:" + itemTypeName + ">\n";
                             if (itemType.IsAssignableTo(typeof(HeaderedContentControl)))
                             {
-                                contentAddthrough += "<" + itemTypeName + ".Header> " + itemTypeName + " Header</" + itemTypeName + ".Header > ";
+                                contentAddthrough += "<local:" + itemTypeName + ".Header> " + itemTypeName + " Header</local:" + itemTypeName + ".Header> ";
                             }
 
-                            contentAddthrough += "<" + itemTypeName + ".Content> " + dataContextXaml + "</" + itemTypeName + ".Content>\n";
+                            contentAddthrough += "<local:" + itemTypeName + ".Content> " + dataContextXaml + "</local:" + itemTypeName + ".Content>\n";
+                            contentAddthrough += "</local:" + itemTypeName + ">\n";
                         }
                         else
                         {
@@ -521,7 +522,7 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
             }
 
             var xamlMoveModifier = new ShadowXamlModifier(deletedFile, currNameSpaces);
-            // Grid.Row and Grid.Column are stripped from the moved snippet before the new
+            // Grid.Row, Grid.Column, Canvas.Left and Canvas.Top are stripped from the moved snippet before the new
             // placement is applied, so stale placement never carries into the new container. Each
             // edit returns new markup, and the modifier is rebuilt on that text before the next
             // step.
@@ -534,6 +535,18 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
             if (deletedFile.Contains(@"Grid.Column=""", StringComparison.Ordinal))
             {
                 deletedFile = xamlMoveModifier.RemoveInlineAttributeProperty(@"Grid.Column", false);
+                xamlMoveModifier = new ShadowXamlModifier(deletedFile, currNameSpaces);
+            }
+
+            if (deletedFile.Contains(@"Canvas.Left=""", StringComparison.Ordinal))
+            {
+                deletedFile = xamlMoveModifier.RemoveInlineAttributeProperty(@"Canvas.Left", false);
+                xamlMoveModifier = new ShadowXamlModifier(deletedFile, currNameSpaces);
+            }
+
+            if (deletedFile.Contains(@"Canvas.Top=""", StringComparison.Ordinal))
+            {
+                deletedFile = xamlMoveModifier.RemoveInlineAttributeProperty(@"Canvas.Top", false);
                 xamlMoveModifier = new ShadowXamlModifier(deletedFile, currNameSpaces);
             }
 
@@ -566,11 +579,13 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
 
             if (xamlModifier.TryAddXaml(message.NewPlacement.Container.GetFileLocationIdentifier(), deletedFile, message.NewPlacement.Index, currNameSpaces, message.NewPlacement.PropertyName?.Name ?? string.Empty, message.IsContentProperty, out errorMessage))
             {
-                // The contents are read through the deleted element's file location, while the
-                // operation is keyed by the container's file name. The code assumes both refer to
-                // the same file.
-                var updatedFileContents = shadowXamlDom.GetFileContents(deletedFileLocation);
-                var operation = FileUpdateOperation.Create(new[] { FileUpdateOperationItem.Create(message.NewPlacement.Container.FileName ?? string.Empty, updatedFileContents) }, revertIdentifier: revertIdentifier);
+                // The container's file is always written. When the element came from another
+                // file, that source file is written as well.
+                var updatedFileContents = shadowXamlDom.GetFileContents(message.NewPlacement.Container.GetFileLocationIdentifier());
+                var items = message.ElementToMove.FileName == message.NewPlacement.Container.FileName
+                    ? new[] { FileUpdateOperationItem.Create(message.NewPlacement.Container.FileName ?? string.Empty, updatedFileContents) }
+                    : new[] { FileUpdateOperationItem.Create(message.NewPlacement.Container.FileName ?? string.Empty, updatedFileContents), FileUpdateOperationItem.Create(message.ElementToMove.FileName ?? string.Empty, shadowXamlDom.GetFileContents(deletedFileLocation)) };
+                var operation = FileUpdateOperation.Create(items, revertIdentifier: revertIdentifier);
 
                 return operation;
             }
@@ -674,11 +689,11 @@ internal sealed partial class AppUpdater : IAppUpdater, IChangeHistoryService, I
                 }
 
                 var insertAt = targetInsertIndex;
-                // Only a delete earlier in the same file and above the target shifts later
-                // siblings up by one. Example: delete sibling 1 and insert at index 3, and the
+                // Only a delete from the same parent and property, above the target index, shifts
+                // later siblings up by one. Example: delete sibling 1 and insert at index 3, and the
                 // insert goes to index 2.
-                if (indexSelectionIdentifier.FileName == targetParentElement.ToElementIdentifier().FileName &&
-                    indexSelectionIdentifier.Line < targetParentElement.ToElementIdentifier().Line &&
+                if (originalParentToMoveFrom == targetParentElement &&
+                    Equals(targetProperty.Metadata.Name, originalProperty?.Metadata.Name) &&
                     message3.SiblingIndex < targetInsertIndex &&
                     targetInsertIndex > -1)
                 {
