@@ -260,7 +260,7 @@ internal sealed partial class DesignerOverlayViewModel : ObservableObject
         // still raises CurrentPlaceChanged.
         if (oldValue?.CurrentPlacement != newValue.CurrentPlacement)
         {
-            CurrentPlaceChanged?.Invoke(this, CreateElementUpdatedEventArgs(TargetElement, DragState.CurrentPlacement?.Container));
+            CurrentPlaceChanged?.Invoke(this, CreateElementUpdatedEventArgs(TargetElement, newValue.CurrentPlacement?.Container));
         }
     }
 }
