@@ -254,13 +254,13 @@ internal class InPlaceEditor : ContentControl
         var outerRect = editingElement.TransformToVisual(designArea).TransformBounds(new Rect(0, 0, editingElement.ActualWidth, editingElement.ActualHeight));
         // Compared against the unclamped bounds so a 0-wide element that stays 0-wide does not
         // rewrite the geometry every layout pass.
-        if (!outerRect.Equals(_lastBounds))
+        if (!outerRect.Equals(_lastBounds) || _cachedOuterBounds.Width != designArea.ActualWidth || _cachedOuterBounds.Height != designArea.ActualHeight)
         {
-            _cachedOuterBounds = AvoidZeroDimension(outerRect);
+            _cachedOuterBounds = new Rect(0, 0, designArea.ActualWidth, designArea.ActualHeight);
             _outerGeometry.Rect = _cachedOuterBounds;
-            // Inner and outer are equal, so under EvenOdd the whole element area is cut out of the
-            // mask.
-            _cachedInnerBounds = _cachedOuterBounds;
+            // Outer covers the design area and inner the element, so under EvenOdd the element area
+            // is cut out of the mask.
+            _cachedInnerBounds = AvoidZeroDimension(outerRect);
             _innerGeometry.Rect = _cachedInnerBounds;
             _lastBounds = outerRect;
         }
