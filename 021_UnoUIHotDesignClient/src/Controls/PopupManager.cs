@@ -158,7 +158,7 @@ internal partial class PopupManager : IPopupManager, IDisposable
 					await Task.Yield();
 
 					// the diagnostic popup needs to be top most.
-					if (!(addedPopupHost is ToolTip) && _popupCollection is not null)
+					if (!(addedPopupHost is ToolTip) && _popupCollection is not null && diagnosticPopupPanel is not null)
 					{
 						// Remove then Add moves the diagnostics panel to the end, the topmost
 						// position. Tooltips do not trigger it.
