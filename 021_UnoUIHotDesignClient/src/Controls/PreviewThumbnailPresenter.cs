@@ -160,6 +160,7 @@ internal sealed partial class PreviewThumbnailPresenter : ContentControl
                 if (!ct.IsCancellationRequested && existing != null)
                 {
                     var wrapped = await RenderFreshAsync(item, ct);
+                    if (ct.IsCancellationRequested) return;
                     Content = wrapped;
                     if (wrapped?.Child is { } renderedElement)
                     {
