@@ -26,6 +26,9 @@ internal sealed partial class PreviewsSummaryView : UserControl
             var groupedDisplayButton = CreateDisplayButton();
             groupedDisplayButton.Click += GroupedDisplayButton_Click;
 
+            groupedPanel.Visibility = Visibility.Collapsed;
+            groupedDisplayButton.Visibility = Visibility.Collapsed;
+
             // Both panels and both buttons share one cell, so later children draw on top; the
             // buttons must stay after the panels to remain clickable.
             var carouselGrid = new Grid();
@@ -45,6 +48,11 @@ internal sealed partial class PreviewsSummaryView : UserControl
             ApplyResource(subtitle, TextBlock.ForegroundProperty, "TextFillColorSecondaryBrush", isThemeResource: true);
 
             var cardGrid = new Grid();
+            cardGrid.RowDefinitions.Add(new RowDefinition());
+            cardGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            cardGrid.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
+            Grid.SetRow(title, 1);
+            Grid.SetRow(subtitle, 2);
             cardGrid.Children.Add(carouselGrid);
             cardGrid.Children.Add(title);
             cardGrid.Children.Add(subtitle);
@@ -56,6 +64,10 @@ internal sealed partial class PreviewsSummaryView : UserControl
 
             var groupedState = new VisualState { Name = "CarouselGroupedState" };
             groupedState.StateTriggers.Add(childCardsTrigger);
+            groupedState.Setters.Add(CreateVisibilitySetter(flatPanel, Visibility.Collapsed));
+            groupedState.Setters.Add(CreateVisibilitySetter(flatDisplayButton, Visibility.Collapsed));
+            groupedState.Setters.Add(CreateVisibilitySetter(groupedPanel, Visibility.Visible));
+            groupedState.Setters.Add(CreateVisibilitySetter(groupedDisplayButton, Visibility.Visible));
 
             var displayStates = new VisualStateGroup { Name = "CarouselDisplayStates" };
             displayStates.States.Add(new VisualState { Name = "CarouselFlatState" });
