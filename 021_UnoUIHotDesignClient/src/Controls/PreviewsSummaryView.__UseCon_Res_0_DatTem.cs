@@ -111,8 +111,12 @@ namespace Uno.UI.HotDesign.Client.Controls
 					displayStates.States.Add(new VisualState { Name = "MosaicDefaultState" });
 					// Both triggered states bind to the item, so when both flags are true the
 					// platform picks which one wins; only one panel should become visible.
-					displayStates.States.Add(CreateTriggeredState("MosaicStyleGroupedState", "HasChildCards"));
-					displayStates.States.Add(CreateTriggeredState("MosaicDirectPreviewsState", "HasDirectPreviews"));
+					var styleGroupedState = CreateTriggeredState("MosaicStyleGroupedState", "HasChildCards");
+					styleGroupedState.Setters.Add(new Setter { Target = new TargetPropertyPath { Target = styleGroupedPanel, Path = new PropertyPath("Visibility") }, Value = Visibility.Visible });
+					displayStates.States.Add(styleGroupedState);
+					var directPreviewsState = CreateTriggeredState("MosaicDirectPreviewsState", "HasDirectPreviews");
+					directPreviewsState.Setters.Add(new Setter { Target = new TargetPropertyPath { Target = directPreviewsPanel, Path = new PropertyPath("Visibility") }, Value = Visibility.Visible });
+					displayStates.States.Add(directPreviewsState);
 					VisualStateManager.GetVisualStateGroups(contentGrid).Add(displayStates);
 
 					var summaryRoot = new Button
