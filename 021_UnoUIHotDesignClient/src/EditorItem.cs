@@ -241,9 +241,10 @@ internal abstract class EditorItem : IEditorItem
 				return;
 			}
 
-			// The item is recorded before any creation attempt. If the attempt fails, a retry with
-			// an equal item returns early at the check above instead of trying again.
-			_currentPreviewsItem = previewsItem;
+			// The item is recorded only after a preview is created, so a failed attempt can be
+			// retried with an equal item. The previous preview is dropped before creation starts.
+			_currentPreviewsItem = null;
+			_preview = null;
 
 			var previewType = typesDiscovery.TryResolveAssemblyType(previewsItem.FullyQualifiedPreviewTypeName);
 			var controlType = typesDiscovery.TryResolveAssemblyType(previewsItem.FullyQualifiedControlTypeName);
