@@ -100,7 +100,7 @@ namespace Uno.UI.HotDesign.Client
 				res.TargetType = typeof(global::Uno.UI.HotDesign.Client.Controls.ZoomContentControl);
 				res.Setters.Add(__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter()
 				{
-					Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty,
+					Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty,
 					Value = new global::Microsoft.UI.Xaml.Media.SolidColorBrush(global::Microsoft.UI.Colors.Transparent),
 				}));
 				res.Setters.Add(__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter()
