@@ -2633,6 +2633,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		_thumbnailRegenCts?.Cancel();
 		_thumbnailRegenCts?.Dispose();
 		var cts = _thumbnailRegenCts = new CancellationTokenSource();
+		var token = cts.Token;
 
 		var messagesToUpdate = _chatManager.GetMessagesForThumbnailRegeneration();
 
@@ -2662,7 +2663,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 		{
 			foreach (var (generationThreadId, generatedXaml) in messagesToUpdate)
 			{
-				if (cts.Token.IsCancellationRequested)
+				if (token.IsCancellationRequested)
 				{
 					return;
 				}
@@ -2674,7 +2675,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 					if (element is not null)
 					{
 						// Wait for async resource resolution before rendering
-						await Task.Delay(50, cts.Token);
+						await Task.Delay(50, token);
 
 						// Force layout update after resources are applied
 						element.UpdateLayout();
@@ -2711,7 +2712,7 @@ internal sealed class HotDesignClientHost : ContentControl, IAppInfoProvider, Lo
 			// Restore the original preview ONLY for a run that completed cleanly and still
 			// owns the current temp preview. Cancelled/superseded runs must not restore —
 			// the newest run manages preview state and owns the eventual restore.
-			if (ReferenceEquals(_thumbnailRegenCts, cts) && !cts.Token.IsCancellationRequested)
+			if (ReferenceEquals(_thumbnailRegenCts, cts) && !token.IsCancellationRequested)
 			{
 				var tempThreadIds = new HashSet<Guid>(messagesToUpdate.Select(m => m.Item1));
 				// Restore only while a temporary regeneration preview is still shown. If the user
