@@ -1015,7 +1015,7 @@ internal sealed class HotDesignClientMessageHandler : IHotDesignMessageHandler, 
 
 			var missingPropertiesLogical = cmpm.Changes.Select(e => e.PropertyName).Distinct();
 			var missingPropertiesElement = cmpm.Changes.Select(e => e.ElementIdentifier.Id.ElementTypeName).Distinct();
-			if (missingPropertiesLogical.Count() > 1 || missingPropertiesElement.Count() > 0)
+			if (missingPropertiesLogical.Count() > 1 || missingPropertiesElement.Count() > 1)
 			{
 				_broker.SendUserInformationMessage(PredefinedMessages.UpdatedMultiplePropertiesOneElement, string.Join(',', missingPropertiesLogical), string.Join(',', missingPropertiesElement));
 			}
