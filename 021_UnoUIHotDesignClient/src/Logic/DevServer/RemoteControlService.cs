@@ -393,6 +393,14 @@ internal sealed class RemoteControlService : IRemoteControlService, IDisposable
         {
             this.Log().LogTrace("Calling RegisterProcessor after reset");
         }
+        // A connection that stayed up after its Connected transition was handled raises no new
+        // transition, so what that transition does is done here. A connection not yet handled
+        // still reaches OnClientStatusChanged, which does it.
+        if (IsConnected && _clientProxy.Status?.State == RemoteControlStatus.ConnectionState.Connected)
+        {
+            MessageBroker.RemoteControlInitialized = true;
+            _connectionCompletion.TrySetResult(true);
+        }
         await RegisterProcessor();
     }
 
