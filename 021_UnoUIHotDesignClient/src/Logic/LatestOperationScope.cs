@@ -16,6 +16,7 @@ internal sealed class LatestOperationScope : IDisposable
 	{
 		CancellationTokenSource? previous;
 		CancellationTokenSource next;
+		CancellationToken token;
 		lock (_gate)
 		{
 			// Refuses new operations once disposed; Dispose sets this flag under the same lock.
@@ -24,6 +25,7 @@ internal sealed class LatestOperationScope : IDisposable
 			previous = _currentCts;
 			next = CancellationTokenSource.CreateLinkedTokenSource(externalToken);
 			_currentCts = next;
+			token = next.Token;
 		}
 
 		// Cancel and dispose outside the lock so callbacks registered on the old token cannot run
@@ -31,7 +33,7 @@ internal sealed class LatestOperationScope : IDisposable
 		previous?.Cancel();
 		previous?.Dispose();
 
-		return next.Token;
+		return token;
 	}
 
 	public void Dispose()
