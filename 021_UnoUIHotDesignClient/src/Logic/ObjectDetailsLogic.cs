@@ -520,11 +520,15 @@ internal sealed partial class ObjectDetailsLogic : IObjectDetailsLogic
 
 			var index = -1;
 
-			if (!propertyName.TryGetValue(xamlPropertyName, out index)
-				&& xamlPropertyFullyQualified is not null)
+			if (propertyName.TryGetValue(xamlPropertyName, out var foundIndex))
+			{
+				index = foundIndex;
+			}
+			else if (xamlPropertyFullyQualified is not null
+				&& propertyName.TryGetValue(xamlPropertyFullyQualified, out foundIndex))
 			{
 				// Testing this typically occurs in the xaml namespace when using resource keys: <Button Style="{StaticResource MyKey}">
-				propertyName.TryGetValue(xamlPropertyFullyQualified, out index);
+				index = foundIndex;
 			}
 
 			// Check if we can store the property-on-its-own as the content property.
