@@ -169,7 +169,7 @@ namespace Uno.UI.HotDesign.Client.__Resources
 					// Unlike the Command binding, this one reads OverlayBrush from the templated
 					// parent, so the overlay follows the control's property and not its
 					// DataContext.
-					__p1.SetBinding(global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding
+					__p1.SetBinding(global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, new global::Microsoft.UI.Xaml.Data.Binding
 					{
 						Path = new global::Microsoft.UI.Xaml.PropertyPath("OverlayBrush"),
 						RelativeSource = new global::Microsoft.UI.Xaml.Data.RelativeSource(global::Microsoft.UI.Xaml.Data.RelativeSourceMode.TemplatedParent)
