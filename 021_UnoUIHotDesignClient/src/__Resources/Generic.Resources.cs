@@ -397,8 +397,7 @@ namespace Uno.UI.HotDesign.Client.__Resources {
                 return this.__rootInstance;
             }
             /// <summary>
-            /// The holder is created as a no-op, so the getter may return null.
-            /// UpdateResourceBindings then gets that null and not the Path.
+            /// The holder keeps the Path, so UpdateResourceBindings receives the Path itself.
             /// </summary>
             private global::Microsoft.UI.Xaml.Shapes.Path _component_0
             {
@@ -452,7 +451,7 @@ namespace Uno.UI.HotDesign.Client.__Resources {
             {
             }
             private Microsoft.UI.Xaml.NameScope __nameScope = new Microsoft.UI.Xaml.NameScope();
-            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new Microsoft.UI.Xaml.Markup.ComponentHolder(isNoOp: true);
+            private Microsoft.UI.Xaml.Markup.ComponentHolder _component_0_Holder = new Microsoft.UI.Xaml.Markup.ComponentHolder(isNoOp: false);
             private readonly global::Microsoft.UI.Xaml.Data.ElementNameSubject _PART_MaskSubject = new global::Microsoft.UI.Xaml.Data.ElementNameSubject();
             private readonly global::Microsoft.UI.Xaml.Data.ElementNameSubject _PART_RootSubject = new global::Microsoft.UI.Xaml.Data.ElementNameSubject();
         }
