@@ -176,7 +176,7 @@ namespace Uno.UI.HotDesign.Client.__Resources
 							// The badge background uses the same HD_PrimaryBrush as the card
 							// outline, which keeps the badge and the outline the same colour.
 							Uno.UI.ResourceResolverSingleton.
-								Instance.ApplyResource(__p5, global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, "HD_PrimaryBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.ResourceDictionarySingleton__Generic_ee410d91c59ff6c58a12493b1bff17e7.GetParseContext());
+								Instance.ApplyResource(__p5, global::Microsoft.UI.Xaml.Controls.Panel.BackgroundProperty, "HD_PrimaryBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: GlobalStaticResources.ResourceDictionarySingleton__Generic_ee410d91c59ff6c58a12493b1bff17e7.GetParseContext());
 							Uno.UI.FrameworkElementHelper.SetBaseUri(__p5, __baseUri_Generic_ee410d91c59ff6c58a12493b1bff17e7);
 							__p5.CreationComplete();
 						})),
