@@ -224,9 +224,12 @@ namespace Uno.UI.HotDesign.Client.__Resources
 				})));
 				rootGrid.Children.Add(GlobalStaticResources.__PreserveProperties(Generic_ee410d91c59ff6c58a12493b1bff17e7XamlApplyExtensions.Generic_ee410d91c59ff6c58a12493b1bff17e7_XamlApply(viewportGrid, (global::Microsoft.UI.Xaml.Controls.Grid __p1) =>
 				{
-					// The viewport is stored on the builder but not registered in the name scope,
-					// so a lookup by name in this scope will not find it.
+					// The viewport is registered in the name scope and stored on the builder,
+					// so a lookup by name in this scope finds it.
+					__nameScope.RegisterName("PART_Viewport", __p1);
 					__that.PART_Viewport = __p1;
+					global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_Generic_ee410d91c59ff6c58a12493b1bff17e7);
+					__p1.CreationComplete();
 				})));
 				// No row or column is set, so this bar is in cell 0,0 with the viewport. Right
 				// alignment with Stretch docks it along that cell's right edge, over the content.
@@ -274,6 +277,10 @@ namespace Uno.UI.HotDesign.Client.__Resources
 				{
 					global::Microsoft.UI.Xaml.NameScope.SetNameScope(__p1, __nameScope);
 					__nameScope.Owner = __p1;
+					__nameScope.RegisterName("PART_RootGrid", __p1);
+					__that.PART_RootGrid = __p1;
+					global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_Generic_ee410d91c59ff6c58a12493b1bff17e7);
+					__p1.CreationComplete();
 				}));
 				__templateOwner = __rootInstance;
 				if (__templateOwner != null)
