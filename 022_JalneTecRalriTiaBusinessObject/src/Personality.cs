@@ -74,8 +74,9 @@ namespace JalneTec.RalriTia.BusinessObject
         /// </summary>
         public ModifierCategory GetSupportedCategories()
         {
-            // The flags read here are set only by PopulateFunctions. Called before any population,
-            // this returns None.
+            // The flags read here are set only by PopulateFunctions, so the functions are
+            // populated first if that has not happened yet.
+            this.PopulateFunctions();
             var categories = ModifierCategory.None;
             if (this.CanBeDimmed)
             {
