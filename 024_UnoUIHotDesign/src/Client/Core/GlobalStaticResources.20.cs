@@ -142,14 +142,19 @@ namespace Uno.UI.HotDesign.Client.Core
 						new global::Microsoft.UI.Xaml.Setter
 						{
 							// This setter targets the same attached Resources property as the one
-							// above. It carries its own dictionary, holding only the per-theme
-							// item background.
+							// above. It carries its own dictionary, holding the merged dictionaries
+							// and the per-theme item background.
 							Property = global::Uno.Toolkit.UI.ResourceExtensions.ResourcesProperty,
 							Value = GlobalStaticResources.__PreserveProperties(
 								Generic_1bed0379e953f799fa5a0bf50df4e891XamlApplyExtensions.Generic_1bed0379e953f799fa5a0bf50df4e891_XamlApply(
 									new global::Microsoft.UI.Xaml.ResourceDictionary
 									{
 										IsParsing = true,
+										MergedDictionaries =
+										{
+											new global::Microsoft.UI.Xaml.Controls.XamlControlsResources(),
+											global::Uno.UI.ResourceResolver.RetrieveDictionaryForSource("ms-appx:///Uno.UI.HotDesign.Client/Themes/Generic.xaml", "Themes/Generic.xaml")
+										},
 										ThemeDictionaries =
 										{
 											["Light"] = new global::Uno.UI.Xaml.WeakResourceInitializer(__ResourceOwner_1, (__ResourceOwner_2) =>
@@ -170,7 +175,7 @@ namespace Uno.UI.HotDesign.Client.Core
 																	// to in each theme.
 																	global::Uno.UI.ResourceResolverSingleton
 																		.Instance
-																		.ApplyResource(__p1, global::Microsoft.UI.Xaml.Media.SolidColorBrush.ColorProperty, "SolidBackgroundFillColorTertiaryBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: __ParseContext_);
+																		.ApplyResource(__p1, global::Microsoft.UI.Xaml.Media.SolidColorBrush.ColorProperty, "SolidBackgroundFillColorTertiary", isThemeResourceExtension: true, isHotReloadSupported: false, context: __ParseContext_);
 																}
 															)
 														);
@@ -192,7 +197,7 @@ namespace Uno.UI.HotDesign.Client.Core
 																	// when changing the key or the flags.
 																	global::Uno.UI.ResourceResolverSingleton
 																		.Instance
-																		.ApplyResource(__p1, global::Microsoft.UI.Xaml.Media.SolidColorBrush.ColorProperty, "SolidBackgroundFillColorTertiaryBrush", isThemeResourceExtension: true, isHotReloadSupported: false, context: __ParseContext_);
+																		.ApplyResource(__p1, global::Microsoft.UI.Xaml.Media.SolidColorBrush.ColorProperty, "SolidBackgroundFillColorTertiary", isThemeResourceExtension: true, isHotReloadSupported: false, context: __ParseContext_);
 																}
 															)
 														);
