@@ -38,7 +38,7 @@ namespace Uno.UI.HotDesign.Client.Core
 				// taken from theme resources. They stay transparent and zero in both themes and do
 				// not change when the theme is switched.
 				__this.Setters.Add(
-				__PreserveProperties(new global::Microsoft.UI.Xaml.Setter{ Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty, Value = new global::Microsoft.UI.Xaml.Media.SolidColorBrush(global::Microsoft.UI.Colors.Transparent) }));
+				__PreserveProperties(new global::Microsoft.UI.Xaml.Setter{ Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty, Value = new global::Microsoft.UI.Xaml.Media.SolidColorBrush(global::Microsoft.UI.Colors.Transparent) }));
 				__this.Setters.Add(
 				__PreserveProperties(new global::Microsoft.UI.Xaml.Setter{ Property = global::Microsoft.UI.Xaml.Controls.Control.BorderBrushProperty, Value = new global::Microsoft.UI.Xaml.Media.SolidColorBrush(global::Microsoft.UI.Colors.Transparent) }));
 				__this.Setters.Add(
