@@ -30,7 +30,7 @@ namespace Uno.UI.HotDesign.Client.Core
 					__xXxXx_38.Value = ResourceResolverSingleton.Instance.ResolveResourceStatic("TabBarItemForeground", typeof(object), __ParseContext_);
 				}
 				)));
-				__rdInstance_1.Setters.Add(GlobalStaticResources.__PreserveProperties(Generic_1bed0379e953f799fa5a0bf50df4e891XamlApplyExtensions.Generic_1bed0379e953f799fa5a0bf50df4e891_XamlApply(new global::Microsoft.UI.Xaml.Setter{Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty}.ApplyThemeResourceUpdateValues(@"TabBarItemBackground", __ParseContext_), __xXxXx_39 =>
+				__rdInstance_1.Setters.Add(GlobalStaticResources.__PreserveProperties(Generic_1bed0379e953f799fa5a0bf50df4e891XamlApplyExtensions.Generic_1bed0379e953f799fa5a0bf50df4e891_XamlApply(new global::Microsoft.UI.Xaml.Setter{Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty}.ApplyThemeResourceUpdateValues(@"TabBarItemBackground", __ParseContext_), __xXxXx_39 =>
 				{
 					__xXxXx_39.Value = ResourceResolverSingleton.Instance.ResolveResourceStatic("TabBarItemBackground", typeof(object), __ParseContext_);
 				}
