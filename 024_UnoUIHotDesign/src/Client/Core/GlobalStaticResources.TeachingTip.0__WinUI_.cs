@@ -40,7 +40,7 @@ namespace Uno.UI.HotDesign.Client.Core
 							// The key name is passed both here and in the resolve call below; both
 							// must change together or the value shown first and the value after a
 							// theme change will differ.
-							Property = global::Microsoft.UI.Xaml.FrameworkElement.BackgroundProperty
+							Property = global::Microsoft.UI.Xaml.Controls.Control.BackgroundProperty
 						}, "CardBackgroundFillColorDefaultBrush", __ParseContext_, true, false)
 						.Generic_1bed0379e953f799fa5a0bf50df4e891_XamlApply((Generic_1bed0379e953f799fa5a0bf50df4e891XamlApplyExtensions.XamlApplyHandler0)(__p1 =>
 						{
