@@ -100,8 +100,15 @@ public partial class IsEqualStateTrigger : StateTriggerBase
 		else
 		{
 			// Invariant culture keeps numeric text such as "1.5" independent of the UI culture; an
-			// impossible conversion throws instead of returning false.
-			object1 = Convert.ChangeType(value1, value2.GetType(), CultureInfo.InvariantCulture);
+			// impossible conversion counts as not equal.
+			try
+			{
+				object1 = Convert.ChangeType(value1, value2.GetType(), CultureInfo.InvariantCulture);
+			}
+			catch (Exception ex) when (ex is FormatException || ex is InvalidCastException)
+			{
+				return false;
+			}
 		}
 
 		if (object1 == null)
