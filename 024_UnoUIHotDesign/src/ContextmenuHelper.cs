@@ -63,7 +63,7 @@ internal static partial class ContextMenuHelper
 
         // The "Apply template" submenu below does not set the flag, so a menu holding only that
         // submenu still returns false.
-        if (ei.Id.IsEditable)
+        if (canAddParent && ei.Id.IsEditable)
         {
             anyMenuItemAdded = true;
             AddAddParentItem(broker, flyout, itemStyle, subItemStyle, ei);
