@@ -332,7 +332,7 @@ internal static partial class FrameworkElementExtensions
 		{
 			return viewBox.Child == child ? 0 : -1;
 		}
-		else if (element is UserControl userControl && userControl.Content is null)
+		else if (element is UserControl userControl)
 		{
 			return userControl.Content == child ? 0 : -1;
 		}
