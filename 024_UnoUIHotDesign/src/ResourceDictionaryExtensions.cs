@@ -56,7 +56,7 @@ internal static class ResourceDictionaryExtensions
     }
 
     /// <summary>
-    /// Merged dictionaries are always walked as non-theme, and anything under a theme dictionary is
+    /// Merged dictionaries take the flag of their parent, and anything under a theme dictionary is
     /// tagged as theme, including its own merged dictionaries.
     /// </summary>
     public static IEnumerable<(ResourceDictionary Dictionary, bool IsThemeDictionary)> IterateMergedAndThemeDictionaries(this ResourceDictionary dictionary, bool isThemeDictionary = false)
@@ -67,7 +67,7 @@ internal static class ResourceDictionaryExtensions
 	    {
 		    if (source is not null)
 		    {
-			    foreach (var subRD in IterateMergedAndThemeDictionaries(source, isThemeDictionary: false))
+			    foreach (var subRD in IterateMergedAndThemeDictionaries(source, isThemeDictionary))
 			    {
 				    yield return subRD;
 			    }
