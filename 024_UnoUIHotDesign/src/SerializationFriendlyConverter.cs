@@ -21,7 +21,7 @@ namespace Uno.UI.HotDesign
 				target => target is GridDefinition[] definitions ? GridDefinitionsHelper.ToRowDefinitionCollection(definitions) : target is string text && text.Length > 0 ? GridDefinitionsHelper.ToRowDefinitionCollection(GridDefinitionHelpers.ParseCommaDelimitedString(text)) : (RowDefinitionCollection?)null
 			)},
 			{ typeof(ColumnDefinitionCollection), new SerializationConverter<ColumnDefinitionCollection, GridDefinition[]>(
-				source => source is ColumnDefinitionCollection columns ? columns.ToGridDefinitions() : Array.Empty<GridDefinition>(),
+				source => source is ColumnDefinitionCollection columns ? columns.ToGridDefinitions() : source is string text && text.Length > 0 ? GridDefinitionHelpers.ParseCommaDelimitedString(text) : Array.Empty<GridDefinition>(),
 				target => target is GridDefinition[] definitions ? GridDefinitionsHelper.ToColumnDefinitionCollection(definitions) : target is string text && text.Length > 0 ? GridDefinitionsHelper.ToColumnDefinitionCollection(GridDefinitionHelpers.ParseCommaDelimitedString(text)) : (ColumnDefinitionCollection?)null)},
 			{ typeof(Microsoft.UI.Xaml.Media.FontFamily), new SerializationConverter<Microsoft.UI.Xaml.Media.FontFamily, string>(
 				source => source is Microsoft.UI.Xaml.Media.FontFamily font ? font.Source : string.Empty,
