@@ -2,6 +2,7 @@ using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Automation;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Data;
+using Microsoft.UI.Xaml.Media;
 using Uno.UI.HotDesign.Xaml.Interactions.Core;
 using Uno.UI.HotDesign.Xaml.Interactivity;
 
@@ -74,10 +75,29 @@ namespace Uno.UI.HotDesign.PropertyGrid
 			gotFocus.Actions.Add(CreateInvokeCommandAction("ResourcesGotFocusCommand"));
 			// Runs after the focus command, in the order added, so the whole text is selected and
 			// the next keystroke replaces it.
-			gotFocus.Actions.Add(new CallMethodAction { MethodName = "SelectAll" });
+			var selectAll = new CallMethodAction { MethodName = "SelectAll" };
+			box.Loaded += (s, e) => selectAll.TargetObject = FindTextBox(box);
+			gotFocus.Actions.Add(selectAll);
 			behaviors.Add(gotFocus);
 
 			return box;
+		}
+
+		private static TextBox FindTextBox(DependencyObject parent)
+		{
+			for (var i = 0; i < VisualTreeHelper.GetChildrenCount(parent); i++)
+			{
+				var child = VisualTreeHelper.GetChild(parent, i);
+				if (child is TextBox textBox)
+				{
+					return textBox;
+				}
+				if (FindTextBox(child) is { } found)
+				{
+					return found;
+				}
+			}
+			return null;
 		}
 
 		private static InvokeCommandAction CreateInvokeCommandAction(string commandPath)
