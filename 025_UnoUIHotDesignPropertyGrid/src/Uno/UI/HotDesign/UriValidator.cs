@@ -51,8 +51,12 @@ internal static class UriValidator
 				log.LogInformation(ex, "File not found for URI path '{SourcePath}'. The asset may not exist in the application bundle.", sourcePath);
 				result = false;
 			}
+			catch (UriFormatException)
+			{
+				result = false;
+			}
 
-			// A missing file is cached as false; any exception other than FileNotFoundException
+			// A missing file or malformed address is cached as false; any other exception
 			// propagates and caches nothing.
 			_resultCache[sourcePath] = result;
 
