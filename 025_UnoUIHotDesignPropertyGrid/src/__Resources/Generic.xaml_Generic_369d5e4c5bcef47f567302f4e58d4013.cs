@@ -115,9 +115,8 @@ namespace Uno.UI.HotDesign.PropertyGrid.__Resources
 								global::GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Controls.Grid>(new global::Microsoft.UI.Xaml.Controls.Grid()
 								{
 
-									// SearchContainer is given no column, so it stays in column 0
-									// and shares that cell with the tab strip rather than filling
-									// the auto column.
+									// SearchContainer is placed in column 1, the auto column, so
+									// it sits beside the tab strip rather than sharing its cell.
 									IsParsing = true,
 
 									Name = "SearchContainer",
@@ -188,6 +187,7 @@ namespace Uno.UI.HotDesign.PropertyGrid.__Resources
 								{
 									__nameScope.RegisterName("SearchContainer", __p1);
 									__that.SearchContainer = __p1;
+									global::Microsoft.UI.Xaml.Controls.Grid.SetColumn(__p1, 1);
 
 									global::Uno.UI.FrameworkElementHelper.SetBaseUri(__p1, __baseUri_Generic_369d5e4c5bcef47f567302f4e58d4013);
 									__p1.CreationComplete();
