@@ -345,6 +345,7 @@ public static class LightkeyImporter
     static (FixtureRange, FixtureFunctions, bool)? GetFixtureChannel(ILogger log, string className, IDictionary<string, object>? parameters)
     {
         FixtureRange fixtureRange;
+        parameters ??= new Dictionary<string, object>();
         switch (className)
         {
             case "LXColorComponentCapability":
