@@ -110,11 +110,12 @@ internal static class CodeDocumentXamlExtensions
 							if (xmlReader.IsEmptyElement)
 							{
 								// Self-closing element
+								var (tagEndLine, tagEndColumn) = FindTagEnd(contents.Span, elementLine, elementColumn);
 								elementsToRemove.Add(new DesignTimeElementPosition(
 									elementLine,
 									elementColumn - 1,
-									elementLine,
-									elementColumn + elementName.Length + 2,
+									tagEndLine,
+									tagEndColumn,
 									elementName));
 							}
 							else
@@ -423,17 +424,61 @@ internal static class CodeDocumentXamlExtensions
 					? endLine.Substring(element.EndColumn)
 					: string.Empty;
 
-				// Remove lines in the middle (in reverse order to maintain indices)
-				for (int i = element.EndLine - 1; i >= element.StartLine - 1; i--)
+				// Blank the remaining lines so that line indices of other elements stay valid
+				for (int i = element.EndLine - 1; i >= element.StartLine; i--)
 				{
-					lines.RemoveAt(i);
+					lines[i] = string.Empty;
 				}
 
-				// Insert merged line
+				// Store merged line
 				var mergedLine = beforeElement + afterElement;
-				lines.Insert(element.StartLine - 1, mergedLine);
+				lines[element.StartLine - 1] = mergedLine;
 			}
 		}
+	}
+
+	/// <summary>
+	/// Finds the closing '>' of the start tag whose name begins at the given 1-based line and column.
+	/// Returns the line (1-based) and the 0-based exclusive end index on that line.
+	/// </summary>
+	private static (int Line, int Column) FindTagEnd(ReadOnlySpan<char> span, int line, int column)
+	{
+		int currentLine = 1;
+		int lineStart = 0;
+		char quote = '\0';
+		for (int i = 0; i < span.Length; i++)
+		{
+			var c = span[i];
+			if (c == '\n' || c == '\r')
+			{
+				if (c == '\r' && i + 1 < span.Length && span[i + 1] == '\n')
+				{
+					i++;
+				}
+				currentLine++;
+				lineStart = i + 1;
+			}
+			else if (currentLine > line || (currentLine == line && i - lineStart >= column - 1))
+			{
+				if (quote != '\0')
+				{
+					if (c == quote)
+					{
+						quote = '\0';
+					}
+				}
+				else if (c == '"' || c == '\'')
+				{
+					quote = c;
+				}
+				else if (c == '>')
+				{
+					return (currentLine, i - lineStart + 1);
+				}
+			}
+		}
+
+		return (currentLine, span.Length - lineStart);
 	}
 
 	/// <summary>
