@@ -21,9 +21,9 @@ internal record TagInfo(string ElementName, string ParameterName, IReadOnlyDicti
 	{
 		get
 		{
-			// With no dot, IndexOf gives -1 and the whole name is kept. "Grid.Row" gives "Row",
+			// With no dot, IndexOf gives -1 and the whole local name is kept. "Grid.Row" gives "Row",
 			// and "utu:Foo.Bar" gives "utu:Bar".
-			var s = ParameterName[(ParameterName.IndexOf('.') + 1)..];
+			var s = ParameterLocalName[(ParameterLocalName.IndexOf('.') + 1)..];
 
 			if (Prefix is not null)
 			{
