@@ -320,7 +320,7 @@ namespace Uno.UI.HotDesign.Xaml.Values
 				out var verb,
 				out var partStrings))
 			{
-				// Each part is split on '='. A part with no '=' becomes the unnamed parameter
+				// Each part is split at its first '='. A part with no '=' becomes the unnamed parameter
 				// under the empty key; a named value has one pair of surrounding single quotes
 				// removed. Every value is parsed again by FromString, so nested markup extensions
 				// become XamlValues too.
@@ -328,7 +328,7 @@ namespace Uno.UI.HotDesign.Xaml.Values
 							   select new
 							   {
 								   str = m,
-								   parts = m.Split('=')
+								   parts = m.Split('=', 2)
 							   };
 
 				var parameters = from a in verbParts
