@@ -117,6 +117,7 @@ internal static class XElementExtensions
 		if (att is null && parameterName == "x:Name")
 		{
 			att = element.Attribute("Name");
+			xamlParameterName = att is null ? null : "Name";
 		}
 
 		return att != null;
