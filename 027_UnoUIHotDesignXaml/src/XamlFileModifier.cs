@@ -1035,9 +1035,9 @@ class XamlFileModifier
                                 var length = testLine[dotTagPosition..].IndexOf(" ") is int spacePosition and not -1
                                     ? spacePosition
                                     : testLine[dotTagPosition..].IndexOf(">");
-                                // Both the start and the length of the substring depend on the
-                                // tag's column.
-                                var tagName = testLine.Substring(dotTagPosition + 1, length - dotTagPosition + 1);
+                                // The start depends on the tag's column, and the length is
+                                // measured from the tag's '<'.
+                                var tagName = testLine.Substring(dotTagPosition + 1, length - 1);
                                 whitespaceTagEnd = "</" + tagName;
                                 modifiedOldBlock.Add(testLine);
                             }
@@ -1869,8 +1869,8 @@ class XamlFileModifier
                                     else
                                     {
                                         insertionLine = lineNumber;
-                                        // This places the text one column before the closing tag.
-                                        insertionPosition = val - 1;
+                                        // This places the text right before the closing tag.
+                                        insertionPosition = val;
                                         insertionType = InsertionType.Inline;
                                     }
 
