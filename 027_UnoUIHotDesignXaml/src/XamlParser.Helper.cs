@@ -36,7 +36,7 @@ internal static partial class XamlParser
 			string escaped = Regex.Escape(input);
 
 			// Replace escaped whitespace sequences with \s*
-			escaped = Regex.Replace(escaped, @"\\[nrtf\v ]+", @"\s*");
+			escaped = Regex.Replace(escaped, @"(?:\\[nrtf\v ])+", @"\s*");
 
 			// Allow optional spaces around '=' in attributes
 			escaped = Regex.Replace(escaped, @"\s*=\s*", @"\s*=\s*");
