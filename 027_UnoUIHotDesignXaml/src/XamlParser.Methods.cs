@@ -350,6 +350,8 @@ internal static partial class XamlParser
 							// Clean up stacks after manual reading
 							CleanupStackAfterManualRead(ref elementStack, ref currentPath, ref namespaceMapStack, ref currentNamespaceMap);
 						}
+
+						continue;
 					}
 					else
 					{
@@ -814,10 +816,11 @@ internal static partial class XamlParser
 				{
 					// A markup ending in "/>" is taken as a self-closing root, and the declaration
 					// goes before that closing.
-					if (xaml.EndsWith("/>".AsSpan()))
+					var trimmedXaml = xaml.TrimEnd();
+					if (trimmedXaml.EndsWith("/>".AsSpan()))
 					{
 						// Insert namespace declaration before the closing '/>' of a self-closing root
-						return $"{xaml[..^2]} {s}\"{ns}\" />";
+						return $"{trimmedXaml[..^2]} {s}\"{ns}\" />{xaml[trimmedXaml.Length..]}";
 					}
 
 					// Find the end of the root element's opening tag
@@ -1249,7 +1252,7 @@ internal static partial class XamlParser
 				// Containment is a plain text search, so "c:" is also found inside "misc:" when
 				// the prefix has no colon of its own.
 				var usesPrefix = result.Contains(prefixNameOnly + ":", StringComparison.Ordinal);
-				if (usesPrefix && !result.Contains(rawPrefix + "=", StringComparison.Ordinal))
+				if (usesPrefix && !result.Contains(actualXmlnsName + "=", StringComparison.Ordinal))
 				{
 					// Find the end of the root element's opening tag
 					var insertIndex = result.IndexOf('>', StringComparison.Ordinal);
