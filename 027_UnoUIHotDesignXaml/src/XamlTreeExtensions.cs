@@ -62,6 +62,13 @@ internal static class XamlTreeExtensions
 			return openingTag;
 		}
 
+		if (isSelfClosing)
+		{
+			var nameEnd = openingTag.IndexOfAny(new[] { ' ', '\t', '\r', '\n', '/' }, 1);
+			remainder = $"</{openingTag[1..nameEnd]}>";
+			openingTag = openingTag[..^2].TrimEnd() + ">";
+		}
+
 		var content = new StringBuilder();
 		// Property elements are written before the children, in dictionary enumeration order.
 		foreach (var propertyElement in tree.PropertyElements.Values)
