@@ -21,11 +21,11 @@ internal static class XmlLineInfoExtensions
 		{
 			var position = lineInfo.LinePosition;
 
-			// Non-text nodes have their position moved back by the platform newline length.
+			// Non-text nodes have their position moved back by one.
 			var hasNewLine = (lineInfo.LineNumber > 0) &&
 							 !(lineInfo is XNode { NodeType: XmlNodeType.Text or XmlNodeType.CDATA });
 
-			position -= (hasNewLine ? Environment.NewLine.Length : 0);
+			position -= (hasNewLine ? 1 : 0);
 			return position;
 		}
 
