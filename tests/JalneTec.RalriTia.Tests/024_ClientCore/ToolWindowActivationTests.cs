@@ -43,3 +43,13 @@ public class ToolWindowActivationTests
 		Assert.NotEqual(InteractivityTarget.None, tool.Interactivity);
 	}
 }
+
+public class IsEqualStateTriggerTests
+{
+	[Fact]
+	public void TextThatIsNoNumberIsNotEqualToANumber()
+	{
+		Assert.False(Uno.UI.HotDesign.Client.Core.StateTriggers.IsEqualStateTrigger.AreValuesEqual(1, "abc", convertType: true));
+		Assert.True(Uno.UI.HotDesign.Client.Core.StateTriggers.IsEqualStateTrigger.AreValuesEqual(1, "1", convertType: true));
+	}
+}
