@@ -53,3 +53,20 @@ public class IsEqualStateTriggerTests
 		Assert.True(Uno.UI.HotDesign.Client.Core.StateTriggers.IsEqualStateTrigger.AreValuesEqual(1, "1", convertType: true));
 	}
 }
+
+public class ResourceDictionaryExtensionsTests
+{
+	[Fact]
+	public async Task DictionaryMergedIntoAThemeDictionaryIsWalkedAsTheme()
+	{
+		var flags = await JalneTec.RalriTia.Tests.Client.TestUiThread.Run(() =>
+		{
+			var merged = new Microsoft.UI.Xaml.ResourceDictionary();
+			var light = new Microsoft.UI.Xaml.ResourceDictionary { MergedDictionaries = { merged } };
+			var root = new Microsoft.UI.Xaml.ResourceDictionary { ThemeDictionaries = { ["Light"] = light } };
+			return root.IterateMergedAndThemeDictionaries().Where(d => d.Dictionary == light || d.Dictionary == merged).Select(d => d.IsThemeDictionary).ToList();
+		});
+
+		Assert.Equal([true, true], flags);
+	}
+}
