@@ -210,6 +210,39 @@ public class PageViewModelTests(ProgramHostFixture program) : IClassFixture<Prog
         Assert.Equal(["Menu2", "FixtureControl", "InputInteger"], navigator.Routes);
         Assert.Equal(0.4, Services.GetRequiredService<IFixtureManager>().GetFixtureControlData(saved.Id).Modifier.Intensity, 3);
     }
+
+    [Fact]
+    public async Task ReleasedFixtureStaysReleasedWhenTheServerStateChangesLater()
+    {
+        var storage = Services.GetRequiredService<IStorageManager>();
+        var fixtures = Services.GetRequiredService<IFixtureManager>();
+        var saved = await storage.SaveFixtureInstance(new FixtureInstance { Name = "Back wash", Code = await storage.GetNextFixtureInstanceCode(), FixtureProfileId = 1, StartChannel = 20 });
+        await WaitFor(() => fixtures.GetFixtureControlData(saved.Id) != null);
+        var vm = await Create<FixtureControlViewModel>(new RecordingNavigator(Services), new FixtureControlModel { Title = "Back wash", InstanceId = saved.Id, Modifier = new(fixtures.GetFixtureControlData(saved.Id).Modifier) });
+        vm.Color = Windows.UI.Color.FromArgb(255, 255, 0, 0);
+        Assert.Equal(1, fixtures.GetFixtureControlData(saved.Id).Modifier.Red);
+
+        await ((CommunityToolkit.Mvvm.Input.IAsyncRelayCommand)vm.SettingItems.Single(x => x.Key == "Release Control").Command).ExecuteAsync(null);
+        storage.MasterDimmer = 0.8; // a later change of the server state reaches the page
+        try
+        {
+            for (var i = 0; i < 20; i++) { await Task.Delay(50); Assert.Equal(0, fixtures.GetFixtureControlData(saved.Id).Modifier.Red); }
+        }
+        finally { storage.MasterDimmer = 1; }
+    }
+
+    [Fact]
+    public async Task FaderGoesBackToItsReturnChannelOnTheUiThread()
+    {
+        var fader = await TestUiThread.Run(() => new MenuFaderViewModel(Services.GetRequiredService<IControlValueManager>()));
+        string? raisedOn = null;
+        fader.PropertyChanged += (_, _) => raisedOn = Thread.CurrentThread.Name;
+        await TestUiThread.Run(() => { fader.AddLevelControl("house", "House", 1, ""); fader.AddLevelControl("stage", "Stage", null, ""); fader.SwitchCommand.Execute(null); return raisedOn = null; });
+
+        await WaitFor(() => raisedOn != null); // the return timer of one second has run out
+        Assert.Equal("House", fader.SwitchHeader);
+        Assert.Equal("test-ui", raisedOn);
+    }
 }
 
 /// <summary>The Shell's popups in a real window: asked for from a thread that is not the UI thread, they open on it.</summary>
