@@ -354,8 +354,8 @@ internal sealed partial class ChatViewModel : BaseToolWindowViewModel
 
 		switch (message)
 		{
-			case ContextOptionChangedMessage csrsm:
-				ProcessContextOptionChangedMessage(csrsm);
+			case ContextOptionChangedMessage contextOptionChanged:
+				ProcessContextOptionChangedMessage(contextOptionChanged);
 				break;
 			case GenerateXamlResponseMessage gxrm:
 				ProcessGenerateXamlResponseMessage(gxrm);
@@ -366,11 +366,11 @@ internal sealed partial class ChatViewModel : BaseToolWindowViewModel
 			case HotDesignToolingRequestMessage hdtrm:
 				ProcessHotDesignToolingRequestMessage(hdtrm);
 				break;
-			case ChatMessageResponseMessage gtrm:
-				ProcessChatMessageResponseMessage(gtrm);
+			case ChatMessageResponseMessage chatMessageResponse:
+				ProcessChatMessageResponseMessage(chatMessageResponse);
 				break;
-			case ChatMessagesResponseMessage gtrm:
-				ProcessChatMessagesResponseMessage(gtrm);
+			case ChatMessagesResponseMessage chatMessagesResponse:
+				ProcessChatMessagesResponseMessage(chatMessagesResponse);
 				break;
 			case ChatMessageRemoveMessage cmrm:
 				ProcessChatMessageRemoveMessage(cmrm);
@@ -398,9 +398,9 @@ internal sealed partial class ChatViewModel : BaseToolWindowViewModel
 		}
 	}
 
-	private void ProcessContextOptionChangedMessage(ContextOptionChangedMessage csrsm)
+	private void ProcessContextOptionChangedMessage(ContextOptionChangedMessage contextOptionChanged)
 	{
-		if (csrsm.IsContextRequest)
+		if (contextOptionChanged.IsContextRequest)
 		{
 			BroadcastGenerationContext();
 		}
@@ -408,24 +408,24 @@ internal sealed partial class ChatViewModel : BaseToolWindowViewModel
 		{
 			// This must be computed before the names below are overwritten, or the comparison
 			// would always see equal values.
-			var shouldReset = InsertionViewTypeName != csrsm.ViewTypeName || InsertionViewModelTypeName != csrsm.ViewModelTypeName;
+			var shouldReset = InsertionViewTypeName != contextOptionChanged.ViewTypeName || InsertionViewModelTypeName != contextOptionChanged.ViewModelTypeName;
 
-			CreditsUsed = csrsm.CreditsUsed;
-			InsertionViewTypeName = csrsm.ViewTypeName;
-			InsertionViewModelTypeName = csrsm.ViewModelTypeName;
-			IsGenerating = csrsm.GenerationInProgress;
-			RootElementTypeName = csrsm.RootElementTypeName;
+			CreditsUsed = contextOptionChanged.CreditsUsed;
+			InsertionViewTypeName = contextOptionChanged.ViewTypeName;
+			InsertionViewModelTypeName = contextOptionChanged.ViewModelTypeName;
+			IsGenerating = contextOptionChanged.GenerationInProgress;
+			RootElementTypeName = contextOptionChanged.RootElementTypeName;
 
 			// Restore generation request ID if generation is in progress
-			if (csrsm.GenerationInProgress && csrsm.GenerationRequestId is { } requestId && requestId != Guid.Empty)
+			if (contextOptionChanged.GenerationInProgress && contextOptionChanged.GenerationRequestId is { } requestId && requestId != Guid.Empty)
 			{
 				CurrentGenerationRequestId = requestId;
 			}
 
 			// Process generation context from message if present
-			if (csrsm.GenerationContext is not null)
+			if (contextOptionChanged.GenerationContext is not null)
 			{
-				ProcessGenerationContextFromMessage(csrsm.GenerationContext);
+				ProcessGenerationContextFromMessage(contextOptionChanged.GenerationContext);
 			}
 
 			_availableOptions = BuildAvailableContextOptions();
@@ -440,7 +440,7 @@ internal sealed partial class ChatViewModel : BaseToolWindowViewModel
 			{
 				// Passing the in-progress flag keeps a running generation, its messages and its
 				// context alive when the host switches view.
-				ResetChat(csrsm.GenerationInProgress);
+				ResetChat(contextOptionChanged.GenerationInProgress);
 			}
 		}
 	}
