@@ -38,7 +38,7 @@ public class MenuFaderViewModel : ObservableObject
                 if (level != value)
                 {
                     level = value;
-                    controlValueManager.SetLevel(Code, (double)value / 100.0);
+                    controlValueManager.SetLevel(Code, value / 100.0);
                 }
             }
         }
