@@ -739,9 +739,8 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         int width     = device.KeyImageWidth  > 0 ? device.KeyImageWidth  : 72;
         int height    = device.KeyImageHeight > 0 ? device.KeyImageHeight : 72;
 
-        var activeSlots = bankSlots.TryGetValue(activeBank, out var slots)
-            ? slots
-            : new Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>();
+        Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment> activeSlots;
+        lock (lockObject) { activeSlots = bankSlots.TryGetValue(activeBank, out var slots) ? new Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>(slots) : new Dictionary<int, JalneTec.RalriTia.BusinessObject.ControlSurfaceAssignment>(); }
 
         // The bank object is taken from the first assignment in this bank. With no assignments, it
         // is null when resolving colours.
