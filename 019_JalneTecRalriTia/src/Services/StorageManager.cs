@@ -434,13 +434,14 @@ namespace JalneTec.RalriTia.Services
                         await hubContext.Clients.Client(outputMonitor.ConnectionId)
                                         .SendAsync("OutputMonitorStatus", outputMonitorStatus);
                     }
-                    // Pauses 200 ms between passes. An exception skips this wait, so a fault that
-                    // keeps repeating makes the loop retry without a pause.
+                    // Pauses 200 ms between passes; after an exception the catch below waits the
+                    // same 200 ms before retrying.
                     cts.Token.WaitHandle.WaitOne(200);
                 }
                 catch (Exception ex)
                 {
                     log.LogError(ex,"Error in RecorderStatusSenderCallback: {Message}",ex.Message);
+                    cts.Token.WaitHandle.WaitOne(200);
                 }
             }
 
