@@ -54,6 +54,16 @@ public class ServerServicesTests
     });
 
     [Fact]
+    public async Task ATapAfterALongPauseKeepsTheTappedTempo()
+    {
+        await using var metronome = new MetronomeManager(Microsoft.Extensions.Logging.Abstractions.NullLogger<MetronomeManager>.Instance);
+        for (var i = 0; i < 3; i++) { metronome.Tap(); Thread.Sleep(500); }
+        Thread.Sleep(3000);
+        metronome.Tap();
+        Assert.InRange(metronome.CurrentBpm, 100, 140);
+    }
+
+    [Fact]
     public Task RemoteClientIsAcceptedAndItsStateReachesTheMessageServer() => Run(async (host, port) =>
     {
         var states = new List<(string, CurrentServerState)>();
