@@ -568,11 +568,11 @@ public class RpiIoManager : BalenaManager, IIoManager
             // gpioControllerExp must be non-null here. The side buttons repeat every 150 ms after
             // a 500 ms hold.
             this.selectPushButton = new GpioButton(7, gpioControllerExp, true, PinMode.InputPullUp, TimeSpan.FromMilliseconds(15));
-            GpioButton tmp1 = new GpioButton(6, gpioControllerExp, true, PinMode.InputPullUp, TimeSpan.FromMilliseconds(15));
-            GpioButton tmp2 = new GpioButton(5, gpioControllerExp, true, PinMode.InputPullUp, TimeSpan.FromMilliseconds(15));
+            GpioButton leftButton = new GpioButton(6, gpioControllerExp, true, PinMode.InputPullUp, TimeSpan.FromMilliseconds(15));
+            GpioButton rightButton = new GpioButton(5, gpioControllerExp, true, PinMode.InputPullUp, TimeSpan.FromMilliseconds(15));
 
-            this.leftPushButton = new ButtonRepeater(tmp1, TimeSpan.FromMilliseconds(500), TimeSpan.FromMilliseconds(150));
-            this.rightPushButton = new ButtonRepeater(tmp2, TimeSpan.FromMilliseconds(500), TimeSpan.FromMilliseconds(150));
+            this.leftPushButton = new ButtonRepeater(leftButton, TimeSpan.FromMilliseconds(500), TimeSpan.FromMilliseconds(150));
+            this.rightPushButton = new ButtonRepeater(rightButton, TimeSpan.FromMilliseconds(500), TimeSpan.FromMilliseconds(150));
             
             try
             {
