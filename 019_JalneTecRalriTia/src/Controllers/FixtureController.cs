@@ -82,7 +82,7 @@ namespace JalneTec.RalriTia.Controllers
         public async Task<IActionResult> ImportFixtureProfile()
         {
             var files = Request.Form.Files;
-            Microsoft.Extensions.Logging.LoggerExtensions.LogInformation(log, "{FileCount} files in upload request", (object)files.Count);
+            log.LogInformation("{FileCount} files in upload request", files.Count);
             foreach (var file in files)
             {
                 try
@@ -132,11 +132,11 @@ namespace JalneTec.RalriTia.Controllers
                     // Save it into the database
                     var saveData = await storageManager.SaveFixtureProfile(fixtureProfile);
                     fixtureProfileId = saveData.Id;
-                    Microsoft.Extensions.Logging.LoggerExtensions.LogInformation(log, "Saved fixture profile id {FixtureProfileId}, imported from {Source}", (object)fixtureProfileId, source);
+                    log.LogInformation("Saved fixture profile id {FixtureProfileId}, imported from {Source}", fixtureProfileId, source);
                 }
                 catch (Exception e)
                 {
-                    Microsoft.Extensions.Logging.LoggerExtensions.LogError(log, e, "Failed to import fixture profile {Length} bytes", (object)file.Length);
+                    log.LogError(e, "Failed to import fixture profile {Length} bytes", file.Length);
                     throw;
                 }
             }
