@@ -3,6 +3,7 @@ using Uno.UI.HotDesign;
 using Uno.UI.HotDesign.Hierarchy;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
+using Uno.UI.RemoteControl;
 
 namespace JalneTec.RalriTia.Tests.Hierarchy;
 
@@ -31,5 +32,29 @@ public class HierarchyViewModelTests
 		vm.SearchText = "ok";
 		Assert.False(vm.HasNoResults);
 		Assert.Equal("Ok", page.Children[0].DisplayNameMatch);
+	}
+
+	private sealed class SentMessages : List<IMessage>, IMessageBrokerRegistration
+	{
+		bool IMessageBrokerRegistration.Send(IMessage message) { Add(message); return true; }
+		public void Dispose() { }
+	}
+
+	[Fact]
+	public async Task DroppingAnElementJustAfterItsPrecedingSiblingKeepsItsIndex()
+	{
+		var vm = new HierarchyViewModel(isExternalWindow: false, isHostedTool: true);
+		var root = Element("Root", typeof(Page), 1, Element("A", typeof(Button), 2), Element("B", typeof(Button), 3));
+		var rootId = root.ElementIdentifierWithPath!;
+		await vm.ProcessMessage(new HierarchyResponseMessage(root, new ScopeTreeNode("MainPage", ScopeType.Application, rootId, true), rootId));
+		var sent = new SentMessages();
+		typeof(BaseToolWindowViewModel).GetProperty(nameof(vm.BrokerRegistration), System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)!.SetValue(vm, sent);
+		var page = Assert.Single(vm.ItemsSource!);
+		var (a, b) = (page.Children[0], (ElementNodeViewModel)page.Children[1]);
+
+		a.InsertPosition = NodeViewModel.AdornerPosition.InsertAfter;
+		vm.MoveElements(a, [b]);
+
+		Assert.Equal(1, Assert.IsType<MoveElementsMessage>(Assert.Single(sent)).NewPlacement.Index);
 	}
 }
