@@ -57,4 +57,21 @@ public class HierarchyViewModelTests
 
 		Assert.Equal(1, Assert.IsType<MoveElementsMessage>(Assert.Single(sent)).NewPlacement.Index);
 	}
+
+	[Fact]
+	public async Task ScopePickedByTheUserIsSentAfterTheAppReselectedTheCurrentScope()
+	{
+		var scopes = new ScopeSelectorViewModel();
+		var sent = new SentMessages();
+		scopes.Initialize(sent);
+		var pageId = Element("Root", typeof(Page), 1).ElementIdentifierWithPath!;
+		var buttonId = Element("OkButton", typeof(Button), 2).ElementIdentifierWithPath!;
+		await scopes.UpdateRootAsync(new ScopeTreeNode("MainPage", ScopeType.Application, pageId, true) { Children = { new("OkButton", ScopeType.Application, buttonId, false) } });
+		scopes.UpdateSelection(pageId, isUserAction: false);
+		scopes.UpdateSelection(pageId, isUserAction: false);
+
+		scopes.SelectedNode = scopes.Root!.Children[0];
+
+		Assert.Equal("OkButton", Assert.IsType<ChangeScopeMessage>(Assert.Single(sent)).ScopePathToSelectedNode.Children[0].Name);
+	}
 }
