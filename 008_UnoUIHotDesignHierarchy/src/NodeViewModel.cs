@@ -291,9 +291,9 @@ internal abstract partial class NodeViewModel : ObservableObject, IEquatable<Nod
 
 		foreach (var child in Children)
 		{
-			if (child.FindElementNodeViewModel(ei) is { } findNbr)
+			if (child.FindElementNodeViewModel(ei) is { } found)
 			{
-				return findNbr;
+				return found;
 			}
 		}
 		return null;
