@@ -894,7 +894,7 @@ internal sealed partial class HierarchyViewModel : BaseToolWindowViewModel
 
 			// A template applied to an existing element targets the parent element itself and
 			// ignores the index.
-			IMessage message = !newItem.ApplyToExistingElement ? new AddElementMessage(eId.ElementIdentifierWithPath.Id, null, newItem.Xaml, newItem.XamlNamespaces, index) : (IMessage)new ApplyTemplateMessage(eId.ElementIdentifierWithPath.Id, newItem);
+			IMessage message = !newItem.ApplyToExistingElement ? new AddElementMessage(eId.ElementIdentifierWithPath.Id, null, newItem.Xaml, newItem.XamlNamespaces, index) : new ApplyTemplateMessage(eId.ElementIdentifierWithPath.Id, newItem);
 			BrokerRegistration.SendMessage(message);
 		}
 		// In case the parent is a property, add element to the direct parent,
