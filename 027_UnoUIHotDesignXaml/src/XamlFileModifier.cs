@@ -595,7 +595,7 @@ class XamlFileModifier
                 if (TryGetUndeclaredMarkupExpressionPrefix(parameterValue, item, namespaces, out var undeclaredPrefix))
                 {
                     message = $"The namespace prefix '{undeclaredPrefix}' used in '{parameterValue}' is not declared in the XAML document.";
-                    return false; // Regression #0602: Don't write bare prefixed markup expressions when the prefix isn't declared.
+                    return false; // Don't write bare prefixed markup expressions when the prefix isn't declared.
                 }
 
                 var tagInfo = new TagInfo(elementName, parameterName, namespaces);
@@ -633,7 +633,7 @@ class XamlFileModifier
                         // children of its own. Otherwise the old child is only deleted and the
                         // value is added afterwards.
                         var deleteOnly = parameterValue.StartsWith('<') || !elementChild.HasElements;
-                        var deleteHandlingMode = propertyType == PropertyType.ContentProperty && tagInfo.ParameterName != "Content" // Regression #0413: Always wrap content properties
+                        var deleteHandlingMode = propertyType == PropertyType.ContentProperty && tagInfo.ParameterName != "Content" // Always wrap content properties
                             ? TagHandlingMode.AsElement 
                             : parameterValue.StartsWith('<') && !elementChild.HasElements 
                                 ? TagHandlingMode.AsElement 
@@ -1316,7 +1316,7 @@ class XamlFileModifier
                         outputLines.Add(line);
 
                         // We just skipped a line, so add the last args for us to delete to the file, which completes the prop deletion
-                        if (markForDelete && replacementXaml is null) // Regression #0594: Don't remove element wrapper when replacing it
+                        if (markForDelete && replacementXaml is null) // Don't remove element wrapper when replacing it
                         {
                             TryRemovePropertyWrapperIfEmpty(lines, ref outputLines, ref deletionMarker, startLineNumberZero, startLineOffsetZero, endLineNumberZero, endLineOffset);
                             markForDelete = false;
@@ -1325,7 +1325,7 @@ class XamlFileModifier
                 }
 
                 // Last chance to delete the property wrapper in case it was empty
-                if (markForDelete && replacementXaml is null) // Regression #0594: Don't remove element wrapper when replacing it
+                if (markForDelete && replacementXaml is null) // Don't remove element wrapper when replacing it
                 {
                     TryRemovePropertyWrapperIfEmpty(lines, ref outputLines, ref deletionMarker, startLineNumberZero, startLineOffsetZero, endLineNumberZero, endLineOffset);
                     markForDelete = false;
@@ -2259,7 +2259,7 @@ class XamlFileModifier
                             var nextElement = contentElement.Nodes().Skip(insertIndex).First();
                             if (nextElement is XElement nextElementFound)
                             {
-                                // Regression #0251 - duplicate property/event names in XAML
+                                // Duplicate property/event names in XAML
                                 int multipleCountOffset = 0;
                                 // Earlier siblings with the same local name are counted, so that
                                 // the text search skips that many start tags before choosing one.
