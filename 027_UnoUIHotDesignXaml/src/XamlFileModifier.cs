@@ -17,11 +17,11 @@ namespace Uno.UI.HotDesign.Xaml;
 
 class XamlFileModifier
 {
-    private IXamlFileActions cc;
+    private IXamlFileActions fileActions;
 
 	public XamlFileModifier(IXamlFileActions fileOps)
 	{
-		cc = fileOps;
+		fileActions = fileOps;
 	}
 
     public bool TryRemoveParameter(string fileLocationIdentifier, string parameterName, out string message)
@@ -88,7 +88,7 @@ class XamlFileModifier
                 // element (for example <Grid.RowDefinitions>) and is removed as a block of text.
                 if (propertyAttribute is null) // if this is null, we have to remove an element
                 {
-                    var outputLines = cc.GetDocumentLinesAsString(filePath);
+                    var outputLines = fileActions.GetDocumentLinesAsString(filePath);
                     var startLineNumberZero = elementStartLine - 1;
                     var startPositionZero = elementStartOffset - 1;
                     // Names containing '.' or ':' are searched for as written. Bare names are
@@ -290,13 +290,13 @@ class XamlFileModifier
                         }
                     }
 
-                    cc.WriteDocument(filePath, newLines.ToArray());
+                    fileActions.WriteDocument(filePath, newLines.ToArray());
                     message = string.Empty;
                     return true;
                 }
                 else
                 {
-                    var lines = cc.GetDocumentLinesAsString(filePath);
+                    var lines = fileActions.GetDocumentLinesAsString(filePath);
                     var lineNumberZero = elementStartLine - 1;
                     var startPosition = elementStartOffset;
                     // The text-based removal below needs the attribute's line and column. Without
@@ -372,7 +372,7 @@ class XamlFileModifier
                             // Only the first occurrence is removed, and the file is written at
                             // once.
                             lines[i] = tmp + endAfterName;
-                            cc.WriteDocument(filePath, lines);
+                            fileActions.WriteDocument(filePath, lines);
                             message = string.Empty;
                             return true;
                         }
@@ -724,7 +724,7 @@ class XamlFileModifier
                     // The line is inserted and the namespaces are added against the same in-memory
                     // lines, and the file is written once at the end, so both edits land together
                     // or not at all.
-                    var documentLines = cc.GetDocumentLinesAsString(filename).ToList();
+                    var documentLines = fileActions.GetDocumentLinesAsString(filename).ToList();
                     var simpleValue = tagInfo.GetXamlForValue(parameterValue, simpleHandlingMode);
                     var adjustedSimpleValue = GetXamlWithAdjustedNamespaces(item, simpleValue, namespaces, out var simpleNamespacesToAdd);
                     if (!TryInsertSimpleParameter(elementStartLine, elementStartOffset, item, elementName, adjustedSimpleValue, propertyType == PropertyType.ContentProperty, documentLines, out message))
@@ -735,7 +735,7 @@ class XamlFileModifier
                     {
                         return false;
                     }
-                    cc.WriteDocument(filename, documentLines.ToArray());
+                    fileActions.WriteDocument(filename, documentLines.ToArray());
                     message = string.Empty;
                     return true;
                 }
@@ -773,7 +773,7 @@ class XamlFileModifier
                     var fileLineNumber = attributeLineInfo.LineNumber;
                     var fileLinePosition = attributeLineInfo.LinePosition;
 
-                    var outputLines = cc.GetDocumentLinesAsString(filename).ToList();
+                    var outputLines = fileActions.GetDocumentLinesAsString(filename).ToList();
                     var origLine = outputLines[fileLineNumber - 1];
                     var tagValue = tagInfo.GetXamlForValue(parameterValue, TagHandlingMode.AsProperty);
                     var adjustedTagValue = GetXamlWithAdjustedNamespaces(item, tagValue, namespaces, out var namespacesToAdd);
@@ -797,7 +797,7 @@ class XamlFileModifier
                     {
                         return false;
                     }
-                    cc.WriteDocument(filename, outputLines.ToArray());
+                    fileActions.WriteDocument(filename, outputLines.ToArray());
                     message = string.Empty;
                     return true;
                 }
@@ -1125,7 +1125,7 @@ class XamlFileModifier
                     replacementXaml = GetXamlWithAdjustedNamespaces(item, replacementXaml, namespaces, out namespacesToAdd);
                 }
 
-                var lines = cc.GetDocumentLinesAsString(filePath);
+                var lines = fileActions.GetDocumentLinesAsString(filePath);
                 var startLineNumberZero = elementStartLine - 1;
                 var startLineOffsetZero = elementStartOffset - 1;
                 var endLineNumberZero = elementEndLine - 1;
@@ -1346,7 +1346,7 @@ class XamlFileModifier
                     return false;
                 }
 
-                cc.WriteDocument(filePath, outputLines.ToArray());
+                fileActions.WriteDocument(filePath, outputLines.ToArray());
                 message = string.Empty;
                 return true;
             }
@@ -1659,7 +1659,7 @@ class XamlFileModifier
             {
                 if (TryGetXamlElement(fileLocationIdentifier, out var item, out var elementName, out var filename, out var elementStartLine, out var elementStartOffset, out var elementEndLine, out var elementEndOffset, out message))
                 {
-                    return TryAddXamlInternalLogic(item, filename, elementName, elementStartLine, elementStartOffset, xamlToAdd, insertIndex, collectionPropertyName, isContentProperty, cc, namespaces: namespaces, out message);
+                    return TryAddXamlInternalLogic(item, filename, elementName, elementStartLine, elementStartOffset, xamlToAdd, insertIndex, collectionPropertyName, isContentProperty, fileActions, namespaces: namespaces, out message);
                 }
             }
             else
@@ -2771,7 +2771,7 @@ class XamlFileModifier
 
     internal bool TryGetXamlElement(string fileLocationIdentifier, [NotNullWhen(true)] out XElement? element, out string qualifiedElementName, out string filePath, out int xmlStartLineNumber, out int xmlStartLinePosition, out int xmlEndLineNumber, out int xmlEndLinePosition, out string message)
     {
-        var querier = new XamlQuerier(cc);
+        var querier = new XamlQuerier(fileActions);
         return querier.TryGetXamlElement(fileLocationIdentifier, out element, out qualifiedElementName, out filePath, out xmlStartLineNumber, out xmlStartLinePosition, out xmlEndLineNumber, out xmlEndLinePosition, out message);
     }
 
