@@ -217,7 +217,7 @@ internal static partial class XamlParser
 						parentElementName = parent.Segment.Name.ToString();
 					}
 
-					var (_, _, _, isExternalProperty, isDesignTimeExt) = XamlElementClassifier.ClassifyForParsing(
+					var (_, _, _, isChild, isTemplate) = XamlElementClassifier.ClassifyForParsing(
 						elementName,
 						parentElementName,
 						designTimeMapping,
@@ -229,9 +229,9 @@ internal static partial class XamlParser
 
 
 					// Update path tracking
-					bool inPath = isExternalProperty || isDesignTimeExt;
-					// Only external-property and design-time elements get sibling indices; each
-					// counter lives on the parent's stack entry, so two "d:Foo" siblings become
+					bool inPath = isChild || isTemplate;
+					// Only child and template elements get sibling indices; each
+					// counter lives on the parent's stack entry, so two "Button" siblings become
 					// indices 0 and 1.
 					if (inPath)
 					{

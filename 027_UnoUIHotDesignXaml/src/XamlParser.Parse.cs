@@ -135,12 +135,12 @@ internal static partial class XamlParser
 					}
 
 					// Use helper to determine element classification
-					var (isElementDesignTime, isNamedElement, isContentProperty, isExternalPropertyInt, isDesignTimeExt) =
+					var (isParentProperty, isExternalProperty, isDesignTimeElement, isChild, isTemplate) =
 						XamlElementClassifier.ClassifyForParsing(nodeName, elementName, context.DesignNamespaceMapping, currentNamespaceMap);
 
-					if (isExternalPropertyInt || isDesignTimeExt)
+					if (isChild || isTemplate)
 					{
-						// DesignTime element (local:Binding.*, d:*, x:Bind) - remove from hierarchy tree
+						// Child or template element - parsed on its own and removed from this element's text
 						var calculatedXamlValue = xmlReader.ReadOuterXml();
 						var xaml = EnrichWithNamespaces(calculatedXamlValue, context.NamespaceAliases);
 
@@ -163,32 +163,32 @@ internal static partial class XamlParser
 
 						parsedChild = ParseElement(xamlForExtraction, xaml, context, currentNamespaceMap, globalDesignTimeProperties, thisElementPath, siblingIndex);
 
-						// Only remove design-time elements OR Binding helper elements that are DIRECT children of this element
-						if (isExternalPropertyInt || (isDesignTimeExt && !nodeName.Contains('.')))
+						// Children and standalone templates become child elements; parent-property templates (e.g. ListView.ItemTemplate) become templates named by their property
+						if (isChild || (isTemplate && !nodeName.Contains('.')))
 						{
 							childElements.Add(parsedChild);
 							outerXaml = RemoveXaml(outerXaml, calculatedXamlValue);
 						}
-						else if (isDesignTimeExt && nodeName.Contains('.'))
+						else if (isTemplate && nodeName.Contains('.'))
 						{
 							var dotIndex = nodeName.IndexOf('.');
 							var propertyPart = nodeName[(dotIndex + 1)..];
 							var firstChild = parsedChild.Children.FirstOrDefault();
-							// Add throws when two dotted design-time elements share the same
+							// Add throws when two parent-property templates share the same
 							// property part, and the exception is rethrown below.
 							namedElements.Add(propertyPart, firstChild!);
 						}
 
-						// Every design-time child is cut from the runtime text, whether or not it
+						// Every child or template is cut from the runtime text, whether or not it
 						// was also cut from the outer text.
 						originalXaml = RemoveXaml(originalXaml, calculatedXamlValue);
 					}
-					else if (isContentProperty)
+					else if (isDesignTimeElement)
 					{
-						// Content elements (local:Type.Content, local:Name.Property) with clean XAML - already processed, skip completely
+						// Design-time elements - already processed, skip completely
 						xmlReader.Skip();
 					}
-					else if (isElementDesignTime || isNamedElement)
+					else if (isParentProperty || isExternalProperty)
 					{
 						var calculatedXamlValue = xmlReader.ReadOuterXml();
 						var xaml = EnrichWithNamespaces(calculatedXamlValue, context.NamespaceAliases);
