@@ -467,7 +467,7 @@ namespace JalneTec.WelvaLio
                                 // The mixer's source has its own position, so it must be rewound
                                 // as well or the mixer keeps playing past the end.
                                 if (sourceStreamId != 0)
-                                    if (!Bass.ChannelSetPosition(sourceStreamId, startPos))
+                                    if (!Bass.ChannelSetPosition(sourceStreamId, Bass.ChannelSeconds2Bytes(sourceStreamId, Bass.ChannelBytes2Seconds(StreamId, startPos))))
                                         log.LogWarning("Failed to restart source stream: {Error}", Bass.LastError);
                                 if (Bass.ChannelSetPosition(StreamId, startPos))
                                 {
