@@ -87,8 +87,7 @@ public sealed class SymetrixConnection : IAsyncDisposable
 	{
 		lock (lockObject)
 		{
-			// Unchanged levels are skipped; a level sent once is never re-sent even after a
-			// reconnect until it changes.
+			// Unchanged levels are skipped until a reconnect or a change reported by the device.
 			if (lastSendLevels.TryGetValue(controlId, out var lastLevel) && level == lastLevel)
 				return;
 			lastSendLevels[controlId] = level;
@@ -163,6 +162,8 @@ public sealed class SymetrixConnection : IAsyncDisposable
 				while (sendQueue.Reader.TryRead(out _))
 				{
 				}
+				lock (lockObject)
+					lastSendLevels.Clear();
 
 				establishedSignal = new TaskCompletionSource(TaskCreationOptions.RunContinuationsAsynchronously);
 				// Connected means the socket is open but the device has not yet answered; any
@@ -326,6 +327,8 @@ public sealed class SymetrixConnection : IAsyncDisposable
 			logger.LogTrace("We sent a command for control {ControlId} {Elapsed:N0} ms ago, ignoring this update", controlId, lastTime.ElapsedMilliseconds);
 			return;
 		}
+		lock (lockObject)
+			lastSendLevels.Remove(controlId);
 		controlDataReceived(controlId, data);
 	}
 
