@@ -183,6 +183,27 @@ public sealed class EngineTests : IDisposable
         await ReceiveUniverse(1, [10, 0]);
     }
 
+    [Fact]
+    public async Task SyncReachesEachDestinationOfTheSharedSyncAddress()
+    {
+        using var peer3 = new UdpClient();
+        peer3.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
+        peer3.Client.Bind(new IPEndPoint(IPAddress.Parse("127.0.0.3"), 5568));
+        outputManager.OptimizeSend = true;
+        outputManager.AddMapping(2, StreamPortTypes.sACN, null, null, Peer, 2, 0, null, 0, null, sendSync: true);
+        outputManager.AddMapping(3, StreamPortTypes.sACN, null, null, IPAddress.Parse("127.0.0.3"), 3, 0, null, 0, null, sendSync: true);
+
+        await outputManager.SendDmx(Milliseconds.Zero, 2, new byte[512]);
+        await outputManager.SendDmx(Milliseconds.Zero, 3, new byte[512]);
+        await outputManager.SendSync(Milliseconds.Zero);
+
+        foreach (var receiver in new[] { peer, peer3 })
+        {
+            using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(5));
+            while (SACNPacket.Parse((await receiver.ReceiveAsync(cts.Token)).Buffer)?.RootLayer.FramingLayer is not SyncFramingLayer) { }
+        }
+    }
+
     public void Dispose()
     {
         engine.StopOutput(false);
