@@ -40,4 +40,30 @@ public class QSysPluginTests
 		Assert.Equal("sg", await ProgramHost.ReadLineAsync(again.GetStream()));
 		device.Stop();
 	}
+
+	[Fact]
+	public async Task A_level_set_again_after_the_Cores_own_change_is_sent_again()
+	{
+		var device = new TcpListener(IPAddress.Loopback, 0);
+		device.Start();
+		await using var program = await ProgramHost.StartAsync();
+		await program.InstallAsync("RalriTia.QSysPlugin", ((IPEndPoint)device.LocalEndpoint).Port);
+		using var client = await device.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(10));
+		var stream = client.GetStream();
+		Assert.Equal("sg", await ProgramHost.ReadLineAsync(stream));
+		await stream.WriteAsync(Encoding.ASCII.GetBytes("sr \"Design\" \"Core\" 1 1\n"));
+		Assert.True(await program.StatusAsync("qsys", s => s.Connected == true));
+		await program.AddLevelAsync("CV1", "QSYS", "Main Gain");
+		await program.ControlValues.ProcessOperation("CV1", ControlValueOperation.Set, "50");
+		Assert.Equal("csp \"Main Gain\" 0.500", await ProgramHost.ReadLineAsync(stream, "csp"));
+		await Task.Delay(400); // past the echo suppression window
+		var state = program.NextExternalStatus("CV1");
+		await stream.WriteAsync(Encoding.ASCII.GetBytes("cv \"Main Gain\" \"-6.0dB\" -6 0.75\n"));
+		await state;
+
+		// The Core now holds 0.75, so the user's 50 % must reach it again.
+		await program.ControlValues.ProcessOperation("CV1", ControlValueOperation.Set, "50");
+		Assert.Equal("csp \"Main Gain\" 0.500", await ProgramHost.ReadLineAsync(stream, "csp"));
+		device.Stop();
+	}
 }
