@@ -97,4 +97,24 @@ public class ImporterTests : IDisposable
         Assert.Equal(("Par", "Acme"), (profile.Name, profile.Manufacturer));
         Assert.Equal(new byte[] { 127, 255 }, Render(profile)[9..11]);
     }
+
+    [Fact]
+    public void LightkeyProfile_SettingWithoutParamsIsImported()
+    {
+        var objects = new List<NSObject> { new NSString("$null") };
+        UID Add(NSObject o) { objects.Add(o); return new UID((ulong)(objects.Count - 1)); }
+        UID Cls(string name) => Add(new NSDictionary { { "$classname", name } });
+        NSDictionary Arr(params NSObject[] items) => new() { { "$class", Cls("NSArray") }, { "NS.objects", new NSArray(items) } };
+        // A command capability whose setting carries no params.
+        var capability = new NSDictionary { { "$class", Cls("LXCommandCapability") }, { "channel", new NSNumber(0) }, { "settings", Add(Arr(Add(new NSDictionary { { "$class", Cls("LXSetting") } }))) } };
+        var personality = new NSDictionary { { "$class", Cls("LXPersonality") }, { "capabilities", Add(Arr(Add(capability))) } };
+        var root = Add(new NSDictionary { { "$class", Cls("LXFixtureProfile") }, { "name", Add(new NSString("Hazer")) }, { "personalities", Add(Arr(Add(personality))) } });
+        var archive = new NSDictionary { { "$archiver", "NSKeyedArchiver" }, { "$version", 100000 }, { "$top", new NSDictionary { { "fixtureProfile", root } } }, { "$objects", new NSArray(objects.ToArray()) } };
+        var file = Path.Combine(dir, "hazer.lkfx");
+        PropertyListParser.SaveAsBinary(archive, new FileInfo(file));
+
+        var profile = LightkeyImporter.ImportFixtureProfile(NullLogger.Instance, file);
+
+        Assert.Equal(FixtureFunctions.Macro, Assert.Single(Assert.Single(Assert.Single(profile.Personalities).Channels).Ranges).Function);
+    }
 }
