@@ -291,7 +291,7 @@ namespace JalneTec.WelvaLio
 
             // A finished volume slide ends playback only when it was a fade out; fade-ins and
             // FadeTo slides also raise this sync.
-            var syncResult = Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.Slided, 0, (handle, channel, data, user) =>
+            Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.Slided, 0, (handle, channel, data, user) =>
             {
                 if (fadingOut)
                 {
@@ -303,7 +303,7 @@ namespace JalneTec.WelvaLio
 
             // Losing the output device frees the stream and tells the manager; the device cannot
             // recover this stream.
-            var syncResultDdisconnected = Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.DeviceFail, 0, (handle, channel, data, user) =>
+            Bass.ChannelSetSync(StreamId, ManagedBass.SyncFlags.DeviceFail, 0, (handle, channel, data, user) =>
             {
                 log.LogWarning("Sound device has been disconnected");
                 InternalStopPlayback(true);

@@ -533,12 +533,12 @@ namespace JalneTec.WelvaLio
         /// </summary>
         private void LogPercentileStatistics(StreamPortTypes portType, string title, HistogramBase histogram)
         {
-            using var statisticsOusput = new StringWriter();
-            histogram.OutputPercentileDistribution(statisticsOusput, 1, OutputScalingFactor.TimeStampToMilliseconds, false);
+            using var statisticsOutput = new StringWriter();
+            histogram.OutputPercentileDistribution(statisticsOutput, 1, OutputScalingFactor.TimeStampToMilliseconds, false);
             if (histogram.TotalCount > 0)
             {
                 var pct95MS = (double)histogram.GetValueAtPercentile(95) / Stopwatch.Frequency * 1000;
-                log.LogTrace(title + " statistics for {OutputType}   95pct: {Pct95DurationMS:F3} ms:\n{Statistics}", portType, pct95MS, statisticsOusput.ToString());
+                log.LogTrace(title + " statistics for {OutputType}   95pct: {Pct95DurationMS:F3} ms:\n{Statistics}", portType, pct95MS, statisticsOutput.ToString());
             }
         }
 
