@@ -253,10 +253,10 @@ namespace JalneTec.RalriTia.WebModel
                 if (SetData(CpuTemp, deviceStatus.CpuTemperature?.DegreesCelsius, DeviceStatus.GetTemperatureString(deviceStatus.CpuTemperature))) { dirty = true; }
 
                 // The "g" format has no seconds, so this field changes at most once a minute.
-                string datTim = hostConfig.CurrentTime.ToString("g", hostConfig.CultureInfo);
-                if (DateTime != datTim)
+                string dateTimeText = hostConfig.CurrentTime.ToString("g", hostConfig.CultureInfo);
+                if (DateTime != dateTimeText)
                 {
-                    DateTime = datTim;
+                    DateTime = dateTimeText;
                     dirty = true;
                 }
 
