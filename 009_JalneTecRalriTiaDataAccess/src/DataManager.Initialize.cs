@@ -35,8 +35,8 @@ public partial class DataManager : IDataManager
             log.LogDebug("Migrating database");
             // Migrations must run before any helper query. Every later step reads tables that may
             // only exist after the schema is updated.
-            var magrator = new DatabaseMigrator(loggerFactory, db);
-            await magrator.MigrateAsync(hostConfig, true);
+            var migrator = new DatabaseMigrator(loggerFactory, db);
+            await migrator.MigrateAsync(hostConfig, true);
             log.LogDebug("Migrating database...done");
 
             // 3) Rollback empty migration records
