@@ -325,10 +325,10 @@ public static class LightkeyImporter
                 // 8-channel one becomes "8Ch #2". StartsWith also matches "8Ch #2" and any custom
                 // name starting with "8Ch", and "18Ch" does not match "8Ch" because the prefix
                 // must be at the start.
-                int db = result.Personalities.Count(x => x.Name?.StartsWith(personalityName) == true);
-                if (db > 0)
+                int count = result.Personalities.Count(x => x.Name?.StartsWith(personalityName) == true);
+                if (count > 0)
                 {
-                    personalityName += $" #{db + 1}";
+                    personalityName += $" #{count + 1}";
                 }
                 personalityResult.Name = personalityName;
             }
