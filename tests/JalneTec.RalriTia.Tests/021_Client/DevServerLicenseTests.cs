@@ -87,4 +87,45 @@ public class DevServerLicenseTests
 	[Fact]
 	public async Task TrialPastItsExpiryDateIsExpired()
 		=> Assert.Equal(HotDesignStatus.TrialExpired, await StatusAfterLicenceAnswer(new(true, true, DateTimeOffset.UtcNow.AddDays(-2), true, false, false, false, "t")));
+
+	[Fact]
+	public async Task ProcessorUnregisteredWhileConnectedIsLookedUpAgain()
+	{
+		var listener = new TcpListener(IPAddress.Loopback, 0);
+		listener.Start();
+		Environment.SetEnvironmentVariable("UNO_DEVSERVER_HOST", "127.0.0.1");
+		Environment.SetEnvironmentVariable("UNO_DEVSERVER_PORT", ((IPEndPoint)listener.LocalEndpoint).Port.ToString());
+		var client = RemoteControlClient.Initialize(typeof(DevServerLicenseTests));
+		try
+		{
+			using var peer = await listener.AcceptTcpClientAsync().WaitAsync(TimeSpan.FromSeconds(5));
+			for (var i = 0; i < 100 && client.Status.State != RemoteControlStatus.ConnectionState.Connected; i++) await Task.Delay(20);
+			var features = ApplicationFeatures.Default with { ServerProcessorPath = "Uno.UI.HotDesign.Server.dll", AppInstanceId = "test" };
+			using var rcs = await TestUiThread.Run(() => new RemoteControlService(features, new RemoteControlClientProxy(isNested: false)));
+
+			var reader = new StreamReader(peer.GetStream());
+			var writer = new StreamWriter(peer.GetStream()) { AutoFlush = true };
+			async Task AnswerDiscovery(params DiscoveredProcessor[] processors)
+			{
+				while (JsonSerializer.Deserialize<Frame>((await reader.ReadLineAsync().WaitAsync(TimeSpan.FromSeconds(10)))!)!.Name != nameof(ProcessorsDiscovery)) { }
+				var response = new ProcessorsDiscoveryResponse([], processors);
+				await writer.WriteLineAsync(JsonSerializer.Serialize(Frame.Create(1, response.Scope, response.Name, response)));
+			}
+			await AnswerDiscovery(new DiscoveredProcessor("Uno.UI.HotDesign.Server.dll", "Uno.UI.HotDesign.Server.HotDesignServerProcessor", "1.0", true));
+			for (var i = 0; i < 100 && !rcs.ServerInitialized; i++) await Task.Delay(20);
+			Assert.True(rcs.ServerInitialized);
+
+			// The server drops its processor while the connection stays up: the client resets and, 5 s later, asks again.
+			var unregistered = JsonSerializer.Serialize(Frame.Create(1, "RemoteControlServer", nameof(ProcessorsDiscoveryResponse), new ProcessorsDiscoveryResponse([], [])));
+			await writer.WriteLineAsync(unregistered);
+			await AnswerDiscovery(new DiscoveredProcessor("Uno.UI.HotDesign.Server.dll", "Uno.UI.HotDesign.Server.HotDesignServerProcessor", "1.0", true));
+			for (var i = 0; i < 100 && !rcs.ServerInitialized; i++) await Task.Delay(20);
+			Assert.True(rcs.ServerInitialized);
+		}
+		finally
+		{
+			client.Dispose();
+			listener.Stop();
+		}
+	}
 }
