@@ -96,6 +96,37 @@ public class AppUpdaterTests
 		await WaitForWrite(files, "Text=\"Hello\"");
 	}
 
+	// Plays the app's sources: one text per .xaml file.
+	private sealed class AppSources(Dictionary<string, string> files) : Uno.UI.HotDesign.Client.Core.XamlProvider.IXamlProvider
+	{
+		public bool FileExists(string p, [System.Diagnostics.CodeAnalysis.NotNullWhen(true)] out string? normalizedPath) => (normalizedPath = files.ContainsKey(p) ? p : null) is not null;
+		public bool TryGetDocumentForPath(string p, [System.Diagnostics.CodeAnalysis.NotNullWhen(true)] out CodeDocument? document)
+			=> (document = files.TryGetValue(p, out var xaml) ? new CodeDocument(xaml.AsMemory(), p, "v1") : null) is not null;
+	}
+
+	[Fact]
+	public void MovingAnElementIntoAContainerOfAnotherPageWritesEachPageUnderItsOwnName()
+	{
+		const string other = """
+			<Page xmlns="http://schemas.microsoft.com/winfx/2006/xaml/presentation">
+				<Grid>
+				</Grid>
+			</Page>
+			""";
+		var dom = new ShadowXamlDom(new Uno.UI.HotDesign.Client.XamlUpdates.InMemoryXamlActions(new ShadowIdsAnnotatedXamlProvider(
+			new AppSources(new() { ["MainPage.xaml"] = Page, ["OtherPage.xaml"] = other }))));
+		var textBlock = new ElementIdentifier("MainPage.xaml", 3, 4, -1, typeof(TextBlock));
+		var grid = new ElementIdentifier("OtherPage.xaml", 2, 3, -1, typeof(Grid));
+
+		var operation = AppUpdater.InternalPrepareMoveElementInXaml(dom, new MoveElementInXamlMessage(textBlock, new PlacementIdentifier { Container = grid, Index = 0 }, true), "move");
+
+		Assert.NotNull(operation);
+		var written = operation.OperationItems.ToDictionary(i => i.FilePath, i => i.Sources);
+		Assert.Contains("TextBlock", written["OtherPage.xaml"]);
+		Assert.DoesNotContain("StackPanel", written["OtherPage.xaml"]);
+		Assert.DoesNotContain("TextBlock", written["MainPage.xaml"]);
+	}
+
 	private static async Task WaitForWrite(DevServerFiles files, string expected)
 	{
 		for (var i = 0; i < 300 && !(files.Written.TryGetValue("MainPage.xaml", out var t) && t.Contains(expected)); i++)
