@@ -1,4 +1,9 @@
+using System.Reflection;
+using System.Runtime.CompilerServices;
+using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
+using Uno.UI.HotDesign;
+using Uno.UI.HotDesign.Client;
 using Uno.UI.HotDesign.Client.Controls;
 using Uno.UI.HotDesign.Messages;
 using Uno.UI.HotDesign.Models;
@@ -23,5 +28,43 @@ public class PreviewsSummaryViewTests
 		Assert.Equal("Buttons", title);
 		Assert.NotNull(back);
 		Assert.Same(cards, source);
+	}
+
+	[Fact]
+	public async Task Thumbnail_render_cancelled_by_a_newer_item_leaves_the_newer_content()
+	{
+		var content = await TestUiThread.Run(() =>
+		{
+			var posted = new Queue<(SendOrPostCallback, object?)>();
+			var old = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new QueueContext(posted));
+			HotReloadUpdateHandler.AppUpdater = (IAppUpdater)RuntimeHelpers.GetUninitializedObject(typeof(AppUpdater));
+			try
+			{
+				PreviewsItem Item(string name) => new("Missing." + name, name, "Missing." + name, "", "", new Dictionary<string, string>(), PreviewsTab.Controls);
+				var first = Item("First");
+				var pending = new TaskCompletionSource<UIElement>();
+				PreviewThumbnailPresenter.Cache.SetPending(first, pending.Task);
+				var presenter = new PreviewThumbnailPresenter();
+				typeof(PreviewThumbnailPresenter).GetMethod("OnLoaded", BindingFlags.Instance | BindingFlags.NonPublic, [typeof(object), typeof(RoutedEventArgs)])!.Invoke(presenter, [presenter, null]);
+				presenter.PreviewItem = first;
+				pending.SetResult(new Border()); // the first item's render starts its fresh copy
+				presenter.PreviewItem = Item("Second");
+				while (posted.TryDequeue(out var next)) next.Item1(next.Item2);
+				PreviewThumbnailPresenter.Cache.RemovePending(first);
+				return presenter.Content;
+			}
+			finally
+			{
+				HotReloadUpdateHandler.AppUpdater = null;
+				SynchronizationContext.SetSynchronizationContext(old);
+			}
+		});
+		Assert.IsType<Border>(content);
+	}
+
+	private sealed class QueueContext(Queue<(SendOrPostCallback, object?)> posted) : SynchronizationContext
+	{
+		public override void Post(SendOrPostCallback d, object? state) => posted.Enqueue((d, state));
 	}
 }
