@@ -22,7 +22,7 @@ internal sealed partial class PreviewsSummaryView : UserControl
     private static readonly System.Runtime.CompilerServices.ConditionalWeakTable<ScrollViewer, ChevronPair> _chevronCache = new();
     private sealed record ChevronPair(Button? Left, Button? Right);
 
-    // Handlers of the code-built carousel card (.7): its two overlay buttons page the visible strip left/right.
+    // Handlers of the code-built carousel card (CreatePreviewCardTemplate): its two overlay buttons page the visible strip left/right.
     private void FlatDisplayButton_Click(object sender, RoutedEventArgs e) => CarouselChevronLeft_Click(sender, e);
     private void GroupedDisplayButton_Click(object sender, RoutedEventArgs e) => CarouselChevronRight_Click(sender, e);
     private void ScrollPanel_ViewChanged(object? sender, ScrollViewerViewChangedEventArgs e) => CarouselScrollViewer_ViewChanged(sender!, e);
