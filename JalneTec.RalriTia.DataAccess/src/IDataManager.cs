@@ -1,4 +1,4 @@
-// The data access service the server (019) uses; implemented by DataManager.
+// The data access service the server (JalneTec.RalriTia.Server) uses; implemented by DataManager.
 using System.Linq.Expressions;
 using JalneTec.RalriTia.BusinessObject;
 

@@ -1,5 +1,5 @@
 // The services the server part needs in the program's host: AddRalriTiaServices registers every manager against its interface,
-// the engine classes of 002, the data access of 009 and the hosted services, as the start (StartupService, WebStartup) resolves them.
+// the engine classes of JalneTec.WelvaLio, the data access of JalneTec.RalriTia.DataAccess and the hosted services, as the start (StartupService, WebStartup) resolves them.
 using System.Reactive.Concurrency;
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.DataAccess;
@@ -18,7 +18,7 @@ public static class ServiceRegistration
     /// a host with a UI registers its own before this call; a headless host gets LifetimeControl.</summary>
     public static IServiceCollection AddRalriTiaServices(this IServiceCollection s, bool useNullAudio = false)
     {
-        // Engine (002) and data access (009)
+        // Engine (JalneTec.WelvaLio) and data access (JalneTec.RalriTia.DataAccess)
         s.AddSingleton<IHighAccuracyTimer>(_ => new HighAccuracyTimer("OUTPUT", Milliseconds.FromMS(25)));
         s.AddSingleton<IHighAccuracyTimer>(_ => new HighAccuracyTimer("SCHEDULE", Milliseconds.FromMS(100)));
         s.AddSingleton<IMasterClock, MasterClock>();

@@ -44,7 +44,7 @@ public partial class App : Application
         // Debug builds join the dev server (UNO_DEVSERVER_HOST/PORT); the MCP bridge attaches to its client.
         _ = new Uno.UI.App.Mcp.Client.DevServerMCPSupport(this);
         Uno.UI.RemoteControl.RemoteControlClient.Initialize(typeof(App), MainWindow);
-        // The in-app designer (021) attaches to the window on its first activation, as an Uno app does.
+        // The in-app designer (Uno.UI.HotDesign.Client) attaches to the window on its first activation, as an Uno app does.
         MainWindow.UseStudio();
 #endif
         MainWindow.Activate();

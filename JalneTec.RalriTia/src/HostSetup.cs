@@ -1,4 +1,4 @@
-// The program's host (App.Host): Serilog with 019's enrichers, 019's services and the UI's, and the web host on 127.0.0.1.
+// The program's host (App.Host): Serilog with JalneTec.RalriTia.Server's enrichers, JalneTec.RalriTia.Server's services and the UI's, and the web host on 127.0.0.1.
 using System.Net;
 using JalneTec.RalriTia.Extensions;
 using JalneTec.RalriTia.Services;
@@ -38,7 +38,7 @@ public static class HostSetup
             .ConfigureWebHostDefaults(ConfigureWeb);
     }
 
-    /// <summary>019's services (with its LifetimeControl and the hosted services StartupService, AudioAnalysisBroadcaster,
+    /// <summary>JalneTec.RalriTia.Server's services (with its LifetimeControl and the hosted services StartupService, AudioAnalysisBroadcaster,
     /// MetronomeBroadcaster), then the UI's.</summary>
     public static void ConfigureServices(HostBuilderContext context, IServiceCollection services)
     {

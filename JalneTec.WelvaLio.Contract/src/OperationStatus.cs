@@ -1,4 +1,4 @@
-// Engine state snapshot shared with the UI and web model (written from its callers in 002, 004 and 019).
+// Engine state snapshot shared with the UI and web model (written from its callers in JalneTec.WelvaLio, JalneTec.RalriTia.WebModel and JalneTec.RalriTia.Server).
 using Microsoft.Extensions.Logging;
 
 namespace JalneTec.WelvaLio.Contract

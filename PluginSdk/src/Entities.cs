@@ -1,4 +1,4 @@
-// Plug-in SDK: the host's entity catalogue as plug-ins see it (019 EntityCatalogManager projects into these).
+// Plug-in SDK: the host's entity catalogue as plug-ins see it (JalneTec.RalriTia.Server EntityCatalogManager projects into these).
 namespace JalneTec.PluginSdk;
 
 public enum PluginEntityKind { Level, Switch, Selector, Scene, Trigger, TextValue }

@@ -1,8 +1,8 @@
-// Plug-in SDK: output protocols and action providers a plug-in offers; 019's PluginOutputRegistry,
+// Plug-in SDK: output protocols and action providers a plug-in offers; JalneTec.RalriTia.Server's PluginOutputRegistry,
 // PluginActionRegistry and the WebsiteController pieces (OutputsAndPluginCatalog, CompanionAndStatusHelpers, PluginsAndPresets, FixtureAndPluginSaves) read these members.
 namespace JalneTec.PluginSdk;
 
-/// <summary>How one output is mapped onto a plug-in protocol (019 WebsiteController.CompanionAndStatusHelpers builds it).</summary>
+/// <summary>How one output is mapped onto a plug-in protocol (JalneTec.RalriTia.Server WebsiteController.CompanionAndStatusHelpers builds it).</summary>
 public sealed class PluginOutputMappingConfig
 {
 	public string? DestinationAddress { get; init; }

@@ -1,4 +1,4 @@
-// Plug-in SDK: the contract between the host (019 PluginManager) and a plug-in (012, 017).
+// Plug-in SDK: the contract between the host (JalneTec.RalriTia.Server PluginManager) and a plug-in (RalriTia.SymetrixPlugin, RalriTia.QSysPlugin).
 using Microsoft.Extensions.Logging;
 
 namespace JalneTec.PluginSdk;

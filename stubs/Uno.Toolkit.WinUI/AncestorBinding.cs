@@ -1,4 +1,4 @@
-// Stand-in for Uno.Toolkit.UI.AncestorBindingExtension (added for 024): binds the target property to a path on the nearest ancestor of AncestorType once the target is loaded.
+// Stand-in for Uno.Toolkit.UI.AncestorBindingExtension (added for Uno.UI.HotDesign.Client.Core): binds the target property to a path on the nearest ancestor of AncestorType once the target is loaded.
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Data;
 using Microsoft.UI.Xaml.Markup;

@@ -1,4 +1,4 @@
-// Stand-in for Uno.Toolkit.WinUI's ChipGroup, Chip, ChipItemEventArgs and ChipSelectionMode (used by the designer's chat window, part 007).
+// Stand-in for Uno.Toolkit.WinUI's ChipGroup, Chip, ChipItemEventArgs and ChipSelectionMode (used by the designer's chat window, Uno.UI.HotDesign.Chat).
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Microsoft.UI.Xaml.Controls.Primitives;

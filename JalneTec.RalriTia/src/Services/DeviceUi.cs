@@ -1,4 +1,4 @@
-// The device's screen for the web API (019's screenshot and device-UI routes): a PNG of the window as 013's MCP screenshot renders it,
+// The device's screen for the web API (JalneTec.RalriTia.Server's screenshot and device-UI routes): a PNG of the window as Uno.UI.App.Mcp.Client's MCP screenshot renders it,
 // log-on at the device and pages of the route table opened on the Shell's frame, each on the UI thread whatever thread asks.
 using JalneTec.RalriTia.BusinessObject.Interfaces;
 using JalneTec.RalriTia.Interfaces;

@@ -1,4 +1,4 @@
-// Added: the context-menu overload that describes the element by its place in the layout (021 preview overlay calls it).
+// Added: the context-menu overload that describes the element by its place in the layout (Uno.UI.HotDesign.Client preview overlay calls it).
 using Microsoft.UI.Xaml;
 using Microsoft.UI.Xaml.Controls;
 using Uno.UI.HotDesign.Messages;

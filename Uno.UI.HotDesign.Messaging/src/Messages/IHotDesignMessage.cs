@@ -1,4 +1,4 @@
-// The designer message contract; the broker (001) finds message types in this interface's assembly.
+// The designer message contract; the broker (Uno.UI.HotDesign.MessageRouting) finds message types in this interface's assembly.
 using Uno.UI.RemoteControl;
 
 namespace Uno.UI.HotDesign.Messages;

@@ -78,7 +78,7 @@ internal enum PredefinedMessages
 	SelectionFailed,
 	DiagnosticFailMessage,
 
-	// Names 021 uses for the messages above
+	// Names Uno.UI.HotDesign.Client uses for the messages above
 	IncorrectInPlaceDataEditSize = TooSmallForInPlaceEdit,
 	ReturnParentTemplate = ReturnParentTemplateSuccess,
 	DeleteElement = DeleteElementSuccess,
