@@ -500,8 +500,8 @@ namespace JalneTec.RalriTia.Services
             int keyCount = device.KeyCount;
             int width = device.KeyImageWidth > 0 ? device.KeyImageWidth : 72;
             int height = device.KeyImageHeight > 0 ? device.KeyImageHeight : 72;
-            // Keys with no assignment in the active bank are skipped, so their previous image
-            // remains.
+            // Keys with no assignment in the active bank are blanked, so the previous bank's
+            // image does not remain.
             var activeSlots = bankSlots.TryGetValue(activeBank, out var slots) ? slots : [];
 
             // Resolve the active bank entity for LastTrigger evaluation.
@@ -521,7 +521,14 @@ namespace JalneTec.RalriTia.Services
                 // everything anyway.
                 if (!isConnected) return;
                 int slotIndex = key;
-                if (!activeSlots.TryGetValue(slotIndex, out var assignment)) continue;
+                if (!activeSlots.TryGetValue(slotIndex, out var assignment))
+                {
+                    using var blankBmp = StreamDeckKeyImageRenderer.Render(
+                        log, null, new ButtonAppearance(), null, width, height, buttonState: false);
+                    try { await device.SetKeyImageAsync(slotIndex, StreamDeckKeyImageRenderer.EncodeJpeg(blankBmp, 90, !device.HasEncoders)).ConfigureAwait(false); }
+                    catch (Exception ex) { log.LogDebug(ex, "Failed to push key image for slot {Slot}: {Message}", slotIndex, ex.Message); }
+                    continue;
+                }
                 if (assignment.Appearance is null) continue;
 
                 // Resolve background color for LastTrigger source buttons

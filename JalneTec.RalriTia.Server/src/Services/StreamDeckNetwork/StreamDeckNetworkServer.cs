@@ -749,7 +749,21 @@ public sealed class StreamDeckNetworkServer : IAsyncDisposable
         for (int slotIndex = 0; slotIndex < totalKeys; slotIndex++)
         {
             if (!isConnected) break;
-            if (!activeSlots.TryGetValue(slotIndex, out var assignment)) continue;
+            if (!activeSlots.TryGetValue(slotIndex, out var assignment))
+            {
+                // A key with no assignment in the active bank is blanked, so the previous bank's
+                // image does not remain.
+                using var blankBitmap = StreamDeckKeyImageRenderer.Render(
+                    log, null, new JalneTec.RalriTia.BusinessObject.ButtonAppearance(), null, width, height, false);
+                try   { await device.SetKeyImageAsync(slotIndex, StreamDeckKeyImageRenderer.EncodeJpeg(blankBitmap, 90, !device.HasEncoders)).ConfigureAwait(false); }
+                catch (Exception ex)
+                {
+                    log.LogDebug(ex,
+                        "Surface '{Name}' slot {Slot} image push failed: {Message}",
+                        Name, slotIndex, ex.Message);
+                }
+                continue;
+            }
             if (assignment.Appearance == null) continue;
             var (bg, pulseBg) = StreamDeckKeyImageRenderer.ResolveBackgroundColors(
                 assignment.Appearance, activeBankObj);
