@@ -18,7 +18,7 @@ namespace Uno.UI.HotDesign.Client.Controls
 
 		public bool IsBackToPreviewVisible => InteractionMode == global::Uno.UI.HotDesign.PreviewInteractionMode.BackToPreview;
 
-		public bool IsOverlayVisible => InteractionMode != global::Uno.UI.HotDesign.PreviewInteractionMode.BackToPreview;
+		public bool IsOverlayVisible => InteractionMode != global::Uno.UI.HotDesign.PreviewInteractionMode.None;
 
 		[global::CommunityToolkit.Mvvm.ComponentModel.ObservablePropertyAttribute]
 		[global::CommunityToolkit.Mvvm.ComponentModel.NotifyPropertyChangedForAttribute("IsEditComponentVisible", "IsBackToPreviewVisible")]

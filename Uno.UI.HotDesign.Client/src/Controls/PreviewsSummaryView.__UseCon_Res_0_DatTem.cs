@@ -83,17 +83,21 @@ namespace Uno.UI.HotDesign.Client.Controls
 					};
 					// The title wraps at whole words and is cut to two lines with an ellipsis, so
 					// long names keep the card height bounded.
-					captionPanel.Children.Add(new TextBlock
+					var titleText = new TextBlock
 					{
 						TextWrapping = TextWrapping.WrapWholeWords,
 						TextTrimming = TextTrimming.CharacterEllipsis,
 						MaxLines = 2,
-					});
-					captionPanel.Children.Add(new TextBlock
+					};
+					titleText.SetBinding(TextBlock.TextProperty, new Binding { Path = new PropertyPath("Title") });
+					captionPanel.Children.Add(titleText);
+					var subtitleText = new TextBlock
 					{
 						TextTrimming = TextTrimming.CharacterEllipsis,
 						Margin = new Thickness(0, 2, 0, 0),
-					});
+					};
+					subtitleText.SetBinding(TextBlock.TextProperty, new Binding { Path = new PropertyPath("Subtitle") });
+					captionPanel.Children.Add(subtitleText);
 					// The caption goes in the second auto-sized row, under the previews border,
 					// which keeps the default row 0.
 					Grid.SetRow(captionPanel, 1);

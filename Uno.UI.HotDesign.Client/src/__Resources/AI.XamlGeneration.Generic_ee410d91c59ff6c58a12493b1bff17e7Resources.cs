@@ -144,7 +144,7 @@ namespace Uno.UI.HotDesign.Client.__Resources
 							// Setter values are strings that get converted to the target property
 							// type, so "Visible" becomes a Visibility value.
 							__p1.Setters.Add(global::Uno.UI.HotDesign.Client.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter{Target = new global::Microsoft.UI.Xaml.TargetPropertyPath(gqu._Part_MirrorScrollVSubject, (global::Microsoft.UI.Xaml.PropertyPath)"Visibility"), Value = (object)"Visible"}));
-							__p1.Setters.Add(global::Uno.UI.HotDesign.Client.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter{Target = new global::Microsoft.UI.Xaml.TargetPropertyPath(gqu._Part_MirrorScrollVSubject, (global::Microsoft.UI.Xaml.PropertyPath)"Visibility"), Value = (object)"Visible"}));
+							__p1.Setters.Add(global::Uno.UI.HotDesign.Client.GlobalStaticResources.__PreserveProperties<global::Microsoft.UI.Xaml.Setter>(new global::Microsoft.UI.Xaml.Setter{Target = new global::Microsoft.UI.Xaml.TargetPropertyPath(gqu._Part_MirrorScrollHSubject, (global::Microsoft.UI.Xaml.PropertyPath)"Visibility"), Value = (object)"Visible"}));
 							return;
 						}
 					);

@@ -3,8 +3,8 @@ namespace Uno.UI.HotDesign.Client.__Resources {
 		public partial class __ResDicΞ72_StyΞ5_Set_ValΞ0_ConTem {
 			internal sealed partial class yb {
 				/// <summary>
-				/// Builds the state that shows the toolbar buttons container and the more-menu
-				/// button. Registering in the name scope and storing on __that happen immediately;
+				/// Builds the state that shows the toolbar buttons container, the hot reload status
+				/// and the more-menu button. Registering in the name scope and storing on __that happen immediately;
 				/// the setters are only created when the state is first needed, through
 				/// SetVisualStateLazy.
 				/// </summary>
@@ -27,10 +27,7 @@ namespace Uno.UI.HotDesign.Client.__Resources {
 						}));
 						__p1.Setters.Add(global::Uno.UI.HotDesign.Client.GlobalStaticResources.__PreserveProperties(new global::Microsoft.UI.Xaml.Setter()
 						{
-							// This setter has no target, so applying the state leaves no element
-							// changed by it; only the other two setters in this state have a
-							// visible effect.
-							Target = null,
+							Target = new global::Microsoft.UI.Xaml.TargetPropertyPath(gmi._PART_HotReloadStatusPresenterSubject, "Visibility"),
 							Value = @"Visible"
 						}));
 						__p1.Setters.Add(global::Uno.UI.HotDesign.Client.GlobalStaticResources.__PreserveProperties(new global::Microsoft.UI.Xaml.Setter()

@@ -63,6 +63,15 @@ public class PreviewsSummaryViewTests
 		Assert.IsType<Border>(content);
 	}
 
+	[Fact]
+	public void Preview_overlay_shows_in_development_mode_and_hides_when_closed()
+	{
+		var vm = new PreviewInteractionOverlayViewModel(null!, null!) { InteractionMode = PreviewInteractionMode.BackToPreview };
+		Assert.True(vm.IsOverlayVisible);
+		vm.InteractionMode = PreviewInteractionMode.None;
+		Assert.False(vm.IsOverlayVisible);
+	}
+
 	private sealed class QueueContext(Queue<(SendOrPostCallback, object?)> posted) : SynchronizationContext
 	{
 		public override void Post(SendOrPostCallback d, object? state) => posted.Enqueue((d, state));
