@@ -221,12 +221,13 @@ namespace JalneTec.WelvaLio
                 if (State == States.PendingStart)
                     startTriggerEvent.WaitOne();
 
+                // Stored before the state change, so a scanner that sees Waiting sees this timestamp.
+                this.nextTimestamp = nextTimestamp;
                 SetState(States.Waiting);
                 started = true;
 
                 try
                 {
-                    this.nextTimestamp = nextTimestamp;
                     base.parent.SynchronizeWaiters(this);
                 }
                 finally

@@ -661,8 +661,9 @@ namespace JalneTec.WelvaLio
          var result = new Dictionary<int, (IMemoryOwner<byte>, bool[])>();
          foreach (var universe in playerData)
          {
-            // This read is not under lockObject, unlike SetCueFadeMask.
-            dmxFadeMasking.TryGetValue(universe.Key, out var fadeMasking);
+            bool[] fadeMasking;
+            lock (lockObject)
+               dmxFadeMasking.TryGetValue(universe.Key, out fadeMasking);
             var processedData = memoryPool.Rent(512);
             CopyAndApplyDimmer(universe.Value, processedData.Memory, fadeMasking);
             result.Add(universe.Key, (processedData, fadeMasking));
