@@ -341,7 +341,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
         lock (drawLock)
         {
             // When the channel count shrinks, tiles for the missing channels would keep their old
-            // values, because the loop returns early and never overwrites them. The buffer is
+            // values, because the loop stops early and never overwrites them. The buffer is
             // wiped whenever the count changes or the monitored universe changes.
             if (forceClear || universeInfo.Data.Length != universeData.ChannelCount)
             {
@@ -354,13 +354,12 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
             {
                 for (var x = 0; x < UniversePixelCountX; x++)
                 {
-                    // Returning here skips the copy to the bitmap, so a universe with fewer than
-                    // 512 channels only updates pixelDrawBuffer and not MonitorBitmap in this
-                    // call.
+                    // Breaking here still reaches the copy to the bitmap below, so a universe
+                    // with fewer than 512 channels updates MonitorBitmap too.
                     if (channel >= universeInfo.Data.Length)
                     {
                         // no more DMX data
-                        return;
+                        break;
                     }
                     var channelValue = universeInfo.Data[channel++];
                     var tileX = x * (UniversePixelWidth + UniversePixelGapX);
@@ -758,6 +757,7 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
                 try
                 {
                     await storageManager.SaveCueContent(newCue, saveCueData, true, true);
+                    return newCue;
                 }
                 catch (Exception ex)
                 {
@@ -766,8 +766,9 @@ public class RecordViewModel : BaseViewModel, IItemSelector, INotifyOfNavigating
                     recordManager.Reset();
                 }
                 return null;
-            }, async _ =>
+            }, async saved =>
             {
+                if (saved == null) return;
                 await storageManager.AddAudit(AuditTypes.RecordSaved, new Recording
                 {
                     CueId = newCue.CueId,

@@ -1,5 +1,7 @@
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.InteropServices.WindowsRuntime;
 using CommunityToolkit.Mvvm.Input;
 using Haukcode.sACN.Model;
 using JalneTec.RalriTia.Interfaces;
@@ -97,6 +99,48 @@ public class PlayerRecordTextTests(ProgramHostFixture program) : IClassFixture<P
         Assert.Equal("Saving cue...", navigator.DialogTitle);
         Assert.StartsWith("Saved dynamic cue", vm.SavedResult);
         Assert.True(vm.PreviewCommand.CanExecute(null));
+    }
+
+    /// <summary>Stands for a storage whose disk fails while the recorded cue content is written.</summary>
+    public class FailingCueContentStorage : DispatchProxy
+    {
+        public IStorageManager Storage = null!;
+        protected override object? Invoke(MethodInfo? method, object?[]? args) =>
+            method!.Name == nameof(IStorageManager.SaveCueContent) ? throw new IOException("Disk full") : method.Invoke(Storage, args);
+    }
+
+    [Fact]
+    public async Task RecordPageShowsACueContentWriteErrorAsAFailure()
+    {
+        var storage = DispatchProxy.Create<IStorageManager, FailingCueContentStorage>();
+        ((FailingCueContentStorage)(object)storage).Storage = Services.GetRequiredService<IStorageManager>();
+        using var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, new DataNavigator(Services), storage));
+        using var source = new UdpClient();
+        async Task SendInput(int count) { for (var i = 0; i < count; i++) { await source.SendAsync(SACNPacket.CreateDataPacket(Guid.NewGuid(), "source", 4, (byte)i, 100, 0, 0, false, [9, 8, 7]), new IPEndPoint(IPAddress.Loopback, 5568)); await Task.Delay(25); } }
+        await WaitFor(() => vm.PreviewCommand.CanExecute(null));
+
+        vm.PreviewCommand.Execute(null);
+        await SendInput(5);
+        await WaitFor(() => vm.RecordCommand.CanExecute(null));
+        vm.RecordCommand.Execute(null);
+        await SendInput(20);
+        await WaitFor(() => vm.SaveCueCommand.CanExecute(null));
+        await await TestUiThread.Run(() => ((IAsyncRelayCommand)vm.SaveCueCommand).ExecuteAsync(null));
+
+        Assert.Equal("Failed to save cue: Disk full", vm.SavedResult);
+    }
+
+    [Fact]
+    public async Task RecordPageMonitorShowsAUniverseOfFewerThan512Channels()
+    {
+        using var vm = await TestUiThread.Run(() => ActivatorUtilities.CreateInstance<RecordViewModel>(Services, new DataNavigator(Services)));
+        using var source = new UdpClient();
+        await WaitFor(() => vm.PreviewCommand.CanExecute(null));
+
+        vm.PreviewCommand.Execute(null);
+        for (var i = 0; i < 20; i++) { await source.SendAsync(SACNPacket.CreateDataPacket(Guid.NewGuid(), "source", 4, (byte)i, 100, 0, 0, false, [9, 8, 7]), new IPEndPoint(IPAddress.Loopback, 5568)); await Task.Delay(25); }
+
+        await WaitFor(() => vm.MonitorUniverseId == 4 && vm.MonitorBitmap.PixelBuffer.ToArray()[0] == 9);
     }
 
     [Fact]
