@@ -100,6 +100,9 @@ public class ExtConnManager(
     private readonly Dictionary<int, UdpListener> udpListeners = [];
     private readonly Dictionary<int, TcpListener> tcpListeners = [];
     private readonly Dictionary<TcpEndpoint, TcpClientInfo> tcpClients = [];
+    // The references each update path holds on tcpClients, so each path releases only its own.
+    private readonly List<TcpEndpoint> outputEventClients = [];
+    private readonly List<TcpEndpoint> inputTriggerClients = [];
     
     // Store trigger data by InputTriggerId for state queries beyond OSC
     private readonly Dictionary<int, ISubjectWithValue<(bool isTriggered, object? triggerValue, DateTime? triggerTime)>> triggerData = [];
@@ -219,14 +222,12 @@ public class ExtConnManager(
     }
     
     /// <summary>
-    /// Releases all references to TcpConnectors (used when disposing or clearing triggers)
+    /// Clears the triggers on all TcpConnectors and releases the input triggers' references to them
     /// </summary>
     private void ReleaseAllClients()
     {
-        // The snapshot lets ReleaseEndpoint remove entries while the loop runs. Each pass drops
-        // only one reference, so a connector with refCount above 1 survives. The output and input
-        // update paths both call this, and each wipes the other's registrations before re-adding
-        // its own.
+        // The snapshot lets ReleaseEndpoint remove entries while the loop runs. Only the input
+        // triggers' references are dropped, so a connector an output event still uses survives.
         foreach (var kvp in tcpClients.ToList())
         {
             try
@@ -237,7 +238,7 @@ public class ExtConnManager(
             {
                 log.LogDebug(ex, "Error clearing triggers on TcpConnector {Address}:{Port}", kvp.Key.Address, kvp.Key.Port);
             }
-            ReleaseEndpoint(kvp.Key);
+            while (inputTriggerClients.Remove(kvp.Key)) ReleaseEndpoint(kvp.Key);
         }
     }
 
@@ -250,7 +251,8 @@ public class ExtConnManager(
         try
         {
             // These are TCP types
-            ReleaseAllClients();
+            outputEventClients.ForEach(ReleaseEndpoint);
+            outputEventClients.Clear();
 
             foreach (var outputEvent in outputEvents)
             {
@@ -263,6 +265,7 @@ public class ExtConnManager(
                         // is enough. ActivateOutputEvent later finds it by endpoint key, so the
                         // connection exists before the first send.
                         GetOrCreateTcpClient(ip.ToString(), outputEvent.Port, null);
+                        outputEventClients.Add(new TcpEndpoint(NormalizeAddress(ip.ToString()), outputEvent.Port));
                     }
                 }
             }
@@ -635,6 +638,7 @@ public class ExtConnManager(
                             {
                                 storageManager.Value.ReportInputTriggerDebugData(TriggerTypes.TcpClient, v);
                             });
+                            inputTriggerClients.Add(new TcpEndpoint(NormalizeAddress(trigger.Address), trigger.Port));
                             
                             if (!string.IsNullOrWhiteSpace(trigger.StartPayload))
                             {

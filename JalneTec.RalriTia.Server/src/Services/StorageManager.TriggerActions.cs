@@ -368,8 +368,7 @@ namespace JalneTec.RalriTia.Services
                     // Remove the legacy menus replaced by the upgrade.
                     var replaced = menus
                         .Where(menu => menu.Type == CustomMenuTypes.ExtCtrl
-                            || menu.Type == CustomMenuTypes.QSys
-                            || menu.Type == CustomMenuTypes.Symetrix)
+                            || menu.Type == (pluginName == "QSYS" ? CustomMenuTypes.QSys : CustomMenuTypes.Symetrix))
                         .ToList();
                     foreach (var menu in replaced)
                     {

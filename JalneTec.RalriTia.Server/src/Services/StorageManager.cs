@@ -237,6 +237,8 @@ namespace JalneTec.RalriTia.Services
                               catch (Exception ex)
                               {
                                   log.LogError(ex,"Error in background job {JobId} {JobType}",job.JobId, jobType);
+                                  job.Result = ex.Message;
+                                  job.Status = Models.JobStatuses.Error;
                               }
 
                           },CancellationToken.None,TaskCreationOptions.LongRunning,TaskScheduler.Default).Unwrap();

@@ -54,6 +54,38 @@ public class ServerServicesTests
     });
 
     [Fact]
+    public Task TcpClientInputTriggerStillFiresAfterAnOutputEventIsSaved() => Run(async (host, _) =>
+    {
+        var peer = new System.Net.Sockets.TcpListener(IPAddress.Loopback, 0);
+        peer.Start();
+        var storage = host.Services.GetRequiredService<IStorageManager>();
+        await storage.SaveInputTrigger(new InputTrigger
+        {
+            IsSaved = false, Name = "tcp", Type = TriggerTypes.TcpClient, Address = "127.0.0.1", Port = ((IPEndPoint)peer.LocalEndpoint).Port, StartPayload = "GO",
+            Action = new TriggerActionBase { Type = TriggerActionTypes.Mute, TargetState = ToggleTargetState.On },
+        });
+        using var cts = new CancellationTokenSource(TimeSpan.FromSeconds(15));
+        using var device = await peer.AcceptTcpClientAsync(cts.Token);
+        await storage.SaveOutputEvent(new OutputEvent { IsSaved = false, Name = "udp", Type = OutputEventTypes.UDP, Destination = "127.0.0.1", Port = 9, Payload = "x" });
+        await device.GetStream().WriteAsync("GO"u8.ToArray(), cts.Token);
+        while (!storage.MasterMute) await Task.Delay(50, cts.Token);
+        peer.Stop();
+    });
+
+    [Fact]
+    public Task UpgradingOnePluginsPagesKeepsTheOtherPluginsLegacyMenus() => Run(async (host, _) =>
+    {
+        var storage = host.Services.GetRequiredService<IStorageManager>();
+        await host.Services.GetRequiredService<IServerOperations>().SavePluginSetting("QSYS",
+            """{"Pages":[{"Code":"P1","Name":"Page 1","Controls":[{"ControlId":"gain1","Type":"Level"}]}]}""");
+        await storage.SaveCustomMenus([new CustomMenu { IsSaved = false, Code = "SYM", Name = "Symetrix page", Type = CustomMenuTypes.Symetrix }]);
+        await storage.InitializeServer();
+        var menus = await storage.GetCustomMenus();
+        Assert.Contains(menus, m => m.DestinationCode == "P1");
+        Assert.Contains(menus, m => m.Code == "SYM");
+    });
+
+    [Fact]
     public async Task ATapAfterALongPauseKeepsTheTappedTempo()
     {
         await using var metronome = new MetronomeManager(Microsoft.Extensions.Logging.Abstractions.NullLogger<MetronomeManager>.Instance);
