@@ -242,7 +242,7 @@ public partial class WebsiteController : ControllerBase
             // download ends. The restart happens inside the job, and only after the download
             // succeeds.
             storageManager.ExecuteBackgroundJob(jobType: JobTypes.CloudRestore,
-                signalConnectionId: null,
+                signalConnectionId: connectionId,
                 task: async (ct) =>
                 {
                     await backupManager.DownloadCloudBackup(filename, deviceSerial);
